@@ -1,0 +1,28 @@
+namespace Lanlerix.SQLData.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class LanlerixSQL : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(LanlerixSQL));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201605020650217_LanlerixSQL"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

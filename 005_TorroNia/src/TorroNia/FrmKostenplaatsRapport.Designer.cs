@@ -1,0 +1,602 @@
+namespace TorroNia
+{
+    partial class FrmKostenplaatsRapport
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmKostenplaatsRapport));
+            Noogen.Validation.ValidationRule validationRule1 = new Noogen.Validation.ValidationRule();
+            Noogen.Validation.ValidationRule validationRule2 = new Noogen.Validation.ValidationRule();
+            Noogen.Validation.ValidationRule validationRule3 = new Noogen.Validation.ValidationRule();
+            Noogen.Validation.ValidationRule validationRule4 = new Noogen.Validation.ValidationRule();
+            Noogen.Validation.ValidationRule validationRule5 = new Noogen.Validation.ValidationRule();
+            this.validationProvider = new Noogen.Validation.ValidationProvider(this.components);
+            this.cmbRapportages = new System.Windows.Forms.ComboBox();
+            this.cmbKlantrelaties = new System.Windows.Forms.ComboBox();
+            this.cmbPeriode2 = new System.Windows.Forms.ComboBox();
+            this.cmbPeriode1 = new System.Windows.Forms.ComboBox();
+            this.cmbJaarPeriode = new System.Windows.Forms.ComboBox();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.btnOpenBestand = new System.Windows.Forms.Button();
+            this.lblRapportageVerplicht = new System.Windows.Forms.Label();
+            this.lblRapportage = new System.Windows.Forms.Label();
+            this.lblVerplichtVeld = new System.Windows.Forms.Label();
+            this.lblKlantrelatie = new System.Windows.Forms.Label();
+            this.lblKlantrelatieVerplicht = new System.Windows.Forms.Label();
+            this.chkAanmakenPDFDocument = new System.Windows.Forms.CheckBox();
+            this.lblBudgetScenario = new System.Windows.Forms.Label();
+            this.lblKostenplaatsenOpnemen = new System.Windows.Forms.Label();
+            this.lblPeriode2 = new System.Windows.Forms.Label();
+            this.lblPeriode2Verplicht = new System.Windows.Forms.Label();
+            this.cmbPeriode3 = new System.Windows.Forms.ComboBox();
+            this.lblPeriode1Verplicht = new System.Windows.Forms.Label();
+            this.lblPeriode1 = new System.Windows.Forms.Label();
+            this.lblPeriode3 = new System.Windows.Forms.Label();
+            this.pnlMaandverschil = new System.Windows.Forms.Panel();
+            this.lblTekst2 = new System.Windows.Forms.Label();
+            this.cmbBudgetScenario = new System.Windows.Forms.ComboBox();
+            this.lblBudgetScenarioVerplicht = new System.Windows.Forms.Label();
+            this.rdbAlleKostenplaatsen = new System.Windows.Forms.RadioButton();
+            this.rdbGedefinieerd = new System.Windows.Forms.RadioButton();
+            this.lblPeriodeVerplicht = new System.Windows.Forms.Label();
+            this.lblPeriode = new System.Windows.Forms.Label();
+            this.pnlMaandoverzicht = new System.Windows.Forms.Panel();
+            this.lblAanmakenPDFDocument = new System.Windows.Forms.Label();
+            this.pnlKostenplaatsen = new System.Windows.Forms.Panel();
+            this.pnlBudget = new System.Windows.Forms.Panel();
+            this.pnlPeriodeselectie = new System.Windows.Forms.Panel();
+            this.pctVoorbeeld = new System.Windows.Forms.PictureBox();
+            this.txtAfbeelding = new System.Windows.Forms.TextBox();
+            this.lblAfbeelding = new System.Windows.Forms.Label();
+            this.btnAfbeelding = new System.Windows.Forms.Button();
+            this.chkStandaard = new System.Windows.Forms.CheckBox();
+            this.lblStandaard = new System.Windows.Forms.Label();
+            this.pnlMaandverschil.SuspendLayout();
+            this.pnlMaandoverzicht.SuspendLayout();
+            this.pnlKostenplaatsen.SuspendLayout();
+            this.pnlBudget.SuspendLayout();
+            this.pnlPeriodeselectie.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pctVoorbeeld)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // validationProvider
+            // 
+            this.validationProvider.Icon = ((System.Drawing.Icon)(resources.GetObject("validationProvider.Icon")));
+            // 
+            // cmbRapportages
+            // 
+            this.cmbRapportages.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbRapportages.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbRapportages.FormattingEnabled = true;
+            this.cmbRapportages.Location = new System.Drawing.Point(224, 38);
+            this.cmbRapportages.Name = "cmbRapportages";
+            this.cmbRapportages.Size = new System.Drawing.Size(432, 22);
+            this.cmbRapportages.TabIndex = 98;
+            validationRule1.IsRequired = true;
+            this.validationProvider.SetValidationRule(this.cmbRapportages, validationRule1);
+            this.cmbRapportages.SelectedIndexChanged += new System.EventHandler(this.cmbRapportages_SelectedIndexChanged);
+            // 
+            // cmbKlantrelaties
+            // 
+            this.cmbKlantrelaties.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbKlantrelaties.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbKlantrelaties.FormattingEnabled = true;
+            this.cmbKlantrelaties.Location = new System.Drawing.Point(224, 6);
+            this.cmbKlantrelaties.MaxDropDownItems = 25;
+            this.cmbKlantrelaties.MaxLength = 100;
+            this.cmbKlantrelaties.Name = "cmbKlantrelaties";
+            this.cmbKlantrelaties.Size = new System.Drawing.Size(483, 22);
+            this.cmbKlantrelaties.TabIndex = 125;
+            validationRule2.IsRequired = true;
+            this.validationProvider.SetValidationRule(this.cmbKlantrelaties, validationRule2);
+            this.cmbKlantrelaties.SelectedIndexChanged += new System.EventHandler(this.cmbKlantrelaties_SelectedIndexChanged);
+            // 
+            // cmbPeriode2
+            // 
+            this.cmbPeriode2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmbPeriode2.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbPeriode2.FormattingEnabled = true;
+            this.cmbPeriode2.Location = new System.Drawing.Point(219, 35);
+            this.cmbPeriode2.Name = "cmbPeriode2";
+            this.cmbPeriode2.Size = new System.Drawing.Size(220, 22);
+            this.cmbPeriode2.TabIndex = 106;
+            validationRule3.IsRequired = true;
+            this.validationProvider.SetValidationRule(this.cmbPeriode2, validationRule3);
+            // 
+            // cmbPeriode1
+            // 
+            this.cmbPeriode1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmbPeriode1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbPeriode1.FormattingEnabled = true;
+            this.cmbPeriode1.Location = new System.Drawing.Point(219, 7);
+            this.cmbPeriode1.Name = "cmbPeriode1";
+            this.cmbPeriode1.Size = new System.Drawing.Size(220, 22);
+            this.cmbPeriode1.TabIndex = 105;
+            validationRule4.IsRequired = true;
+            this.validationProvider.SetValidationRule(this.cmbPeriode1, validationRule4);
+            // 
+            // cmbJaarPeriode
+            // 
+            this.cmbJaarPeriode.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmbJaarPeriode.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbJaarPeriode.FormattingEnabled = true;
+            this.cmbJaarPeriode.Location = new System.Drawing.Point(219, 7);
+            this.cmbJaarPeriode.Name = "cmbJaarPeriode";
+            this.cmbJaarPeriode.Size = new System.Drawing.Size(220, 22);
+            this.cmbJaarPeriode.TabIndex = 102;
+            validationRule5.IsRequired = true;
+            this.validationProvider.SetValidationRule(this.cmbJaarPeriode, validationRule5);
+            // 
+            // btnOpenBestand
+            // 
+            this.btnOpenBestand.Image = ((System.Drawing.Image)(resources.GetObject("btnOpenBestand.Image")));
+            this.btnOpenBestand.Location = new System.Drawing.Point(665, 36);
+            this.btnOpenBestand.Margin = new System.Windows.Forms.Padding(6, 4, 6, 4);
+            this.btnOpenBestand.Name = "btnOpenBestand";
+            this.btnOpenBestand.Size = new System.Drawing.Size(42, 25);
+            this.btnOpenBestand.TabIndex = 118;
+            this.btnOpenBestand.Tag = "File";
+            this.btnOpenBestand.UseVisualStyleBackColor = true;
+            this.btnOpenBestand.Click += new System.EventHandler(this.btnOpenBestand_Click);
+            // 
+            // lblRapportageVerplicht
+            // 
+            this.lblRapportageVerplicht.AutoSize = true;
+            this.lblRapportageVerplicht.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRapportageVerplicht.ForeColor = System.Drawing.Color.Black;
+            this.lblRapportageVerplicht.Location = new System.Drawing.Point(203, 41);
+            this.lblRapportageVerplicht.Name = "lblRapportageVerplicht";
+            this.lblRapportageVerplicht.Size = new System.Drawing.Size(15, 14);
+            this.lblRapportageVerplicht.TabIndex = 101;
+            this.lblRapportageVerplicht.Text = "*";
+            // 
+            // lblRapportage
+            // 
+            this.lblRapportage.AutoSize = true;
+            this.lblRapportage.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRapportage.ForeColor = System.Drawing.Color.Black;
+            this.lblRapportage.Location = new System.Drawing.Point(16, 41);
+            this.lblRapportage.Name = "lblRapportage";
+            this.lblRapportage.Size = new System.Drawing.Size(81, 14);
+            this.lblRapportage.TabIndex = 100;
+            this.lblRapportage.Text = "Rapportage";
+            // 
+            // lblVerplichtVeld
+            // 
+            this.lblVerplichtVeld.AutoSize = true;
+            this.lblVerplichtVeld.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblVerplichtVeld.ForeColor = System.Drawing.Color.Black;
+            this.lblVerplichtVeld.Location = new System.Drawing.Point(16, 369);
+            this.lblVerplichtVeld.Name = "lblVerplichtVeld";
+            this.lblVerplichtVeld.Size = new System.Drawing.Size(148, 14);
+            this.lblVerplichtVeld.TabIndex = 99;
+            this.lblVerplichtVeld.Text = "* Dit veld is verplicht";
+            // 
+            // lblKlantrelatie
+            // 
+            this.lblKlantrelatie.AutoSize = true;
+            this.lblKlantrelatie.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblKlantrelatie.ForeColor = System.Drawing.Color.Black;
+            this.lblKlantrelatie.Location = new System.Drawing.Point(16, 9);
+            this.lblKlantrelatie.Name = "lblKlantrelatie";
+            this.lblKlantrelatie.Size = new System.Drawing.Size(79, 14);
+            this.lblKlantrelatie.TabIndex = 124;
+            this.lblKlantrelatie.Text = "Klantrelatie";
+            // 
+            // lblKlantrelatieVerplicht
+            // 
+            this.lblKlantrelatieVerplicht.AutoSize = true;
+            this.lblKlantrelatieVerplicht.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblKlantrelatieVerplicht.ForeColor = System.Drawing.Color.Black;
+            this.lblKlantrelatieVerplicht.Location = new System.Drawing.Point(203, 9);
+            this.lblKlantrelatieVerplicht.Name = "lblKlantrelatieVerplicht";
+            this.lblKlantrelatieVerplicht.Size = new System.Drawing.Size(15, 14);
+            this.lblKlantrelatieVerplicht.TabIndex = 126;
+            this.lblKlantrelatieVerplicht.Text = "*";
+            // 
+            // chkAanmakenPDFDocument
+            // 
+            this.chkAanmakenPDFDocument.AutoSize = true;
+            this.chkAanmakenPDFDocument.Location = new System.Drawing.Point(569, 369);
+            this.chkAanmakenPDFDocument.Name = "chkAanmakenPDFDocument";
+            this.chkAanmakenPDFDocument.Size = new System.Drawing.Size(15, 14);
+            this.chkAanmakenPDFDocument.TabIndex = 128;
+            this.chkAanmakenPDFDocument.UseVisualStyleBackColor = true;
+            // 
+            // lblBudgetScenario
+            // 
+            this.lblBudgetScenario.AutoSize = true;
+            this.lblBudgetScenario.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBudgetScenario.ForeColor = System.Drawing.Color.Black;
+            this.lblBudgetScenario.Location = new System.Drawing.Point(16, 9);
+            this.lblBudgetScenario.Name = "lblBudgetScenario";
+            this.lblBudgetScenario.Size = new System.Drawing.Size(105, 14);
+            this.lblBudgetScenario.TabIndex = 129;
+            this.lblBudgetScenario.Text = "Budgetscenario";
+            // 
+            // lblKostenplaatsenOpnemen
+            // 
+            this.lblKostenplaatsenOpnemen.AutoSize = true;
+            this.lblKostenplaatsenOpnemen.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblKostenplaatsenOpnemen.ForeColor = System.Drawing.Color.Black;
+            this.lblKostenplaatsenOpnemen.Location = new System.Drawing.Point(16, 9);
+            this.lblKostenplaatsenOpnemen.Name = "lblKostenplaatsenOpnemen";
+            this.lblKostenplaatsenOpnemen.Size = new System.Drawing.Size(169, 14);
+            this.lblKostenplaatsenOpnemen.TabIndex = 135;
+            this.lblKostenplaatsenOpnemen.Text = "Kostenplaatsen opnemen";
+            // 
+            // lblPeriode2
+            // 
+            this.lblPeriode2.AutoSize = true;
+            this.lblPeriode2.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPeriode2.Location = new System.Drawing.Point(11, 38);
+            this.lblPeriode2.Name = "lblPeriode2";
+            this.lblPeriode2.Size = new System.Drawing.Size(63, 14);
+            this.lblPeriode2.TabIndex = 110;
+            this.lblPeriode2.Text = "Periode2";
+            // 
+            // lblPeriode2Verplicht
+            // 
+            this.lblPeriode2Verplicht.AutoSize = true;
+            this.lblPeriode2Verplicht.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPeriode2Verplicht.ForeColor = System.Drawing.Color.Black;
+            this.lblPeriode2Verplicht.Location = new System.Drawing.Point(198, 38);
+            this.lblPeriode2Verplicht.Name = "lblPeriode2Verplicht";
+            this.lblPeriode2Verplicht.Size = new System.Drawing.Size(15, 14);
+            this.lblPeriode2Verplicht.TabIndex = 108;
+            this.lblPeriode2Verplicht.Text = "*";
+            // 
+            // cmbPeriode3
+            // 
+            this.cmbPeriode3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmbPeriode3.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbPeriode3.FormattingEnabled = true;
+            this.cmbPeriode3.Location = new System.Drawing.Point(219, 63);
+            this.cmbPeriode3.Name = "cmbPeriode3";
+            this.cmbPeriode3.Size = new System.Drawing.Size(220, 22);
+            this.cmbPeriode3.TabIndex = 113;
+            // 
+            // lblPeriode1Verplicht
+            // 
+            this.lblPeriode1Verplicht.AutoSize = true;
+            this.lblPeriode1Verplicht.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPeriode1Verplicht.ForeColor = System.Drawing.Color.Black;
+            this.lblPeriode1Verplicht.Location = new System.Drawing.Point(198, 10);
+            this.lblPeriode1Verplicht.Name = "lblPeriode1Verplicht";
+            this.lblPeriode1Verplicht.Size = new System.Drawing.Size(15, 14);
+            this.lblPeriode1Verplicht.TabIndex = 107;
+            this.lblPeriode1Verplicht.Text = "*";
+            // 
+            // lblPeriode1
+            // 
+            this.lblPeriode1.AutoSize = true;
+            this.lblPeriode1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPeriode1.Location = new System.Drawing.Point(11, 10);
+            this.lblPeriode1.Name = "lblPeriode1";
+            this.lblPeriode1.Size = new System.Drawing.Size(63, 14);
+            this.lblPeriode1.TabIndex = 109;
+            this.lblPeriode1.Text = "Periode1";
+            // 
+            // lblPeriode3
+            // 
+            this.lblPeriode3.AutoSize = true;
+            this.lblPeriode3.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPeriode3.Location = new System.Drawing.Point(11, 66);
+            this.lblPeriode3.Name = "lblPeriode3";
+            this.lblPeriode3.Size = new System.Drawing.Size(63, 14);
+            this.lblPeriode3.TabIndex = 114;
+            this.lblPeriode3.Text = "Periode3";
+            // 
+            // pnlMaandverschil
+            // 
+            this.pnlMaandverschil.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlMaandverschil.Controls.Add(this.cmbPeriode1);
+            this.pnlMaandverschil.Controls.Add(this.lblPeriode3);
+            this.pnlMaandverschil.Controls.Add(this.lblPeriode1);
+            this.pnlMaandverschil.Controls.Add(this.lblPeriode1Verplicht);
+            this.pnlMaandverschil.Controls.Add(this.cmbPeriode3);
+            this.pnlMaandverschil.Controls.Add(this.cmbPeriode2);
+            this.pnlMaandverschil.Controls.Add(this.lblPeriode2Verplicht);
+            this.pnlMaandverschil.Controls.Add(this.lblPeriode2);
+            this.pnlMaandverschil.Location = new System.Drawing.Point(5, 32);
+            this.pnlMaandverschil.Name = "pnlMaandverschil";
+            this.pnlMaandverschil.Size = new System.Drawing.Size(480, 150);
+            this.pnlMaandverschil.TabIndex = 120;
+            // 
+            // lblTekst2
+            // 
+            this.lblTekst2.AutoSize = true;
+            this.lblTekst2.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTekst2.Location = new System.Drawing.Point(16, 9);
+            this.lblTekst2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblTekst2.Name = "lblTekst2";
+            this.lblTekst2.Size = new System.Drawing.Size(322, 14);
+            this.lblTekst2.TabIndex = 112;
+            this.lblTekst2.Text = "Selecteer hier de gewenste rapportageperiode(n)";
+            // 
+            // cmbBudgetScenario
+            // 
+            this.cmbBudgetScenario.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbBudgetScenario.FormattingEnabled = true;
+            this.cmbBudgetScenario.ItemHeight = 14;
+            this.cmbBudgetScenario.Location = new System.Drawing.Point(224, 6);
+            this.cmbBudgetScenario.Name = "cmbBudgetScenario";
+            this.cmbBudgetScenario.Size = new System.Drawing.Size(220, 22);
+            this.cmbBudgetScenario.TabIndex = 130;
+            this.cmbBudgetScenario.SelectedIndexChanged += new System.EventHandler(this.cmbBudgetScenario_SelectedIndexChanged);
+            // 
+            // lblBudgetScenarioVerplicht
+            // 
+            this.lblBudgetScenarioVerplicht.AutoSize = true;
+            this.lblBudgetScenarioVerplicht.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBudgetScenarioVerplicht.ForeColor = System.Drawing.Color.Black;
+            this.lblBudgetScenarioVerplicht.Location = new System.Drawing.Point(203, 9);
+            this.lblBudgetScenarioVerplicht.Name = "lblBudgetScenarioVerplicht";
+            this.lblBudgetScenarioVerplicht.Size = new System.Drawing.Size(15, 14);
+            this.lblBudgetScenarioVerplicht.TabIndex = 131;
+            this.lblBudgetScenarioVerplicht.Text = "*";
+            // 
+            // rdbAlleKostenplaatsen
+            // 
+            this.rdbAlleKostenplaatsen.AutoSize = true;
+            this.rdbAlleKostenplaatsen.Location = new System.Drawing.Point(380, 7);
+            this.rdbAlleKostenplaatsen.Name = "rdbAlleKostenplaatsen";
+            this.rdbAlleKostenplaatsen.Size = new System.Drawing.Size(47, 18);
+            this.rdbAlleKostenplaatsen.TabIndex = 133;
+            this.rdbAlleKostenplaatsen.Text = "Alle";
+            this.rdbAlleKostenplaatsen.UseVisualStyleBackColor = true;
+            // 
+            // rdbGedefinieerd
+            // 
+            this.rdbGedefinieerd.AutoSize = true;
+            this.rdbGedefinieerd.Checked = true;
+            this.rdbGedefinieerd.Location = new System.Drawing.Point(224, 7);
+            this.rdbGedefinieerd.Name = "rdbGedefinieerd";
+            this.rdbGedefinieerd.Size = new System.Drawing.Size(105, 18);
+            this.rdbGedefinieerd.TabIndex = 134;
+            this.rdbGedefinieerd.TabStop = true;
+            this.rdbGedefinieerd.Text = "Gedefinieerd";
+            this.rdbGedefinieerd.UseVisualStyleBackColor = true;
+            // 
+            // lblPeriodeVerplicht
+            // 
+            this.lblPeriodeVerplicht.AutoSize = true;
+            this.lblPeriodeVerplicht.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPeriodeVerplicht.ForeColor = System.Drawing.Color.Black;
+            this.lblPeriodeVerplicht.Location = new System.Drawing.Point(198, 10);
+            this.lblPeriodeVerplicht.Name = "lblPeriodeVerplicht";
+            this.lblPeriodeVerplicht.Size = new System.Drawing.Size(15, 14);
+            this.lblPeriodeVerplicht.TabIndex = 104;
+            this.lblPeriodeVerplicht.Text = "*";
+            // 
+            // lblPeriode
+            // 
+            this.lblPeriode.AutoSize = true;
+            this.lblPeriode.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPeriode.ForeColor = System.Drawing.Color.Black;
+            this.lblPeriode.Location = new System.Drawing.Point(11, 10);
+            this.lblPeriode.Name = "lblPeriode";
+            this.lblPeriode.Size = new System.Drawing.Size(33, 14);
+            this.lblPeriode.TabIndex = 103;
+            this.lblPeriode.Text = "Jaar";
+            // 
+            // pnlMaandoverzicht
+            // 
+            this.pnlMaandoverzicht.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlMaandoverzicht.Controls.Add(this.cmbJaarPeriode);
+            this.pnlMaandoverzicht.Controls.Add(this.lblPeriode);
+            this.pnlMaandoverzicht.Controls.Add(this.lblPeriodeVerplicht);
+            this.pnlMaandoverzicht.Location = new System.Drawing.Point(5, 32);
+            this.pnlMaandoverzicht.Name = "pnlMaandoverzicht";
+            this.pnlMaandoverzicht.Size = new System.Drawing.Size(480, 150);
+            this.pnlMaandoverzicht.TabIndex = 119;
+            // 
+            // lblAanmakenPDFDocument
+            // 
+            this.lblAanmakenPDFDocument.AutoSize = true;
+            this.lblAanmakenPDFDocument.Location = new System.Drawing.Point(377, 369);
+            this.lblAanmakenPDFDocument.Name = "lblAanmakenPDFDocument";
+            this.lblAanmakenPDFDocument.Size = new System.Drawing.Size(167, 14);
+            this.lblAanmakenPDFDocument.TabIndex = 140;
+            this.lblAanmakenPDFDocument.Text = "Aanmaken PDF document";
+            // 
+            // pnlKostenplaatsen
+            // 
+            this.pnlKostenplaatsen.Controls.Add(this.rdbAlleKostenplaatsen);
+            this.pnlKostenplaatsen.Controls.Add(this.rdbGedefinieerd);
+            this.pnlKostenplaatsen.Controls.Add(this.lblKostenplaatsenOpnemen);
+            this.pnlKostenplaatsen.Location = new System.Drawing.Point(0, 64);
+            this.pnlKostenplaatsen.Name = "pnlKostenplaatsen";
+            this.pnlKostenplaatsen.Size = new System.Drawing.Size(502, 32);
+            this.pnlKostenplaatsen.TabIndex = 141;
+            // 
+            // pnlBudget
+            // 
+            this.pnlBudget.Controls.Add(this.lblBudgetScenario);
+            this.pnlBudget.Controls.Add(this.cmbBudgetScenario);
+            this.pnlBudget.Controls.Add(this.lblBudgetScenarioVerplicht);
+            this.pnlBudget.Location = new System.Drawing.Point(0, 64);
+            this.pnlBudget.Name = "pnlBudget";
+            this.pnlBudget.Size = new System.Drawing.Size(502, 32);
+            this.pnlBudget.TabIndex = 142;
+            // 
+            // pnlPeriodeselectie
+            // 
+            this.pnlPeriodeselectie.Controls.Add(this.lblTekst2);
+            this.pnlPeriodeselectie.Controls.Add(this.pnlMaandverschil);
+            this.pnlPeriodeselectie.Controls.Add(this.pnlMaandoverzicht);
+            this.pnlPeriodeselectie.Location = new System.Drawing.Point(0, 64);
+            this.pnlPeriodeselectie.Name = "pnlPeriodeselectie";
+            this.pnlPeriodeselectie.Size = new System.Drawing.Size(502, 189);
+            this.pnlPeriodeselectie.TabIndex = 143;
+            // 
+            // pctVoorbeeld
+            // 
+            this.pctVoorbeeld.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pctVoorbeeld.Location = new System.Drawing.Point(508, 64);
+            this.pctVoorbeeld.Name = "pctVoorbeeld";
+            this.pctVoorbeeld.Size = new System.Drawing.Size(199, 299);
+            this.pctVoorbeeld.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pctVoorbeeld.TabIndex = 144;
+            this.pctVoorbeeld.TabStop = false;
+            this.pctVoorbeeld.Click += new System.EventHandler(this.pctVoorbeeld_Click);
+            // 
+            // txtAfbeelding
+            // 
+            this.txtAfbeelding.Location = new System.Drawing.Point(297, 335);
+            this.txtAfbeelding.Name = "txtAfbeelding";
+            this.txtAfbeelding.Size = new System.Drawing.Size(164, 22);
+            this.txtAfbeelding.TabIndex = 154;
+            this.txtAfbeelding.Visible = false;
+            // 
+            // lblAfbeelding
+            // 
+            this.lblAfbeelding.AutoSize = true;
+            this.lblAfbeelding.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAfbeelding.Location = new System.Drawing.Point(16, 338);
+            this.lblAfbeelding.Name = "lblAfbeelding";
+            this.lblAfbeelding.Size = new System.Drawing.Size(73, 14);
+            this.lblAfbeelding.TabIndex = 153;
+            this.lblAfbeelding.Text = "Afbeelding";
+            // 
+            // btnAfbeelding
+            // 
+            this.btnAfbeelding.Image = ((System.Drawing.Image)(resources.GetObject("btnAfbeelding.Image")));
+            this.btnAfbeelding.Location = new System.Drawing.Point(224, 333);
+            this.btnAfbeelding.Margin = new System.Windows.Forms.Padding(6, 4, 6, 4);
+            this.btnAfbeelding.Name = "btnAfbeelding";
+            this.btnAfbeelding.Size = new System.Drawing.Size(42, 25);
+            this.btnAfbeelding.TabIndex = 152;
+            this.btnAfbeelding.Tag = "FileStatic";
+            this.btnAfbeelding.UseVisualStyleBackColor = true;
+            this.btnAfbeelding.Click += new System.EventHandler(this.btnStandaardAfbeelding_Click);
+            // 
+            // chkStandaard
+            // 
+            this.chkStandaard.AutoSize = true;
+            this.chkStandaard.Location = new System.Drawing.Point(224, 306);
+            this.chkStandaard.Name = "chkStandaard";
+            this.chkStandaard.Size = new System.Drawing.Size(15, 14);
+            this.chkStandaard.TabIndex = 151;
+            this.chkStandaard.UseVisualStyleBackColor = true;
+            // 
+            // lblStandaard
+            // 
+            this.lblStandaard.AutoSize = true;
+            this.lblStandaard.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblStandaard.Location = new System.Drawing.Point(16, 306);
+            this.lblStandaard.Name = "lblStandaard";
+            this.lblStandaard.Size = new System.Drawing.Size(180, 14);
+            this.lblStandaard.TabIndex = 150;
+            this.lblStandaard.Text = "Maak dit rapport standaard";
+            // 
+            // FrmKostenplaatsRapport
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ClientSize = new System.Drawing.Size(719, 387);
+            this.Controls.Add(this.txtAfbeelding);
+            this.Controls.Add(this.lblAfbeelding);
+            this.Controls.Add(this.btnAfbeelding);
+            this.Controls.Add(this.chkStandaard);
+            this.Controls.Add(this.lblStandaard);
+            this.Controls.Add(this.pctVoorbeeld);
+            this.Controls.Add(this.pnlBudget);
+            this.Controls.Add(this.lblAanmakenPDFDocument);
+            this.Controls.Add(this.chkAanmakenPDFDocument);
+            this.Controls.Add(this.lblKlantrelatie);
+            this.Controls.Add(this.cmbKlantrelaties);
+            this.Controls.Add(this.lblKlantrelatieVerplicht);
+            this.Controls.Add(this.btnOpenBestand);
+            this.Controls.Add(this.lblRapportageVerplicht);
+            this.Controls.Add(this.cmbRapportages);
+            this.Controls.Add(this.lblRapportage);
+            this.Controls.Add(this.lblVerplichtVeld);
+            this.Controls.Add(this.pnlKostenplaatsen);
+            this.Controls.Add(this.pnlPeriodeselectie);
+            this.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "FrmKostenplaatsRapport";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "frmOpenenRapportage";
+            this.pnlMaandverschil.ResumeLayout(false);
+            this.pnlMaandverschil.PerformLayout();
+            this.pnlMaandoverzicht.ResumeLayout(false);
+            this.pnlMaandoverzicht.PerformLayout();
+            this.pnlKostenplaatsen.ResumeLayout(false);
+            this.pnlKostenplaatsen.PerformLayout();
+            this.pnlBudget.ResumeLayout(false);
+            this.pnlBudget.PerformLayout();
+            this.pnlPeriodeselectie.ResumeLayout(false);
+            this.pnlPeriodeselectie.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pctVoorbeeld)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.Button btnOpenBestand;
+        private System.Windows.Forms.Label lblRapportageVerplicht;
+        private System.Windows.Forms.ComboBox cmbRapportages;
+        private System.Windows.Forms.Label lblRapportage;
+        private System.Windows.Forms.Label lblVerplichtVeld;
+        internal Noogen.Validation.ValidationProvider validationProvider;
+        private System.Windows.Forms.Label lblKlantrelatie;
+        private System.Windows.Forms.ComboBox cmbKlantrelaties;
+        private System.Windows.Forms.Label lblKlantrelatieVerplicht;
+        private System.Windows.Forms.CheckBox chkAanmakenPDFDocument;
+        private System.Windows.Forms.Label lblBudgetScenario;
+        private System.Windows.Forms.Label lblKostenplaatsenOpnemen;
+        private System.Windows.Forms.Label lblPeriode2;
+        private System.Windows.Forms.Label lblPeriode2Verplicht;
+        private System.Windows.Forms.ComboBox cmbPeriode2;
+        private System.Windows.Forms.ComboBox cmbPeriode3;
+        private System.Windows.Forms.Label lblPeriode1Verplicht;
+        private System.Windows.Forms.Label lblPeriode1;
+        private System.Windows.Forms.Label lblPeriode3;
+        private System.Windows.Forms.ComboBox cmbPeriode1;
+        private System.Windows.Forms.Panel pnlMaandverschil;
+        private System.Windows.Forms.Label lblTekst2;
+        private System.Windows.Forms.ComboBox cmbBudgetScenario;
+        private System.Windows.Forms.Label lblBudgetScenarioVerplicht;
+        private System.Windows.Forms.RadioButton rdbAlleKostenplaatsen;
+        private System.Windows.Forms.RadioButton rdbGedefinieerd;
+        private System.Windows.Forms.Label lblPeriodeVerplicht;
+        private System.Windows.Forms.Label lblPeriode;
+        private System.Windows.Forms.ComboBox cmbJaarPeriode;
+        private System.Windows.Forms.Panel pnlMaandoverzicht;
+        private System.Windows.Forms.Label lblAanmakenPDFDocument;
+        private System.Windows.Forms.Panel pnlKostenplaatsen;
+        private System.Windows.Forms.Panel pnlBudget;
+        private System.Windows.Forms.Panel pnlPeriodeselectie;
+        private System.Windows.Forms.PictureBox pctVoorbeeld;
+        private System.Windows.Forms.TextBox txtAfbeelding;
+        private System.Windows.Forms.Label lblAfbeelding;
+        private System.Windows.Forms.Button btnAfbeelding;
+        private System.Windows.Forms.CheckBox chkStandaard;
+        private System.Windows.Forms.Label lblStandaard;
+    }
+}

@@ -1,0 +1,26 @@
+namespace ObriZa
+{
+    public enum ExactGlobeDatum
+    {
+        /// <summary>
+        /// The order of members sets their values; 0 is the default when a setting is not chosen.
+        /// </summary>
+        Datum = 0,
+        Rapportagedatum = 1
+    }
+
+    public enum SnelstartDatasource
+    {
+        /// <summary>
+        /// Zero makes SQLServer the default source.
+        /// </summary>
+        SQLServer = 0,
+        Access = 1
+    }
+
+    public enum VarialDatum
+    {
+        Datum = 0,
+        Rapportagedatum = 1
+    }
+}

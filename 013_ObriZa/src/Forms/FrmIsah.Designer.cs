@@ -1,0 +1,169 @@
+namespace ObriZa.Forms
+{
+    partial class FrmIsah
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmIsah));
+            this.cmbSqlServerIsah = new System.Windows.Forms.ComboBox();
+            this.lblWachtwoord = new System.Windows.Forms.Label();
+            this.lblGebruikersnaam = new System.Windows.Forms.Label();
+            this.pctbRefreshConnection = new System.Windows.Forms.PictureBox();
+            this.txtWachtwoord = new System.Windows.Forms.TextBox();
+            this.txtGebruikersnaam = new System.Windows.Forms.TextBox();
+            this.btnBrowseSQLServer = new System.Windows.Forms.Button();
+            this.lblSQLServerVerplicht = new System.Windows.Forms.Label();
+            this.lblSQLServer = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.pctbRefreshConnection)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // cmbSqlServerIsah
+            // 
+            this.cmbSqlServerIsah.Font = new System.Drawing.Font("Verdana", 9F);
+            this.cmbSqlServerIsah.FormattingEnabled = true;
+            this.cmbSqlServerIsah.Location = new System.Drawing.Point(228, 6);
+            this.cmbSqlServerIsah.Name = "cmbSqlServerIsah";
+            this.cmbSqlServerIsah.Size = new System.Drawing.Size(383, 22);
+            this.cmbSqlServerIsah.TabIndex = 1;
+            // 
+            // lblWachtwoord
+            // 
+            this.lblWachtwoord.AutoSize = true;
+            this.lblWachtwoord.Font = new System.Drawing.Font("Verdana", 9F);
+            this.lblWachtwoord.Location = new System.Drawing.Point(12, 65);
+            this.lblWachtwoord.Name = "lblWachtwoord";
+            this.lblWachtwoord.Size = new System.Drawing.Size(86, 14);
+            this.lblWachtwoord.TabIndex = 6;
+            this.lblWachtwoord.Text = "Wachtwoord";
+            // 
+            // lblGebruikersnaam
+            // 
+            this.lblGebruikersnaam.AutoSize = true;
+            this.lblGebruikersnaam.Font = new System.Drawing.Font("Verdana", 9F);
+            this.lblGebruikersnaam.Location = new System.Drawing.Point(12, 37);
+            this.lblGebruikersnaam.Name = "lblGebruikersnaam";
+            this.lblGebruikersnaam.Size = new System.Drawing.Size(110, 14);
+            this.lblGebruikersnaam.TabIndex = 4;
+            this.lblGebruikersnaam.Text = "Gebruikersnaam";
+            // 
+            // pctbRefreshConnection
+            // 
+            this.pctbRefreshConnection.Location = new System.Drawing.Point(452, 34);
+            this.pctbRefreshConnection.Name = "pctbRefreshConnection";
+            this.pctbRefreshConnection.Size = new System.Drawing.Size(59, 50);
+            this.pctbRefreshConnection.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pctbRefreshConnection.TabIndex = 165;
+            this.pctbRefreshConnection.TabStop = false;
+            this.pctbRefreshConnection.Click += new System.EventHandler(this.pctbRefreshConnection_Click);
+            // 
+            // txtWachtwoord
+            // 
+            this.txtWachtwoord.Font = new System.Drawing.Font("Verdana", 9F);
+            this.txtWachtwoord.Location = new System.Drawing.Point(228, 62);
+            this.txtWachtwoord.Name = "txtWachtwoord";
+            this.txtWachtwoord.Size = new System.Drawing.Size(200, 22);
+            this.txtWachtwoord.TabIndex = 7;
+            this.txtWachtwoord.UseSystemPasswordChar = true;
+            // 
+            // txtGebruikersnaam
+            // 
+            this.txtGebruikersnaam.Font = new System.Drawing.Font("Verdana", 9F);
+            this.txtGebruikersnaam.Location = new System.Drawing.Point(228, 34);
+            this.txtGebruikersnaam.Name = "txtGebruikersnaam";
+            this.txtGebruikersnaam.Size = new System.Drawing.Size(200, 22);
+            this.txtGebruikersnaam.TabIndex = 5;
+            // 
+            // btnBrowseSQLServer
+            // 
+            this.btnBrowseSQLServer.Font = new System.Drawing.Font("Verdana", 9F);
+            this.btnBrowseSQLServer.Image = ((System.Drawing.Image)(resources.GetObject("btnBrowseSQLServer.Image")));
+            this.btnBrowseSQLServer.Location = new System.Drawing.Point(636, 4);
+            this.btnBrowseSQLServer.Name = "btnBrowseSQLServer";
+            this.btnBrowseSQLServer.Size = new System.Drawing.Size(42, 25);
+            this.btnBrowseSQLServer.TabIndex = 3;
+            this.btnBrowseSQLServer.Tag = "File";
+            this.btnBrowseSQLServer.UseVisualStyleBackColor = true;
+            this.btnBrowseSQLServer.Click += new System.EventHandler(this.btnBrowseSQLServer_Click);
+            // 
+            // lblSQLServerVerplicht
+            // 
+            this.lblSQLServerVerplicht.AutoSize = true;
+            this.lblSQLServerVerplicht.Font = new System.Drawing.Font("Verdana", 9F);
+            this.lblSQLServerVerplicht.Location = new System.Drawing.Point(614, 6);
+            this.lblSQLServerVerplicht.Name = "lblSQLServerVerplicht";
+            this.lblSQLServerVerplicht.Size = new System.Drawing.Size(15, 14);
+            this.lblSQLServerVerplicht.TabIndex = 2;
+            this.lblSQLServerVerplicht.Text = "*";
+            // 
+            // lblSQLServer
+            // 
+            this.lblSQLServer.AutoSize = true;
+            this.lblSQLServer.Font = new System.Drawing.Font("Verdana", 9F);
+            this.lblSQLServer.Location = new System.Drawing.Point(12, 9);
+            this.lblSQLServer.Name = "lblSQLServer";
+            this.lblSQLServer.Size = new System.Drawing.Size(77, 14);
+            this.lblSQLServer.TabIndex = 0;
+            this.lblSQLServer.Text = "SQL Server";
+            // 
+            // FrmIsah
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ClientSize = new System.Drawing.Size(700, 91);
+            this.Controls.Add(this.cmbSqlServerIsah);
+            this.Controls.Add(this.lblWachtwoord);
+            this.Controls.Add(this.lblGebruikersnaam);
+            this.Controls.Add(this.pctbRefreshConnection);
+            this.Controls.Add(this.txtWachtwoord);
+            this.Controls.Add(this.txtGebruikersnaam);
+            this.Controls.Add(this.btnBrowseSQLServer);
+            this.Controls.Add(this.lblSQLServerVerplicht);
+            this.Controls.Add(this.lblSQLServer);
+            this.Font = new System.Drawing.Font("Verdana", 9F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "FrmIsah";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "FrmMelviriaSMPWIN";
+            ((System.ComponentModel.ISupportInitialize)(this.pctbRefreshConnection)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblSQLServerVerplicht;
+        private System.Windows.Forms.Label lblSQLServer;
+        private System.Windows.Forms.Button btnBrowseSQLServer;
+        private System.Windows.Forms.Label lblWachtwoord;
+        private System.Windows.Forms.Label lblGebruikersnaam;
+        private System.Windows.Forms.PictureBox pctbRefreshConnection;
+        private System.Windows.Forms.TextBox txtWachtwoord;
+        private System.Windows.Forms.TextBox txtGebruikersnaam;
+        private System.Windows.Forms.ComboBox cmbSqlServerIsah;
+    }
+}

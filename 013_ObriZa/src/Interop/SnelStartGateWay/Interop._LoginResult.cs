@@ -1,0 +1,14 @@
+namespace Interop.SnelStartGateWay
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    [ComImport, Guid("6ACF7CF1-7B6E-4562-A2AB-9A00DAF0AA2A"), TypeIdentifier]
+    public interface _LoginResult
+    {
+        /// <summary>
+        /// The dispatch id must match the COM server's, or the getter binds to the wrong member.
+        /// </summary>
+        bool Succeeded { [DispId(0x68030000)] get; }
+    }
+}

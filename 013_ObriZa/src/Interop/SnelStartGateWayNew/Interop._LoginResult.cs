@@ -1,0 +1,15 @@
+namespace Interop.SnelStartGateWayNew
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Shares its GUID with the older gateway's _LoginResult, so both map onto the same COM
+    /// interface.
+    /// </summary>
+    [ComImport, TypeIdentifier, Guid("6ACF7CF1-7B6E-4562-A2AB-9A00DAF0AA2A")]
+    public interface _LoginResult
+    {
+        bool Succeeded { [DispId(0x68030000)] get; }
+    }
+}

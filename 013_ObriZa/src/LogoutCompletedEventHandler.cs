@@ -1,0 +1,3 @@
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+public delegate void LogoutCompletedEventHandler(object sender, LogoutCompletedEventArgs e);

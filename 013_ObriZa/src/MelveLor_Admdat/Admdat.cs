@@ -1,0 +1,1221 @@
+namespace ObriZa.MelveLor_Admdat {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:admdat:admdat")]
+    public partial class po_dscontext3OtmpAdmdat {
+        
+        private int? country_functionalityField;
+        
+        private string country_functionality_textField;
+        
+        private string descriptionField;
+        
+        private string nameField;
+        
+        private string countryField;
+        
+        private string lang_codeField;
+        
+        private string postal_codeField;
+        
+        private int? house_nrField;
+        
+        private string house_nr_additionField;
+        
+        private string address_1Field;
+        
+        private string address_2Field;
+        
+        private string address_3Field;
+        
+        private string cityField;
+        
+        private int? type_companyField;
+        
+        private string type_company_textField;
+        
+        private int? adm_nr_masterField;
+        
+        private int? wc_stylesheetField;
+        
+        private string wc_stylesheet_textField;
+        
+        private string contactField;
+        
+        private string telephoneField;
+        
+        private string faxField;
+        
+        private string telexField;
+        
+        private string e_mailField;
+        
+        private string websiteField;
+        
+        private string interfaceField;
+        
+        private string vat_nrField;
+        
+        private string income_tax_nrField;
+        
+        private string fiscal_nrField;
+        
+        private string chamber_of_commerce_nrField;
+        
+        private string chamber_of_commerce_cityField;
+        
+        private string siret_numberField;
+        
+        private string vat_nr_accountantField;
+        
+        private string vat_nr_fiscal_unitField;
+        
+        private string corr_countryField;
+        
+        private string corr_lang_codeField;
+        
+        private string corr_postal_codeField;
+        
+        private int? corr_house_nrField;
+        
+        private string corr_house_nr_additionField;
+        
+        private string corr_address_1Field;
+        
+        private string corr_address_2Field;
+        
+        private string corr_address_3Field;
+        
+        private string corr_cityField;
+        
+        private string corr_contactField;
+        
+        private string bank_account_nrField;
+        
+        private string bank_curr_codeField;
+        
+        private bool? is_blockedField;
+        
+        private string xml_definition_vatField;
+        
+        private int? stylesheet_vatField;
+        
+        private string stylesheet_vat_textField;
+        
+        private int? contact_typeField;
+        
+        private string contact_type_textField;
+        
+        private string contact_idField;
+        
+        private string contact_nameField;
+        
+        private string contact_telephoneField;
+        
+        private System.DateTime? date_trial_postingField;
+        
+        private bool? detailsField;
+        
+        private bool? backup_madeField;
+        
+        private int? documentsField;
+        
+        private string euserid_lcField;
+        
+        private System.DateTime? date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private bool? record_to_handleField;
+        
+        private bool? record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+        
+        private bool adm_nrFieldSpecified;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public int? country_functionality {
+            get {
+                return this.country_functionalityField;
+            }
+            set {
+                this.country_functionalityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string country_functionality_text {
+            get {
+                return this.country_functionality_textField;
+            }
+            set {
+                this.country_functionality_textField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string country {
+            get {
+                return this.countryField;
+            }
+            set {
+                this.countryField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string lang_code {
+            get {
+                return this.lang_codeField;
+            }
+            set {
+                this.lang_codeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public string postal_code {
+            get {
+                return this.postal_codeField;
+            }
+            set {
+                this.postal_codeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public int? house_nr {
+            get {
+                return this.house_nrField;
+            }
+            set {
+                this.house_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public string house_nr_addition {
+            get {
+                return this.house_nr_additionField;
+            }
+            set {
+                this.house_nr_additionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string address_1 {
+            get {
+                return this.address_1Field;
+            }
+            set {
+                this.address_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public string address_2 {
+            get {
+                return this.address_2Field;
+            }
+            set {
+                this.address_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string address_3 {
+            get {
+                return this.address_3Field;
+            }
+            set {
+                this.address_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string city {
+            get {
+                return this.cityField;
+            }
+            set {
+                this.cityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public int? type_company {
+            get {
+                return this.type_companyField;
+            }
+            set {
+                this.type_companyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public string type_company_text {
+            get {
+                return this.type_company_textField;
+            }
+            set {
+                this.type_company_textField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public int? adm_nr_master {
+            get {
+                return this.adm_nr_masterField;
+            }
+            set {
+                this.adm_nr_masterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+        public int? wc_stylesheet {
+            get {
+                return this.wc_stylesheetField;
+            }
+            set {
+                this.wc_stylesheetField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=17)]
+        public string wc_stylesheet_text {
+            get {
+                return this.wc_stylesheet_textField;
+            }
+            set {
+                this.wc_stylesheet_textField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=18)]
+        public string contact {
+            get {
+                return this.contactField;
+            }
+            set {
+                this.contactField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
+        public string telephone {
+            get {
+                return this.telephoneField;
+            }
+            set {
+                this.telephoneField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=20)]
+        public string fax {
+            get {
+                return this.faxField;
+            }
+            set {
+                this.faxField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+        public string telex {
+            get {
+                return this.telexField;
+            }
+            set {
+                this.telexField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=22)]
+        public string e_mail {
+            get {
+                return this.e_mailField;
+            }
+            set {
+                this.e_mailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public string website {
+            get {
+                return this.websiteField;
+            }
+            set {
+                this.websiteField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=24)]
+        public string @interface {
+            get {
+                return this.interfaceField;
+            }
+            set {
+                this.interfaceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+        public string vat_nr {
+            get {
+                return this.vat_nrField;
+            }
+            set {
+                this.vat_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public string income_tax_nr {
+            get {
+                return this.income_tax_nrField;
+            }
+            set {
+                this.income_tax_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=27)]
+        public string fiscal_nr {
+            get {
+                return this.fiscal_nrField;
+            }
+            set {
+                this.fiscal_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=28)]
+        public string chamber_of_commerce_nr {
+            get {
+                return this.chamber_of_commerce_nrField;
+            }
+            set {
+                this.chamber_of_commerce_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=29)]
+        public string chamber_of_commerce_city {
+            get {
+                return this.chamber_of_commerce_cityField;
+            }
+            set {
+                this.chamber_of_commerce_cityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=30)]
+        public string siret_number {
+            get {
+                return this.siret_numberField;
+            }
+            set {
+                this.siret_numberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=31)]
+        public string vat_nr_accountant {
+            get {
+                return this.vat_nr_accountantField;
+            }
+            set {
+                this.vat_nr_accountantField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=32)]
+        public string vat_nr_fiscal_unit {
+            get {
+                return this.vat_nr_fiscal_unitField;
+            }
+            set {
+                this.vat_nr_fiscal_unitField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=33)]
+        public string corr_country {
+            get {
+                return this.corr_countryField;
+            }
+            set {
+                this.corr_countryField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=34)]
+        public string corr_lang_code {
+            get {
+                return this.corr_lang_codeField;
+            }
+            set {
+                this.corr_lang_codeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=35)]
+        public string corr_postal_code {
+            get {
+                return this.corr_postal_codeField;
+            }
+            set {
+                this.corr_postal_codeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=36)]
+        public int? corr_house_nr {
+            get {
+                return this.corr_house_nrField;
+            }
+            set {
+                this.corr_house_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=37)]
+        public string corr_house_nr_addition {
+            get {
+                return this.corr_house_nr_additionField;
+            }
+            set {
+                this.corr_house_nr_additionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=38)]
+        public string corr_address_1 {
+            get {
+                return this.corr_address_1Field;
+            }
+            set {
+                this.corr_address_1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=39)]
+        public string corr_address_2 {
+            get {
+                return this.corr_address_2Field;
+            }
+            set {
+                this.corr_address_2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=40)]
+        public string corr_address_3 {
+            get {
+                return this.corr_address_3Field;
+            }
+            set {
+                this.corr_address_3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=41)]
+        public string corr_city {
+            get {
+                return this.corr_cityField;
+            }
+            set {
+                this.corr_cityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=42)]
+        public string corr_contact {
+            get {
+                return this.corr_contactField;
+            }
+            set {
+                this.corr_contactField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=43)]
+        public string bank_account_nr {
+            get {
+                return this.bank_account_nrField;
+            }
+            set {
+                this.bank_account_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=44)]
+        public string bank_curr_code {
+            get {
+                return this.bank_curr_codeField;
+            }
+            set {
+                this.bank_curr_codeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=45)]
+        public bool? is_blocked {
+            get {
+                return this.is_blockedField;
+            }
+            set {
+                this.is_blockedField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=46)]
+        public string xml_definition_vat {
+            get {
+                return this.xml_definition_vatField;
+            }
+            set {
+                this.xml_definition_vatField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=47)]
+        public int? stylesheet_vat {
+            get {
+                return this.stylesheet_vatField;
+            }
+            set {
+                this.stylesheet_vatField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=48)]
+        public string stylesheet_vat_text {
+            get {
+                return this.stylesheet_vat_textField;
+            }
+            set {
+                this.stylesheet_vat_textField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=49)]
+        public int? contact_type {
+            get {
+                return this.contact_typeField;
+            }
+            set {
+                this.contact_typeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=50)]
+        public string contact_type_text {
+            get {
+                return this.contact_type_textField;
+            }
+            set {
+                this.contact_type_textField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=51)]
+        public string contact_id {
+            get {
+                return this.contact_idField;
+            }
+            set {
+                this.contact_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=52)]
+        public string contact_name {
+            get {
+                return this.contact_nameField;
+            }
+            set {
+                this.contact_nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=53)]
+        public string contact_telephone {
+            get {
+                return this.contact_telephoneField;
+            }
+            set {
+                this.contact_telephoneField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=54)]
+        public System.DateTime? date_trial_posting {
+            get {
+                return this.date_trial_postingField;
+            }
+            set {
+                this.date_trial_postingField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=55)]
+        public bool? details {
+            get {
+                return this.detailsField;
+            }
+            set {
+                this.detailsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=56)]
+        public bool? backup_made {
+            get {
+                return this.backup_madeField;
+            }
+            set {
+                this.backup_madeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=57)]
+        public int? documents {
+            get {
+                return this.documentsField;
+            }
+            set {
+                this.documentsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=58)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=59)]
+        public System.DateTime? date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=60)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=61)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=62)]
+        public bool? record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=63)]
+        public bool? record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=64)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:admdat:admdat")]
+    public partial class po_dscontext3TtErrors {
+        
+        private int? transactionNumberField;
+        
+        private string transactionDescrField;
+        
+        private int? recordNumberField;
+        
+        private int? errorNumberField;
+        
+        private string errorTextField;
+        
+        private int? errorTypeField;
+        
+        private string errorTypeTextField;
+        
+        private string stackTraceField;
+        
+        private int? lineNrField;
+        
+        private int? tableIDField;
+        
+        private int? fieldIDField;
+        
+        private string keyValuesField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public int? TransactionNumber {
+            get {
+                return this.transactionNumberField;
+            }
+            set {
+                this.transactionNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string TransactionDescr {
+            get {
+                return this.transactionDescrField;
+            }
+            set {
+                this.transactionDescrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public int? RecordNumber {
+            get {
+                return this.recordNumberField;
+            }
+            set {
+                this.recordNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public int? ErrorNumber {
+            get {
+                return this.errorNumberField;
+            }
+            set {
+                this.errorNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string ErrorText {
+            get {
+                return this.errorTextField;
+            }
+            set {
+                this.errorTextField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public int? ErrorType {
+            get {
+                return this.errorTypeField;
+            }
+            set {
+                this.errorTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public string ErrorTypeText {
+            get {
+                return this.errorTypeTextField;
+            }
+            set {
+                this.errorTypeTextField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string StackTrace {
+            get {
+                return this.stackTraceField;
+            }
+            set {
+                this.stackTraceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public int? LineNr {
+            get {
+                return this.lineNrField;
+            }
+            set {
+                this.lineNrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public int? TableID {
+            get {
+                return this.tableIDField;
+            }
+            set {
+                this.tableIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public int? FieldID {
+            get {
+                return this.fieldIDField;
+            }
+            set {
+                this.fieldIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string KeyValues {
+            get {
+                return this.keyValuesField;
+            }
+            set {
+                this.keyValuesField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="delete", WrapperNamespace="urn:com.exact.efe:admdat:admdat", IsWrapped=true)]
+    public partial class deleteRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string pi_csecurity_data;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=1)]
+        public ObriZa.MelveLor_Admdat.pi_dscontext3 pi_dscontext3;
+        
+        public deleteRequest() {
+        }
+        
+        public deleteRequest(string pi_csecurity_data, ObriZa.MelveLor_Admdat.pi_dscontext3 pi_dscontext3) {
+            this.pi_csecurity_data = pi_csecurity_data;
+            this.pi_dscontext3 = pi_dscontext3;
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="deleteResponse", WrapperNamespace="urn:com.exact.efe:admdat:admdat", IsWrapped=true)]
+    public partial class deleteResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string result;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=1)]
+        public ObriZa.MelveLor_Admdat.po_dscontext3 po_dscontext3;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public System.Nullable<bool> po_lok;
+        
+        public deleteResponse() {
+        }
+        
+        public deleteResponse(string result, ObriZa.MelveLor_Admdat.po_dscontext3 po_dscontext3, System.Nullable<bool> po_lok) {
+            this.result = result;
+            this.po_dscontext3 = po_dscontext3;
+            this.po_lok = po_lok;
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:admdat:admdat")]
+    public partial class pi_dscontext4 {
+        
+        private pi_dscontext4ItmpAdmdat[] itmpAdmdatField;
+        
+        private pi_dscontext4ItmpAdmdatOriginal[] itmpAdmdatOriginalField;
+        
+        private pi_dscontext4ItmpBnkacc[] itmpBnkaccField;
+        
+        private pi_dscontext4ItmpBnkaccOriginal[] itmpBnkaccOriginalField;
+        
+        private pi_dscontext4ItmpAdmnac[] itmpAdmnacField;
+        
+        private pi_dscontext4ItmpAdmnacOriginal[] itmpAdmnacOriginalField;
+        
+        private pi_dscontext4ItmpStexob[] itmpStexobField;
+        
+        private pi_dscontext4ItmpStexobOriginal[] itmpStexobOriginalField;
+        
+        private pi_dscontext4Ttvariables[] ttvariablesField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpAdmdat", Order=0)]
+        public pi_dscontext4ItmpAdmdat[] itmpAdmdat {
+            get {
+                return this.itmpAdmdatField;
+            }
+            set {
+                this.itmpAdmdatField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpAdmdatOriginal", Order=1)]
+        public pi_dscontext4ItmpAdmdatOriginal[] itmpAdmdatOriginal {
+            get {
+                return this.itmpAdmdatOriginalField;
+            }
+            set {
+                this.itmpAdmdatOriginalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpBnkacc", Order=2)]
+        public pi_dscontext4ItmpBnkacc[] itmpBnkacc {
+            get {
+                return this.itmpBnkaccField;
+            }
+            set {
+                this.itmpBnkaccField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpBnkaccOriginal", Order=3)]
+        public pi_dscontext4ItmpBnkaccOriginal[] itmpBnkaccOriginal {
+            get {
+                return this.itmpBnkaccOriginalField;
+            }
+            set {
+                this.itmpBnkaccOriginalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpAdmnac", Order=4)]
+        public pi_dscontext4ItmpAdmnac[] itmpAdmnac {
+            get {
+                return this.itmpAdmnacField;
+            }
+            set {
+                this.itmpAdmnacField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpAdmnacOriginal", Order=5)]
+        public pi_dscontext4ItmpAdmnacOriginal[] itmpAdmnacOriginal {
+            get {
+                return this.itmpAdmnacOriginalField;
+            }
+            set {
+                this.itmpAdmnacOriginalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpStexob", Order=6)]
+        public pi_dscontext4ItmpStexob[] itmpStexob {
+            get {
+                return this.itmpStexobField;
+            }
+            set {
+                this.itmpStexobField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itmpStexobOriginal", Order=7)]
+        public pi_dscontext4ItmpStexobOriginal[] itmpStexobOriginal {
+            get {
+                return this.itmpStexobOriginalField;
+            }
+            set {
+                this.itmpStexobOriginalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ttvariables", Order=8)]
+        public pi_dscontext4Ttvariables[] ttvariables {
+            get {
+                return this.ttvariablesField;
+            }
+            set {
+                this.ttvariablesField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,932 @@
+namespace ObriZa.MelveLor_Admdat {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:admdat:admdat")]
+    public class po_dscontextOtmpStexob {
+        
+        private System.Nullable<int> seqnr_stexob_keyField;
+        
+        private string descriptionField;
+        
+        private string import_documentField;
+        
+        private string full_pathField;
+        
+        private System.Nullable<bool> use_fixed_locationField;
+        
+        private string object_locationField;
+        
+        private byte[] documentField;
+        
+        private System.Nullable<System.DateTime> expiry_dateField;
+        
+        private System.Nullable<int> table_idField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private string key_value_1Field;
+        
+        private string key_value_2Field;
+        
+        private string key_value_3Field;
+        
+        private string key_value_4Field;
+        
+        private string key_value_5Field;
+        
+        private string key_value_6Field;
+        
+        private string key_value_7Field;
+        
+        private string document_typeField;
+        
+        private string category_codeField;
+        
+        private int seqnr_stexobField;
+        
+        private bool seqnr_stexobFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> seqnr_stexob_key {
+            get {
+                return this.seqnr_stexob_keyField;
+            }
+            set {
+                this.seqnr_stexob_keyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string import_document {
+            get {
+                return this.import_documentField;
+            }
+            set {
+                this.import_documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public string full_path {
+            get {
+                return this.full_pathField;
+            }
+            set {
+                this.full_pathField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public System.Nullable<bool> use_fixed_location {
+            get {
+                return this.use_fixed_locationField;
+            }
+            set {
+                this.use_fixed_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string object_location {
+            get {
+                return this.object_locationField;
+            }
+            set {
+                this.object_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", IsNullable=true, Order=6)]
+        public byte[] document {
+            get {
+                return this.documentField;
+            }
+            set {
+                this.documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=7)]
+        public System.Nullable<System.DateTime> expiry_date {
+            get {
+                return this.expiry_dateField;
+            }
+            set {
+                this.expiry_dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> table_id {
+            get {
+                return this.table_idField;
+            }
+            set {
+                this.table_idField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=10)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_1 {
+            get {
+                return this.key_value_1Field;
+            }
+            set {
+                this.key_value_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_2 {
+            get {
+                return this.key_value_2Field;
+            }
+            set {
+                this.key_value_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_3 {
+            get {
+                return this.key_value_3Field;
+            }
+            set {
+                this.key_value_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_4 {
+            get {
+                return this.key_value_4Field;
+            }
+            set {
+                this.key_value_4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_5 {
+            get {
+                return this.key_value_5Field;
+            }
+            set {
+                this.key_value_5Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_6 {
+            get {
+                return this.key_value_6Field;
+            }
+            set {
+                this.key_value_6Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_7 {
+            get {
+                return this.key_value_7Field;
+            }
+            set {
+                this.key_value_7Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string document_type {
+            get {
+                return this.document_typeField;
+            }
+            set {
+                this.document_typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string category_code {
+            get {
+                return this.category_codeField;
+            }
+            set {
+                this.category_codeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int seqnr_stexob {
+            get {
+                return this.seqnr_stexobField;
+            }
+            set {
+                this.seqnr_stexobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool seqnr_stexobSpecified {
+            get {
+                return this.seqnr_stexobFieldSpecified;
+            }
+            set {
+                this.seqnr_stexobFieldSpecified = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:admdat:admdat")]
+    public class po_dscontextOtmpStexobOriginal {
+        
+        private System.Nullable<int> seqnr_stexob_keyField;
+        
+        private string descriptionField;
+        
+        private string import_documentField;
+        
+        private string full_pathField;
+        
+        private System.Nullable<bool> use_fixed_locationField;
+        
+        private string object_locationField;
+        
+        private byte[] documentField;
+        
+        private System.Nullable<System.DateTime> expiry_dateField;
+        
+        private System.Nullable<int> table_idField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private string key_value_1Field;
+        
+        private string key_value_2Field;
+        
+        private string key_value_3Field;
+        
+        private string key_value_4Field;
+        
+        private string key_value_5Field;
+        
+        private string key_value_6Field;
+        
+        private string key_value_7Field;
+        
+        private string document_typeField;
+        
+        private string category_codeField;
+        
+        private int seqnr_stexobField;
+        
+        private bool seqnr_stexobFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> seqnr_stexob_key {
+            get {
+                return this.seqnr_stexob_keyField;
+            }
+            set {
+                this.seqnr_stexob_keyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string import_document {
+            get {
+                return this.import_documentField;
+            }
+            set {
+                this.import_documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public string full_path {
+            get {
+                return this.full_pathField;
+            }
+            set {
+                this.full_pathField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public System.Nullable<bool> use_fixed_location {
+            get {
+                return this.use_fixed_locationField;
+            }
+            set {
+                this.use_fixed_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string object_location {
+            get {
+                return this.object_locationField;
+            }
+            set {
+                this.object_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", IsNullable=true, Order=6)]
+        public byte[] document {
+            get {
+                return this.documentField;
+            }
+            set {
+                this.documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=7)]
+        public System.Nullable<System.DateTime> expiry_date {
+            get {
+                return this.expiry_dateField;
+            }
+            set {
+                this.expiry_dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> table_id {
+            get {
+                return this.table_idField;
+            }
+            set {
+                this.table_idField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=10)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_1 {
+            get {
+                return this.key_value_1Field;
+            }
+            set {
+                this.key_value_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_2 {
+            get {
+                return this.key_value_2Field;
+            }
+            set {
+                this.key_value_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_3 {
+            get {
+                return this.key_value_3Field;
+            }
+            set {
+                this.key_value_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_4 {
+            get {
+                return this.key_value_4Field;
+            }
+            set {
+                this.key_value_4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_5 {
+            get {
+                return this.key_value_5Field;
+            }
+            set {
+                this.key_value_5Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_6 {
+            get {
+                return this.key_value_6Field;
+            }
+            set {
+                this.key_value_6Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_7 {
+            get {
+                return this.key_value_7Field;
+            }
+            set {
+                this.key_value_7Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string document_type {
+            get {
+                return this.document_typeField;
+            }
+            set {
+                this.document_typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string category_code {
+            get {
+                return this.category_codeField;
+            }
+            set {
+                this.category_codeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int seqnr_stexob {
+            get {
+                return this.seqnr_stexobField;
+            }
+            set {
+                this.seqnr_stexobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool seqnr_stexobSpecified {
+            get {
+                return this.seqnr_stexobFieldSpecified;
+            }
+            set {
+                this.seqnr_stexobFieldSpecified = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:admdat:admdat")]
+    public class po_dscontextTtErrors {
+        
+        private System.Nullable<int> transactionNumberField;
+        
+        private string transactionDescrField;
+        
+        private System.Nullable<int> recordNumberField;
+        
+        private System.Nullable<int> errorNumberField;
+        
+        private string errorTextField;
+        
+        private System.Nullable<int> errorTypeField;
+        
+        private string errorTypeTextField;
+        
+        private string stackTraceField;
+        
+        private System.Nullable<int> lineNrField;
+        
+        private System.Nullable<int> tableIDField;
+        
+        private System.Nullable<int> fieldIDField;
+        
+        private string keyValuesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> TransactionNumber {
+            get {
+                return this.transactionNumberField;
+            }
+            set {
+                this.transactionNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string TransactionDescr {
+            get {
+                return this.transactionDescrField;
+            }
+            set {
+                this.transactionDescrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public System.Nullable<int> RecordNumber {
+            get {
+                return this.recordNumberField;
+            }
+            set {
+                this.recordNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> ErrorNumber {
+            get {
+                return this.errorNumberField;
+            }
+            set {
+                this.errorNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string ErrorText {
+            get {
+                return this.errorTextField;
+            }
+            set {
+                this.errorTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> ErrorType {
+            get {
+                return this.errorTypeField;
+            }
+            set {
+                this.errorTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public string ErrorTypeText {
+            get {
+                return this.errorTypeTextField;
+            }
+            set {
+                this.errorTypeTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string StackTrace {
+            get {
+                return this.stackTraceField;
+            }
+            set {
+                this.stackTraceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> LineNr {
+            get {
+                return this.lineNrField;
+            }
+            set {
+                this.lineNrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public System.Nullable<int> TableID {
+            get {
+                return this.tableIDField;
+            }
+            set {
+                this.tableIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<int> FieldID {
+            get {
+                return this.fieldIDField;
+            }
+            set {
+                this.fieldIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string KeyValues {
+            get {
+                return this.keyValuesField;
+            }
+            set {
+                this.keyValuesField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="assign", WrapperNamespace="urn:com.exact.efe:admdat:admdat", IsWrapped=true)]
+    public class assignRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string pi_csecurity_data;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=1)]
+        public pi_dscontext pi_dscontext;
+        
+        public assignRequest() {
+        }
+        
+        public assignRequest(string pi_csecurity_data, pi_dscontext pi_dscontext) {
+            this.pi_csecurity_data = pi_csecurity_data;
+            this.pi_dscontext = pi_dscontext;
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="assignResponse", WrapperNamespace="urn:com.exact.efe:admdat:admdat", IsWrapped=true)]
+    public class assignResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string result;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=1)]
+        public po_dscontext po_dscontext;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:admdat:admdat", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public System.Nullable<bool> po_lok;
+        
+        public assignResponse() {
+        }
+        
+        public assignResponse(string result, po_dscontext po_dscontext, System.Nullable<bool> po_lok) {
+            this.result = result;
+            this.po_dscontext = po_dscontext;
+            this.po_lok = po_lok;
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:admdat:admdat")]
+    public class pi_dscontext2 {
+        
+        private pi_dscontext2ItmpAdmdat[] itmpAdmdatField;
+        
+        private pi_dscontext2ItmpBnkacc[] itmpBnkaccField;
+        
+        private pi_dscontext2ItmpAdmnac[] itmpAdmnacField;
+        
+        private pi_dscontext2ItmpStexob[] itmpStexobField;
+        
+        private pi_dscontext2Ttvariables[] ttvariablesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpAdmdat", Order=0)]
+        public pi_dscontext2ItmpAdmdat[] itmpAdmdat {
+            get {
+                return this.itmpAdmdatField;
+            }
+            set {
+                this.itmpAdmdatField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpBnkacc", Order=1)]
+        public pi_dscontext2ItmpBnkacc[] itmpBnkacc {
+            get {
+                return this.itmpBnkaccField;
+            }
+            set {
+                this.itmpBnkaccField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpAdmnac", Order=2)]
+        public pi_dscontext2ItmpAdmnac[] itmpAdmnac {
+            get {
+                return this.itmpAdmnacField;
+            }
+            set {
+                this.itmpAdmnacField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpStexob", Order=3)]
+        public pi_dscontext2ItmpStexob[] itmpStexob {
+            get {
+                return this.itmpStexobField;
+            }
+            set {
+                this.itmpStexobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ttvariables", Order=4)]
+        public pi_dscontext2Ttvariables[] ttvariables {
+            get {
+                return this.ttvariablesField;
+            }
+            set {
+                this.ttvariablesField = value;
+            }
+        }
+    }
+}

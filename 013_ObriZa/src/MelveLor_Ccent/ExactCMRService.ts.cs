@@ -1,0 +1,1307 @@
+namespace ObriZa.MelveLor_Ccent {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public class pi_dscontextItmpStexob {
+        
+        private System.Nullable<int> seqnr_stexob_keyField;
+        
+        private string descriptionField;
+        
+        private string import_documentField;
+        
+        private string full_pathField;
+        
+        private System.Nullable<bool> use_fixed_locationField;
+        
+        private string object_locationField;
+        
+        private byte[] documentField;
+        
+        private System.Nullable<System.DateTime> expiry_dateField;
+        
+        private System.Nullable<int> table_idField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private string key_value_1Field;
+        
+        private string key_value_2Field;
+        
+        private string key_value_3Field;
+        
+        private string key_value_4Field;
+        
+        private string key_value_5Field;
+        
+        private string key_value_6Field;
+        
+        private string key_value_7Field;
+        
+        private string document_typeField;
+        
+        private string category_codeField;
+        
+        private int seqnr_stexobField;
+
+        private bool seqnr_stexobFieldSpecified;
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> seqnr_stexob_key {
+            get {
+                return this.seqnr_stexob_keyField;
+            }
+            set {
+                this.seqnr_stexob_keyField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string import_document {
+            get {
+                return this.import_documentField;
+            }
+            set {
+                this.import_documentField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public string full_path {
+            get {
+                return this.full_pathField;
+            }
+            set {
+                this.full_pathField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public System.Nullable<bool> use_fixed_location {
+            get {
+                return this.use_fixed_locationField;
+            }
+            set {
+                this.use_fixed_locationField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string object_location {
+            get {
+                return this.object_locationField;
+            }
+            set {
+                this.object_locationField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", IsNullable=true, Order=6)]
+        public byte[] document {
+            get {
+                return this.documentField;
+            }
+            set {
+                this.documentField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=7)]
+        public System.Nullable<System.DateTime> expiry_date {
+            get {
+                return this.expiry_dateField;
+            }
+            set {
+                this.expiry_dateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> table_id {
+            get {
+                return this.table_idField;
+            }
+            set {
+                this.table_idField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=10)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_1 {
+            get {
+                return this.key_value_1Field;
+            }
+            set {
+                this.key_value_1Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_2 {
+            get {
+                return this.key_value_2Field;
+            }
+            set {
+                this.key_value_2Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_3 {
+            get {
+                return this.key_value_3Field;
+            }
+            set {
+                this.key_value_3Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_4 {
+            get {
+                return this.key_value_4Field;
+            }
+            set {
+                this.key_value_4Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_5 {
+            get {
+                return this.key_value_5Field;
+            }
+            set {
+                this.key_value_5Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_6 {
+            get {
+                return this.key_value_6Field;
+            }
+            set {
+                this.key_value_6Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_7 {
+            get {
+                return this.key_value_7Field;
+            }
+            set {
+                this.key_value_7Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string document_type {
+            get {
+                return this.document_typeField;
+            }
+            set {
+                this.document_typeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string category_code {
+            get {
+                return this.category_codeField;
+            }
+            set {
+                this.category_codeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int seqnr_stexob {
+            get {
+                return this.seqnr_stexobField;
+            }
+            set {
+                this.seqnr_stexobField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool seqnr_stexobSpecified {
+            get {
+                return this.seqnr_stexobFieldSpecified;
+            }
+            set {
+                this.seqnr_stexobFieldSpecified = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public class pi_dscontextItmpStexobOriginal {
+        
+        private System.Nullable<int> seqnr_stexob_keyField;
+        
+        private string descriptionField;
+        
+        private string import_documentField;
+        
+        private string full_pathField;
+        
+        private System.Nullable<bool> use_fixed_locationField;
+        
+        private string object_locationField;
+        
+        private byte[] documentField;
+        
+        private System.Nullable<System.DateTime> expiry_dateField;
+        
+        private System.Nullable<int> table_idField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private string key_value_1Field;
+        
+        private string key_value_2Field;
+        
+        private string key_value_3Field;
+        
+        private string key_value_4Field;
+        
+        private string key_value_5Field;
+        
+        private string key_value_6Field;
+        
+        private string key_value_7Field;
+        
+        private string document_typeField;
+        
+        private string category_codeField;
+        
+        private int seqnr_stexobField;
+
+        private bool seqnr_stexobFieldSpecified;
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> seqnr_stexob_key {
+            get {
+                return this.seqnr_stexob_keyField;
+            }
+            set {
+                this.seqnr_stexob_keyField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string import_document {
+            get {
+                return this.import_documentField;
+            }
+            set {
+                this.import_documentField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public string full_path {
+            get {
+                return this.full_pathField;
+            }
+            set {
+                this.full_pathField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public System.Nullable<bool> use_fixed_location {
+            get {
+                return this.use_fixed_locationField;
+            }
+            set {
+                this.use_fixed_locationField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string object_location {
+            get {
+                return this.object_locationField;
+            }
+            set {
+                this.object_locationField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", IsNullable=true, Order=6)]
+        public byte[] document {
+            get {
+                return this.documentField;
+            }
+            set {
+                this.documentField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=7)]
+        public System.Nullable<System.DateTime> expiry_date {
+            get {
+                return this.expiry_dateField;
+            }
+            set {
+                this.expiry_dateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> table_id {
+            get {
+                return this.table_idField;
+            }
+            set {
+                this.table_idField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=10)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_1 {
+            get {
+                return this.key_value_1Field;
+            }
+            set {
+                this.key_value_1Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_2 {
+            get {
+                return this.key_value_2Field;
+            }
+            set {
+                this.key_value_2Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_3 {
+            get {
+                return this.key_value_3Field;
+            }
+            set {
+                this.key_value_3Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_4 {
+            get {
+                return this.key_value_4Field;
+            }
+            set {
+                this.key_value_4Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_5 {
+            get {
+                return this.key_value_5Field;
+            }
+            set {
+                this.key_value_5Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_6 {
+            get {
+                return this.key_value_6Field;
+            }
+            set {
+                this.key_value_6Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_7 {
+            get {
+                return this.key_value_7Field;
+            }
+            set {
+                this.key_value_7Field = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string document_type {
+            get {
+                return this.document_typeField;
+            }
+            set {
+                this.document_typeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string category_code {
+            get {
+                return this.category_codeField;
+            }
+            set {
+                this.category_codeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int seqnr_stexob {
+            get {
+                return this.seqnr_stexobField;
+            }
+            set {
+                this.seqnr_stexobField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool seqnr_stexobSpecified {
+            get {
+                return this.seqnr_stexobFieldSpecified;
+            }
+            set {
+                this.seqnr_stexobFieldSpecified = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public class pi_dscontextTtvariables {
+        
+        private System.Nullable<bool> test_modeField;
+        
+        private System.Nullable<bool> warnings_allowedField;
+        
+        private string field_listField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<bool> test_mode {
+            get {
+                return this.test_modeField;
+            }
+            set {
+                this.test_modeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public System.Nullable<bool> warnings_allowed {
+            get {
+                return this.warnings_allowedField;
+            }
+            set {
+                this.warnings_allowedField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public class po_dscontext {
+        
+        private po_dscontextOtmpCcent[] otmpCcentField;
+        
+        private po_dscontextOtmpCcentOriginal[] otmpCcentOriginalField;
+        
+        private po_dscontextOtmpPrpval[] otmpPrpvalField;
+        
+        private po_dscontextOtmpPrpvalOriginal[] otmpPrpvalOriginalField;
+        
+        private po_dscontextOtmpStexob[] otmpStexobField;
+        
+        private po_dscontextOtmpStexobOriginal[] otmpStexobOriginalField;
+        
+        private po_dscontextTtErrors[] ttErrorsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("otmpCcent", Order=0)]
+        public po_dscontextOtmpCcent[] otmpCcent {
+            get {
+                return this.otmpCcentField;
+            }
+            set {
+                this.otmpCcentField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("otmpCcentOriginal", Order=1)]
+        public po_dscontextOtmpCcentOriginal[] otmpCcentOriginal {
+            get {
+                return this.otmpCcentOriginalField;
+            }
+            set {
+                this.otmpCcentOriginalField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("otmpPrpval", Order=2)]
+        public po_dscontextOtmpPrpval[] otmpPrpval {
+            get {
+                return this.otmpPrpvalField;
+            }
+            set {
+                this.otmpPrpvalField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("otmpPrpvalOriginal", Order=3)]
+        public po_dscontextOtmpPrpvalOriginal[] otmpPrpvalOriginal {
+            get {
+                return this.otmpPrpvalOriginalField;
+            }
+            set {
+                this.otmpPrpvalOriginalField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("otmpStexob", Order=4)]
+        public po_dscontextOtmpStexob[] otmpStexob {
+            get {
+                return this.otmpStexobField;
+            }
+            set {
+                this.otmpStexobField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("otmpStexobOriginal", Order=5)]
+        public po_dscontextOtmpStexobOriginal[] otmpStexobOriginal {
+            get {
+                return this.otmpStexobOriginalField;
+            }
+            set {
+                this.otmpStexobOriginalField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ttErrors", Order=6)]
+        public po_dscontextTtErrors[] ttErrors {
+            get {
+                return this.ttErrorsField;
+            }
+            set {
+                this.ttErrorsField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public class po_dscontextOtmpCcent {
+        
+        private string descriptionField;
+        
+        private string acc_nrField;
+        
+        private string acc_nr_contraField;
+        
+        private System.Nullable<int> entity_stateField;
+        
+        private string entity_state_textField;
+        
+        private System.Nullable<int> distr_levelField;
+        
+        private System.Nullable<decimal> distr_tarifField;
+        
+        private string managerField;
+        
+        private System.Nullable<int> levelField;
+        
+        private System.Nullable<int> fin_yrField;
+        
+        private System.Nullable<int> periodField;
+        
+        private System.Nullable<System.DateTime> dateField;
+        
+        private System.Nullable<int> journal_nrField;
+        
+        private string description_expensesField;
+        
+        private string description_coverageField;
+        
+        private System.Nullable<bool> is_main_cost_centerField;
+        
+        private System.Nullable<int> period_minField;
+        
+        private System.Nullable<int> period_maxField;
+        
+        private System.Nullable<decimal> distr_totalField;
+        
+        private System.Nullable<int> workflow_stateField;
+        
+        private string workflow_state_textField;
+        
+        private System.Nullable<int> documentsField;
+        
+        private string[] descr_mlField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+
+        private bool adm_nrFieldSpecified;
+
+        private string cost_centerField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string acc_nr {
+            get {
+                return this.acc_nrField;
+            }
+            set {
+                this.acc_nrField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string acc_nr_contra {
+            get {
+                return this.acc_nr_contraField;
+            }
+            set {
+                this.acc_nr_contraField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> entity_state {
+            get {
+                return this.entity_stateField;
+            }
+            set {
+                this.entity_stateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string entity_state_text {
+            get {
+                return this.entity_state_textField;
+            }
+            set {
+                this.entity_state_textField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> distr_level {
+            get {
+                return this.distr_levelField;
+            }
+            set {
+                this.distr_levelField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public System.Nullable<decimal> distr_tarif {
+            get {
+                return this.distr_tarifField;
+            }
+            set {
+                this.distr_tarifField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string manager {
+            get {
+                return this.managerField;
+            }
+            set {
+                this.managerField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> level {
+            get {
+                return this.levelField;
+            }
+            set {
+                this.levelField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public System.Nullable<int> fin_yr {
+            get {
+                return this.fin_yrField;
+            }
+            set {
+                this.fin_yrField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<int> period {
+            get {
+                return this.periodField;
+            }
+            set {
+                this.periodField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=11)]
+        public System.Nullable<System.DateTime> date {
+            get {
+                return this.dateField;
+            }
+            set {
+                this.dateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public System.Nullable<int> journal_nr {
+            get {
+                return this.journal_nrField;
+            }
+            set {
+                this.journal_nrField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public string description_expenses {
+            get {
+                return this.description_expensesField;
+            }
+            set {
+                this.description_expensesField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public string description_coverage {
+            get {
+                return this.description_coverageField;
+            }
+            set {
+                this.description_coverageField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public System.Nullable<bool> is_main_cost_center {
+            get {
+                return this.is_main_cost_centerField;
+            }
+            set {
+                this.is_main_cost_centerField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+        public System.Nullable<int> period_min {
+            get {
+                return this.period_minField;
+            }
+            set {
+                this.period_minField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=17)]
+        public System.Nullable<int> period_max {
+            get {
+                return this.period_maxField;
+            }
+            set {
+                this.period_maxField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=18)]
+        public System.Nullable<decimal> distr_total {
+            get {
+                return this.distr_totalField;
+            }
+            set {
+                this.distr_totalField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
+        public System.Nullable<int> workflow_state {
+            get {
+                return this.workflow_stateField;
+            }
+            set {
+                this.workflow_stateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=20)]
+        public string workflow_state_text {
+            get {
+                return this.workflow_state_textField;
+            }
+            set {
+                this.workflow_state_textField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+        public System.Nullable<int> documents {
+            get {
+                return this.documentsField;
+            }
+            set {
+                this.documentsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("descr_ml", IsNullable=true, Order=22)]
+        public string[] descr_ml {
+            get {
+                return this.descr_mlField;
+            }
+            set {
+                this.descr_mlField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=24)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=27)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=28)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=29)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string cost_center {
+            get {
+                return this.cost_centerField;
+            }
+            set {
+                this.cost_centerField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,1199 @@
+namespace ObriZa.MelveLor_Ccent {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public partial class pi_dscontext4 {
+        
+        private pi_dscontext4ItmpCcent[] itmpCcentField;
+        
+        private pi_dscontext4ItmpCcentOriginal[] itmpCcentOriginalField;
+        
+        private pi_dscontext4ItmpPrpval[] itmpPrpvalField;
+        
+        private pi_dscontext4ItmpPrpvalOriginal[] itmpPrpvalOriginalField;
+        
+        private pi_dscontext4ItmpStexob[] itmpStexobField;
+        
+        private pi_dscontext4ItmpStexobOriginal[] itmpStexobOriginalField;
+        
+        private pi_dscontext4Ttvariables[] ttvariablesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpCcent", Order=0)]
+        public pi_dscontext4ItmpCcent[] itmpCcent {
+            get {
+                return this.itmpCcentField;
+            }
+            set {
+                this.itmpCcentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpCcentOriginal", Order=1)]
+        public pi_dscontext4ItmpCcentOriginal[] itmpCcentOriginal {
+            get {
+                return this.itmpCcentOriginalField;
+            }
+            set {
+                this.itmpCcentOriginalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpPrpval", Order=2)]
+        public pi_dscontext4ItmpPrpval[] itmpPrpval {
+            get {
+                return this.itmpPrpvalField;
+            }
+            set {
+                this.itmpPrpvalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpPrpvalOriginal", Order=3)]
+        public pi_dscontext4ItmpPrpvalOriginal[] itmpPrpvalOriginal {
+            get {
+                return this.itmpPrpvalOriginalField;
+            }
+            set {
+                this.itmpPrpvalOriginalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpStexob", Order=4)]
+        public pi_dscontext4ItmpStexob[] itmpStexob {
+            get {
+                return this.itmpStexobField;
+            }
+            set {
+                this.itmpStexobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpStexobOriginal", Order=5)]
+        public pi_dscontext4ItmpStexobOriginal[] itmpStexobOriginal {
+            get {
+                return this.itmpStexobOriginalField;
+            }
+            set {
+                this.itmpStexobOriginalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ttvariables", Order=6)]
+        public pi_dscontext4Ttvariables[] ttvariables {
+            get {
+                return this.ttvariablesField;
+            }
+            set {
+                this.ttvariablesField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public partial class pi_dscontext4ItmpCcent {
+        
+        private string descriptionField;
+        
+        private string acc_nrField;
+        
+        private string acc_nr_contraField;
+        
+        private System.Nullable<int> entity_stateField;
+        
+        private string entity_state_textField;
+        
+        private System.Nullable<int> distr_levelField;
+        
+        private System.Nullable<decimal> distr_tarifField;
+        
+        private string managerField;
+        
+        private System.Nullable<int> levelField;
+        
+        private System.Nullable<int> fin_yrField;
+        
+        private System.Nullable<int> periodField;
+        
+        private System.Nullable<System.DateTime> dateField;
+        
+        private System.Nullable<int> journal_nrField;
+        
+        private string description_expensesField;
+        
+        private string description_coverageField;
+        
+        private System.Nullable<bool> is_main_cost_centerField;
+        
+        private System.Nullable<int> period_minField;
+        
+        private System.Nullable<int> period_maxField;
+        
+        private System.Nullable<decimal> distr_totalField;
+        
+        private System.Nullable<int> workflow_stateField;
+        
+        private string workflow_state_textField;
+        
+        private System.Nullable<int> documentsField;
+        
+        private string[] descr_mlField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+        
+        private bool adm_nrFieldSpecified;
+        
+        private string cost_centerField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string acc_nr {
+            get {
+                return this.acc_nrField;
+            }
+            set {
+                this.acc_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string acc_nr_contra {
+            get {
+                return this.acc_nr_contraField;
+            }
+            set {
+                this.acc_nr_contraField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> entity_state {
+            get {
+                return this.entity_stateField;
+            }
+            set {
+                this.entity_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string entity_state_text {
+            get {
+                return this.entity_state_textField;
+            }
+            set {
+                this.entity_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> distr_level {
+            get {
+                return this.distr_levelField;
+            }
+            set {
+                this.distr_levelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public System.Nullable<decimal> distr_tarif {
+            get {
+                return this.distr_tarifField;
+            }
+            set {
+                this.distr_tarifField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string manager {
+            get {
+                return this.managerField;
+            }
+            set {
+                this.managerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> level {
+            get {
+                return this.levelField;
+            }
+            set {
+                this.levelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public System.Nullable<int> fin_yr {
+            get {
+                return this.fin_yrField;
+            }
+            set {
+                this.fin_yrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<int> period {
+            get {
+                return this.periodField;
+            }
+            set {
+                this.periodField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=11)]
+        public System.Nullable<System.DateTime> date {
+            get {
+                return this.dateField;
+            }
+            set {
+                this.dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public System.Nullable<int> journal_nr {
+            get {
+                return this.journal_nrField;
+            }
+            set {
+                this.journal_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public string description_expenses {
+            get {
+                return this.description_expensesField;
+            }
+            set {
+                this.description_expensesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public string description_coverage {
+            get {
+                return this.description_coverageField;
+            }
+            set {
+                this.description_coverageField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public System.Nullable<bool> is_main_cost_center {
+            get {
+                return this.is_main_cost_centerField;
+            }
+            set {
+                this.is_main_cost_centerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+        public System.Nullable<int> period_min {
+            get {
+                return this.period_minField;
+            }
+            set {
+                this.period_minField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=17)]
+        public System.Nullable<int> period_max {
+            get {
+                return this.period_maxField;
+            }
+            set {
+                this.period_maxField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=18)]
+        public System.Nullable<decimal> distr_total {
+            get {
+                return this.distr_totalField;
+            }
+            set {
+                this.distr_totalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
+        public System.Nullable<int> workflow_state {
+            get {
+                return this.workflow_stateField;
+            }
+            set {
+                this.workflow_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=20)]
+        public string workflow_state_text {
+            get {
+                return this.workflow_state_textField;
+            }
+            set {
+                this.workflow_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+        public System.Nullable<int> documents {
+            get {
+                return this.documentsField;
+            }
+            set {
+                this.documentsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("descr_ml", IsNullable=true, Order=22)]
+        public string[] descr_ml {
+            get {
+                return this.descr_mlField;
+            }
+            set {
+                this.descr_mlField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=24)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=27)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=28)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=29)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string cost_center {
+            get {
+                return this.cost_centerField;
+            }
+            set {
+                this.cost_centerField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public partial class pi_dscontext4ItmpCcentOriginal {
+        
+        private string descriptionField;
+        
+        private string acc_nrField;
+        
+        private string acc_nr_contraField;
+        
+        private System.Nullable<int> entity_stateField;
+        
+        private string entity_state_textField;
+        
+        private System.Nullable<int> distr_levelField;
+        
+        private System.Nullable<decimal> distr_tarifField;
+        
+        private string managerField;
+        
+        private System.Nullable<int> levelField;
+        
+        private System.Nullable<int> fin_yrField;
+        
+        private System.Nullable<int> periodField;
+        
+        private System.Nullable<System.DateTime> dateField;
+        
+        private System.Nullable<int> journal_nrField;
+        
+        private string description_expensesField;
+        
+        private string description_coverageField;
+        
+        private System.Nullable<bool> is_main_cost_centerField;
+        
+        private System.Nullable<int> period_minField;
+        
+        private System.Nullable<int> period_maxField;
+        
+        private System.Nullable<decimal> distr_totalField;
+        
+        private System.Nullable<int> workflow_stateField;
+        
+        private string workflow_state_textField;
+        
+        private System.Nullable<int> documentsField;
+        
+        private string[] descr_mlField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+        
+        private bool adm_nrFieldSpecified;
+        
+        private string cost_centerField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string acc_nr {
+            get {
+                return this.acc_nrField;
+            }
+            set {
+                this.acc_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string acc_nr_contra {
+            get {
+                return this.acc_nr_contraField;
+            }
+            set {
+                this.acc_nr_contraField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> entity_state {
+            get {
+                return this.entity_stateField;
+            }
+            set {
+                this.entity_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string entity_state_text {
+            get {
+                return this.entity_state_textField;
+            }
+            set {
+                this.entity_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> distr_level {
+            get {
+                return this.distr_levelField;
+            }
+            set {
+                this.distr_levelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public System.Nullable<decimal> distr_tarif {
+            get {
+                return this.distr_tarifField;
+            }
+            set {
+                this.distr_tarifField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string manager {
+            get {
+                return this.managerField;
+            }
+            set {
+                this.managerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> level {
+            get {
+                return this.levelField;
+            }
+            set {
+                this.levelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public System.Nullable<int> fin_yr {
+            get {
+                return this.fin_yrField;
+            }
+            set {
+                this.fin_yrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<int> period {
+            get {
+                return this.periodField;
+            }
+            set {
+                this.periodField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=11)]
+        public System.Nullable<System.DateTime> date {
+            get {
+                return this.dateField;
+            }
+            set {
+                this.dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public System.Nullable<int> journal_nr {
+            get {
+                return this.journal_nrField;
+            }
+            set {
+                this.journal_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public string description_expenses {
+            get {
+                return this.description_expensesField;
+            }
+            set {
+                this.description_expensesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public string description_coverage {
+            get {
+                return this.description_coverageField;
+            }
+            set {
+                this.description_coverageField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public System.Nullable<bool> is_main_cost_center {
+            get {
+                return this.is_main_cost_centerField;
+            }
+            set {
+                this.is_main_cost_centerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+        public System.Nullable<int> period_min {
+            get {
+                return this.period_minField;
+            }
+            set {
+                this.period_minField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=17)]
+        public System.Nullable<int> period_max {
+            get {
+                return this.period_maxField;
+            }
+            set {
+                this.period_maxField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=18)]
+        public System.Nullable<decimal> distr_total {
+            get {
+                return this.distr_totalField;
+            }
+            set {
+                this.distr_totalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
+        public System.Nullable<int> workflow_state {
+            get {
+                return this.workflow_stateField;
+            }
+            set {
+                this.workflow_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=20)]
+        public string workflow_state_text {
+            get {
+                return this.workflow_state_textField;
+            }
+            set {
+                this.workflow_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+        public System.Nullable<int> documents {
+            get {
+                return this.documentsField;
+            }
+            set {
+                this.documentsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("descr_ml", IsNullable=true, Order=22)]
+        public string[] descr_ml {
+            get {
+                return this.descr_mlField;
+            }
+            set {
+                this.descr_mlField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=24)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=27)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=28)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=29)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string cost_center {
+            get {
+                return this.cost_centerField;
+            }
+            set {
+                this.cost_centerField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ccent:ccent")]
+    public partial class pi_dscontext4ItmpPrpval {
+        
+        private string entity_type_textField;
+        
+        private System.Nullable<int> prop_typeField;
+        
+        private string prop_type_textField;
+        
+        private System.Nullable<decimal> prop_value_decimalField;
+        
+        private System.Nullable<long> prop_value_integerField;
+        
+        private System.Nullable<bool> prop_value_logicalField;
+        
+        private System.Nullable<decimal> prop_value_range_minField;
+        
+        private System.Nullable<decimal> prop_value_range_maxField;
+        
+        private System.Nullable<System.DateTime> prop_value_dateField;
+        
+        private System.Nullable<int> prop_value_choiceField;
+        
+        private System.Nullable<int> prop_value_choice_keyField;
+        
+        private string prop_value_characterField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+        
+        private bool adm_nrFieldSpecified;
+        
+        private string entity_codeField;
+        
+        private int entity_typeField;
+        
+        private bool entity_typeFieldSpecified;
+        
+        private string prop_codeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public string entity_type_text {
+            get {
+                return this.entity_type_textField;
+            }
+            set {
+                this.entity_type_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public System.Nullable<int> prop_type {
+            get {
+                return this.prop_typeField;
+            }
+            set {
+                this.prop_typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string prop_type_text {
+            get {
+                return this.prop_type_textField;
+            }
+            set {
+                this.prop_type_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<decimal> prop_value_decimal {
+            get {
+                return this.prop_value_decimalField;
+            }
+            set {
+                this.prop_value_decimalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public System.Nullable<long> prop_value_integer {
+            get {
+                return this.prop_value_integerField;
+            }
+            set {
+                this.prop_value_integerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<bool> prop_value_logical {
+            get {
+                return this.prop_value_logicalField;
+            }
+            set {
+                this.prop_value_logicalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public System.Nullable<decimal> prop_value_range_min {
+            get {
+                return this.prop_value_range_minField;
+            }
+            set {
+                this.prop_value_range_minField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public System.Nullable<decimal> prop_value_range_max {
+            get {
+                return this.prop_value_range_maxField;
+            }
+            set {
+                this.prop_value_range_maxField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=8)]
+        public System.Nullable<System.DateTime> prop_value_date {
+            get {
+                return this.prop_value_dateField;
+            }
+            set {
+                this.prop_value_dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public System.Nullable<int> prop_value_choice {
+            get {
+                return this.prop_value_choiceField;
+            }
+            set {
+                this.prop_value_choiceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<int> prop_value_choice_key {
+            get {
+                return this.prop_value_choice_keyField;
+            }
+            set {
+                this.prop_value_choice_keyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string prop_value_character {
+            get {
+                return this.prop_value_characterField;
+            }
+            set {
+                this.prop_value_characterField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=13)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=17)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string entity_code {
+            get {
+                return this.entity_codeField;
+            }
+            set {
+                this.entity_codeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int entity_type {
+            get {
+                return this.entity_typeField;
+            }
+            set {
+                this.entity_typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool entity_typeSpecified {
+            get {
+                return this.entity_typeFieldSpecified;
+            }
+            set {
+                this.entity_typeFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string prop_code {
+            get {
+                return this.prop_codeField;
+            }
+            set {
+                this.prop_codeField = value;
+            }
+        }
+    }
+}

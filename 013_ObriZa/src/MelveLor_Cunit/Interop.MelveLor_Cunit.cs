@@ -1,0 +1,1255 @@
+#pragma warning disable 1591
+
+namespace ObriZa.MelveLor_Cunit {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class po_dscontext2OtmpStexob {
+        
+        private System.Nullable<int> seqnr_stexob_keyField;
+        
+        private string descriptionField;
+        
+        private string import_documentField;
+        
+        private string full_pathField;
+        
+        private System.Nullable<bool> use_fixed_locationField;
+        
+        private string object_locationField;
+        
+        private byte[] documentField;
+        
+        private System.Nullable<System.DateTime> expiry_dateField;
+        
+        private System.Nullable<int> table_idField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private string key_value_1Field;
+        
+        private string key_value_2Field;
+        
+        private string key_value_3Field;
+        
+        private string key_value_4Field;
+        
+        private string key_value_5Field;
+        
+        private string key_value_6Field;
+        
+        private string key_value_7Field;
+        
+        private string document_typeField;
+        
+        private string category_codeField;
+        
+        private int seqnr_stexobField;
+        
+        private bool seqnr_stexobFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> seqnr_stexob_key {
+            get {
+                return this.seqnr_stexob_keyField;
+            }
+            set {
+                this.seqnr_stexob_keyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string import_document {
+            get {
+                return this.import_documentField;
+            }
+            set {
+                this.import_documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public string full_path {
+            get {
+                return this.full_pathField;
+            }
+            set {
+                this.full_pathField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public System.Nullable<bool> use_fixed_location {
+            get {
+                return this.use_fixed_locationField;
+            }
+            set {
+                this.use_fixed_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string object_location {
+            get {
+                return this.object_locationField;
+            }
+            set {
+                this.object_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", IsNullable=true, Order=6)]
+        public byte[] document {
+            get {
+                return this.documentField;
+            }
+            set {
+                this.documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=7)]
+        public System.Nullable<System.DateTime> expiry_date {
+            get {
+                return this.expiry_dateField;
+            }
+            set {
+                this.expiry_dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> table_id {
+            get {
+                return this.table_idField;
+            }
+            set {
+                this.table_idField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=10)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_1 {
+            get {
+                return this.key_value_1Field;
+            }
+            set {
+                this.key_value_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_2 {
+            get {
+                return this.key_value_2Field;
+            }
+            set {
+                this.key_value_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_3 {
+            get {
+                return this.key_value_3Field;
+            }
+            set {
+                this.key_value_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_4 {
+            get {
+                return this.key_value_4Field;
+            }
+            set {
+                this.key_value_4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_5 {
+            get {
+                return this.key_value_5Field;
+            }
+            set {
+                this.key_value_5Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_6 {
+            get {
+                return this.key_value_6Field;
+            }
+            set {
+                this.key_value_6Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_7 {
+            get {
+                return this.key_value_7Field;
+            }
+            set {
+                this.key_value_7Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string document_type {
+            get {
+                return this.document_typeField;
+            }
+            set {
+                this.document_typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string category_code {
+            get {
+                return this.category_codeField;
+            }
+            set {
+                this.category_codeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int seqnr_stexob {
+            get {
+                return this.seqnr_stexobField;
+            }
+            set {
+                this.seqnr_stexobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool seqnr_stexobSpecified {
+            get {
+                return this.seqnr_stexobFieldSpecified;
+            }
+            set {
+                this.seqnr_stexobFieldSpecified = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class po_dscontext2TtErrors {
+        
+        private System.Nullable<int> transactionNumberField;
+        
+        private string transactionDescrField;
+        
+        private System.Nullable<int> recordNumberField;
+        
+        private System.Nullable<int> errorNumberField;
+        
+        private string errorTextField;
+        
+        private System.Nullable<int> errorTypeField;
+        
+        private string errorTypeTextField;
+        
+        private string stackTraceField;
+        
+        private System.Nullable<int> lineNrField;
+        
+        private System.Nullable<int> tableIDField;
+        
+        private System.Nullable<int> fieldIDField;
+        
+        private string keyValuesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> TransactionNumber {
+            get {
+                return this.transactionNumberField;
+            }
+            set {
+                this.transactionNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string TransactionDescr {
+            get {
+                return this.transactionDescrField;
+            }
+            set {
+                this.transactionDescrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public System.Nullable<int> RecordNumber {
+            get {
+                return this.recordNumberField;
+            }
+            set {
+                this.recordNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> ErrorNumber {
+            get {
+                return this.errorNumberField;
+            }
+            set {
+                this.errorNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string ErrorText {
+            get {
+                return this.errorTextField;
+            }
+            set {
+                this.errorTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> ErrorType {
+            get {
+                return this.errorTypeField;
+            }
+            set {
+                this.errorTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public string ErrorTypeText {
+            get {
+                return this.errorTypeTextField;
+            }
+            set {
+                this.errorTypeTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string StackTrace {
+            get {
+                return this.stackTraceField;
+            }
+            set {
+                this.stackTraceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> LineNr {
+            get {
+                return this.lineNrField;
+            }
+            set {
+                this.lineNrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public System.Nullable<int> TableID {
+            get {
+                return this.tableIDField;
+            }
+            set {
+                this.tableIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<int> FieldID {
+            get {
+                return this.fieldIDField;
+            }
+            set {
+                this.fieldIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string KeyValues {
+            get {
+                return this.keyValuesField;
+            }
+            set {
+                this.keyValuesField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="create", WrapperNamespace="urn:com.exact.efe:cunit:cunit", IsWrapped=true)]
+    public class createRequest {
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=0)]
+        public string pi_csecurity_data;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=1)]
+        public pi_dscontext2 pi_dscontext2;
+        
+        public createRequest() {
+        }
+        
+        public createRequest(string pi_csecurity_data, pi_dscontext2 pi_dscontext2) {
+            this.pi_csecurity_data = pi_csecurity_data;
+            this.pi_dscontext2 = pi_dscontext2;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="createResponse", WrapperNamespace="urn:com.exact.efe:cunit:cunit", IsWrapped=true)]
+    public class createResponse {
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=0)]
+        public string result;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=1)]
+        public po_dscontext2 po_dscontext2;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=2)]
+        public System.Nullable<bool> po_lok;
+        
+        public createResponse() {
+        }
+        
+        public createResponse(string result, po_dscontext2 po_dscontext2, System.Nullable<bool> po_lok) {
+            this.result = result;
+            this.po_dscontext2 = po_dscontext2;
+            this.po_lok = po_lok;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class pi_dscontext3 {
+        
+        private pi_dscontext3ItmpCunit[] itmpCunitField;
+        
+        private pi_dscontext3Ttvariables[] ttvariablesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpCunit", Order=0)]
+        public pi_dscontext3ItmpCunit[] itmpCunit {
+            get {
+                return this.itmpCunitField;
+            }
+            set {
+                this.itmpCunitField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ttvariables", Order=1)]
+        public pi_dscontext3Ttvariables[] ttvariables {
+            get {
+                return this.ttvariablesField;
+            }
+            set {
+                this.ttvariablesField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class pi_dscontext3ItmpCunit {
+        
+        private string descriptionField;
+        
+        private System.Nullable<int> entity_stateField;
+        
+        private string entity_state_textField;
+        
+        private System.Nullable<int> workflow_stateField;
+        
+        private string workflow_state_textField;
+        
+        private System.Nullable<int> documentsField;
+        
+        private string[] descr_mlField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+        
+        private bool adm_nrFieldSpecified;
+        
+        private string cost_unitField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public System.Nullable<int> entity_state {
+            get {
+                return this.entity_stateField;
+            }
+            set {
+                this.entity_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string entity_state_text {
+            get {
+                return this.entity_state_textField;
+            }
+            set {
+                this.entity_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> workflow_state {
+            get {
+                return this.workflow_stateField;
+            }
+            set {
+                this.workflow_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string workflow_state_text {
+            get {
+                return this.workflow_state_textField;
+            }
+            set {
+                this.workflow_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> documents {
+            get {
+                return this.documentsField;
+            }
+            set {
+                this.documentsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("descr_ml", IsNullable=true, Order=6)]
+        public string[] descr_ml {
+            get {
+                return this.descr_mlField;
+            }
+            set {
+                this.descr_mlField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=8)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string cost_unit {
+            get {
+                return this.cost_unitField;
+            }
+            set {
+                this.cost_unitField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class pi_dscontext3Ttvariables {
+        
+        private System.Nullable<bool> test_modeField;
+        
+        private System.Nullable<bool> warnings_allowedField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<bool> test_mode {
+            get {
+                return this.test_modeField;
+            }
+            set {
+                this.test_modeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public System.Nullable<bool> warnings_allowed {
+            get {
+                return this.warnings_allowedField;
+            }
+            set {
+                this.warnings_allowedField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class po_dscontext3 {
+        
+        private po_dscontext3OtmpCunit[] otmpCunitField;
+        
+        private po_dscontext3TtErrors[] ttErrorsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("otmpCunit", Order=0)]
+        public po_dscontext3OtmpCunit[] otmpCunit {
+            get {
+                return this.otmpCunitField;
+            }
+            set {
+                this.otmpCunitField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ttErrors", Order=1)]
+        public po_dscontext3TtErrors[] ttErrors {
+            get {
+                return this.ttErrorsField;
+            }
+            set {
+                this.ttErrorsField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class po_dscontext3OtmpCunit {
+        
+        private string descriptionField;
+        
+        private System.Nullable<int> entity_stateField;
+        
+        private string entity_state_textField;
+        
+        private System.Nullable<int> workflow_stateField;
+        
+        private string workflow_state_textField;
+        
+        private System.Nullable<int> documentsField;
+        
+        private string[] descr_mlField;
+        
+        private string euserid_lcField;
+        
+        private System.Nullable<System.DateTime> date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private System.Nullable<bool> record_to_handleField;
+        
+        private System.Nullable<bool> record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+        
+        private bool adm_nrFieldSpecified;
+        
+        private string cost_unitField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public System.Nullable<int> entity_state {
+            get {
+                return this.entity_stateField;
+            }
+            set {
+                this.entity_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string entity_state_text {
+            get {
+                return this.entity_state_textField;
+            }
+            set {
+                this.entity_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> workflow_state {
+            get {
+                return this.workflow_stateField;
+            }
+            set {
+                this.workflow_stateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string workflow_state_text {
+            get {
+                return this.workflow_state_textField;
+            }
+            set {
+                this.workflow_state_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> documents {
+            get {
+                return this.documentsField;
+            }
+            set {
+                this.documentsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("descr_ml", IsNullable=true, Order=6)]
+        public string[] descr_ml {
+            get {
+                return this.descr_mlField;
+            }
+            set {
+                this.descr_mlField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=8)]
+        public System.Nullable<System.DateTime> date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public System.Nullable<bool> record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public System.Nullable<bool> record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string cost_unit {
+            get {
+                return this.cost_unitField;
+            }
+            set {
+                this.cost_unitField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:cunit:cunit")]
+    public class po_dscontext3TtErrors {
+        
+        private System.Nullable<int> transactionNumberField;
+        
+        private string transactionDescrField;
+        
+        private System.Nullable<int> recordNumberField;
+        
+        private System.Nullable<int> errorNumberField;
+        
+        private string errorTextField;
+        
+        private System.Nullable<int> errorTypeField;
+        
+        private string errorTypeTextField;
+        
+        private string stackTraceField;
+        
+        private System.Nullable<int> lineNrField;
+        
+        private System.Nullable<int> tableIDField;
+        
+        private System.Nullable<int> fieldIDField;
+        
+        private string keyValuesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<int> TransactionNumber {
+            get {
+                return this.transactionNumberField;
+            }
+            set {
+                this.transactionNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string TransactionDescr {
+            get {
+                return this.transactionDescrField;
+            }
+            set {
+                this.transactionDescrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public System.Nullable<int> RecordNumber {
+            get {
+                return this.recordNumberField;
+            }
+            set {
+                this.recordNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<int> ErrorNumber {
+            get {
+                return this.errorNumberField;
+            }
+            set {
+                this.errorNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string ErrorText {
+            get {
+                return this.errorTextField;
+            }
+            set {
+                this.errorTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public System.Nullable<int> ErrorType {
+            get {
+                return this.errorTypeField;
+            }
+            set {
+                this.errorTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public string ErrorTypeText {
+            get {
+                return this.errorTypeTextField;
+            }
+            set {
+                this.errorTypeTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string StackTrace {
+            get {
+                return this.stackTraceField;
+            }
+            set {
+                this.stackTraceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<int> LineNr {
+            get {
+                return this.lineNrField;
+            }
+            set {
+                this.lineNrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public System.Nullable<int> TableID {
+            get {
+                return this.tableIDField;
+            }
+            set {
+                this.tableIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<int> FieldID {
+            get {
+                return this.fieldIDField;
+            }
+            set {
+                this.fieldIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string KeyValues {
+            get {
+                return this.keyValuesField;
+            }
+            set {
+                this.keyValuesField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="delete", WrapperNamespace="urn:com.exact.efe:cunit:cunit", IsWrapped=true)]
+    public class deleteRequest {
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=0)]
+        public string pi_csecurity_data;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=1)]
+        public pi_dscontext3 pi_dscontext3;
+        
+        public deleteRequest() {
+        }
+        
+        public deleteRequest(string pi_csecurity_data, pi_dscontext3 pi_dscontext3) {
+            this.pi_csecurity_data = pi_csecurity_data;
+            this.pi_dscontext3 = pi_dscontext3;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="deleteResponse", WrapperNamespace="urn:com.exact.efe:cunit:cunit", IsWrapped=true)]
+    public class deleteResponse {
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=0)]
+        public string result;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=1)]
+        public po_dscontext3 po_dscontext3;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:com.exact.efe:cunit:cunit", Order=2)]
+        public System.Nullable<bool> po_lok;
+        
+        public deleteResponse() {
+        }
+        
+        public deleteResponse(string result, po_dscontext3 po_dscontext3, System.Nullable<bool> po_lok) {
+            this.result = result;
+            this.po_dscontext3 = po_dscontext3;
+            this.po_lok = po_lok;
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,796 @@
+#pragma warning disable 1591
+
+namespace ObriZa.MelveLor_Ledger {
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ledger:ledger")]
+    public class po_dscontext2OtmpStexob {
+        
+        private int? seqnr_stexob_keyField;
+        
+        private string descriptionField;
+        
+        private string import_documentField;
+        
+        private string full_pathField;
+        
+        private bool? use_fixed_locationField;
+        
+        private string object_locationField;
+        
+        private byte[] documentField;
+
+        private System.DateTime? expiry_dateField;
+        
+        private int? table_idField;
+        
+        private string euserid_lcField;
+
+        private System.DateTime? date_lcField;
+        
+        private string time_lcField;
+        
+        private string handle_actionsField;
+        
+        private bool? record_to_handleField;
+        
+        private bool? record_with_errorField;
+        
+        private string field_listField;
+        
+        private string key_value_1Field;
+        
+        private string key_value_2Field;
+        
+        private string key_value_3Field;
+        
+        private string key_value_4Field;
+        
+        private string key_value_5Field;
+        
+        private string key_value_6Field;
+        
+        private string key_value_7Field;
+        
+        private string document_typeField;
+        
+        private string category_codeField;
+        
+        private int seqnr_stexobField;
+        
+        private bool seqnr_stexobFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public int? seqnr_stexob_key {
+            get {
+                return this.seqnr_stexob_keyField;
+            }
+            set {
+                this.seqnr_stexob_keyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string import_document {
+            get {
+                return this.import_documentField;
+            }
+            set {
+                this.import_documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public string full_path {
+            get {
+                return this.full_pathField;
+            }
+            set {
+                this.full_pathField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public bool? use_fixed_location {
+            get {
+                return this.use_fixed_locationField;
+            }
+            set {
+                this.use_fixed_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string object_location {
+            get {
+                return this.object_locationField;
+            }
+            set {
+                this.object_locationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", IsNullable=true, Order=6)]
+        public byte[] document {
+            get {
+                return this.documentField;
+            }
+            set {
+                this.documentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=7)]
+        public System.DateTime? expiry_date {
+            get {
+                return this.expiry_dateField;
+            }
+            set {
+                this.expiry_dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public int? table_id {
+            get {
+                return this.table_idField;
+            }
+            set {
+                this.table_idField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=10)]
+        public System.DateTime? date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string handle_actions {
+            get {
+                return this.handle_actionsField;
+            }
+            set {
+                this.handle_actionsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public bool? record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public bool? record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_1 {
+            get {
+                return this.key_value_1Field;
+            }
+            set {
+                this.key_value_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_2 {
+            get {
+                return this.key_value_2Field;
+            }
+            set {
+                this.key_value_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_3 {
+            get {
+                return this.key_value_3Field;
+            }
+            set {
+                this.key_value_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_4 {
+            get {
+                return this.key_value_4Field;
+            }
+            set {
+                this.key_value_4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_5 {
+            get {
+                return this.key_value_5Field;
+            }
+            set {
+                this.key_value_5Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_6 {
+            get {
+                return this.key_value_6Field;
+            }
+            set {
+                this.key_value_6Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_7 {
+            get {
+                return this.key_value_7Field;
+            }
+            set {
+                this.key_value_7Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string document_type {
+            get {
+                return this.document_typeField;
+            }
+            set {
+                this.document_typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string category_code {
+            get {
+                return this.category_codeField;
+            }
+            set {
+                this.category_codeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int seqnr_stexob {
+            get {
+                return this.seqnr_stexobField;
+            }
+            set {
+                this.seqnr_stexobField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool seqnr_stexobSpecified {
+            get {
+                return this.seqnr_stexobFieldSpecified;
+            }
+            set {
+                this.seqnr_stexobFieldSpecified = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ledger:ledger")]
+    public class po_dscontext2OtmpStalog {
+        
+        private int? type_action_logField;
+        
+        private string type_action_log_textField;
+        
+        private System.DateTime? log_dateField;
+        
+        private int? log_timeField;
+        
+        private string log_time_stringField;
+        
+        private string user_idField;
+        
+        private string notesField;
+        
+        private string euserid_lcField;
+        
+        private System.DateTime? date_lcField;
+        
+        private string time_lcField;
+        
+        private bool? record_to_handleField;
+        
+        private bool? record_with_errorField;
+        
+        private string field_listField;
+        
+        private int adm_nrField;
+        
+        private bool adm_nrFieldSpecified;
+        
+        private string key_value_1Field;
+        
+        private string key_value_2Field;
+        
+        private string key_value_3Field;
+        
+        private int table_idField;
+        
+        private bool table_idFieldSpecified;
+        
+        private int seqnr_stalogField;
+        
+        private bool seqnr_stalogFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public int? type_action_log {
+            get {
+                return this.type_action_logField;
+            }
+            set {
+                this.type_action_logField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string type_action_log_text {
+            get {
+                return this.type_action_log_textField;
+            }
+            set {
+                this.type_action_log_textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=2)]
+        public System.DateTime? log_date {
+            get {
+                return this.log_dateField;
+            }
+            set {
+                this.log_dateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public int? log_time {
+            get {
+                return this.log_timeField;
+            }
+            set {
+                this.log_timeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string log_time_string {
+            get {
+                return this.log_time_stringField;
+            }
+            set {
+                this.log_time_stringField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string user_id {
+            get {
+                return this.user_idField;
+            }
+            set {
+                this.user_idField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public string notes {
+            get {
+                return this.notesField;
+            }
+            set {
+                this.notesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string euserid_lc {
+            get {
+                return this.euserid_lcField;
+            }
+            set {
+                this.euserid_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true, Order=8)]
+        public System.DateTime? date_lc {
+            get {
+                return this.date_lcField;
+            }
+            set {
+                this.date_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string time_lc {
+            get {
+                return this.time_lcField;
+            }
+            set {
+                this.time_lcField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public bool? record_to_handle {
+            get {
+                return this.record_to_handleField;
+            }
+            set {
+                this.record_to_handleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public bool? record_with_error {
+            get {
+                return this.record_with_errorField;
+            }
+            set {
+                this.record_with_errorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public string field_list {
+            get {
+                return this.field_listField;
+            }
+            set {
+                this.field_listField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int adm_nr {
+            get {
+                return this.adm_nrField;
+            }
+            set {
+                this.adm_nrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool adm_nrSpecified {
+            get {
+                return this.adm_nrFieldSpecified;
+            }
+            set {
+                this.adm_nrFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_1 {
+            get {
+                return this.key_value_1Field;
+            }
+            set {
+                this.key_value_1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_2 {
+            get {
+                return this.key_value_2Field;
+            }
+            set {
+                this.key_value_2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string key_value_3 {
+            get {
+                return this.key_value_3Field;
+            }
+            set {
+                this.key_value_3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int table_id {
+            get {
+                return this.table_idField;
+            }
+            set {
+                this.table_idField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool table_idSpecified {
+            get {
+                return this.table_idFieldSpecified;
+            }
+            set {
+                this.table_idFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int seqnr_stalog {
+            get {
+                return this.seqnr_stalogField;
+            }
+            set {
+                this.seqnr_stalogField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool seqnr_stalogSpecified {
+            get {
+                return this.seqnr_stalogFieldSpecified;
+            }
+            set {
+                this.seqnr_stalogFieldSpecified = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ledger:ledger")]
+    public class po_dscontext2TtErrors {
+        
+        private int? transactionNumberField;
+        
+        private string transactionDescrField;
+        
+        private int? recordNumberField;
+        
+        private int? errorNumberField;
+        
+        private string errorTextField;
+        
+        private int? errorTypeField;
+        
+        private string errorTypeTextField;
+        
+        private string stackTraceField;
+        
+        private int? lineNrField;
+        
+        private int? tableIDField;
+        
+        private int? fieldIDField;
+        
+        private string keyValuesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public int? TransactionNumber {
+            get {
+                return this.transactionNumberField;
+            }
+            set {
+                this.transactionNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string TransactionDescr {
+            get {
+                return this.transactionDescrField;
+            }
+            set {
+                this.transactionDescrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public int? RecordNumber {
+            get {
+                return this.recordNumberField;
+            }
+            set {
+                this.recordNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public int? ErrorNumber {
+            get {
+                return this.errorNumberField;
+            }
+            set {
+                this.errorNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        public string ErrorText {
+            get {
+                return this.errorTextField;
+            }
+            set {
+                this.errorTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public int? ErrorType {
+            get {
+                return this.errorTypeField;
+            }
+            set {
+                this.errorTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public string ErrorTypeText {
+            get {
+                return this.errorTypeTextField;
+            }
+            set {
+                this.errorTypeTextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public string StackTrace {
+            get {
+                return this.stackTraceField;
+            }
+            set {
+                this.stackTraceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public int? LineNr {
+            get {
+                return this.lineNrField;
+            }
+            set {
+                this.lineNrField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public int? TableID {
+            get {
+                return this.tableIDField;
+            }
+            set {
+                this.tableIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public int? FieldID {
+            get {
+                return this.fieldIDField;
+            }
+            set {
+                this.fieldIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string KeyValues {
+            get {
+                return this.keyValuesField;
+            }
+            set {
+                this.keyValuesField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com.exact.efe:ledger:ledger")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class pi_dscontext3 {
+        
+        private pi_dscontext3ItmpLedger[] itmpLedgerField;
+        
+        private pi_dscontext3Ttvariables[] ttvariablesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("itmpLedger", Order=0)]
+        public pi_dscontext3ItmpLedger[] itmpLedger {
+            get {
+                return this.itmpLedgerField;
+            }
+            set {
+                this.itmpLedgerField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("ttvariables", Order=1)]
+        public pi_dscontext3Ttvariables[] ttvariables {
+            get {
+                return this.ttvariablesField;
+            }
+            set {
+                this.ttvariablesField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

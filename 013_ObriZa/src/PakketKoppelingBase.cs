@@ -1,0 +1,9 @@
+namespace ObriZa
+{
+  /// <summary>
+  /// Pakketkoppeling basisklasse
+  /// </summary>
+  abstract public class PakketKoppelingBase : PakketKoppelingMainBase
+  {
+  }
+}

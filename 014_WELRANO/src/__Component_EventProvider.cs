@@ -1,0 +1,135 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace WELRANO
+{
+	/// <summary>
+	/// Wrapper class for sink helper ComponentEventHandlers :_IComponentEvents
+	/// </summary>
+	[System.Runtime.InteropServices.ComVisible(false)]
+	internal sealed partial class __Component_EventProvider : __Component_Event, System.IDisposable
+	{
+		// Private member variables
+		/// <summary>
+		/// Used to store the connection point container the sink helper's connection point will be
+		/// added to.
+		/// </summary>
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		/// <summary>
+		/// Contains mapping from event delegate <-> sink helper
+		/// </summary>
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		/// <summary>
+		/// Connection point corresponding to the IComponentEvents outging interface.
+		/// </summary>
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+
+		/// <summary>
+		/// Reset all required information for sink
+		/// </summary>
+		private void Init()
+		{
+			// Local variables
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint aCP = null;
+			System.Guid guid;
+			// Interface ID of the outgoing event interface. If the container lacks it,
+			// FindConnectionPoint throws, m_ConnectionPoint stays null and the next add retries.
+			guid = new System.Guid
+			(new byte[] {
+			 20, 107, 78, 167, 161, 92, 247, 67,
+			 137, 69, 201, 154, 5, 176, 5, 121 });
+			// Find the connection point that corresponds to the IComponentEvents
+			// interface.
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out aCP);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)aCP;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+
+		/// <summary>
+		/// Add event sink for given COM event 
+		/// </summary>
+		///<param name="NewDelegate"> Delegate with new event handler which should be added to stack </param>
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void add_ChangedState(__Component_ChangedStateEventHandler NewDelegate)
+		{
+			// Set default
+			if (null == m_ConnectionPoint) Init();
+			// Local variables
+			__Component_SinkHelper aSinkHelper = new __Component_SinkHelper();
+			// Every add advises a separate helper with its own cookie, so a delegate added twice
+			// needs two removes.
+			int nCookie = 0;
+			// Advise the connection point
+			m_ConnectionPoint.Advise(aSinkHelper, out nCookie);
+			// Save event and cookie to SinkHelper
+			aSinkHelper.m_dwCookie = nCookie;
+			aSinkHelper.m_ChangedStateDelegate = NewDelegate;
+			m_aEventSinkHelpers.Add(aSinkHelper);
+		}
+
+
+		/// <summary>
+		/// Remove given delegate from sink helper
+		/// </summary>
+		/// <param name="OldDelegate"> Delegate which should be removed </param>
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void remove_ChangedState(__Component_ChangedStateEventHandler OldDelegate)
+		{
+			// Cancel if void
+			if (m_aEventSinkHelpers == null) return;
+
+			// Iterate all SinkHelper
+			int nCount = m_aEventSinkHelpers.Count;
+			// Only the first helper with an equal delegate is removed. The loop breaks after
+			// RemoveAt because nCount no longer matches the list length.
+			for (int nIndex = 0; nIndex < nCount; nIndex++)
+			{
+				// Get current SinkHelper
+				__Component_SinkHelper aSinkHelper = (__Component_SinkHelper)m_aEventSinkHelpers[nIndex];
+				// Same delegate
+				if (null != aSinkHelper.m_ChangedStateDelegate && true == aSinkHelper.m_ChangedStateDelegate.Equals(OldDelegate))
+				{
+					// Remove EvenSink from SinkHelper list
+					m_aEventSinkHelpers.RemoveAt(nIndex);
+					m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+					// Release ConnectionPoint if no SinkHelper awailable
+					if (1 >= nCount)
+					{
+						// nCount was read before removal, so 1 here means the list is now empty.
+						// With two handlers, the first remove keeps the connection point and the
+						// second releases it. Unadvise above must run first.
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+					// Cancel
+					break;
+				}
+			}
+		}
+
+		#region Constructor and destructor sections
+
+		/// <summary>
+		/// The cast throws InvalidCastException unless Sender implements IConnectionPointContainer.
+		/// Nothing is advised until the first add_ChangedState.
+		/// </summary>
+		public __Component_EventProvider(object Sender)
+		{
+			// Save ConnectionPointContainer interface
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)Sender;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			System.GC.SuppressFinalize(this);
+		}
+
+		#endregion
+	};
+}

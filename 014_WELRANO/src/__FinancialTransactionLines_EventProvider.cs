@@ -1,0 +1,120 @@
+namespace WELRANO
+{
+	using System;
+	using System.Collections;
+	using System.Runtime.InteropServices;
+	using System.Runtime.InteropServices.ComTypes;
+	using System.Security.Permissions;
+
+	// 
+	// This is the EventProvider class that is used to buid a connection point the first time a client 
+	// subscribes to the sink interface and accepts the classes instance being passed as a cookie.  
+	// The connection point and cookie are used to terminate the link later.
+	//
+	internal sealed partial class __FinancialTransactionLines_EventProvider : __FinancialTransactionLines_Event, IDisposable
+	{
+		// This is our connection point container that we will create the connection point from.
+		private IConnectionPointContainer m_ConnectionPointContainer;
+
+		// This links back to each discrete event sink.
+		private ArrayList m_aEventSinkHelpers;
+
+		// This is the connection point that is created from the container.  We need this to unlink events.
+		private IConnectionPoint m_ConnectionPoint;
+
+		// This method initializes the provider by searching the connection 
+		// point container for the supplied interface type and keeps the connection point found.
+		private void Init()
+		{
+			IConnectionPoint tempConnectionPoint = null;
+			Guid temp = new Guid(new Byte[] {219,54,231,71,234,62,213,17,132,0,0,160,201,202,21,173});
+			// A COMException here leaves both fields null, so the next add retries.
+			m_ConnectionPointContainer.FindConnectionPoint(ref temp, out tempConnectionPoint);
+			m_ConnectionPoint = tempConnectionPoint;
+			// Created only with the point, so a null list in remove means no subscribers.
+			m_aEventSinkHelpers = new ArrayList();
+		}
+
+		// This redirection method is added to allow the client to hook onto the event 
+		// provider class instead of the connectionpoint itself.
+		// This is the event set method for ChangedState.
+		public void add_ChangedState(__FinancialTransactionLines_ChangedStateEventHandler handler)
+		{
+			// Serialises adds and removes so Init and teardown cannot overlap.
+			lock(this)
+			{
+				// True on the first subscription and after the last subscriber has left.
+				if (null == m_ConnectionPoint)
+				{
+					Init();
+				}
+
+				__FinancialTransactionLines_SinkHelper helper = new __FinancialTransactionLines_SinkHelper();
+				Int32 cookie = 0;
+				// One sink and cookie per handler, and the same handler added twice is advised
+				// twice.
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_ChangedStateDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
+			}
+		}
+ 
+		// This redirection method is added to allow the client to hook onto the event 
+		// provider class instead of the connectionpoint itself.
+		// This is the event remove method for ChangedState.
+		public void remove_ChangedState(__FinancialTransactionLines_ChangedStateEventHandler handler)
+		{
+			lock(this)
+			{
+				if (null != m_aEventSinkHelpers)
+				{
+					// Taken before RemoveAt, so len == 1 means the list is now empty.
+					Int32 len = m_aEventSinkHelpers.Count;
+
+					for (Int32 loop = 0;loop < len;loop++)
+					{
+						__FinancialTransactionLines_SinkHelper helper = (__FinancialTransactionLines_SinkHelper)m_aEventSinkHelpers[loop];
+
+						if (null != helper.m_ChangedStateDelegate && helper.m_ChangedStateDelegate.Equals(handler))
+						{
+							m_aEventSinkHelpers.RemoveAt(loop);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							
+							if (len == 1)
+							{
+								// Last subscriber gone: release the point and null both fields so
+								// a later add runs Init.
+								Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+							}
+
+							// Only the first match is removed. The list has shifted, so len no
+							// longer holds.
+							break;
+						}
+					}
+				}
+			}
+		}
+		
+		// The constructor required the container because the connection
+		// point is derived from the container using the desired interface.
+		public __FinancialTransactionLines_EventProvider(Object container)
+		{
+			// No point is looked up until the first subscriber. A container without
+			// IConnectionPointContainer throws InvalidCastException.
+			m_ConnectionPointContainer = (IConnectionPointContainer) container;
+		}
+
+		// Implement the IDisposable.Dispose method so that users can call
+		// dispose and get the same results as finalizing the object.
+		public void Dispose()
+		{
+			Finalize();
+			// Ask the garbage collector not to call the finalizer:
+			GC.SuppressFinalize(this);
+		}
+	}
+}

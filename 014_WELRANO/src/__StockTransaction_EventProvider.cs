@@ -1,0 +1,195 @@
+namespace WELRANO
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
+
+    internal sealed partial class __StockTransaction_EventProvider : __StockTransaction_Event, IDisposable
+    {
+        /// <summary>
+        /// The connection point and the helper list are created together by Init and cleared
+        /// together when the last subscription is removed. Either both are null or both are set.
+        /// </summary>
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+        private IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// Each call creates its own sink helper and cookie, even for a delegate that is already
+        /// subscribed. A handler added twice must be removed twice.
+        /// </summary>
+        public void add_ChangedState(__StockTransaction_ChangedStateEventHandler __ChangedStatedelegate)
+        {
+            // Locking on this instance keeps the lazy Init, Advise and list updates from
+            // interleaving across threads.
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                __StockTransaction_SinkHelper helper = new __StockTransaction_SinkHelper();
+                // Advise runs before the helper is added to the list. If Advise throws, nothing is
+                // recorded, so every listed helper holds a valid cookie.
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_ChangedStateDelegate = __ChangedStatedelegate;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Uses the same connection point and list as ChangedState. A helper carries only the
+        /// delegate of the event it was created for.
+        /// </summary>
+        public void add_LoseEditsOk(__StockTransaction_LoseEditsOkEventHandler __LoseEditsOkdelegate)
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+                __StockTransaction_SinkHelper helper = new __StockTransaction_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_LoseEditsOkDelegate = __LoseEditsOkdelegate;
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Runs the finalizer's cleanup now, then suppresses finalization so the GC does not repeat
+        /// it.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Reached only under the lock, and only while no connection point is held.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint point;
+            // Interface ID of the outgoing event interface. FindConnectionPoint fails if the
+            // container does not expose it.
+            Guid guid = new Guid(new byte[] { 0x98, 0xa8, 60, 0x2f, 0x5e, 0x3a, 0xb2, 0x47, 0x8d, 0xda, 0x58, 0x93, 0x6b, 0xa4, 0xd6, 0x30 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
+            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+
+        public void remove_ChangedState(__StockTransaction_ChangedStateEventHandler __ChangedStatedelegate)
+        {
+            Monitor.Enter(this);
+            try
+            {
+                // Null when nothing was ever subscribed or the last subscription was removed.
+                // Removing in that state does nothing.
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
+                    {
+                        while (true)
+                        {
+                            __StockTransaction_SinkHelper helper = (__StockTransaction_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Skips helpers created for LoseEditsOk, whose ChangedState delegate
+                            // is null. Only the first match is removed.
+                            if ((helper.m_ChangedStateDelegate != null) && helper.m_ChangedStateDelegate.Equals(__ChangedStatedelegate))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                // count was read before RemoveAt, so count <= 1 means the list is
+                                // now empty. Clearing both fields makes the next add call Init
+                                // again.
+                                if (count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                            if (index >= count)
+                            {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        public void remove_LoseEditsOk(__StockTransaction_LoseEditsOkEventHandler __LoseEditsOkdelegate)
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
+                    {
+                        while (true)
+                        {
+                            __StockTransaction_SinkHelper helper = (__StockTransaction_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Helpers created for ChangedState have a null delegate here and are
+                            // skipped.
+                            if ((helper.m_LoseEditsOkDelegate != null) && helper.m_LoseEditsOkDelegate.Equals(__LoseEditsOkdelegate))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                            if (index >= count)
+                            {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// The cast throws if container is not an IConnectionPointContainer. No connection point is
+        /// looked up until the first add.
+        /// </summary>
+        public __StockTransaction_EventProvider(object container)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) container;
+        }
+    }
+}
