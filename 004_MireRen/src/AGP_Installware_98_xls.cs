@@ -3,7 +3,6 @@ using Microsoft.CSharp.RuntimeBinder;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using BelvaRixs;
 using System.Data.OleDb;
 using System.Reflection;
 using System.Globalization;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
-using BelvaRixs;
 using System.Globalization;
 
 namespace MireRen

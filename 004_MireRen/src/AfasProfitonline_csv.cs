@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using BelvaRixs;
 using System.Data.OleDb;
 
 namespace MireRen

@@ -1,4 +1,3 @@
-using BelvaRixs;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

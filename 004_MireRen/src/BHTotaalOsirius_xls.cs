@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
-using util = BelvaRix.Util;
 
 namespace MireRen
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Globalization;
 using System.Threading;
 using System.Reflection;
-using util = BelvaRix.Util;
 
 namespace MireRen
 {

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Threading;
 using Microsoft.Office.Interop.Excel;
 using System.IO;
-using MireRen.Properties;
 using System.Collections.Generic;
 
 namespace MireRen

@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Threading;
 using Microsoft.Office.Interop.Excel;
 using System.IO;
-using LanlerixStandaarden;
-using MireRen.Properties;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 

@@ -682,7 +682,7 @@ namespace BelvaRix
         /// <param name="amount">bedrag</param>
         /// <param name="localizationInfo">indien leeg de huidige cultuurinstelling de identifier van de plaatselijke instelling welke de soort munteenheid bepaald</param>
         /// <returns>tekst representatie van het bedrag</returns>
-        public static string ConvertAmountToText(decimal amount, string localizationInfo)
+        public static string ConvertAmountToText(decimal amount, string localizationInfo = null)
         {
             string retTextAmount = string.Empty;
             if (string.IsNullOrEmpty(localizationInfo))

@@ -4,13 +4,12 @@ using System.IO;
 using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 using System.Xml.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Common.Utility;
 
 namespace BelvaRix
 {
     public enum BronSoort
     {
-        Balans, Operationeel, Beide
+        Balans, Operationeel, Beide, Financieel, Rubrieken, Kostenplaatsadministratie, journaal_kostenplaatsen, journaal_holdings
     }
     /// <summary>
     /// Belangrijke instellingen die in deze app te vinden zijn, worden momenteel

@@ -905,7 +905,7 @@ namespace ValbeVel
                 sbcontext.Database.ExecuteSqlCommand(query, administratie.AdministratieId, (int)Rekeningtype.Grootboek);
 
                 query = "DELETE periodesaldi FROM periodesaldi WHERE periode_periodeid = @p0 AND scenario = @p1 AND kostenplaats_kostenplaatid is null";
-                sbcontext.Database.ExecuteSqlCommand(query, periodeBijBronbestand.PeriodeId, (int)Scenario.Werkelijk);
+                sbcontext.Database.ExecuteSqlCommand(query, periodeBijBronbestand.PeriodeId, (int)Scenario.Actuals);
 
                 query = "DELETE rubriekomschrijvingen WHERE administratieid = @p0";
                 sbcontext.Database.ExecuteSqlCommand(query, administratie.AdministratieId);
@@ -988,7 +988,7 @@ namespace ValbeVel
                             {
                                 Rekeningnummer = id,
                                 Omschrijving = string.Format("VJP - {0}", dataContainer.WeergaveNaam),
-                                Rekeningtype = Rekeningtype.VerwerkingVanJournaalposten
+                                Rekeningtype = Rekeningtype.Journaalpost
                             };
                             grootboek.Add(gb);
                             RubriceringM rub = new RubriceringM()
@@ -1022,7 +1022,7 @@ namespace ValbeVel
                             {
                                 Rekeningnummer = id,
                                 Omschrijving = string.Format("VJP - {0}", dc.WeergaveNaam),
-                                Rekeningtype = Rekeningtype.VerwerkingVanJournaalposten
+                                Rekeningtype = Rekeningtype.Journaalpost
                             };
                             grootboek.Add(gb);
                             RubriceringM rub = new RubriceringM()
@@ -1132,7 +1132,7 @@ namespace ValbeVel
                             {
                                 Periodesaldo periodesaldoQuery = new Periodesaldo()
                                 {
-                                    Scenario = Scenario.Werkelijk,
+                                    Scenario = Scenario.Actuals,
                                     Periode = periodeBijBronbestand,
                                     Grootboekrekening = grootboekrekeningsql,
                                     Debet = periodesaldom.Debet,

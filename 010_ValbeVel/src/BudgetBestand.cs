@@ -436,7 +436,7 @@ namespace ValbeVel
               Id = DataUtilities.ContainerIdLongToString(rubriek_item.RubriekId),
               Naam = rubriek_item.Omschrijving,
               HandmatigToegewezenNaam = rubriek_item.OmschrijvingAdmin,
-              IsDebet = (rubriek_item.Rubriektype == Rubriektype.D),
+              IsDebet = (rubriek_item.Rubriektype == Rubriektype.Debet),
               Parent = null,
               Bedrag = 0,
               Budgetbestand = this,
@@ -498,7 +498,7 @@ namespace ValbeVel
               Id = DataUtilities.ContainerIdLongToString(subrubriek_item.RubriekId),
               Naam = subrubriek_item.Omschrijving,
               HandmatigToegewezenNaam = subrubriek_item.OmschrijvingAdmin,
-              IsDebet = (subrubriek_item.Rubriektype == Rubriektype.D),
+              IsDebet = (subrubriek_item.Rubriektype == Rubriektype.Debet),
               Parent = bc,
               Bedrag = 0,
               Budgetbestand = this,
@@ -799,7 +799,7 @@ namespace ValbeVel
           {
             Rekeningnummer = rekeningnummer,
             Omschrijving = string.Format("BDG - {0}", rubriek.Omschrijving),
-            Rekeningtype = Rekeningtype.BDG
+            Rekeningtype = Rekeningtype.Budget
           };
           grootboekrekeningen.Add(grootboekrekening);
           RubriceringM rubricering = new RubriceringM
@@ -1053,7 +1053,7 @@ namespace ValbeVel
       if (budgetscenario == null)
         {
         // Toevoegen als nog niet bestaat
-        StamgegevensDatacontainer sdc = DataUtilities.Opvragen_Scenariogegevens(klantrelatiemoeder);
+        List<ScenarioItem> sdc = DataUtilities.Opvragen_Scenariogegevens(klantrelatiemoeder);
         DataUtilities.Opslaan_Scenariogegevens(klantrelatiemoeder, sdc);
 
         budgetscenario = sbcontext.Db_BudgetScenarios

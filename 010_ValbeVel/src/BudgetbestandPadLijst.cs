@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Lanlerix.SQLData;
-using ValbeVel.Properties;
+using System.Data.Entity;
 using BelvaRix;
 
 namespace ValbeVel

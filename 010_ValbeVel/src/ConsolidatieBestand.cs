@@ -8,6 +8,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using Lanlerix.SQLData;
+using System.Data.Entity;
 using Lanlerix.SQLData.Models;
 
 namespace ValbeVel
@@ -445,7 +446,7 @@ namespace ValbeVel
                 }
             }
 
-            var engeScenario = Scenario.Actual;
+            var engeScenario = Scenario.Actuals;
             if (BestandsType == BestandType.BUDGET)
             {
                 engeScenario = Scenario.Budget;
@@ -962,7 +963,7 @@ namespace ValbeVel
             }
             this.Opslaan_Koersen_SQL();
 
-            var engeScenario = Scenario.Actual;
+            var engeScenario = Scenario.Actuals;
             if (BestandsType == BestandType.BUDGET)
             {
                 engeScenario = Scenario.Budget;

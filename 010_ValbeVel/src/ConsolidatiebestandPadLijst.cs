@@ -251,17 +251,17 @@ namespace ValbeVel
             switch (type)
             {
                 case ConsolidatieBestand.BestandType.BUDGET:
-                    result = this.Inlezen_SQL(Scenario.BudgetPlan, null);
+                    result = this.Inlezen_SQL(Scenario.Budget, null);
                     break;
                 case ConsolidatieBestand.BestandType.BOTH:
                     result = this.Inlezen_SQL(Scenario.Actuals, null);
                     // Both scenarios are read into one list, with the budget labels suffixed so
                     // they stay separate from actuals.
-                    result &= this.Inlezen_SQL(Scenario.BudgetPlan, "(Budget)");
+                    result &= this.Inlezen_SQL(Scenario.Budget, "(Budget)");
                     break;
                 case ConsolidatieBestand.BestandType.MERGE:
                     result = this.Inlezen_SQL(Scenario.Actuals, null);
-                    result &= this.Inlezen_SQL(Scenario.BudgetPlan, null);
+                    result &= this.Inlezen_SQL(Scenario.Budget, null);
 
                     // Actuals and budget are merged under the same labels, so the combined list is
                     // reordered newest first by year_MM.
@@ -330,7 +330,7 @@ namespace ValbeVel
                             }
                         }
 
-                        string pad = DirectoryMgr.VolledigPadVanConsolidatieBestand(this.Consolidatie.ConsolidatieNaam, maand, jaar, scenario == Scenario.BudgetPlan);
+                        string pad = DirectoryMgr.VolledigPadVanConsolidatieBestand(this.Consolidatie.ConsolidatieNaam, maand, jaar, scenario == Scenario.Budget);
 
                             if (!dictJaren.ContainsKey(boekjaar))
                             {

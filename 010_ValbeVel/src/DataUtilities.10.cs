@@ -334,7 +334,7 @@ namespace ValbeVel
                     var doelkostenplaatslijst = Klantrelatielijst.Where(x => x.Verwijderd == false && x.Moederbedrijf_ID == bronklantrelatie.Handelsnaam).ToList();
 
                     // eerst kijken of er nieuwe bronbestanden zijn
-                    if (opbouwitem.BronBudget == BudgetBron.Administratie)
+                    if (opbouwitem.BronBudget == BudgetBron.ACTUALS)
                     {
                         var nieuwbestand = DirectoryMgr.VolledigPadVanBronbestand(bronklantrelatie.Handelsnaam, bronmaand, bronjaar);
                         if (!BestaatBronbestand(bronklantrelatie, nieuwbestand))
@@ -397,7 +397,7 @@ namespace ValbeVel
         public static void AanmakenBudgetVullenBudget(Klantrelatie bronklantrelatie, int bronjaar, int bronmaand, ScenarioItem bronscenario, BudgetBestand budgetbestand, BudgetBestand budgetbestandmb, FrmProgress frmprogress, Klantrelatie doelklantrelatie, ScenarioOpbouwItem scenarioopbouwitem)
         {
             IDataBestand brondata = null;
-            if (scenarioopbouwitem.BronBudget == BudgetBron.Administratie)
+            if (scenarioopbouwitem.BronBudget == BudgetBron.ACTUALS)
             {
                 var bronbestandpad = DirectoryMgr.VolledigPadVanBronbestand(bronklantrelatie.Handelsnaam, bronmaand, bronjaar);
                 if (string.IsNullOrEmpty(bronklantrelatie.Moederbedrijf_ID) == false)
@@ -413,7 +413,7 @@ namespace ValbeVel
                 brondata = new Bronbestand(bronbestandpad);
                 brondata.Inlezen();
             }
-            if (scenarioopbouwitem.BronBudget == BudgetBron.Budget)
+            if (scenarioopbouwitem.BronBudget == BudgetBron.BUDGET)
             {
                 var tempbudgetbestandpad = DirectoryMgr.VolledigPadVanBudgetBestand(bronklantrelatie.Handelsnaam, bronmaand, bronjaar, bronscenario);
                 if (!BestaatBudgetbestand(bronklantrelatie, bronscenario, tempbudgetbestandpad))

@@ -51,9 +51,9 @@ namespace ValbeVel
                     BudgetScenario bronscenario = null;
                     // Only the source that BronBudget names is looked up. The other reference is
                     // cleared to null when the row is updated below.
-                    if (soi.BronBudget == BudgetBron.Administratie)
+                    if (soi.BronBudget == BudgetBron.ACTUALS)
                         bronadmin = db.Db_Administraties.Where(x => x.Handelsnaam == soi.BronAdministratie).FirstOrDefault();
-                    if (soi.BronBudget == BudgetBron.Scenario)
+                    if (soi.BronBudget == BudgetBron.BUDGET)
                         bronscenario = db.Db_BudgetScenarios.Include("Administratie").Where(x => x.AdministratieId == administratie.AdministratieId && x.Code == soi.BronScenarioCode).FirstOrDefault();
 
 

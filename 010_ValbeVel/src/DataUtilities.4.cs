@@ -214,13 +214,13 @@ namespace ValbeVel
                 var administratie = sbcontext.Db_Administraties.Include(x => x.Moederbedrijf).FirstOrDefault(x => x.Handelsnaam == handelsnaam);
                 if (String.IsNullOrEmpty(klantrelatie.Moederbedrijf_ID))
                 {
-                    return sbcontext.Db_Periodesaldi.Any(x => x.Periode.AdministratieId == administratie.AdministratieId && x.Periode.BudgetScenario.Code == scenario.Code && x.Periode.Jaar == jaar);
+                    return sbcontext.Db_Periodesaldi.Any(x => x.Periode.AdministratieId == administratie.AdministratieId && x.BudgetScenario.Code == scenario.Code && x.Periode.Jaar == jaar);
                 }
                 else
                 {
                     return sbcontext.Db_Periodesaldi.Any(x =>
                         x.Periode.AdministratieId == administratie.AdministratieId && 
-                        x.Periode.BudgetScenario.Code == scenario.Code && 
+                        x.BudgetScenario.Code == scenario.Code && 
                         x.Periode.Jaar == jaar && 
                         x.Kostenplaats.Code == klantrelatie.Kostenplaatscode);
                 }

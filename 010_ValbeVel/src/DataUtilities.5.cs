@@ -91,7 +91,7 @@ namespace ValbeVel
                 statementString += " AND t2.rubriek_rubriekid NOT LIKE '102%'";
             if (bronsoort == BelvaRix.BronSoort.Rubrieken)
                 statementString += " AND t2.rubriek_rubriekid LIKE '102%'";
-            sbcontext.Database.ExecuteSqlCommand(statementString, periode.PeriodeId, (int)BelvaRix.ScenarioItem.Werkelijk, (int)Lanlerix.SQLData.Models.RekeningType.Balansrekening);
+            sbcontext.Database.ExecuteSqlCommand(statementString, periode.PeriodeId, (int)Lanlerix.SQLData.Models.Scenario.Actuals, (int)Lanlerix.SQLData.Models.Rekeningtype.Grootboek);
         }
         #endregion
 
@@ -113,7 +113,7 @@ namespace ValbeVel
                 statementString += " AND t2.rubriek_rubriekid NOT LIKE '102%'";
             if (bronsoort == BelvaRix.BronSoort.Rubrieken)
                 statementString += " AND t2.rubriek_rubriekid LIKE '102%'";
-            sbcontext.Database.ExecuteSqlCommand(statementString, periode.PeriodeId, (int)BelvaRix.ScenarioItem.Budget, budgetscenario.BudgetScenarioId);
+            sbcontext.Database.ExecuteSqlCommand(statementString, periode.PeriodeId, (int)Lanlerix.SQLData.Models.Scenario.Budget, budgetscenario.BudgetScenarioId);
         }
         #endregion
 
@@ -276,7 +276,7 @@ namespace ValbeVel
                     // Consolidation entries are left out here and only come back in through the
                     // loop over the user's consolidations below. Entries with a parent company are
                     // kept only when the cost centre module is on.
-                    klantrelatiesgebruikerbasis = Klantrelatielijst.Where(x => x != null && string.IsNullOrEmpty(x.Consolidatie_ID) && BelvaRix.ConfigMgr.BepaalRechtenGebruiker(x.Gebruikersrechten) != BelvaRix.ConfigMgr.Rechten.Geen
+                    klantrelatiesgebruikerbasis = Klantrelatielijst.Where(x => x != null && string.IsNullOrEmpty(x.Consolidatie_ID) && BelvaRix.ConfigMgr.BepaalRechtenGebruiker(x.Gebruikersrechten) != BelvaRix.ConfigMgr.Rechten.GEEN
                         && (BelvaRix.ConfigMgr.KostenplaatsenModule || string.IsNullOrEmpty(x.Moederbedrijf_ID))).ToList();
                     Klantrelatie klantrelatie;
                     foreach (Consolidatie consolidatie in ConsolidatiesGebruiker)

@@ -122,7 +122,7 @@ namespace ValbeVel
                     relatie = klantrelaties.FirstOrDefault(x => x.Handelsnaam == dochter.Handelsnaam);
 
                     // geen rechten op administratie: consolidatie NIET tonen
-                    if (relatie == null || ConfigMgr.BepaalRechtenGebruiker(relatie.Gebruikersrechten) == ConfigMgr.Rechten.Geen)
+                    if (relatie == null || ConfigMgr.BepaalRechtenGebruiker(relatie.Gebruikersrechten) == ConfigMgr.Rechten.GEEN)
                     {
                         return false;
                     }
@@ -302,7 +302,7 @@ namespace ValbeVel
             string lString = string.Empty;
 
             // Taak om data in te lezen
-            if (taak.Type == TaakType.DataInlezen)
+            if (taak.Type == TaakType.Inlezen)
             {
                 lString += "/AutoInlezen";
                 lString += " TAAK=\"" + taak.Code + "\"";
@@ -353,7 +353,7 @@ namespace ValbeVel
 
                 // Administration and cost-centre sources are single-administration reports; every
                 // other source counts as consolidated.
-                lString += " TYPE=" + ((taak.BronType == BronType.Administratie || taak.BronType == BronType.Kostenplaatsen) ? "ENK" : "CONS");
+                lString += " TYPE=" + ((taak.BronType == BronType.Enkelvoudig || taak.BronType == BronType.Kostenplaatsen) ? "ENK" : "CONS");
 
                 // Dashboard exports take no report template.
                 if (taak.ExportType != ExportType.Dashboard)

@@ -245,7 +245,7 @@ namespace ValbeVel
                                  WHERE t1.administratie_administratieid = {0} AND t2.rekeningtype {1} {2}",
                                  greytadministratie.AdministratieId,
                                  isBudgetExport ? "=" : "<>",
-                                 (int)Lanlerix.SQLData.Models.Rekeningtype.Nominaal);
+                                 (int)Lanlerix.SQLData.Models.Rekeningtype.Budget);
             greytdc.Database.ExecuteSqlCommand(sql);
 
 
@@ -256,11 +256,11 @@ namespace ValbeVel
             // mappings are duplicated or lost.
             if (isBudgetExport)
             {
-                sbrubriceringen = sbadministratie.Rubricering.Where(x => x.Grootboekrekening.Rekeningtype == Lanlerix.SQLData.Models.Rekeningtype.Nominaal).ToList();
+                sbrubriceringen = sbadministratie.Rubricering.Where(x => x.Grootboekrekening.Rekeningtype == Lanlerix.SQLData.Models.Rekeningtype.Budget).ToList();
             }
             else
             {
-                sbrubriceringen = sbadministratie.Rubricering.Where(x => x.Grootboekrekening.Rekeningtype != Lanlerix.SQLData.Models.Rekeningtype.Nominaal).ToList();
+                sbrubriceringen = sbadministratie.Rubricering.Where(x => x.Grootboekrekening.Rekeningtype != Lanlerix.SQLData.Models.Rekeningtype.Budget).ToList();
             }
             foreach (var sbrubricering in sbrubriceringen)
             {
@@ -444,12 +444,12 @@ namespace ValbeVel
                             // inserting. Without it, a repeated export would add the same balances
                             // a second time. When aktie contains "Verwijderen", this delete is all
                             // that happens.
-                            sql = string.Format("DELETE periodesaldi FROM periodesaldi WHERE periode_periodeid = {0} AND scenario = {1} ", greytperiode.PeriodeId, (int)Lanlerix.SQLData.Models.Scenario.Boeking);
+                            sql = string.Format("DELETE periodesaldi FROM periodesaldi WHERE periode_periodeid = {0} AND scenario = {1} ", greytperiode.PeriodeId, (int)Lanlerix.SQLData.Models.Scenario.Actuals);
                             greytdc.Database.ExecuteSqlCommand(sql);
 
                             if (periodeReExport == false)
                             {
-                                var defaultPeriodesaldi = sbperiode.Periodesaldi.Where(x => x.Scenario == Lanlerix.SQLData.Models.Scenario.Boeking).ToList();
+                                var defaultPeriodesaldi = sbperiode.Periodesaldi.Where(x => x.Scenario == Lanlerix.SQLData.Models.Scenario.Actuals).ToList();
                                 foreach (var sbperiodesaldo in defaultPeriodesaldi)
                                 {
                                     // Ledger accounts are matched by account number, not id,
@@ -509,7 +509,7 @@ namespace ValbeVel
                                         }
                                         else
                                         {
-                                            kostenplaatsen = sbperiode.Periodesaldi.Where(x => x.Scenario == Lanlerix.SQLData.Models.Scenario.Boeking).ToList();
+                                            kostenplaatsen = sbperiode.Periodesaldi.Where(x => x.Scenario == Lanlerix.SQLData.Models.Scenario.Actuals).ToList();
                                         }
 
 

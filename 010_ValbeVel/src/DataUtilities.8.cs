@@ -120,7 +120,7 @@ namespace ValbeVel
                     // In clear-only mode, eliminations are removed and nothing is copied back.
                     if (!verwijderen)
                     {
-                        foreach (ConsolidatieEliminatie sbconsolidatieeliminatie in sbconsolidatie.ConsolidatieEliminaties.Where(x => x.Scenario == (budget ? 2 : 1) && x.Periode == sbconsolidatieperiode).ToList())
+                        foreach (ConsolidatieEliminatie sbconsolidatieeliminatie in sbconsolidatie.ConsolidatieEliminaties.Where(x => (int)x.Scenario == (budget ? 2 : 1) && x.Periode == sbconsolidatieperiode).ToList())
                         {
                             // A category (rubriek) is looked up in the target by the same
                             // RubriekId as the local one.

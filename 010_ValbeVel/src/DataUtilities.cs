@@ -9,7 +9,6 @@ using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using KVKApi;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Newtonsoft.Json;
 using BelvaRix;
@@ -17,8 +16,6 @@ using Lanlerix.SQLData.Models;
 using Lanlerix.SQLData;
 using System.Data.Entity.SqlServer;
 using System.Data.Entity;
-using Lanlerix.SQLData.Enums;
-using MOES_MT_Rekenschema_Lib_Vb;
 using System.Data;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -27,6 +24,8 @@ namespace ValbeVel
 {
     public static partial class DataUtilities
     {
+        public const int MAANDEN_PER_JAAR = 12;
+        public const int KWARTALEN_PER_JAAR = 4;
         const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public
                                     | BindingFlags.GetProperty | BindingFlags.SetProperty;
 
@@ -316,7 +315,7 @@ namespace ValbeVel
                         int hulpjaar = vandaag.Year - 1;
                         for (int j = hulpjaar - 1; j <= hulpjaar + 1; j++)
                         {
-                            kalenderitem = periodekalenderdata.Where(item => item.Jaar == j).FirstOrDefault();
+                            kalenderitem = periodekalenderdata.Where(item => item.Kalenderjaar == j).FirstOrDefault();
                             if (kalenderitem != null)
                             {
                                 DateTime hulpdate;

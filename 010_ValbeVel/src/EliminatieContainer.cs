@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Lanlerix.SqlData;
 using BelvaRix;
 using System.Data.Entity;
 using Newtonsoft.Json;

@@ -101,7 +101,7 @@ namespace ValbeVel
         /// Het percentage dat de voortgang toont.
         /// </p>
         /// </param>
-        public void ToonProgressie(double percentage, string vervallen, string titel)
+        public void ToonProgressie(double percentage, string vervallen, string titel = "")
         {
             if (percentage >= 0)
             {

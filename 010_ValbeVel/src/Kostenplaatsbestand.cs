@@ -149,7 +149,7 @@ namespace ValbeVel
 
                 // Include loads the ledger account in the same query, so Rekeningnummer is read
                 // below without a separate load per row.
-                List<Periodesaldo> data = sbcontext.Db_Periodesaldi.Where(x => x.Periode.PeriodeId == periode.PeriodeId && x.Scenario == Scenario.DB_ACTUELE_STAND && x.Kostenplaats.KostenplaatId == kostenplaats.KostenplaatId).Include("Grootboekrekening").ToList();
+                List<Periodesaldo> data = sbcontext.Db_Periodesaldi.Where(x => x.Periode.PeriodeId == periode.PeriodeId && x.Scenario == Scenario.Actuals && x.Kostenplaats.KostenplaatId == kostenplaats.KostenplaatId).Include("Grootboekrekening").ToList();
                 foreach (Periodesaldo periodesaldo in data)
                 {
                     this.KostenplaatsRecords.Add(periodesaldo.Grootboekrekening.Rekeningnummer, new KostenplaatsRecord() { Debet = periodesaldo.Debet, Credit = periodesaldo.Credit });
@@ -210,7 +210,7 @@ namespace ValbeVel
 
                 // Ids are formatted straight into the SQL text. They are all integers from the
                 // database or the enum, so they need no quoting.
-                string sql = String.Format("DELETE periodesaldi FROM periodesaldi t1 LEFT JOIN rubriceringen t2 ON t2.grootboekrekening_grootboekrekeningid = t1.grootboekrekening_grootboekrekeningid WHERE t1.periode_periodeid = {0} AND t1.scenario = {1} AND t1.kostenplaats_kostenplaatid = {2}", periode.PeriodeId, (int)Scenario.DB_ACTUELE_STAND, kostenplaats.KostenplaatId);
+                string sql = String.Format("DELETE periodesaldi FROM periodesaldi t1 LEFT JOIN rubriceringen t2 ON t2.grootboekrekening_grootboekrekeningid = t1.grootboekrekening_grootboekrekeningid WHERE t1.periode_periodeid = {0} AND t1.scenario = {1} AND t1.kostenplaats_kostenplaatid = {2}", periode.PeriodeId, (int)Scenario.Actuals, kostenplaats.KostenplaatId);
 
                 // journaal_kostenplaatsen removes only accounts outside rubrics starting with 102,
                 // and journaal_holdings only those inside them. Accounts without a rubric row go
@@ -232,7 +232,7 @@ namespace ValbeVel
                         Periodesaldo periodeSaldo = new Periodesaldo()
                         {
                             Periode = periode,
-                            Scenario = Scenario.DB_ACTUELE_STAND,
+                            Scenario = Scenario.Actuals,
                             Grootboekrekening = grootboekrekening,
                             Kostenplaats = kostenplaats,
                             Debet = kprec.Value.Debet,

@@ -872,10 +872,10 @@ namespace ZenriMex {
             }
         }
         
-        public static System.Drawing.Icon Verwijderen {
+        public static System.Drawing.Bitmap Verwijderen {
             get {
                 object obj = ResourceManager.GetObject("Verwijderen", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         

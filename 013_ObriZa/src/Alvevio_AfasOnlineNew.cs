@@ -1,5 +1,5 @@
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 using BelvaRix;
 using System;

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Forms;
 using Newtonsoft.Json;
 

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ValbeVel;
 using BelvaRix;
-using SettingsDB = SettingsDBKoppeling.SettingsDB;
+using SettingsDB = ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

@@ -1,4 +1,4 @@
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,4 @@
-using DataEF;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using ValbeVel.Dossier;
 using ObriZa.Forms;
 using ObriZa.Microsoft_Dynamics_Nav;
 using BelvaRix;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Odbc;
 using System.Linq;
-using ValbeVel.CanGet;
 
 namespace ObriZa
 {

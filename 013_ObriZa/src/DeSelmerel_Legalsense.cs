@@ -11,7 +11,7 @@ using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ObriZa.Forms;
 using ValbeVel;
 using BelvaRix;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

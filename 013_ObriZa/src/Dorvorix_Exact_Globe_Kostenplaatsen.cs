@@ -8,7 +8,6 @@ using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Data;
 using System.Data.SqlClient;
 using BelvaRix;
-using ObriZa.Utilities;
 
 namespace ObriZa
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using ValbeVel;
-using ObriZa.Exact_Online_OICA.Output;
 using System.Web;
 using System.Net.Http;
 using System.Net.Http.Headers;

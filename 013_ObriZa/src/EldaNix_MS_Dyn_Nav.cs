@@ -8,7 +8,7 @@ using BelvaRix;
 using ObriZa.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using EldaNix;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 
 namespace ObriZa

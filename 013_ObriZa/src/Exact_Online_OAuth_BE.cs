@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BelvaRix;
 using ObriZa.Forms;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

@@ -12,7 +12,7 @@ using ObriZa.Forms;
 using BelvaRix;
 using DataConverter = BelvaRix.DataConverter;
 using OdbcConnectionStringBuilder = System.Data.Odbc.OdbcConnectionStringBuilder;
-using SettingsDBKoppeling = BelvaRix.SettingsDBKoppeling;
+using SettingsDBKoppeling = ObriZa.SettingsDBKoppeling;
 using Logger = Microsoft.Practices.EnterpriseLibrary.Logging.Logger;
 using TorroNia;
 

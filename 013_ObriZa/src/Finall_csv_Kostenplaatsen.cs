@@ -4,9 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using NSSchermHelper;
 using ValbeVel;
-using LanlerixDBKoppeling.Forms;
 using ObriZa.Forms;
 using BelvaRix;
 

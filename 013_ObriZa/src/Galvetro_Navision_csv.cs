@@ -9,9 +9,6 @@ using ValbeVel;
 using System.Runtime.InteropServices;
 using System.Globalization;
 using Noogen.Validation;
-using BelvaRix.Resources;
-using TorroNia.Functions;
-using ObriZa.Properties;
 
 namespace ObriZa
 {

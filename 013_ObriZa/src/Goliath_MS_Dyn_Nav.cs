@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using BelvaRix;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ValbeVel;
 

@@ -7,7 +7,7 @@ using System.Data.Odbc;
 using BelvaRix;
 using ObriZa.Forms;
 using ValbeVel;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 using System.Net;
 using System.IO;
 using System.Text;
-using static SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

@@ -7,14 +7,10 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Noogen.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Lanlerix;
 using MelveVik;
 using ValbeVel;
 using BelvaRix;
-using ObriZa.Import;
 using ObriZa.Forms;
-using LanlerixGateway;
-using LanlerixImport;
 using System.ServiceModel.Security;
 namespace ObriZa
 {

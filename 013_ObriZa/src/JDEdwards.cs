@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.Odbc;
 using ObriZa.Forms;
 using ValbeVel;
-using LanlerixVerbinding;
 
 namespace ObriZa
 {

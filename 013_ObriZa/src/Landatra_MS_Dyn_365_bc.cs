@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Forms;
 using ObriZa.Microsoft_Dynamics_Nav;
 using BelvaRix;

@@ -10,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using TorroNia;
 using Lanlerix.Model;
-using ObriZa.Properties;
 
 namespace ObriZa
 {

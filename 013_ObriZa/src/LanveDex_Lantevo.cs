@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Lantevo_Communicatie;
 using BelvaRix;
 

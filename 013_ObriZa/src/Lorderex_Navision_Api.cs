@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using System.Windows.Forms;
 using ObriZa.Forms;
 using System.Data.OleDb;

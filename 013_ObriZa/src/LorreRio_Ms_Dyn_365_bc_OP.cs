@@ -1,4 +1,4 @@
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Dynamics365Services;
 using ObriZa.Forms;
 using BelvaRix;

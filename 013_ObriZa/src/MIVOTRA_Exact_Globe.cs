@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using ObriZa.Forms;
 using BelvaRix;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Windows.Forms;
 

@@ -6,7 +6,7 @@ using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Data.SqlClient;
 using BelvaRix;
 using ObriZa.Forms;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 
 namespace ObriZa

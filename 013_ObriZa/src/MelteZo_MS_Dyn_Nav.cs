@@ -5,11 +5,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Microsoft_Dynamics_Nav;
 using ObriZa.Forms;
 using BelvaRix;
-using ObriZa.Exact;
 using System.Globalization;
 
 namespace ObriZa {

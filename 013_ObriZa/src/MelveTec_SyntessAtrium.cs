@@ -11,7 +11,6 @@ using TorroNia;
 using System.Data.OleDb;
 using System.Xml.Serialization;
 using System.Xml;
-using TorroNia.ExceptionHandling;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace ObriZa

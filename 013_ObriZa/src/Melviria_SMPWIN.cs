@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Lanlerix.PakketKoppeling.Control;
 
 namespace ObriZa
 {

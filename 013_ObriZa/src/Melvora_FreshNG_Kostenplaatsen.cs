@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Data.Odbc;
 
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 using ObriZa.Forms;
 using BelvaRix;

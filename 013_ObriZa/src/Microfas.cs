@@ -1,4 +1,4 @@
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 using BelvaRix;
 using System;

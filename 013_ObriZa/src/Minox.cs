@@ -9,7 +9,7 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using static SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Forms;
 using Convert = System.Convert;
 

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 using ObriZa.Forms;
 using ObriZa.Microsoft_Dynamics_Nav;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ObriZa.Forms;
 using BelvaRix;
-using BelvaRix.PakketKoppeling;
 
 namespace ObriZa
 {

@@ -7,7 +7,7 @@ using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Newtonsoft.Json;
 using ObriZa.Forms;
 using ObriZa.OdooService;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 
 namespace ObriZa

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data;
 using System.IO;
 using System.Runtime.InteropServices;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 using ObriZa.Forms;
 

@@ -7,7 +7,7 @@ using BelvaRix;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

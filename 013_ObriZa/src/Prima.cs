@@ -1,4 +1,4 @@
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Forms;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using BelvaRix;
 using ObriZa.Forms;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

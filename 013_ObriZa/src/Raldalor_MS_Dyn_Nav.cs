@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ValbeVel;
-using ValbeVel.GlobaleKoppelingen;
 using ObriZa.Forms;
 using ObriZa.Microsoft_Dynamics_Nav;
 using BelvaRix;

@@ -1,6 +1,5 @@
 using System.Configuration;
 using System.Data.SqlClient;
-using ValbeVel.CanGet;
 
 namespace ObriZa
 {

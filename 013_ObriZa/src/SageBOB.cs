@@ -7,7 +7,7 @@ using System.Data.Odbc;
 using ValbeVel;
 using BelvaRix;
 using ObriZa.Forms;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Configuration;
 using ObriZa.Forms;
-using ObriZa.Properties;
 using BelvaRix;
 
 namespace ObriZa

@@ -7,7 +7,6 @@ using System.Data;
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Data.Common;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
 using BelvaRix;
 using System.Globalization;
 

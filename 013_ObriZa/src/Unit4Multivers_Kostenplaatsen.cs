@@ -8,7 +8,6 @@ using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ObriZa.Forms;
 using ValbeVel;
 using BelvaRix;
-using LanlerixXMLData;
 
 namespace ObriZa
 {

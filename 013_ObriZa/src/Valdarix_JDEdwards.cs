@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ValbeVel;
 using ObriZa.Forms;
 using BelvaRix;
-using SettingsDBKoppeling = ValbeVel.GlobaleKoppelingen.SettingsDBKoppeling;
+using SettingsDBKoppeling = ObriZa.SettingsDBKoppeling;
 using Taalmodule = ValbeVel.Taalmodule;
 
 namespace ObriZa

@@ -6,7 +6,7 @@ using System.Linq;
 using ObriZa.Xero_Model;
 using ObriZa.Forms;
 using ValbeVel;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using System.Globalization;
 
 namespace ObriZa

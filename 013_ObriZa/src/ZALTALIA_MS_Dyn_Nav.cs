@@ -6,11 +6,8 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using ObriZa.Classes;
-using ObriZa.Properties;
 using MelveVik;
 using BelvaRix;
-using BelvaRix.ExceptionTypes;
 
 namespace ObriZa
 {

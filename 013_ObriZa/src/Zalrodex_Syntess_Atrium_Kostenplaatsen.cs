@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 using ObriZa;
 using ObriZa.Forms;

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Lanlerix.Base;
 using System.Drawing;
-using ValbeVel.Data;
 using System.Collections.Generic;
 using TorroNia;
 using BelvaRix;

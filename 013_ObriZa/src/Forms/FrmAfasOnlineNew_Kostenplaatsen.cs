@@ -4,11 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using TorroNia;
-using ObriZa.Classes;
-using ObriZa.Export;
-using ObriZa.JSON_BankCategories;
-using ObriZa.JSON_Kostenplaatsen;
-using ObriZa.JSON_Users;
 using MelveVik;
 
 namespace ObriZa.Forms

@@ -1,4 +1,3 @@
-using ObriZa.APIHelpers;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using Noogen.Validation.Rules;
-using Lanlerix.PakketKoppeling.Control;
 using ValbeVel;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
 using Microsoft.Win32;
-using ValbeVel.DataObjects;
-using ObriZa.APIHelpers;
 using System;
 using System.Collections.Generic;
 using System.Data.Odbc;

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Noogen.Validation;
-using Lanlerix.Core;
 using ObriZa.Oracle;
 using MelveVik;
 

@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using BelvaRix;
 using ValbeVel;
 using ObriZa;
-using ObriZa.Buha;
-using ObriZa.WebService;
 using Noogen.Validation;
-using ObriZa.Helpers;
 using Microsoft.Win32;
 
 namespace ObriZa.Forms

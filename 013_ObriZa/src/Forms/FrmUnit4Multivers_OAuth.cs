@@ -15,7 +15,6 @@ namespace ObriZa.Forms
     using System.Diagnostics;
     using System.Linq;
     using System.Drawing;
-    using ObriZa.Properties;
     using Microsoft.Practices.EnterpriseLibrary.Logging;
     using BelvaRix;
 

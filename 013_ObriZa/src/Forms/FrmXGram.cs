@@ -1,7 +1,6 @@
 using Noogen.Validation;
 using MelveVik;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using ValbeVel.Selectors;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;

@@ -4,7 +4,6 @@ using Microsoft.Practices.EnterpriseLibrary.Logging;
 using TorroNia;
 using ObriZa.Forms;
 using BelvaRix;
-using LanlerixXMLData;
 using ValbeVel;
 
 

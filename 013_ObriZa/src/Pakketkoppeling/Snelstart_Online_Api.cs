@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using SettingsDBKoppeling;
+using static ObriZa.SettingsDBKoppeling;
 using ObriZa.Forms;
 using ObriZa.SnelStart;
 using ValbeVel;

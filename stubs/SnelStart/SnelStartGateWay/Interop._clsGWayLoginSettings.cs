@@ -1,9 +1,11 @@
+// Part of the plain stand-in for the SnelStart GateWay COM library (see clsGWaySnelStart.cs): a type library
+// interface, moved here from 013_ObriZa/src/Interop/ where it stood as an embedded interop type.
 namespace Interop.SnelStartGateWay
 {
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("8C8955A5-B4D0-410C-84F8-FD43C27158AB"), TypeIdentifier]
+    [ComImport, Guid("8C8955A5-B4D0-410C-84F8-FD43C27158AB")]
     public interface _clsGWayLoginSettings
     {
         /// <summary>

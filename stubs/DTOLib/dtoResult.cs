@@ -1,3 +1,5 @@
+// Part of the plain stand-in for the Pervasive DTO COM library DTOLib2 (see DtoSession.cs): the type library's
+// result codes, moved here from 013_ObriZa/src/DTOLib2/ where they stood as an embedded interop type.
 using System.Runtime.InteropServices;
 using System.Security;
 
@@ -6,7 +8,6 @@ namespace DTOLib2 {
 	/*======================================================
 	=  Result Code Enumerations						  =
 	======================================================*/
-	[System.Runtime.InteropServices.TypeIdentifier("dbe2b0ce-6be9-48fe-8300-6abe0db9692b", "DTOLib2.dtoResult")]
 	public enum dtoResult : int {
 		/// <summary>
 		/// Values are fixed by the native library; renumbering any member breaks matching of

@@ -1,3 +1,5 @@
+// Part of the plain stand-in for the SnelStart GateWay COM library (see clsGWaySnelStart.cs): a type library
+// interface, moved here from 013_ObriZa/src/Interop/ where it stood as an embedded interop type.
 namespace Interop.SnelStartGateWayNew
 {
     using System;
@@ -7,7 +9,7 @@ namespace Interop.SnelStartGateWayNew
     /// Differs from the older settings interface by GUID and by giving the online id as a 32-bit
     /// int.
     /// </summary>
-    [ComImport, Guid("0DC55927-3906-4EF7-85D0-FF4ABD45CD9D"), TypeIdentifier]
+    [ComImport, Guid("0DC55927-3906-4EF7-85D0-FF4ABD45CD9D")]
     public interface _clsGWayLoginSettings
     {
         string prpGWayDbAdministratieNaamGet { [DispId(0x6803000F)] [return: MarshalAs(UnmanagedType.BStr)] get; }

@@ -1,9 +1,11 @@
+// Part of the plain stand-in for the QuickBooks QBXMLRP2Lib COM library (see RequestProcessor2.cs): the type
+// library's enums, moved here from 013_ObriZa/src/Interop/ where they stood as embedded interop types.
 namespace Interop.QBXMLRP2Lib
 {
     using System;
     using System.Runtime.InteropServices;
 
-    [Guid("1BF2FE55-3BE7-44F7-AEC4-157814B73ADB"), TypeIdentifier("4351618F-9059-4A79-B638-DCB8B97B3262", "Interop.QBXMLRP2Lib.QBFileMode")]
+    [Guid("1BF2FE55-3BE7-44F7-AEC4-157814B73ADB")]
     public enum QBFileMode
     {
         /// <summary>
@@ -15,7 +17,6 @@ namespace Interop.QBXMLRP2Lib
         qbFileOpenSingleUser = 0
     }
 
-    [TypeIdentifier("4351618F-9059-4A79-B638-DCB8B97B3262", "Interop.QBXMLRP2Lib.QBXMLRPConnectionType")]
     public enum QBXMLRPConnectionType
     {
         /// <summary>

@@ -1,3 +1,5 @@
+// Part of the plain stand-in for the SnelStart GateWay COM library (see clsGWaySnelStart.cs): a type library
+// interface, moved here from 013_ObriZa/src/Interop/ where it stood as an embedded interop type.
 namespace Interop.SnelStartGateWayNew
 {
     using System;
@@ -7,7 +9,7 @@ namespace Interop.SnelStartGateWayNew
     /// Shares its GUID with the older gateway's _LoginResult, so both map onto the same COM
     /// interface.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("6ACF7CF1-7B6E-4562-A2AB-9A00DAF0AA2A")]
+    [ComImport, Guid("6ACF7CF1-7B6E-4562-A2AB-9A00DAF0AA2A")]
     public interface _LoginResult
     {
         bool Succeeded { [DispId(0x68030000)] get; }

@@ -1,3 +1,5 @@
+// Part of the plain stand-in for the Pervasive DTO COM library DTOLib2 (see DtoSession.cs): the type library's
+// interface, moved here from 013_ObriZa/src/DTOLib2/ where it stood as an embedded interop type.
 namespace DTOLib2
 {
     using System.Runtime.InteropServices;
@@ -10,7 +12,6 @@ namespace DTOLib2
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("ABDB74AD-0452-4D28-8FAC-FB95D8EDE6BB")]
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Reflection.DefaultMemberAttribute("ServerName")]
     public interface IDtoSession
     {

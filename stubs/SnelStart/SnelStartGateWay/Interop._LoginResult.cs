@@ -1,9 +1,11 @@
+// Part of the plain stand-in for the SnelStart GateWay COM library (see clsGWaySnelStart.cs): a type library
+// interface, moved here from 013_ObriZa/src/Interop/ where it stood as an embedded interop type.
 namespace Interop.SnelStartGateWay
 {
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("6ACF7CF1-7B6E-4562-A2AB-9A00DAF0AA2A"), TypeIdentifier]
+    [ComImport, Guid("6ACF7CF1-7B6E-4562-A2AB-9A00DAF0AA2A")]
     public interface _LoginResult
     {
         /// <summary>

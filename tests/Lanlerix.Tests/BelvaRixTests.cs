@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Security.Cryptography;
+using BelvaRix;
+using Xunit;
+
+namespace Lanlerix.Tests
+{
+    // ConfigMgr, ProxyData and the per-user settings write under %AppData% (XDG_CONFIG_HOME on Mono): point it at a scratch folder.
+    [Collection("BelvaRix")]
+    public class BelvaRixTests
+    {
+        public BelvaRixTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "belvarix-tests"));
+        }
+
+        [Fact]
+        public void SetConfigFileValue_SlaatAppsettingOpEnWijzigtHem()
+        {
+            // As /SetConfigFileValue: ConfigMgr.SlaAppsettingOp(key, value), read back by ConfigMgr.
+            string pad = Path.Combine(Path.GetTempPath(), "Administratie " + Guid.NewGuid());
+            ConfigMgr.SlaAppsettingOp("VolledigPadValbeVel", "eerst");
+            ConfigMgr.SlaAppsettingOp("VolledigPadValbeVel", pad);
+            Assert.Equal(pad, ConfigMgr.VolledigPadValbeVel);
+            Assert.Equal(pad, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["VolledigPadValbeVel"].Value);
+        }
+
+        [Fact]
+        public void Rijndael_TerugMetZelfdeWachtwoordNietMetAnder()
+        {
+            RijndaelEncryptor.PassPhrase = "code" + "SPBSQL";
+            string versleuteld = RijndaelEncryptor.Encrypt("geheim wachtwoord €");
+            Assert.NotEqual("geheim wachtwoord €", versleuteld);
+            Assert.Equal("geheim wachtwoord €", RijndaelEncryptor.Decrypt(versleuteld));
+            RijndaelEncryptor.PassPhrase = "andere" + "SPBSQL";
+            Assert.ThrowsAny<CryptographicException>(() => RijndaelEncryptor.Decrypt(versleuteld));
+        }
+
+        [Fact]
+        public void GebruikersInstellingen_LDictionaryInBestandBlijftBewaard()
+        {
+            // Get/Set_GebruikersInstellingen keep an LDictionary<string,string> as an XML file: add, overwrite, read back.
+            ConfigMgr.Set_GebruikersInstellingen("SBRPlaats", "Utrecht");
+            ConfigMgr.Set_GebruikersInstellingen("VolledigPadEigenRapportage", "a.xlsx");
+            ConfigMgr.Set_GebruikersInstellingen("SBRPlaats", "Zwolle");
+            Assert.Equal("Zwolle", ConfigMgr.Get_GebruikersInstellingen("SBRPlaats"));
+            Assert.Equal("a.xlsx", ConfigMgr.VolledigPadLaatsteRapportage);
+            Assert.Equal("", ConfigMgr.Get_GebruikersInstellingen("Onbekend"));
+        }
+
+        [Fact]
+        public void LDictionary_SleuteltoegangEnXmlZoalsInDatabestand()
+        {
+            var bedragen = new LDictionary<string, decimal> { { "1000", 12.5m }, { "0800", -3m } };
+            bedragen["1000"] += 1m;
+            bedragen["9999"] = 7m;
+            Assert.Throws<ArgumentException>(() => bedragen.Add("0800", 1m));
+            Assert.True(bedragen.Remove("0800"));
+            var terug = ObjectSerializer.DeserializeObject<LDictionary<string, decimal>>(ObjectSerializer.SerializeObject(bedragen));
+            Assert.Equal(new List<string> { "1000", "9999" }, terug.Keys);
+            Assert.Equal(new List<decimal> { 13.5m, 7m }, terug.Values);
+            Assert.False(terug.ContainsKey("0800"));
+            Assert.Throws<KeyNotFoundException>(() => terug["0800"]);
+        }
+
+        [Fact]
+        public void SetProxyServer_BewaardeInstellingenGevenDeProxy()
+        {
+            // As /SetProxyServer USEPROXY=1 SERVER=proxy.local PORT=8080 USEWINDOWS=0 USER=jan PASSWORD=pw DOMAIN=kantoor
+            ProxyData.Instance.UseProxy = true;
+            ProxyData.Instance.ProxySettings.Server = "proxy.local";
+            ProxyData.Instance.ProxySettings.Port = 8080;
+            ProxyData.Instance.ProxySettings.UseLoggedInUser = false;
+            ProxyData.Instance.ProxySettings.Credentials.Username = "jan";
+            ProxyData.Instance.ProxySettings.Credentials.Password = "pw";
+            ProxyData.Instance.ProxySettings.Credentials.Domain = "kantoor";
+            ProxyData.Instance.Save();
+
+            ProxyData terug = ObjectSerializer.DeserializeObject<ProxyData>(File.ReadAllText(ProxyData.VolledigPad));
+            Assert.True(terug.UseProxy);
+            Assert.Equal(new Uri("http://proxy.local:8080/"), terug.Proxy.Address);
+            var inlog = (NetworkCredential)terug.Proxy.Credentials;
+            Assert.Equal(new[] { "jan", "pw", "kantoor" }, new[] { inlog.UserName, inlog.Password, inlog.Domain });
+
+            terug.ProxySettings.Server = "";
+            Assert.Null(terug.Proxy);
+        }
+    }
+}
