@@ -78,13 +78,14 @@ namespace WELRANO
 		bool ICTListing { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027076)] get; }
 
 		/// <summary>
-		/// Exposed to C# as an indexer named CreditSqueezePerc; the index is passed by reference,
+		/// Getter of CreditSqueezePerc, a method because C# has no by-reference indexer; the index is passed by reference,
 		/// so the callee may write back to the caller's variable. The value travels as COM
 		/// Currency, which holds four decimal places, so a decimal with more precision or outside
 		/// that range does not round-trip.
 		/// </summary>
-		[IndexerName("CreditSqueezePerc"), DispId(1745027075)]
-		decimal this[[In, Out] ref CreditSqueezeTypes Index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027075)] [return: MarshalAs(UnmanagedType.Currency)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName, DispId(1745027075)]
+		[return: MarshalAs(UnmanagedType.Currency)]
+		decimal get_CreditSqueezePerc([In, Out] ref CreditSqueezeTypes Index);
 
 		/// <summary>
 		/// Setter written as an explicit method because the value is passed by reference;

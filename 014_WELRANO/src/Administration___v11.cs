@@ -56,14 +56,15 @@ namespace WELRANO
         [DispId(0x68030004)]
         bool ICTListing { [DispId(0x68030004)] get; }
         /// <summary>
-        /// In C# this is used as an indexer, and IndexerName exposes it to other languages as
-        /// CreditSqueezePerc. The key goes by reference, and the result crosses as COM CURRENCY.
+        /// Getter of CreditSqueezePerc, a method because C# has no by-reference indexer.
+        /// The key goes by reference, and the result crosses as COM CURRENCY.
         /// CURRENCY is a 64-bit integer scaled by 10,000, so only four decimal places survive. For
         /// example, 2.5 arrives as 2.5000, while 0.00001 has no exact form.
         /// </summary>
-        [IndexerName("CreditSqueezePerc")]
+        [SpecialName]
         [DispId(0x68030003)]
-        decimal this[[In, Out] ref CreditSqueezeTypes Index] { [return: MarshalAs(UnmanagedType.Currency)] [DispId(0x68030003)] get; }
+        [return: MarshalAs(UnmanagedType.Currency)]
+        decimal get_CreditSqueezePerc([In, Out] ref CreditSqueezeTypes Index);
         /// <summary>
         /// This is a plain method because a C# property setter cannot take its value by reference.
         /// MultipleEvents_ByVal provides a by-value setter under its own DispId.

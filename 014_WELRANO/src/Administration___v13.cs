@@ -114,18 +114,14 @@ namespace WELRANO
             get;
         }
         /// <summary>
-        /// Exposed in C# as the type's indexer, with the name CreditSqueezePerc. The index is
+        /// Getter of CreditSqueezePerc, a method because C# has no by-reference indexer. The index is
         /// passed by reference, so callers need a local variable and cannot pass an enum literal
         /// directly.
         /// </summary>
-        [IndexerName("CreditSqueezePerc")]
+        [SpecialName]
         [DispId(1745027075)]
-        decimal this[[In, Out] ref CreditSqueezeTypes Index]
-        {
-            [DispId(1745027075)]
-            [return: MarshalAs(UnmanagedType.Currency)]
-            get;
-        }
+        [return: MarshalAs(UnmanagedType.Currency)]
+        decimal get_CreditSqueezePerc([In, Out] ref CreditSqueezeTypes Index);
         /// <summary>
         /// This is declared as a raw set_ method rather than a property setter because the COM
         /// setter takes its value by reference. That cannot be written as a C# property setter.
@@ -136,8 +132,8 @@ namespace WELRANO
         void set_MultipleEvents([In, Out] ref bool value);
 
         /// <summary>
-        /// This is a parameterised property getter, exposed as a method because C# allows only one
-        /// indexer per type, and CreditSqueezePerc already uses it. The Currency marshalling means
+        /// This is a parameterised property getter, exposed as a method because C# properties cannot
+        /// take a by-reference argument. The Currency marshalling means
         /// the value travels as a COM CY, a fixed-point number with four decimal places. Precision
         /// beyond that is lost.
         /// </summary>

@@ -143,20 +143,17 @@ namespace WELRANO {
         }
         
         /// <summary>
-        /// This is exposed to C# as an indexer but to COM as a property named CreditSqueezePerc.
+        /// Getter of the COM property CreditSqueezePerc, a method because C# has no by-reference indexer.
         /// Index is by reference, so the caller has to supply a variable, not a constant.
         /// </summary>
-        [IndexerName("CreditSqueezePerc")]
+        // Currency is the OLE CY type, a 64-bit integer scaled by 10,000. Percentages
+        // therefore carry at most four decimal places; 21.5 travels as 215000. A decimal
+        // outside the CY range throws OverflowException during marshalling.
+        [return: MarshalAs(UnmanagedType.Currency)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
         [DispId(1745027075)]
-        decimal this[[In()] [Out()] ref CreditSqueezeTypes Index] {
-            // Currency is the OLE CY type, a 64-bit integer scaled by 10,000. Percentages
-            // therefore carry at most four decimal places; 21.5 travels as 215000. A decimal
-            // outside the CY range throws OverflowException during marshalling.
-            [return: MarshalAs(UnmanagedType.Currency)]
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1745027075)]
-            get;
-        }
+        decimal get_CreditSqueezePerc([In()] [Out()] ref CreditSqueezeTypes Index);
         
         /// <summary>
         /// This is a property setter whose value travels by reference, which C# cannot express as a

@@ -138,16 +138,12 @@ namespace WELRANO
 		}
 
 		/// <summary>
-		/// Indexed read-only property, exposed under the name CreditSqueezePerc. The index is
+		/// Getter of the indexed read-only property CreditSqueezePerc, a method as C# has no by-reference indexer. The index is
 		/// passed by reference, and the result is marshalled from COM Currency into a decimal.
 		/// </summary>
-		[IndexerName("CreditSqueezePerc"), DispId(1745027075)]
-		decimal this[[In][Out] ref CreditSqueezeTypes Index]
-		{
-			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027075)]
-			[return: MarshalAs(UnmanagedType.Currency)]
-			get;
-		}
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(1745027075)]
+		[return: MarshalAs(UnmanagedType.Currency)]
+		decimal get_CreditSqueezePerc([In][Out] ref CreditSqueezeTypes Index);
 
 		/// <summary>
 		/// The setter takes its value by reference rather than as a normal property setter.

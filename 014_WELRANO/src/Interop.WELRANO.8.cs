@@ -252,7 +252,7 @@ namespace WELRANO
 		{
 			// GC.SuppressFinalize afterwards keeps the runtime from calling the finalizer again
 			// once it has been called here.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -342,7 +342,7 @@ namespace WELRANO
 		public void Dispose()
 		{
 			// GC.SuppressFinalize afterwards keeps the runtime from calling the finalizer again.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -430,7 +430,7 @@ namespace WELRANO
 		public void Dispose()
 		{
 			// GC.SuppressFinalize afterwards keeps the runtime from calling the finalizer again.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -517,7 +517,7 @@ namespace WELRANO
 		public void Dispose()
 		{
 			// GC.SuppressFinalize afterwards keeps the runtime from calling the finalizer again.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

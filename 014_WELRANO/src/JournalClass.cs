@@ -71,6 +71,10 @@ namespace WELRANO
 		[SpecialName]
 		public virtual extern void set_PageNumberPeriod([In][Out] ref int p0);
 
+		// _Journal declares both as properties; the accessor methods above cannot implement them.
+		extern int _Journal.PageNumberDay { [DispId(1745027073)] get; [DispId(1745027073)] set; }
+		extern int _Journal.PageNumberPeriod { [DispId(1745027072)] get; [DispId(1745027072)] set; }
+
 		[DispId(1610809448)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

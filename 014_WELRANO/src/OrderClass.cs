@@ -84,6 +84,10 @@ namespace WELRANO {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern OrderTypes get_OrderType();
         
+        // _Order declares both as properties; the accessor methods above cannot implement them.
+        extern string _Order.CollectiveInvoiceSystemID { [System.Runtime.InteropServices.DispIdAttribute(1745027078)] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] set; [System.Runtime.InteropServices.DispIdAttribute(1745027078)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        extern OrderTypes _Order.OrderType { [System.Runtime.InteropServices.DispIdAttribute(1745027073)] set; [System.Runtime.InteropServices.DispIdAttribute(1745027073)] get; }
+        
         /// <summary>
         /// Saves and returns the resulting key as a BSTR, so no separate read is needed after Save.
         /// </summary>

@@ -393,6 +393,27 @@ namespace WELRANO
         [DispId(1610809389)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void MatchPurchaseOrderLine([In()] [MarshalAs(UnmanagedType.Interface)] PurchaseOrderLineInfo PurchaseOrderLineInfo);
+        
+        // ProductsReceivedLine's properties, which the class lists but did not declare; COM routes them through the interface.
+        extern string ProductsReceivedLine.BrokenRules { get; }
+        extern bool ProductsReceivedLine.IsValid { get; }
+        extern string ProductsReceivedLine.ProjectKey { get; set; }
+        extern string ProductsReceivedLine.SubProjectKey { get; set; }
+        extern string ProductsReceivedLine.SupplierKey { get; set; }
+        extern string ProductsReceivedLine.PurchaseOrderKey { get; set; }
+        extern string ProductsReceivedLine.PurchaseOrderLineNumber { get; set; }
+        extern string ProductsReceivedLine.PurchaseOrderLineCode { get; }
+        extern string ProductsReceivedLine.WarehouseKey { get; set; }
+        extern string ProductsReceivedLine.ProductKey { get; set; }
+        extern string ProductsReceivedLine.ProductDescription { get; }
+        extern decimal ProductsReceivedLine.QuantityReceived { get; set; }
+        extern bool ProductsReceivedLine.IsSettled { get; set; }
+        extern string ProductsReceivedLine.Description { get; set; }
+        extern decimal ProductsReceivedLine.PurchaseOrderDiscount { get; set; }
+        extern decimal ProductsReceivedLine.Price { get; set; }
+        extern double ProductsReceivedLine.Discount { get; set; }
+        extern string ProductsReceivedLine.CurrencyKey { get; set; }
+        extern decimal ProductsReceivedLine.PurchaseSurcharge { get; }
     }
     
     [ComImport()]

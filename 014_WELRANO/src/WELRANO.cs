@@ -154,7 +154,7 @@ namespace WELRANO {
 		}
 
 		public void Dispose() {
-			this.Finalize();            
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
 			// Take yourself off the Finalization queue to prevent finalization code from executing a second time.
 			GC.SuppressFinalize(this);
@@ -283,7 +283,7 @@ namespace WELRANO {
 		}
 
 		public void Dispose() {
-			this.Finalize();            
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
 			// Take yourself off the Finalization queue to prevent finalization code from executing a second time.
 			GC.SuppressFinalize(this);
@@ -363,7 +363,7 @@ namespace WELRANO {
 		}
 
 		public void Dispose() {
-			this.Finalize();            
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
 			// Take yourself off the Finalization queue to prevent finalization code from executing a second time.
 			GC.SuppressFinalize(this);
@@ -443,7 +443,7 @@ namespace WELRANO {
 		}
 
 		public void Dispose() {
-			this.Finalize();            
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
 			// Take yourself off the Finalization queue to prevent finalization code from executing a second time.
 			GC.SuppressFinalize(this);
@@ -523,7 +523,7 @@ namespace WELRANO {
 		}
 
 		public void Dispose() {
-			this.Finalize();            
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
 			// Take yourself off the Finalization queue to prevent finalization code from executing a second time.
 			GC.SuppressFinalize(this);
@@ -647,7 +647,7 @@ namespace WELRANO {
 		}
 
 		public void Dispose() {
-			this.Finalize();            
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
 			// Take yourself off the Finalization queue to prevent finalization code from executing a second time.
 			GC.SuppressFinalize(this);

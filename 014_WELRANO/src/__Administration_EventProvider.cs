@@ -177,7 +177,7 @@ namespace WELRANO
 		public void Dispose()
 		{
 			// The finalizer is suppressed right after, so this cleanup runs once.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			// Ask the garbage collector not to call the finalizer:
 			GC.SuppressFinalize(this);
 		}

@@ -140,7 +140,7 @@ namespace WELRANO
         public void Dispose()
         {
             // Calls Finalize directly, then stops the runtime from calling the finalizer again.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

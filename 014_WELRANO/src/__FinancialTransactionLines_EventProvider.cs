@@ -112,7 +112,7 @@ namespace WELRANO
 		// dispose and get the same results as finalizing the object.
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			// Ask the garbage collector not to call the finalizer:
 			GC.SuppressFinalize(this);
 		}

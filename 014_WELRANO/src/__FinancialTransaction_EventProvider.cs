@@ -204,7 +204,7 @@ namespace WELRANO
         {
             // Calls Finalize directly, then stops the runtime from calling the finalizer again for
             // this object.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -192,7 +192,7 @@ namespace WELRANO
 
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			// The cleanup has already run through the call above, so the collector is kept from
 			// queuing this object for finalization.
 			System.GC.SuppressFinalize(this);

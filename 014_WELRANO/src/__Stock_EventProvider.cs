@@ -42,7 +42,7 @@ namespace WELRANO
         public void Dispose()
         {
             // Runs the finalizer's cleanup now and keeps the GC from running it again.
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

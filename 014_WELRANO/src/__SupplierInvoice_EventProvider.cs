@@ -175,7 +175,7 @@ namespace WELRANO
 		public void Dispose()
 		{
 			// The finalizer is suppressed next, so this cleanup runs once.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			// Ask the garbage collector not to call the finalizer:
 			GC.SuppressFinalize(this);
 		}

@@ -72,7 +72,7 @@ namespace WELRANO
         {
             // Runs the finalizer's cleanup now, then suppresses finalization so it is not
             // repeated.
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 
