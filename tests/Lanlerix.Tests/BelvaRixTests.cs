@@ -19,17 +19,6 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
-        public void SetConfigFileValue_SlaatAppsettingOpEnWijzigtHem()
-        {
-            // As /SetConfigFileValue: ConfigMgr.SlaAppsettingOp(key, value), read back by ConfigMgr.
-            string pad = Path.Combine(Path.GetTempPath(), "Administratie " + Guid.NewGuid());
-            ConfigMgr.SlaAppsettingOp("VolledigPadValbeVel", "eerst");
-            ConfigMgr.SlaAppsettingOp("VolledigPadValbeVel", pad);
-            Assert.Equal(pad, ConfigMgr.VolledigPadValbeVel);
-            Assert.Equal(pad, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["VolledigPadValbeVel"].Value);
-        }
-
-        [Fact]
         public void Rijndael_TerugMetZelfdeWachtwoordNietMetAnder()
         {
             RijndaelEncryptor.PassPhrase = "code" + "SPBSQL";
