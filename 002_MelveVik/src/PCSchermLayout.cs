@@ -1361,7 +1361,7 @@ namespace MelveVik
 			}
 		}
 
-		public static void ToonPlaatjeInPicturebox(Assembly assembly, PictureBox pictureBox, string plaatjeVoorKnop, bool verhoudingBewaren, double eigenSchaling)
+		public static void ToonPlaatjeInPicturebox(Assembly assembly, PictureBox pictureBox, string plaatjeVoorKnop, bool verhoudingBewaren = false, double eigenSchaling = GEEN_SCHALINGWAARDE)
 		{
 			// Only these resource names are loaded; other names return without changing the
 			// picture box.
@@ -1520,10 +1520,10 @@ namespace MelveVik
 			TextRenderer.DrawText(e.Graphics, lbl.Text, BepaalFontTekst(), new Point(stringXvalue, stringYvalue), colorTextControl, TextFormatFlags.NoPrefix);
 		}
 		/// <summary>
-		/// Each label becomes the Tag and text source of its picture box. The form and the gradient
+		/// Each label becomes the Tag and text source of its picture box. The form and the third
 		/// flag are not used here.
 		/// </summary>
-		public static void SchermInitialisatie(Form scherm, Dictionary<Label, PictureBox> plaatjesAlsKnoppen, bool CreateGradientBackground = true)
+		public static void SchermInitialisatie(Form scherm, Dictionary<Label, PictureBox> plaatjesAlsKnoppen, bool blnOpenWindowGlobalSearch = true)
 		{
 			foreach (var currImageAndLabel in plaatjesAlsKnoppen)
 			{
