@@ -140,7 +140,7 @@ namespace MireRen
                 {
                     do
                     {
-                        i = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                        i = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                     }
                     while (i > 0);
                 }

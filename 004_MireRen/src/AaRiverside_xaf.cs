@@ -89,8 +89,8 @@ namespace MireRen
 				var openingBalancePosts =  doc.Descendants( "journal" ).Descendants( "transaction" ).Descendants( "line" ).Where( filter ).Select( journaalregelNode => { return new { debet = journaalregelNode.Element( "debitAmount" ) , credit = journaalregelNode.Element( "creditAmount" ) }; } );
 				
 				// Missing amount elements count as zero.
-				sbRegel += KOLOM_SCHEIDER + openingBalancePosts.Sum( post => post.debet == null ? 0 : post.debet.Value.TekstNaarBedrag() );
-				sbRegel += KOLOM_SCHEIDER + openingBalancePosts.Sum( post => post.credit == null ? 0 : post.credit.Value.TekstNaarBedrag() );
+				sbRegel += KOLOM_SCHEIDER + openingBalancePosts.Sum( post => post.debet == null ? 0 : TypeHelper.TekstNaarBedrag(post.debet.Value) );
+				sbRegel += KOLOM_SCHEIDER + openingBalancePosts.Sum( post => post.credit == null ? 0 : TypeHelper.TekstNaarBedrag(post.credit.Value) );
 				sb.AppendLine( sbRegel );
 			}
 

@@ -124,7 +124,7 @@ namespace MireRen
                 int res = 0;
                 do
                 {
-                    res = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    res = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 }
                 while (res > 0);
             }

@@ -80,7 +80,7 @@ namespace MireRen
                 // finally, even when opening or saving fails.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 //Start Excel. 
-                oExcel = (Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                oExcel = (Application)Activator.CreateInstance(typeof(Microsoft.Office.Interop.Excel.Application));
                 //Show Excel; for debugging set to True. 
                 oExcel.Visible = false;
                 // With alerts off, SaveAs overwrites an existing import file without asking.

@@ -69,7 +69,7 @@ namespace MireRen
                 OverwriteSeperator();
                 System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 //Start Excel. 
-                oExcel = (Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                oExcel = (Application)Activator.CreateInstance(typeof(Microsoft.Office.Interop.Excel.Application));
                 //Show Excel; for debugging set to True. 
                 oExcel.Visible = false;
                 oExcel.ScreenUpdating = false;

@@ -164,7 +164,7 @@ namespace MireRen
                 do
                 {
                     // This loops until the runtime wrapper's reference count reaches zero.
-                    i = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    i = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 }
                 while (i > 0);
             }

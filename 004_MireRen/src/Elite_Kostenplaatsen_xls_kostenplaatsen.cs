@@ -122,7 +122,7 @@ namespace MireRen
                 {
                     // ReleaseComObject returns the remaining reference count. Looping to zero lets
                     // the Excel process exit once Quit has run.
-                    leftover = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    leftover = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 } while (leftover > 0);
             }
             finally

@@ -18,7 +18,7 @@ namespace MireRen
 
         public override BelvaRix.BronSoort BronSoort
         {
-            get { return BelvaRix.BronSoort.BalansEnOperationeel; }
+            get { return BelvaRix.BronSoort.Beide; }
         }
     
     }

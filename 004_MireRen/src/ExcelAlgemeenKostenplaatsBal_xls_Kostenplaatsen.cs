@@ -25,7 +25,7 @@ namespace MireRen
     {
       get
       {
-        return BronSoort.Kostenplaatsen;
+        return BronSoort.Kostenplaatsadministratie;
       }
     }
   }

@@ -165,7 +165,7 @@ namespace MireRen
                 int leftReleaseObjectCount = 0;
                 do
                 {
-                    leftReleaseObjectCount = Marshal.ReleaseComObject(obj);
+                    leftReleaseObjectCount = Marshal.IsComObject(obj) ? Marshal.ReleaseComObject(obj) : 0;
                 } while (leftReleaseObjectCount > 0);
             }
             finally

@@ -205,7 +205,7 @@ namespace MireRen
                 // reference keeps Excel alive.
                 do
                 {
-                    refCount = Marshal.ReleaseComObject(obj);
+                    refCount = Marshal.IsComObject(obj) ? Marshal.ReleaseComObject(obj) : 0;
                 } while (refCount > 0);
             }
             finally

@@ -34,7 +34,7 @@ namespace MireRen
         
         public override BelvaRix.BronSoort BronSoort
         {
-            get { return BelvaRix.BronSoort.BalansEnOperationeel; }
+            get { return BelvaRix.BronSoort.Beide; }
         }
 
         public override bool RGS_Beschikbaar
@@ -197,7 +197,7 @@ namespace MireRen
                 {
                     // ReleaseComObject is called until the count reaches zero, so the wrapper is
                     // fully released.
-                    releaseCount = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    releaseCount = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 } while (releaseCount > 0);
             }
             finally

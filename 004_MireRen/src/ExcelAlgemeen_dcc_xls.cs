@@ -93,7 +93,7 @@ namespace MireRen
 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.BalansEnOperationeel; }
+            get { return BronSoort.Beide; }
         }
 
         public override bool RGS_Beschikbaar
@@ -245,7 +245,7 @@ namespace MireRen
 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.BalansEnOperationeel; }
+            get { return BronSoort.Beide; }
         }
     }
 

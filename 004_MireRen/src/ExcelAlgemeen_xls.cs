@@ -154,7 +154,7 @@ namespace MireRen
                 int i = 0;
                 do
                 {
-                    i = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    i = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 }
                 while (i > 0);
             }

@@ -153,9 +153,9 @@ namespace MireRen
 
                 Type officeType = null;
 
-                // This is the COM class id used to start Excel, so no Excel instance that is
-                // already running is reused.
-                officeType = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
+                // Excel is started from its type, so no Excel instance that is already running is
+                // reused.
+                officeType = typeof(Microsoft.Office.Interop.Excel.Application);
 
 
                 app = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(officeType);

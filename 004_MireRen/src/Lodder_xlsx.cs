@@ -165,7 +165,7 @@ namespace MireRen
                 {
                     // ReleaseComObject returns the remaining reference count, so the loop runs
                     // until it reaches zero.
-                    releaseObj = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    releaseObj = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 } while (releaseObj > 0);
             }
             finally

@@ -274,7 +274,7 @@ namespace MireRen
                 int i;
                 do
                 {
-                    i = Marshal.ReleaseComObject(obj);
+                    i = Marshal.IsComObject(obj) ? Marshal.ReleaseComObject(obj) : 0;
                 }
                 while (i > 0);
             }

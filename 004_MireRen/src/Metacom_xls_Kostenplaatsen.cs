@@ -212,7 +212,7 @@ namespace MireRen
                 int Count = 0;
                 do
                 {
-                    Count = Marshal.ReleaseComObject(obj);
+                    Count = Marshal.IsComObject(obj) ? Marshal.ReleaseComObject(obj) : 0;
                 } while (Count > 0);
             }
             finally

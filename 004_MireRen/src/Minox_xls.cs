@@ -115,7 +115,7 @@ namespace MireRen
                 // Excel interop runs under en-US; the original culture is restored in finally.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
-                xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(typeof(Microsoft.Office.Interop.Excel.Application));
                 xlApp.Visible = false;
                 xlApp.ScreenUpdating = false;
                 xlApp.DisplayAlerts = false;

@@ -98,7 +98,7 @@ namespace MireRen
                 // Excel interop runs under en-US; the user's culture is restored in finally.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
-                xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(typeof(Microsoft.Office.Interop.Excel.Application));
                 xlApp.Visible = false;
                 xlApp.ScreenUpdating = false;
                 xlApp.DisplayAlerts = false;
@@ -156,7 +156,7 @@ namespace MireRen
                 {
                     // The loop runs until the count reaches zero, because a wrapper passed out
                     // more than once needs one release per reference.
-                    refcount = Marshal.ReleaseComObject(obj);
+                    refcount = Marshal.IsComObject(obj) ? Marshal.ReleaseComObject(obj) : 0;
                 } while (refcount > 0);
             }
             finally

@@ -177,7 +177,7 @@ namespace MireRen
                 int releaseObj = 0;
                 do
                 {
-                    releaseObj = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    releaseObj = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 } while (releaseObj > 0);
             }
             finally

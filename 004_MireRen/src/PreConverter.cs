@@ -34,6 +34,18 @@ namespace MireRen
 
         public virtual BronSoort BronSoort { get { return BronSoort.Balans; } }
 
+        /// <summary>
+        /// Gives the current thread a copy of its culture with '.' as decimal and ',' as group
+        /// separator. Callers save the culture first and put it back in finally.
+        /// </summary>
+        protected void OverwriteSeperator()
+        {
+            System.Globalization.CultureInfo cultuur = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+            cultuur.NumberFormat.NumberDecimalSeparator = ".";
+            cultuur.NumberFormat.NumberGroupSeparator = ",";
+            System.Threading.Thread.CurrentThread.CurrentCulture = cultuur;
+        }
+
         public virtual bool RGS_Beschikbaar
         {
             get

@@ -118,7 +118,7 @@ namespace MireRen
                 var refcount = 0;
                 do
                 {
-                    refcount = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    refcount = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 } while (refcount > 0);
             }
             finally
@@ -136,7 +136,7 @@ namespace MireRen
     {
         public override string FinancieelPakketEnType { get { return "Excel Algemeen Operationeel dcc (.xls)"; } }
         public override string IdFinancieelPakket { get { return "ExcelAlgemeenBudgetOper_dcc_xls"; } }
-        public override BronSoort BronSoort { get { return BronSoort.Oper; } }
+        public override BronSoort BronSoort { get { return BronSoort.Operationeel; } }
     }
     public class ExcelAlgemeenBalOper_dcc_xls_Budget : ExcelAlgemeen_dcc_xls_Budget
     {

@@ -169,7 +169,7 @@ namespace MireRen
                 var refcount = 0;
                 do
                 {
-                    refcount = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    refcount = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 } while (refcount > 0);
             }
             finally
@@ -190,7 +190,7 @@ namespace MireRen
     {
         public override string FinancieelPakketEnType { get { return "Excel Algemeen Operationeel (.xls)"; } }
         public override string IdFinancieelPakket { get { return "ExcelAlgemeenBudgetOper_xls"; } }
-        public override BronSoort BronSoort { get { return BronSoort.Oper; } }
+        public override BronSoort BronSoort { get { return BronSoort.Operationeel; } }
     }
     public class ExcelAlgemeenBal_xls_Budget : ExcelAlgemeen_xls_Budget
     {

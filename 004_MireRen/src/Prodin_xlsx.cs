@@ -165,7 +165,7 @@ namespace MireRen
                 int refCount = 0;
                 do
                 {
-                    refCount = System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                    refCount = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
                 } while (refCount > 0);
             }
             finally

@@ -173,7 +173,7 @@ namespace MireRen
 				int intRel = 0;
 				do 
 				{
-					intRel = System.Runtime.InteropServices.Marshal.ReleaseComObject( obj );
+					intRel = System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
 				} while ( intRel > 0 );
 
 			} 

@@ -104,9 +104,8 @@ namespace MireRen
                 // regional settings.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
-                // This CLSID is Excel.Application, so each conversion starts its own Excel
-                // process.
-                xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                // Each conversion starts its own Excel.Application.
+                xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(typeof(Microsoft.Office.Interop.Excel.Application));
                 xlApp.Visible = false;
                 xlApp.ScreenUpdating = false;
                 // With alerts off, SaveAs overwrites an existing import.xls without a prompt that

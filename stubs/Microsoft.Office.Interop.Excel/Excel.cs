@@ -48,19 +48,14 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Workbooks
     {
-        private readonly List<Workbook> open = new List<Workbook>();
-
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null, object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null, object Delimiter = null, object Editable = null, object Notify = null, object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
-            Workbook werkmap = new Workbook(Filename);
-            open.Add(werkmap);
-            return werkmap;
+            return new Workbook(Filename);
         }
 
-        /// <summary>Closes every open workbook without saving, as Excel does with DisplayAlerts off.</summary>
+        /// <summary>Nothing stays open: a workbook is read whole when it is opened, and unsaved changes are dropped as with DisplayAlerts off.</summary>
         public void Close()
         {
-            open.Clear();
         }
     }
 
@@ -86,7 +81,8 @@ namespace Microsoft.Office.Interop.Excel
             {
                 fs.Read(kop, 0, 4);
             }
-            string tekst = kop[0] == 0xD0 && kop[1] == 0xCF || kop[0] == 'P' && kop[1] == 'K' ? null : File.ReadAllText(pad, Encoding.GetEncoding(1252));
+            // OLE (xls, old xlsb), zip (xlsx, xlsb) and raw BIFF2-5 files are binary; anything else is text.
+            string tekst = kop[0] == 0xD0 && kop[1] == 0xCF || kop[0] == 'P' && kop[1] == 'K' || kop[0] == 0x09 ? null : File.ReadAllText(pad, Encoding.GetEncoding(1252));
             if (tekst != null && tekst.Contains("urn:schemas-microsoft-com:office:spreadsheet"))
             {
                 LeesSpreadsheetMl();
@@ -98,7 +94,7 @@ namespace Microsoft.Office.Interop.Excel
             else
             {
                 using (FileStream fs = new FileStream(pad, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                using (IExcelDataReader lezer = tekst == null ? ExcelReaderFactory.CreateReader(fs) : ExcelReaderFactory.CreateCsvReader(fs))
+                using (IExcelDataReader lezer = tekst == null ? ExcelReaderFactory.CreateReader(fs) : ExcelReaderFactory.CreateCsvReader(fs, new ExcelReaderConfiguration { FallbackEncoding = Encoding.GetEncoding(1252) }))
                 {
                     do
                     {
@@ -416,7 +412,8 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Deletes the rows of this range; the rows below move up (the callers delete whole rows).</summary>
         public void Delete(object Shift = null)
         {
-            blad.rijen.RemoveRange(Math.Min(r1 - 1, blad.rijen.Count), Math.Max(0, Math.Min(r2, blad.rijen.Count) - r1 + 1));
+            int van = Math.Min(r1 - 1, blad.rijen.Count);
+            blad.rijen.RemoveRange(van, Math.Min(r2, blad.rijen.Count) - van);
         }
 
         internal static object Invoer(string tekst)
