@@ -9,7 +9,7 @@ namespace BelvaRix
 {
     public enum BronSoort
     {
-        Balans, Operationeel, Beide, Financieel, Rubrieken, Kostenplaatsadministratie, journaal_kostenplaatsen, journaal_holdings, Budget, BalansEnResultaat, Algemeen, Export, Rekeningomzet, Pakketomzet
+        Balans, Operationeel, Beide, Financieel, Rubrieken, Kostenplaatsadministratie, journaal_kostenplaatsen, journaal_holdings, Budget, BalansEnResultaat, Algemeen, Export, Rekeningomzet, Pakketomzet, Basisbestand
     }
     /// <summary>
     /// Belangrijke instellingen die in deze app te vinden zijn, worden momenteel

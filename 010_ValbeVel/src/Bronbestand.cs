@@ -605,6 +605,75 @@ namespace ValbeVel
             }
         }
 
+        /// <summary>
+        /// Leest het bronbestand van deze periode uit de database: de boom van rubrieken met de periodesaldi (scenario
+        /// Actuals, zonder kostenplaats) als importrecords; bij consolidatie vanaf de eerste consolidatieperiode. Een
+        /// kostenplaatsbestand krijgt, net als in Inlezen_XML, de boom van het moederbedrijf met de bedragen van de kostenplaats.
+        /// </summary>
+        public void Inlezen_SQL()
+        {
+            KostenplaatsBestand kpbronbestand = null;
+            if (Path.GetFileName(this.VolledigPad).Contains("Kostenplaats"))
+            {
+                kpbronbestand = new KostenplaatsBestand(this.VolledigPad);
+                kpbronbestand.Inlezen();
+                this.VolledigPad = DirectoryMgr.VolledigPadVanBronbestand(kpbronbestand.Moederbedrijf_ID, kpbronbestand.Maand, kpbronbestand.Jaar);
+            }
+
+            AdministrationDataContext sbcontext = new AdministrationDataContext();
+            Administratie administratie = this.VullenVanuitVolledigpad(sbcontext);
+            if (administratie == null)
+            {
+                return;
+            }
+            if (this.Klantrelatie == null)
+            {
+                this.Klantrelatie = DataUtilities.Klantrelatielijst.ZoekKlantrelatieOpNaam(administratie.Handelsnaam);
+            }
+
+            Periode periodeBijBronbestand = DataUtilities.BepaalPeriode(sbcontext, administratie, this.Jaar, this.Maand);
+            DataUtilities.Copy(sbcontext.Db_Bronbestanden.Where(x => x.Periode.PeriodeId == periodeBijBronbestand.PeriodeId && x.BudgetScenario == null).FirstOrDefault(), this);
+
+            int vanjaar = this.Jaar, vanperiode = this.Maand, tmjaar = this.Jaar, tmperiode = this.Maand;
+            List<PeriodeM> periodes = null;
+            if (this.Consolidatie)
+            {
+                periodes = DataUtilities.BepaalPeriodesConsolidatie(administratie, this.Jaar, this.Maand);
+                vanjaar = periodes.First().Jaar;
+                vanperiode = periodes.First().Periode;
+            }
+
+            rubrieken = (from x in sbcontext.Db_Rubrieken
+                         join y in sbcontext.Db_Rubrieknamen on new { x1 = administratie.AdministratieId, y1 = x.RubriekId } equals new { x1 = y.AdministratieId, y1 = y.RubriekId } into r
+                         from z in r.DefaultIfEmpty()
+                         select new RubriekM { RubriekId = x.RubriekId, Omschrijving = x.Omschrijving, OmschrijvingAdmin = z.Omschrijving, Parent_BalansVW_Id = x.Parent_BalansVW_Id, Rubriektype = x.Rubriektype, Maatwerk = x.Maatwerk, Verbergen = x.Verbergen, Sortering = x.Sortering })
+                         .ToLookup(x => x.Parent_BalansVW_Id ?? 0);
+
+            rubriceringen = (from x in sbcontext.Db_Periodesaldi
+                             where x.Scenario == Scenario.Actuals && x.Kostenplaats == null
+                                   && x.Periode.AdministratieId == administratie.AdministratieId
+                                   && (x.Periode.Jaar > vanjaar || (x.Periode.Jaar == vanjaar && x.Periode.Periodenr >= vanperiode))
+                                   && (x.Periode.Jaar < tmjaar || (x.Periode.Jaar == tmjaar && x.Periode.Periodenr <= tmperiode))
+                             join y in sbcontext.Db_Rubricering on x.Grootboekrekening.GrootboekrekeningId equals y.Grootboekrekening.GrootboekrekeningId into z
+                             from r in z
+                             select new RubriceringM { RubriceringId = r.RubriceringId, Jaar = x.Periode.Jaar, Periode = x.Periode.Periodenr, RubriekId = r.RubriekId, Rekeningnummer = r.Grootboekrekening.Rekeningnummer, Omschrijving = r.Grootboekrekening.Omschrijving, Debet = x.Debet, Credit = x.Credit })
+                             .ToLookup(x => x.RubriekId);
+
+            // Net als in BudgetBestand worden alleen de hoofdrubrieken waarvan het nummer met "1" begint een container.
+            this.datacontainers.Clear();
+            foreach (RubriekM rubriek in rubrieken.Where(x => x.Key == 0).SelectMany(x => x).Where(x => x.RubriekId.ToString().StartsWith("1")))
+            {
+                DataContainer dc = new DataContainer() { Id = DataUtilities.ContainerIdLongToString(rubriek.RubriekId), Naam = rubriek.Omschrijving, HandmatigToegewezenNaam = rubriek.OmschrijvingAdmin, IsDebet = rubriek.Rubriektype == Rubriektype.Debet, Parent = null, Bronbestand = this, Maatwerk = rubriek.Maatwerk, Verbergen = rubriek.Verbergen, Sortering = rubriek.Sortering };
+                this.datacontainers.Add(dc.Naam, dc);
+                VerwerkSubContainers_SQL(rubriek, dc, periodes);
+            }
+
+            if (kpbronbestand != null)
+            {
+                SubContainers(this.datacontainers.Values, kpbronbestand);
+            }
+        }
+
         public void VerwerkSubContainers_SQL(RubriekM rubriek, DataContainer dc, List<PeriodeM> periodes)
         {
             // Op basis van periodes kan de Datacontainer.BedragNaJournaliseringPeriodes gevuld worden per Datacontainer
@@ -1204,7 +1273,7 @@ namespace ValbeVel
             // lower-cased first, so the name passed to ZoekAdministratie is always lower case. If
             // the path does not contain "\bronbestanden\", naamen has one element and naamen[1]
             // throws IndexOutOfRangeException.
-            string[] naamen = this.VolledigPad.ToLower().Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie") + "\\", "").Split(new string[] { "\\bronbestanden\\" }, StringSplitOptions.None);
+            string[] naamen = this.VolledigPad.ToLower().Replace('/', '\\').Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + "\\", "").Split(new string[] { "\\bronbestanden\\" }, StringSplitOptions.None);
             string administratienaam = naamen[0];
             string periode = naamen[1].Replace(".xml", "");
 

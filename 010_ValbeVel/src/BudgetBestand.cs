@@ -984,8 +984,8 @@ namespace ValbeVel
     {
       // Voorbeeld:
       // <datamap>\administratie\<administratiecode>\budgetbestanden\<scenario>\Consolidatie_2016_07.xml
-      var elems = VolledigPad.ToLower()
-        .Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie") + @"\", "")
+      var elems = VolledigPad.ToLower().Replace('/', '\\')
+        .Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + @"\", "")
         .Split(new string[] { @"\budgetbestanden\" }, StringSplitOptions.None);
 
       var administratiecode = elems[0];

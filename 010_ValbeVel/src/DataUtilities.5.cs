@@ -207,7 +207,9 @@ namespace ValbeVel
                 if (IsKlantrelatielijstGewijzigd || klantrelatielijst == null)
                 {
                     klantrelatielijst = new KlantrelatieLijst(DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
-                    klantrelatielijst.Inlezen();
+                    // Zonder bestand (een nieuwe map met gegevens) is de lijst leeg; het eerste Opslaan maakt het bestand.
+                    if (BelvaRix.ConfigMgr.LanlerixSQL || File.Exists(klantrelatielijst.VolledigPad))
+                        klantrelatielijst.Inlezen();
                     // The per-user list is derived from this list and is cleared so it gets
                     // rebuilt from the fresh data.
                     KlantrelatiesGebruikerBasis = null;

@@ -637,10 +637,14 @@ namespace ValbeVel
       }
 
       /// <summary>
-      /// De map met kostenplaatsbestanden: Administratie\&lt;moederbedrijf&gt;\Kostenplaatsen\&lt;kostenplaatscode&gt;.
+      /// De map met kostenplaatsbestanden: Administratie\&lt;moederbedrijf&gt;\Kostenplaatsen\&lt;kostenplaatscode&gt;;
+      /// voor een administratie zonder moederbedrijf de map Kostenplaatsen van die administratie zelf.
       /// </summary>
       public static string VolledigPadDirectoryMetKostenplaatsbestanden(Klantrelatie kostenplaats)
       {
+         if (String.IsNullOrEmpty(kostenplaats.Moederbedrijf_ID)) {
+            return Path.Combine(DirectoryMgr.VolledigPadLanlerixKlantdata(kostenplaats.Handelsnaam), SUBDIR_KOSTENPLAATSEN);
+         }
          string kostenplaatscode = string.Join("", (kostenplaats.Kostenplaatscode ?? "").Split(Path.GetInvalidFileNameChars()));
          return Path.Combine(DirectoryMgr.VolledigPadLanlerixKlantdata(kostenplaats.Moederbedrijf_ID), SUBDIR_KOSTENPLAATSEN, 
             String.IsNullOrEmpty(kostenplaats.Kostenplaatscode) ? SUBDIR_KOSTENPLAATS_LEEG : kostenplaatscode);
@@ -858,7 +862,8 @@ namespace ValbeVel
       public static string SynchroniseeerValbevel(string vanDirectory, string naarDirectory)
       {
          string resultaat = string.Empty;
-         if (!Directory.Exists(vanDirectory)) {
+         // Zonder ingestelde map staan de gegevens al in de meegeleverde map.
+         if (!Directory.Exists(vanDirectory) || String.IsNullOrEmpty(naarDirectory) || new DirectoryInfo(vanDirectory).IsZelfdeDirectory(new DirectoryInfo(naarDirectory))) {
             return resultaat;
          }
          foreach (string bestand in Directory.GetFiles(vanDirectory, "*", SearchOption.AllDirectories)) {
