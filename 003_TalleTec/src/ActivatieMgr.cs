@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using TalleTec.LicentieService;
+using BelvaRix;
+using ValbeVel;
 
 namespace TalleTec
 {

@@ -2,6 +2,7 @@ using System.Net;
 using Noogen.Validation;
 using System.ServiceModel;
 using TalleTec.LicentieService;
+using BelvaRix;
 
 namespace TalleTec
 {

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using BelvaRix;
 
 namespace TalleTec
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+using BelvaRix;
 
 namespace TalleTec
 {

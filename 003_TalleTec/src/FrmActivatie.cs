@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using BAPSchermen;
-using SchermAlgemeen;
 using Noogen.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using PelteVex;
+using BelvaRix;
+using ZenriMex;
 
 namespace TalleTec
 {

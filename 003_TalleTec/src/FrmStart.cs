@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using ValbeVel;
+using ZenriMex;
 
 namespace TalleTec
 {

@@ -1,11 +1,11 @@
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Lanlerix.Core.Utility;
 using TalleTec.LicentieService;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
+using ValbeVel;
 
 namespace TalleTec
 {

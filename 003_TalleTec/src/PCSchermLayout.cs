@@ -9,6 +9,8 @@ using System.Resources;
 using System.Windows.Forms;
 using Noogen.Validation;
 using Point = System.Drawing.Point;
+using MelveVik;
+using ZenriMex;
 
 namespace TalleTec
 {
@@ -1179,7 +1181,7 @@ namespace TalleTec
 			}
 		}
 
-		public static void ToonPlaatjeInPicturebox(System.Reflection.Assembly assembly, PictureBox pictureBox, string plaatjeVoorKnop, bool verhoudingBewaren, double eigenSchaling)
+		public static void ToonPlaatjeInPicturebox(System.Reflection.Assembly assembly, PictureBox pictureBox, string plaatjeVoorKnop, bool verhoudingBewaren, double eigenSchaling = GEEN_SCHALINGWAARDE)
 		{
 			// Only these three resource names are loaded. Any other name returns without changing
 			// the picture box.

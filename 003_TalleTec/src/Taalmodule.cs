@@ -1,5 +1,6 @@
 #region Includes
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+using ValbeVel;
 #endregion
 
 namespace TalleTec {

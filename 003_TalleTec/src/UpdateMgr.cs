@@ -10,6 +10,8 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using TalleTec.LicentieService;
+using BelvaRix;
+using ValbeVel;
 
 namespace TalleTec
 {

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Security.AccessControl;
 using System.Xml.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
+using BelvaRix;
 
 namespace TalleTec
 {

@@ -56,3 +56,26 @@ namespace TalleTec.LicentieService {
 
     }
 }
+
+namespace TalleTec.LicentieService {
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+
+    // The data contracts that Reference.cs and its callers use (Modules, ControleerUpdates52) and that were missing.
+    [DataContract(Name="UpdateModel", Namespace="http://schemas.datacontract.org/2004/07/Lanlerix.Updates")]
+    public class UpdateModel {
+        [DataMember] public List<BestandUpdate> Bestanden { get; set; }
+        [DataMember] public System.DateTimeOffset LaatsteUpdateDatum { get; set; }
+    }
+
+    [DataContract(Name="ModuleServiceModel", Namespace="http://schemas.datacontract.org/2004/07/Lanlerix.LicentieBeheer")]
+    public class ModuleServiceModel {
+        [DataMember] public Module Module { get; set; }
+        [DataMember] public int AantalBijLicentie { get; set; }
+    }
+
+    [DataContract(Name="Module", Namespace="http://schemas.datacontract.org/2004/07/Lanlerix.LicentieBeheer")]
+    public class Module {
+        [DataMember] public string Code { get; set; }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ValbeVel;
+using Xunit;
+using UpdateMgr = TalleTec.UpdateMgr;
+
+namespace Lanlerix.Tests
+{
+    /// <summary>
+    /// 003 TalleTec: the update step of the main window's start (UpdateMgr.InstalleerUpdates) on the data folder of the
+    /// ValbeVel fixture, with the folders of ValbeVel.DirectoryMgr.
+    /// </summary>
+    [Collection("ValbeVel")]
+    public class TalleTecTests
+    {
+        public TalleTecTests()
+        {
+            // The program folder is that of the entry assembly, which the test domain lacks: a program of the product
+            // beside the tests (LoginForm.exe, which returns at once without arguments) becomes it.
+            if (Assembly.GetEntryAssembly() == null)
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LoginForm.exe"));
+        }
+
+        [Fact]
+        public void InstalleerUpdates_ZetNieuweBestandenOpHunPlaatsEnToontDeMededeling()
+        {
+            string taal = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetNieuweTaalbestanden(), "Francais.xml");
+            string rapport = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetNieuweRapportageTemplates(), "MO_Nieuw.xlsx");
+            string consolidatie = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetNieuweRapportageTemplates(), "Consolidatie_Nieuw.xlsm");
+            string mededeling = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetNieuweConversiefilters(), "Release.txt");
+            Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates());
+            foreach (string pad in new[] { taal, rapport, consolidatie, mededeling })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(pad));
+                File.WriteAllText(pad, "Nieuw in " + Path.GetFileName(pad));
+            }
+            // The release notes dialog shows the note; the timer reads and closes it.
+            string getoond = null;
+            var sluiten = new Timer { Interval = 200 };
+            sluiten.Tick += (s, e) => Application.OpenForms.OfType<TalleTec.FrmReleasenote>().ToList().ForEach(f => { getoond = f.Controls["txtReleasenote"].Text; f.Close(); });
+            sluiten.Start();
+
+            Assert.Equal("", UpdateMgr.InstalleerUpdates());
+            sluiten.Stop();
+
+            Assert.Equal("Nieuw in Francais.xml", File.ReadAllText(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden(), "Francais.xml")));
+            Assert.True(File.Exists(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Nieuw.xlsx")));
+            Assert.True(File.Exists(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), "Consolidatie_Nieuw.xlsm")));
+            Assert.True(File.Exists(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetReleasenotes(), "Release.txt")));
+            Assert.DoesNotContain(new[] { taal, rapport, consolidatie, mededeling }, File.Exists);
+            Assert.StartsWith("Nieuw in Release.txt", getoond);
+        }
+    }
+}
