@@ -15,14 +15,14 @@ public interface IUploadService {
     System.Threading.Tasks.Task<UploadService.CompositeType> GetDataUsingDataContractAsync(UploadService.CompositeType composite);
     
     [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUploadService/AddAdministratie", ReplyAction="http://tempuri.org/IUploadService/AddAdministratieResponse")]
-    void AddAdministratie(Lanlerix.SQLData.Models.Administratie administratie);
+    void AddAdministratie(UploadService.Models.Administratie administratie);
     
     [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUploadService/AddAdministratie", ReplyAction="http://tempuri.org/IUploadService/AddAdministratieResponse")]
-    System.Threading.Tasks.Task AddAdministratieAsync(Lanlerix.SQLData.Models.Administratie administratie);
+    System.Threading.Tasks.Task AddAdministratieAsync(UploadService.Models.Administratie administratie);
     
     [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUploadService/UpdateRubrieken", ReplyAction="http://tempuri.org/IUploadService/UpdateRubriekenResponse")]
-    void UpdateRubrieken(System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubriek> rubrieken);
+    void UpdateRubrieken(System.Collections.Generic.List<UploadService.Models.Rubriek> rubrieken);
     
     [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUploadService/UpdateRubrieken", ReplyAction="http://tempuri.org/IUploadService/UpdateRubriekenResponse")]
-    System.Threading.Tasks.Task UpdateRubriekenAsync(System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubriek> rubrieken);
+    System.Threading.Tasks.Task UpdateRubriekenAsync(System.Collections.Generic.List<UploadService.Models.Rubriek> rubrieken);
 }

@@ -38,19 +38,19 @@ public class UploadServiceClient : System.ServiceModel.ClientBase<IUploadService
         return base.Channel.GetDataUsingDataContractAsync(composite);
     }
     
-    public void AddAdministratie(Lanlerix.SQLData.Models.Administratie administratie) {
+    public void AddAdministratie(UploadService.Models.Administratie administratie) {
         base.Channel.AddAdministratie(administratie);
     }
     
-    public System.Threading.Tasks.Task AddAdministratieAsync(Lanlerix.SQLData.Models.Administratie administratie) {
+    public System.Threading.Tasks.Task AddAdministratieAsync(UploadService.Models.Administratie administratie) {
         return base.Channel.AddAdministratieAsync(administratie);
     }
     
-    public void UpdateRubrieken(System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubriek> rubrieken) {
+    public void UpdateRubrieken(System.Collections.Generic.List<UploadService.Models.Rubriek> rubrieken) {
         base.Channel.UpdateRubrieken(rubrieken);
     }
     
-    public System.Threading.Tasks.Task UpdateRubriekenAsync(System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubriek> rubrieken) {
+    public System.Threading.Tasks.Task UpdateRubriekenAsync(System.Collections.Generic.List<UploadService.Models.Rubriek> rubrieken) {
         return base.Channel.UpdateRubriekenAsync(rubrieken);
     }
 }

@@ -228,7 +228,7 @@ namespace BelvaRix
         {
             get
             {
-                return "USER_" + System.Security.Principal.WindowsIdentity.GetCurrent().User + "_" + Path.GetFileName(System.Security.Principal.WindowsIdentity.GetCurrent().Name);
+                return "USER_" + System.Security.Principal.WindowsIdentity.GetCurrent().GebruikerSid() + "_" + Path.GetFileName(System.Security.Principal.WindowsIdentity.GetCurrent().Name);
 
             }
         }

@@ -74,3 +74,19 @@ namespace BelvaRix
         }
     }
 }
+
+namespace BelvaRix
+{
+    public static class GebruikerExtensions
+    {
+        /// <summary>
+        /// The SID of the logged-in user. Mono has no WindowsIdentity.User (NotImplementedException): there the user
+        /// is the Unix uid, which Mono gives as the identity's token, in the "Unix User" authority S-1-22-1.
+        /// </summary>
+        public static string GebruikerSid(this System.Security.Principal.WindowsIdentity identiteit)
+        {
+            try { return identiteit.User.ToString(); }
+            catch (NotImplementedException) { return "S-1-22-1-" + identiteit.Token; }
+        }
+    }
+}

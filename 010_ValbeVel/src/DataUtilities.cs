@@ -438,7 +438,7 @@ namespace ValbeVel
                             // Stored values are encrypted with the current Windows user's SID.
                             // Another user or a broken value gives an empty field instead of an
                             // error.
-                            RijndaelEncryptor.PassPhrase = WindowsIdentity.GetCurrent().User.ToString();
+                            RijndaelEncryptor.PassPhrase = WindowsIdentity.GetCurrent().GebruikerSid();
                             waardeControlneutraal = (!string.IsNullOrEmpty(waardeControlneutraal)) ? RijndaelEncryptor.Decrypt(waardeControlneutraal) : "";
                         }
                         catch (Exception)
@@ -560,7 +560,7 @@ namespace ValbeVel
                 {
                     try
                     {
-                        RijndaelEncryptor.PassPhrase = WindowsIdentity.GetCurrent().User.ToString();
+                        RijndaelEncryptor.PassPhrase = WindowsIdentity.GetCurrent().GebruikerSid();
                         waarde = RijndaelEncryptor.Encrypt(waarde ?? "");
                     }
                     catch (Exception)

@@ -8,7 +8,6 @@ using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ValbeVel;
 using ObriZa.Forms;
 using BelvaRix;
-using KlantRelatie = ObriZa.Forms.KlantRelatie;
 
 namespace ObriZa
 {

@@ -1,6 +1,7 @@
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ValbeVel;
 using ObriZa.AfasProcessXmlNew;
+using static ObriZa.SettingsDBKoppeling;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -63,7 +63,7 @@ namespace ObriZa
         }
 
         public override bool Beschikbaar { get {
-            return ValbeVel.SettingsDBKoppeling.Licentie.Any(t => t == SettingsDBKoppeling.LicentieType.STAGDYN365);
+            return SettingsDBKoppeling.Licentie.Any(t => t == SettingsDBKoppeling.LicentieType.STAGDYN365);
         } }
 
 

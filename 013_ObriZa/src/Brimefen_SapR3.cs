@@ -1,4 +1,5 @@
 using static ObriZa.SettingsDBKoppeling;
+using SettingsDB = ObriZa.SettingsDBKoppeling;
 using ValbeVel;
 using ObriZa.Forms;
 using BelvaRix;

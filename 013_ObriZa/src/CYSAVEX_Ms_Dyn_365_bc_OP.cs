@@ -8,7 +8,6 @@ using BelvaRix;
 using ObriZa.Microsoft_Dynamics_Nav;
 using System.Data.OleDb;
 using Noogen.Validation;
-using Noogen.Validation.Rules;
 using ObriZa.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Security.Cryptography;

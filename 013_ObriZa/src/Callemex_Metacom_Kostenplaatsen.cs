@@ -9,7 +9,6 @@ using System.Xml;
 using ObriZa.MetacomMetadata;
 using ObriZa.MetacomSystem;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using ObriZa.Classes;
 using System.Globalization;
 
 namespace ObriZa
@@ -129,7 +128,7 @@ namespace ObriZa
 
             //haal een lijst met geselecteerde boekhoudgroepen op
             FrmProgress progress = new FrmProgress();
-            progress.Initialiseer(formulier, "Filters");
+            progress.Initialiseer(formulier, "Filters", false, false);
 
             string filter = "";
             XmlElement xlist;

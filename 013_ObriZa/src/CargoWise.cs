@@ -7,6 +7,7 @@ using System.Data.Odbc;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

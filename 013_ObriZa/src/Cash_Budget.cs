@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Data;
 using System.Xml;
-using ValbeVel.CanGet;
 
 namespace ObriZa
 {

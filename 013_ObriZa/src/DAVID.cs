@@ -111,7 +111,7 @@ namespace ObriZa
     }
 
     private string DBServer
-    { get { return SettingsDBKoppeling.SettingsDBKoppeling.DavidSQLServer; } }
+    { get { return SettingsDBKoppeling.DavidSQLServer; } }
 
     public override string FinancieelPakket { get { return "David"; } }
 
@@ -129,7 +129,7 @@ namespace ObriZa
     {
         get 
         {
-            return SettingsDBKoppeling.SettingsDBKoppeling.Licentie.Any(t => t == LicentieType.DBDAVID || t == LicentieType.DBALLES);
+            return SettingsDBKoppeling.Licentie.Any(t => t == LicentieType.DBDAVID || t == LicentieType.DBALLES);
         }
     }
 

@@ -115,7 +115,7 @@ namespace ObriZa
         {
             get
             {
-                return BronSoort.Kantoor;
+                return BronSoort.Operationeel;
             }
         }
 

@@ -159,7 +159,7 @@ namespace ObriZa
                 {
                     // For 13 or more periods, the begin and end dates come from the customer's own
                     // period layout.
-                    SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, out begin, out eind);
+                    SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, ref begin, ref eind);
                 }
 
                 saldoLijst = new List<Kostensaldo>();

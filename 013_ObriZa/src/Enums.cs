@@ -23,4 +23,14 @@ namespace ObriZa
         Datum = 0,
         Rapportagedatum = 1
     }
+
+    /// <summary>
+    /// The numbers of periods in a financial year (Klantrelatie.AantalPeriodes.Key) that set the length of a period.
+    /// </summary>
+    public enum PeriodeTypes
+    {
+        KWARTAAL = 4,
+        MAND = 12,
+        PER_4WEKEN = 13
+    }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ObriZa.Forms;
 using System.Data;
 using Noogen.Validation;
-using Noogen.Validation.Rules;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Data.OleDb;
 using BelvaRix;

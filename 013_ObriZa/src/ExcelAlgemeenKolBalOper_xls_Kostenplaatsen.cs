@@ -41,7 +41,7 @@ namespace ObriZa
         /// </summary> 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.FINANCIEELENOPERATIONEEL; }
+            get { return BronSoort.Beide; }
         }
         #endregion
     }

@@ -43,7 +43,7 @@ namespace ObriZa
         {
             // Marks the data as operational only, whereas the base class reports both financial
             // and operational.
-            get { return BronSoort.OPERATIONEEL; }
+            get { return BronSoort.Operationeel; }
         }
         #endregion
 

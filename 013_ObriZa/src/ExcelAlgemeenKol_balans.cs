@@ -183,7 +183,7 @@ namespace ObriZa {
         {
             get
             {
-                return BronSoort.OperEnBal;
+                return BronSoort.Beide;
             }
         }
 
@@ -430,7 +430,7 @@ namespace ObriZa {
         {
             get
             {
-                return BronSoort.Oper;
+                return BronSoort.Operationeel;
             }
         }
     }
@@ -481,7 +481,7 @@ namespace ObriZa {
         {
             get
             {
-                return BronSoort.OperEnBal;
+                return BronSoort.Beide;
             }
         }
     }

@@ -162,7 +162,7 @@ namespace ObriZa
         /// </summary> 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.FINANCIEELENOPERATIONEEL; }
+            get { return BronSoort.Beide; }
         }
 
         public List<Conversierecord> Conversietabel;

@@ -20,7 +20,7 @@ namespace ObriZa
 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.Gemengd; }
+            get { return BronSoort.Beide; }
         }
     }
 }

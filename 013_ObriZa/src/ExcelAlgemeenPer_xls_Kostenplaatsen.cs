@@ -101,7 +101,7 @@ namespace ObriZa
 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.Gemengd; }
+            get { return BronSoort.Beide; }
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace ObriZa
         /// </summary>
         public override string VolledigPadImportbestand => formulier.Importbestand;
 
-        public override BronSoort BronSoort => BronSoort.Bron_Organisatie_Financieel;
+        public override BronSoort BronSoort => BronSoort.Balans;
 
         #endregion
 

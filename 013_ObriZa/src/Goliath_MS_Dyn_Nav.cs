@@ -112,7 +112,7 @@ namespace ObriZa
     }
 
     private string DBServer
-    { get { return SettingsDBKoppeling.SettingsDBKoppeling.NavGoliathSQLServer; } }
+    { get { return SettingsDBKoppeling.NavGoliathSQLServer; } }
 
     public override string FinancieelPakket { get { return "Microsoft Navision Goliath"; } }
 
@@ -126,7 +126,7 @@ namespace ObriZa
     {
         get 
         {
-            return SettingsDBKoppeling.SettingsDBKoppeling.Licentie.Any(t => t == LicentieType.GOLIATHNAV);
+            return SettingsDBKoppeling.Licentie.Any(t => t == LicentieType.GOLIATHNAV);
         }
     }
 

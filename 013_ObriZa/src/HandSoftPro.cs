@@ -124,7 +124,7 @@ namespace ObriZa
 
 			// Only these two fixed names are put into the SQL text.
 			String Tabel = "Grootboekrekeningensaldos";
-			if (SettingsDBKoppeling.AantalPeriodes.Key == 13) Tabel = "vwPeriodeSaldos";
+			if (KlantRelatie.AantalPeriodes.Key == 13) Tabel = "vwPeriodeSaldos";
 
             // Both bounds are yyyyPP numbers. For example, jaar 2024 and periode 3 give 202400 and
             // 202403, so the sum covers period 00 through the chosen period. periode must stay

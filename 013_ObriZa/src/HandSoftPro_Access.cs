@@ -8,6 +8,7 @@ using System.Security;
 using ObriZa.Forms;
 using System.IO;
 using ValbeVel;
+using static ObriZa.SettingsDBKoppeling;
 namespace ObriZa
 {
     public class HandSoftPro_Access : PakketKoppelingBase

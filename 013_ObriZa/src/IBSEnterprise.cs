@@ -8,6 +8,7 @@ using ObriZa.Forms;
 using System.Security;
 
 using ValbeVel;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

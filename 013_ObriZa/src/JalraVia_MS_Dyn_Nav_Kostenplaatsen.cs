@@ -10,6 +10,7 @@ using ValbeVel;
 using ObriZa.Forms;
 using ObriZa.Microsoft_Dynamics_Nav;
 using BelvaRix;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

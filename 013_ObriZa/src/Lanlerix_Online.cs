@@ -129,7 +129,7 @@ namespace ObriZa
 
             string errMsg = "";
             administrations = new List<Administration>();
-            TorroNia.ApiRoutines.API_Get<Administration>("Administrations", "CustomClasses", "", administrations, ref errMsg);
+            TorroNia.ApiRoutines.API_Get<Administration>("Administrations", "CustomClasses", "", administrations, out errMsg);
             // long.Parse throws when no administration is selected, because AdministratieID is
             // then null.
             var administration = administrations.FirstOrDefault(x => x.Id == long.Parse(AdministratieID));
@@ -148,25 +148,25 @@ namespace ObriZa
             // Month is made zero-based: a start date in April gives StartPeriode 3.
             klantrelatie.StartPeriode = administration.StartDate.Month - 1;
             List<VertaalbaarKeyValueComb<int, string>> vkvcperiodes = new List<VertaalbaarKeyValueComb<int, string>>();
-            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(4, "4 kwartalen")); // PeriodType.QuarterlyPeriod
-            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(12, "12 maanden")); // PeriodType.MonthlyPeriod
-            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(13, "13 periodes")); // PeriodType.PeriodPeriod
-            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(54, "54 weken")); // PeriodType.WeekPeriod
+            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(4, "4 kwartalen")); // PeriodType.Quarters
+            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(12, "12 maanden")); // PeriodType.Months
+            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(13, "13 periodes")); // PeriodType.Periods
+            vkvcperiodes.Add(new VertaalbaarKeyValueComb<int, string>(54, "54 weken")); // PeriodType.Weeks
 
             // The key of the chosen entry is the number of periods per year; an unlisted
             // PeriodType leaves AantalPeriodes unchanged.
             switch (administration.PeriodType)
             {
-                case PeriodType.QuarterlyPeriod:
+                case PeriodType.Quarters:
                     klantrelatie.AantalPeriodes = vkvcperiodes[0];
                     break;
-                case PeriodType.MonthlyPeriod:
+                case PeriodType.Months:
                     klantrelatie.AantalPeriodes = vkvcperiodes[1];
                     break;
-                case PeriodType.PeriodPeriod:
+                case PeriodType.Periods:
                     klantrelatie.AantalPeriodes = vkvcperiodes[2];
                     break;
-                case PeriodType.WeekPeriod:
+                case PeriodType.Weeks:
                     klantrelatie.AantalPeriodes = vkvcperiodes[3];
                     break;
             }
@@ -176,7 +176,7 @@ namespace ObriZa
 
             errMsg = "";
             classes = new List<Class>();
-            TorroNia.ApiRoutines.API_Get<Class>("Classes", "", "", classes, ref errMsg);
+            TorroNia.ApiRoutines.API_Get<Class>("Classes", "", "", classes, out errMsg);
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace ObriZa
             string errMsg = "";
 
             List<LedgerAccount> ledgeraccounts = new List<LedgerAccount>();
-            TorroNia.ApiRoutines.API_Get<LedgerAccount>("LedgerAccounts", "", filter, ledgeraccounts, ref errMsg);
+            TorroNia.ApiRoutines.API_Get<LedgerAccount>("LedgerAccounts", "", filter, ledgeraccounts, out errMsg);
 
             int maxcodelength = 0;
             // The longest account code, excluding journal accounts and the two 999999999x codes,
@@ -303,7 +303,7 @@ namespace ObriZa
 
             errMsg = "";
             List<LedgerPeriod> ledgerperiods = new List<LedgerPeriod>();
-            TorroNia.ApiRoutines.API_Get<LedgerPeriod>("LedgerPeriods", "", filter, ledgerperiods, ref errMsg);
+            TorroNia.ApiRoutines.API_Get<LedgerPeriod>("LedgerPeriods", "", filter, ledgerperiods, out errMsg);
             // Matched with the possibly year-incremented jaar but the original, unshifted periode.
             var ledgerperiod = ledgerperiods.FirstOrDefault(x => x.Year == jaar && x.Period == periode);
 
@@ -314,7 +314,7 @@ namespace ObriZa
 
             errMsg = "";
             List<LedgerBalance> ledgerbalances = new List<LedgerBalance>();
-            TorroNia.ApiRoutines.API_Get<LedgerBalance>("LedgerBalances", "", filter, ledgerbalances, ref errMsg);
+            TorroNia.ApiRoutines.API_Get<LedgerBalance>("LedgerBalances", "", filter, ledgerbalances, out errMsg);
 
             foreach (var ledgerbalance in ledgerbalances)
             {
@@ -337,7 +337,7 @@ namespace ObriZa
         {
             string code = ledgeraccount.Code;
             if (code.Contains("JOUR_")) return code;
-            if (ledgeraccount.SourceType != SourceType.General) code = "".PadLeft(maxlengte, '9') + code + ((int)ledgeraccount.SourceType).ToString();
+            if (ledgeraccount.SourceType != SourceType.Financial) code = "".PadLeft(maxlengte, '9') + code + ((int)ledgeraccount.SourceType).ToString();
             return code;
         }
 
@@ -370,7 +370,7 @@ namespace ObriZa
             }
             string errMsg = "";
             List<Administration> administrations = new List<Administration>();
-            TorroNia.ApiRoutines.API_Get<Administration>("Administrations", "CustomClasses", "", administrations, ref errMsg);
+            TorroNia.ApiRoutines.API_Get<Administration>("Administrations", "CustomClasses", "", administrations, out errMsg);
             foreach (var administration in administrations)
             {
                 administraties.Add(administration.Id.ToString(), administration.Name);

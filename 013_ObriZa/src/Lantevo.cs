@@ -428,7 +428,7 @@ namespace ObriZa
                     {
                         case LogonAction.ChangePassword:
 
-                            LantevoServices.FrmLantevoChangePassword frmChangePassword = new LantevoServices.FrmLantevoChangePassword();
+                            FrmLantevoChangePassword frmChangePassword = new FrmLantevoChangePassword();
                             DialogResult resultChangePassword = frmChangePassword.ShowDialog();
 
                             // The password dialog is shown again until both entries match or the
@@ -474,7 +474,7 @@ namespace ObriZa
                                 return false;
                             }
 
-                            LantevoServices.FrmLantevoSMSLogon frmSmsLogon = new LantevoServices.FrmLantevoSMSLogon();
+                            FrmLantevoSMSLogon frmSmsLogon = new FrmLantevoSMSLogon();
                             DialogResult resultSmsLogon = frmSmsLogon.ShowDialog();
                             if (resultSmsLogon == DialogResult.OK)
                             {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using ValbeVel;
-using ValbeVel.Personalisatie;
 using BelvaRix;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ObriZa.Forms;

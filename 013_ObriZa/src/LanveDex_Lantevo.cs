@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using static ObriZa.SettingsDBKoppeling;
-using ObriZa.Lantevo_Communicatie;
 using BelvaRix;
 
 namespace ObriZa {
@@ -25,12 +24,12 @@ namespace ObriZa {
 
         public override bool Beschikbaar {
             get {
-                return Settings.Default.Licentie.Any(t => t.Equals(LicentieType.ELITEGRPTW));
+                return Licentie.Any(t => t.Equals(LicentieType.ELITEGRPTW));
             }
         }
 
         public override BronSoort BronSoort {
-            get { return BelvaRix.BronSoort.PakketTekstbestand; }
+            get { return BelvaRix.BronSoort.Balans; }
         }
 
     }

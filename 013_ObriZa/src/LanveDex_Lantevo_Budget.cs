@@ -19,7 +19,7 @@ namespace ObriZa
 
         public override BelvaRix.BronSoort BronSoort
         {
-            get { return BelvaRix.BronSoort.Bron_Organisatie_Financieel; }
+            get { return BelvaRix.BronSoort.Balans; }
         }
     }
 }

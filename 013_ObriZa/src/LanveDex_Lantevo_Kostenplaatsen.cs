@@ -1,16 +1,11 @@
 using System.Linq;
-using Lantevo.WebServices.Catalog;
 using Noogen.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ValbeVel;
 using BelvaRix;
 using Lanlerix;
-using Lanlerix.Import;
 using ObriZa.Forms;
 using System.Windows.Forms;
-using LanlerixGateway;
-using ObriZa.Import;
-using LanlerixImport;
 
 namespace ObriZa
 {
@@ -43,7 +38,7 @@ namespace ObriZa
 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.WebOAuth; }
+            get { return BronSoort.Balans; }
         }
     }
 }

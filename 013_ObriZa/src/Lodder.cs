@@ -112,7 +112,7 @@ namespace ObriZa
 
         public override string PakketID { get { return "Lodder_sql"; } }
 
-        public override BronSoort BronSoort { get { return BronSoort.BronWaarde; } }
+        public override BronSoort BronSoort { get { return BronSoort.Beide; } }
 
         public override DataTable Inlezen(int periode, int jaar)
         {

@@ -146,7 +146,7 @@ namespace ObriZa
         {
             get
             {
-                return BelvaRix.BronSoort.Lodder;
+                return BelvaRix.BronSoort.Beide;
             }
         }
 

@@ -103,7 +103,7 @@ namespace ObriZa
       {
         // With more than twelve periods, the date range comes from the customer's period setup
         // instead of from calendar months.
-        BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, out startdatum, out einddatum);
+        BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, ref startdatum, ref einddatum);
       }
 
       // Both filter bounds are inclusive, so the result is cumulative up to the end date.

@@ -7,6 +7,7 @@ using System.Data;
 using ObriZa.Forms;
 using ValbeVel;
 using System.IO;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

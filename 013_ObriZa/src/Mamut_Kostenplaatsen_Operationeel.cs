@@ -119,7 +119,7 @@ namespace ObriZa
 
         public override BelvaRix.BronSoort BronSoort
         {
-            get { return BelvaRix.BronSoort.Productiegegevens; }
+            get { return BelvaRix.BronSoort.Operationeel; }
         }
 
         public override bool Beschikbaar

@@ -23,7 +23,7 @@ namespace ObriZa {
 
         public override bool Beschikbaar {
             get {
-                return Settings.Default.Licentie.Any(t => t == LicentieType.EDELTPNAV);
+                return SettingsDBKoppeling.Licentie.Any(t => t == LicentieType.EDELTPNAV);
             }
         }
 
@@ -98,11 +98,11 @@ namespace ObriZa {
         }
 
         private string Server {
-            get { return Settings.Default.MS_Dyn_Nav_Server; }
+            get { return SettingsDBKoppeling.MS_Dyn_Nav_Server; }
         }
 
         private string Database {
-            get { return Settings.Default.MS_Dyn_Nav_Database; }
+            get { return SettingsDBKoppeling.MS_Dyn_Nav_Database; }
         }
 
         public override string FinancieelPakket {

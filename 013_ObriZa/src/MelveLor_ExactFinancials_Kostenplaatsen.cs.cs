@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
-using Lanlerix.Algemeen;
 using ValbeVel;
 using BelvaRix;
 

@@ -125,7 +125,7 @@ namespace ObriZa
         {
             get
             {
-                return BronSoort.MW_Offertes;
+                return BronSoort.Operationeel;
             }
         }
 

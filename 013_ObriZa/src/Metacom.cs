@@ -265,12 +265,12 @@ namespace ObriZa
 
         XmlElement ResultXml = null;
         success = null;
-        Errors = null;
-        mat.gettable(SID, formulier.Bedrijf, formulier.Gebruikersnaam, "Lanlerix", "Bedrijven", string.Empty, string.Empty, out ResultXml, out success, out Errors);
+        gettable_ErrorsRow[] tableErrors = null;
+        mat.gettable(SID, formulier.Bedrijf, formulier.Gebruikersnaam, "Lanlerix", "Bedrijven", string.Empty, string.Empty, out ResultXml, out success, out tableErrors);
 
         if (success ?? false)
         {
-          Logger.Write(Errors[0].errortext);
+          Logger.Write(tableErrors[0].errortext);
         }
         else
         {

@@ -5,7 +5,6 @@ using System.Data;
 using BelvaRix;
 using System.Windows.Forms;
 using DotNetOpenAuth.OAuth2;
-using DotNetOpenAuth.OAuth2.ChannelElements;
 using System.Collections.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ObriZa.Dynamics365Services;

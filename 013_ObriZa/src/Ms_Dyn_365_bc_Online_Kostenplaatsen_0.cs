@@ -47,10 +47,10 @@ namespace ObriZa
             }
             else
             {
-                DateTime? van, tot;
-                SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, 1, jaarstart, out van, out tot);
-                DateTime? vantm, tottm;
-                SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, maandtm, jaartm, out vantm, out tottm);
+                DateTime? van = null, tot = null;
+                SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, 1, jaarstart, ref van, ref tot);
+                DateTime? vantm = null, tottm = null;
+                SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, maandtm, jaartm, ref vantm, ref tottm);
                 datumvan = van;
                 datumtot = tottm;
             }
@@ -201,7 +201,7 @@ namespace ObriZa
                     g.Key.Kostendragercode,
                     Bedrag = g.Sum(x => x.Bedrag),
                 }).ToList();
-            DateTime? datumvan, datumtot;
+            DateTime? datumvan = null, datumtot = null;
             // For the trial balance a single period is requested; with 12 or fewer periods this is
             // January 1 through the end of the month.
             if (KlantRelatie.AantalPeriodes.Key <= 12)
@@ -211,7 +211,7 @@ namespace ObriZa
             }
             else
             {
-                SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, out datumvan, out datumtot);
+                SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, ref datumvan, ref datumtot);
             }
             
             var request = $"{formulier.Dynamics365ApiUrl}/v2.0/{AdministratieID.TenantId}/{AdministratieID.Environment}/api/v1.0/companies({AdministratieID.CompanyId})/trialBalance?$filter=dateFilter ge {datumvan.Value.ToString("yyyy-MM-dd")} and dateFilter le {datumtot.Value.ToString("yyyy-MM-dd")}";

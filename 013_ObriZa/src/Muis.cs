@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ObriZa.MuisReference;
+using ServiceWorking = Service_References.web_service;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Net.Http;
 using Newtonsoft.Json;
@@ -27,6 +27,9 @@ namespace ObriZa
     private ObriZa.Forms.FrmMuis formulier;
 
     public string Organisation { get; set; }
+
+    private string SessionKey;
+    private string OmgevingsCode;
 
     public override System.Windows.Forms.Form Formulier
     {
@@ -262,7 +265,7 @@ namespace ObriZa
         // actual request.
         DataRow newRequestRow = request.NewRow();
         request.Rows.Add(newRequestRow);
-        if (!ws.GetStamtabelRecords(partnerKey, formulier.OmgevingsCode, formulier.SessionId, xmlRequest, out stamTabelRecords, out foutmelding))
+        if (!ws.GetStamtabelRecords(partnerKey, formulier.OmgevingsCode, formulier.SessionId, xmlRequest, ref stamTabelRecords, ref foutmelding))
         {
             return false;
         }
@@ -294,7 +297,7 @@ namespace ObriZa
         request.Columns.Add("VALUTA", typeof(string)).DefaultValue = "EUR";
         DataRow newRequestRow = request.NewRow();
         request.Rows.Add(newRequestRow);
-        if (!ws.GetAdmInfo(partnerKey, formulier.OmgevingsCode, formulier.SessionId, xmlRequest, out ds_records, out foutmelding))
+        if (!ws.GetAdmInfo(partnerKey, formulier.OmgevingsCode, formulier.SessionId, xmlRequest, ref ds_records, ref foutmelding))
         {
             return false;
         }
@@ -357,8 +360,8 @@ namespace ObriZa
                 this.OmgevingsCode,
                 this.SessionKey,
                 xmlRequest,
-                out ds_record,
-                out err))
+                ref ds_record,
+                ref err))
         {
             err = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, "GetAdministratiesFailed");
             MessageBox.Show(err, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -394,7 +397,7 @@ namespace ObriZa
 
         // On success the new session id is stored on both this object and the form, because the
         // data requests read the session from the form.
-        if (processXml.Login(partnerKey, formulier.OmgevingsCode, out sessionId, out err))
+        if (processXml.Login(partnerKey, formulier.OmgevingsCode, ref sessionId, ref err))
         {
             // The chained assignment sets formulier.SessionId first and then SessionKey, so both
             // hold the same value.

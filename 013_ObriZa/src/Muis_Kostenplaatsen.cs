@@ -8,6 +8,7 @@ using ObriZa.Forms;
 using ValbeVel;
 using Noogen.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
+using Service_References.web_service;
 
 
 namespace ObriZa
@@ -17,6 +18,8 @@ namespace ObriZa
         FrmMuis formulier;
         string organisation;
         public string Organisation { get { return organisation; } set { organisation = value; } }
+        string SessionKey;
+        string OmgevingsCode;
         /// <summary>
         /// Creates the settings form on first access and links its events. The disposal handler
         /// clears the field, so the next access builds a new form.

@@ -1,5 +1,3 @@
-using ObriZa.Classes;
-using ObriZa.Properties;
 using MelveVik;
 using BelvaRix;
 using System;
@@ -109,7 +107,7 @@ namespace ObriZa
 
         public override BronSoort BronSoort
         {
-            get { return BronSoort.BudgetFile; }
+            get { return BronSoort.Budget; }
         }
 
 

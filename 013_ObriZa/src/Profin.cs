@@ -9,6 +9,7 @@ using ObriZa.Forms;
 using ValbeVel;
 using System.IO;
 using BelvaRix;
+using static ObriZa.SettingsDBKoppeling;
 
 namespace ObriZa
 {

@@ -334,7 +334,7 @@ namespace ObriZa
             {
                 // Every failure here, including a duplicate key, is reported with the single key
                 // "FoutSyntessInloggen". Only the original message text is kept.
-                throw new ValbeVel.DBException(new Exception(e.Message), "FoutSyntessInloggen");
+                throw new DBException(new Exception(e.Message), "FoutSyntessInloggen");
             }
         }
 

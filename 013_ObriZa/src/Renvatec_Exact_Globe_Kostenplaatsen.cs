@@ -255,7 +255,7 @@ namespace ObriZa
                     {
                         // controle om oneindige loop te voorkomen.
                         if (BepaalBoekjaar(jaar, ref exactJaar))
-                            throw new DBException(null, new LabelMgr().Zoek("StartMaand_Onjuist"));
+                            throw new DBException(null, "StartMaand_Onjuist");
                     }
 
                     jaar = exactJaar;
@@ -305,7 +305,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 // Errors while resolving the period become a DBException with a user-facing label.
-                throw new DBException(ex, new LabelMgr().Zoek("Bepalen_Periode"));
+                throw new DBException(ex, "Bepalen_Periode");
             }
 
             // datum1 kan niet null zijn, datum2 wel als dit een nieuw boekjaar is en nog niet geboekt is.

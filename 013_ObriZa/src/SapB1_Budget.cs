@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using ValbeVel;
 
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 

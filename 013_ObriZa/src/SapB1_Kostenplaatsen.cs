@@ -207,6 +207,20 @@ namespace ObriZa
             return resultaat;
         }
         // administraties ophalen uit Sap...
+        /// <summary>
+        /// De kostenplaatsen (OPRC) van de administratie: code met naam.
+        /// </summary>
+        private Dictionary<string, string> RetrieveKostenplaatsen()
+        {
+            var kostenplaatsen = new Dictionary<string, string>();
+            using (SqlConnection con = new SqlConnection(ConnectionString))
+            {
+                con.Open();
+                using (SqlDataReader reader = new SqlCommand("SELECT prccode, prcname FROM oprc", con) { CommandTimeout = SQLTimeout }.ExecuteReader())
+                    while (reader.Read()) kostenplaatsen[reader[0].ToString().Trim()] = reader[1].ToString().Trim();
+            }
+            return kostenplaatsen;
+        }
         private Dictionary<string, string> administraties = new Dictionary<string, string>();
         /// <summary>
         /// Each database on the server is tried; a database without a readable oadm table throws

@@ -2903,7 +2903,7 @@ namespace ObriZa
             }
 
             // For the SnelStart calendar type no range is computed.
-            if (amperiodetype == Kalendertype._SNELSTART.ToString()) return;
+            if (amperiodetype == "_SNELSTART") return;
             var dagenperperiode = 28;
             // Periods are four weeks long, or one week when a year has 54 periods.
             if (klantrelatie.AantalPeriodes.Key == 54) dagenperperiode = 7;
@@ -3373,6 +3373,14 @@ namespace ObriZa
             PLOEGMETAC,
             BREIJLEGAL,
             VOSPMT,
+            BRINETIX,
+            NORRIRO,
+            SYRAVAN,
+            // Dezelfde licentie als die van de andere koppeling van dezelfde klant
+            BRISAREN = COVEBMSDYN,
+            CYSATRO = VREEKMULTI,
+            SYDEREXNAV = TAILSTLNAV,
+            TELDARIASAP = ARNSUHRSAP,
         }
     }
 }

@@ -384,7 +384,7 @@ namespace ObriZa
         {
             get
             {
-                return BronSoort.BRON_BALANS;
+                return BronSoort.Balans;
             }
         }
 
@@ -589,7 +589,7 @@ namespace ObriZa
         {
             get
             {
-                return BronSoort.BRON_BALANS;
+                return BronSoort.Balans;
             }
         }
     }
@@ -636,7 +636,7 @@ namespace ObriZa
         {
             get
             {
-                return BronSoort.BRON_OPERATIONEEL;
+                return BronSoort.Operationeel;
             }
         }
     }

@@ -25,7 +25,7 @@ namespace ObriZa {
 
         public override bool Beschikbaar {
             get {
-                return Settings.Default.Licentie.Any(t => t == LicentieType.VISTANAVIM);
+                return SettingsDBKoppeling.Licentie.Any(t => t == LicentieType.VISTANAVIM);
             }
         }
 

@@ -6,7 +6,6 @@ using BelvaRix;
 using ValbeVel;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using ObriZa.Properties;
 using ObriZa.Xero_Model;
 using System.Globalization;
 using ObriZa.Forms;

@@ -24,7 +24,7 @@ namespace ObriZa
         private Dictionary<Administratie, string>
             administraties = new Dictionary<Administratie, string>();
 
-        private Dictionary<Language, string> talen = new Dictionary<Language, string>();
+        private Dictionary<XL_Enz.Language, string> talen = new Dictionary<XL_Enz.Language, string>();
 
         private FrmXLEnz formulier;
         private string administratie;
@@ -322,7 +322,7 @@ namespace ObriZa
                     var reader = command.ExecuteReader();
                     while (reader.Read())
                     {
-                        var language = new Language
+                        var language = new XL_Enz.Language
                         {
                             ApplLanguage_obj = reader.GetDecimal(0).ToString(CultureInfo.InvariantCulture),
                             ApplLanguageCode = reader[1].ToString(),

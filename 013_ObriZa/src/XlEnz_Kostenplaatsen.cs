@@ -21,7 +21,7 @@ namespace ObriZa
         private string administratie;
 
         private Dictionary<Administratie, string> administraties = new Dictionary<Administratie, string>();
-        private Dictionary<Language, string> talen = new Dictionary<Language, string>();
+        private Dictionary<XL_Enz.Language, string> talen = new Dictionary<XL_Enz.Language, string>();
 
         #endregion
 
@@ -174,7 +174,7 @@ namespace ObriZa
 
             // The selected language is found by matching its display text against the values in
             // talen. If no value matches, the lookup gives null.
-            Language taal = talen.Where(taal => taal.Value.Equals(formulier.Taal))
+            XL_Enz.Language taal = talen.Where(taal => taal.Value.Equals(formulier.Taal))
                 .Select(taal => taal.Key)
                 .FirstOrDefault();
             if (taal == null)
@@ -459,7 +459,7 @@ FROM PUB.gbc_ApplLanguage", dbConLanguages);
                     OdbcDataReader reader = dbComLanguages.ExecuteReader();
                     while (reader.Read())
                     {
-                        Language taal = new Language() 
+                        XL_Enz.Language taal = new XL_Enz.Language() 
                         {
                             ApplLanguage_obj = reader.GetDecimal(0).ToString(System.Globalization.CultureInfo.InvariantCulture),
                             ApplLanguageCode = reader[1].ToString(),

@@ -472,7 +472,7 @@ namespace TorroNia
 
         public override IEnumerable<ConfigMgr.LicentieType> BeschikbaarBijModule
         {
-            get { yield return ConfigMgr.LicentieType.LanlerixAAExportDC; }
+            get { yield return ConfigMgr.LicentieType.AFASFISC; }
         }
 
         public override string Naam
@@ -507,7 +507,7 @@ namespace TorroNia
                     // Deze dochter heeft geen consolidatie bestaande in de consolidatielijst
                     kro = ExportBase.Klantrelatielijst.Where(x => x.Handelsnaam == dochter.Handelsnaam).FirstOrDefault();
 
-                    if (kro != null && ConfigMgr.BepaalRechtenGebruiker(kro.Gebruikersrechten) != ConfigMgr.Rechten.Geen)
+                    if (kro != null && ConfigMgr.BepaalRechtenGebruiker(kro.Gebruikersrechten) != ConfigMgr.Rechten.GEEN)
                     {
                         // Er zijn rechten naar deze klantrelatie
                         continue;

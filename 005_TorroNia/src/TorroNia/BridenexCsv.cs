@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ValbeVel;
 using BelvaRix;
 using Noogen.Validation;
-using BelvaRix.ConfigMgr;
+using static BelvaRix.ConfigMgr;
 using System.Data;
 
 namespace TorroNia

@@ -11,6 +11,7 @@ using DocumentFormat.OpenXml;
 using ValbeVel;
 using BelvaRix;
 using Noogen.Validation;
+using ObriZa.ExcelHelpers;
 
 namespace TorroNia
 {
@@ -42,8 +43,8 @@ namespace TorroNia
             {
                 yield return ConfigMgr.LicentieType.Professional;
                 yield return ConfigMgr.LicentieType.BTW;
-                yield return ConfigMgr.LicentieType.Consolidatie;
-                yield return ConfigMgr.LicentieType.Standaard;
+                yield return ConfigMgr.LicentieType.CONSOLIDAT;
+                yield return ConfigMgr.LicentieType.LANLERIX;
             }
         }
 

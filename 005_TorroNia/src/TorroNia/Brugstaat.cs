@@ -14,6 +14,7 @@ using Noogen.Validation;
 using DrawingsNs = DocumentFormat.OpenXml.Drawing.Spreadsheet;
 using ChartNs = DocumentFormat.OpenXml.Drawing.Charts;
 using A = DocumentFormat.OpenXml.Drawing;
+using ObriZa.ExcelHelpers;
 
 namespace TorroNia
 {

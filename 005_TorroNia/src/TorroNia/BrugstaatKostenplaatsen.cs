@@ -11,6 +11,7 @@ using System.Diagnostics;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using ObriZa.ExcelHelpers;
 
 
 namespace TorroNia
@@ -45,10 +46,10 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.KostenplaatsenModule;
-                yield return ConfigMgr.LicentieType.Lanlerix;
+                yield return ConfigMgr.LicentieType.KOSTPLAATS;
+                yield return ConfigMgr.LicentieType.LANLERIX;
                 yield return ConfigMgr.LicentieType.JournaliseringModule;
-                yield return ConfigMgr.LicentieType.Demo;
+                yield return ConfigMgr.LicentieType.DEMO;
             }
         }
 

@@ -13,6 +13,7 @@ using BelvaRix;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using ObriZa.ExcelHelpers;
 
 namespace TorroNia
 {

@@ -12,6 +12,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using BelvaRix;
+using ObriZa.ExcelHelpers;
 
 namespace TorroNia
 {
@@ -27,7 +28,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.EDITIE_FINLYT;
+                yield return ConfigMgr.LicentieType.FINANALYSE;
             }
         }
 
@@ -96,6 +97,9 @@ namespace TorroNia
                 Klantrelatie = formulier.Klantrelatie;
 
                 var periodes = formulier.getPeriodes();
+                budgetperiodes = formulier.getBudgetPeriodes;
+                budgetScenario = formulier.BudgetScenario;
+                consolidatieBron = null;
 
                 var templateNaam = Path.GetFileNameWithoutExtension(formulier.GekozenExcelTemplate);
                 var volledigPadRapportage = ValbeVel.DirectoryMgr.MaakBestandsnaamExcelRapportage(Klantrelatie.Handelsnaam, string.Format("{0}.xlsm", templateNaam));
@@ -197,13 +201,33 @@ namespace TorroNia
         /// rejects the file, so the caller stops. A missing JaarBron sheet is not an error and
         /// returns true.
         /// </summary>
+        private Func<List<string>> budgetperiodes;
+        private ScenarioItem budgetScenario;
+        private Consolidatie consolidatieBron;
+
+        /// <summary>
+        /// Fills the Bron, JaarBron and BudgetBron sheets of a report copied from a template, from
+        /// the source files of a client relation or, when consolidatie is given, of that
+        /// consolidation (with its eliminations); the header comes from klantrelatie. The report
+        /// exporters fill their templates through this. Returns false when the file cannot be opened.
+        /// </summary>
+        internal bool VullenRapport(Klantrelatie klantrelatie, Consolidatie consolidatie, string volledigPadRapportage, List<string> periodes, List<string> jaarperiodes, Func<List<string>> budgetperiodes, ScenarioItem budgetScenario, UpdateStatus updateProgressStatus, UpdateStatus updateItemProgressStatus)
+        {
+            Klantrelatie = klantrelatie;
+            consolidatieBron = consolidatie;
+            this.budgetperiodes = budgetperiodes;
+            this.budgetScenario = budgetScenario;
+            return GenererenBronblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, periodes, false)
+                && GenererenBronblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, jaarperiodes, true);
+        }
+
         private bool GenererenBronblad(string volledigPadRapportage, UpdateStatus updateProgressStatus, UpdateStatus updateItemProgressStatus, List<string> periodes, bool jaarbron)
         {
             string output = Taalmodule.GetInstance().Melding(NaamKlasse, string.Format("Genereren_{0}", Id));
             if (updateProgressStatus != null) updateProgressStatus(this, new ProgressArgs(0, output));
             if (updateItemProgressStatus != null) updateItemProgressStatus(this, new ProgressArgs(0, ""));
 
-            var bronbestandPadLijst = new BronbestandPadLijst(Klantrelatie);
+            LanlerixBestandPadLijst bronbestandPadLijst = consolidatieBron == null ? (LanlerixBestandPadLijst)new BronbestandPadLijst(Klantrelatie) : new ConsolidatiebestandPadLijst(consolidatieBron.ConsolidatieNaam);
             bronbestandPadLijst.Inlezen();
 
             var budgetbestandPadLijst = new BudgetbestandPadLijst(Klantrelatie.Handelsnaam);
@@ -346,19 +370,20 @@ namespace TorroNia
                                 {
                                     if (gevondenBronnen.Count() != 0)
                                     {
-                                        bestand = new Bronbestand(gevondenBronnen.First());
+                                        bestand = OpenenBron(gevondenBronnen.First());
                                         bestand.Inlezen();
                                         dataContainersAlsPlatteLijst = bestand.DataContainersAlsPlatteLijst;
                                     }
                                     else // de bestand van deze periode bestaat niet, dus die maken we aan.
                                     {
-                                        bestand = new Bronbestand(bronbestandPadLijst.Last().Value);
+                                        bestand = OpenenBron(bronbestandPadLijst.Last().Value);
                                         bestand.Inlezen();
                                         dataContainersAlsPlatteLijst = bestand.DataContainersAlsPlatteLijst;
 
                                         foreach (var container in bestand.DataContainersAlsPlatteLijst.Values)
                                         {
-                                            DataContainer iContainer = (DataContainer)container;
+                                            DataContainer iContainer = container as DataContainer;
+                                            if (iContainer == null) continue;
 
                                             // alle bedragen nul maken zodat in het lege bronnenblad ook dit alles nul is.
                                             iContainer.BedragJournaliseringDebet = 0;
@@ -543,13 +568,18 @@ namespace TorroNia
                     var financieelRapport = new VerenigingsRapport();
                     financieelRapport.Klantrelatie = Klantrelatie;
 
-                    var budgetperiodes = formulier.getBudgetPeriodes();
+                    var budgetperiodes = this.budgetperiodes();
 
                     if (!ControleerRapportbestand(volledigPadRapportage)) return false;
-                    financieelRapport.GenererenBudgetblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, budgetperiodes, formulier.BudgetScenario);
+                    financieelRapport.GenererenBudgetblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, budgetperiodes, budgetScenario);
                 }
             }
             return true;
+        }
+
+        private IDataBestand OpenenBron(string pad)
+        {
+            return consolidatieBron == null ? (IDataBestand)new Bronbestand(pad) : new ConsolidatieBestand(pad);
         }
 
         /// <summary>

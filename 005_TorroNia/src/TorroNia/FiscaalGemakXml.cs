@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using ValbeVel;
 using BelvaRix;
 using Noogen.Validation;
-using BelvaRix.ExceptionHandling;
 using TorroNia.FiscaalGemak;
 
 namespace TorroNia
@@ -51,7 +50,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.alles;
+                yield return ConfigMgr.LicentieType.FISCGEMAK;
             }
         }
 

@@ -69,7 +69,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.FiscaalOnlineDeclaratieOndersteuning;
+                yield return ConfigMgr.LicentieType.FISCONLINE;
             }
         }
 
@@ -105,7 +105,7 @@ namespace TorroNia
                     // Matching is by Handelsnaam, so with duplicate trade names only the first
                     // client relation is checked.
                     kr = Klantrelatielijst.Where(x => x.Handelsnaam == dochter.Handelsnaam).FirstOrDefault();
-                    if (kr != null && ConfigMgr.BepaalRechtenGebruiker(kr.Gebruikersrechten) != ConfigMgr.Rechten.Geen)
+                    if (kr != null && ConfigMgr.BepaalRechtenGebruiker(kr.Gebruikersrechten) != ConfigMgr.Rechten.GEEN)
                     {
                         continue;
                     }

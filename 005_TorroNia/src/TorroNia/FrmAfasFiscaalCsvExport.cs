@@ -126,7 +126,7 @@ public Consolidatie Consolidatie
             {
                 var consolidatiepadlist = new ConsolidatiebestandPadLijst(Consolidatie.ConsolidatieNaam);
 
-                consolidatiepadlist.Inlezen(ConsolidatieBestand.BestandType.Bronbestand);
+                consolidatiepadlist.Inlezen(ConsolidatieBestand.BestandType.ACTUALS);
 
                 beschikbareJaren = consolidatiepadlist.JarenMetBeschikbareBronbestanden.ToList();
             }

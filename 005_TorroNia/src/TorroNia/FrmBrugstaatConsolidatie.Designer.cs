@@ -79,7 +79,7 @@ namespace TorroNia
                 return;
 
             this.ConsolidatiebestandPadLijst = new ValbeVel.ConsolidatiebestandPadLijst(this.Consolidatie.ConsolidatieNaam);
-            this.ConsolidatiebestandPadLijst.Inlezen(ValbeVel.ConsolidatieBestand.BestandType.BrugstaatConsolidatie);
+            this.ConsolidatiebestandPadLijst.Inlezen(ValbeVel.ConsolidatieBestand.BestandType.ACTUALS);
 
             this.cmbPeriode1.Items.AddRange(this.ConsolidatiebestandPadLijst.LijstMetBeschikbarePeriodes.Keys.ToArray());
 

@@ -156,10 +156,10 @@ namespace TorroNia
 
                     if (rapportageMetTaalInNaam)
                     {
-                        if (BelvaRix.ConfigMgr.GeselecteerdeTaal == BelvaRix.ConfigMgr.Taal.Engels.ToString())
+                        if (BelvaRix.ConfigMgr.GeselecteerdeTaal == BelvaRix.ConfigMgr.Taal.English.ToString())
                             taalcode = taalcodes[0];
 
-                        if (BelvaRix.ConfigMgr.GeselecteerdeTaal == BelvaRix.ConfigMgr.Taal.Duits.ToString())
+                        if (BelvaRix.ConfigMgr.GeselecteerdeTaal == BelvaRix.ConfigMgr.Taal.Deutsch.ToString())
                             taalcode = taalcodes[1];
                     }
 
@@ -172,10 +172,10 @@ namespace TorroNia
 
                         if (hoofdonderneming != null)
                         {
-                            if (hoofdonderneming.TaalRubricering == BelvaRix.ConfigMgr.Taal.Engels.ToString())
+                            if (hoofdonderneming.TaalRubricering == BelvaRix.ConfigMgr.Taal.English.ToString())
                                 taalcode = taalcodes[0];
 
-                            if (hoofdonderneming.TaalRubricering == BelvaRix.ConfigMgr.Taal.Duits.ToString())
+                            if (hoofdonderneming.TaalRubricering == BelvaRix.ConfigMgr.Taal.Deutsch.ToString())
                                 taalcode = taalcodes[1];
                         }
                     }

@@ -8,6 +8,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using Control = System.Windows.Forms.Control;
+using Font = System.Drawing.Font;
+using Color = System.Drawing.Color;
 using Noogen.Validation;
 using ValbeVel;
 using MelveVik;
@@ -225,7 +228,7 @@ namespace TorroNia
 					this._lijstMetMogelijkeRapportages = new Dictionary<string, string>();
 					List<string> list = DirectoryMgr.BepaalLijstMetVolledigePadenRapportagetemplates();
 					IEnumerable<string> source = from bestandspad in list
-					where bestandspad.IndexOf("\\" + FrmEnkelvoudigRapport.PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf("\\" + FrmEnkelvoudigRapport.PREFIX_MAANDVERSCHIL) > 0
+					where bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDVERSCHIL) > 0
 					select bestandspad;
 					bool flag2 = false;
 					bool flag3 = source.Any((string x) => x.Contains("@TLEN") || x.Contains("@TLDE"));
@@ -245,12 +248,12 @@ namespace TorroNia
 					{
 						// The application language picks a tag only when some template carries
 						// "@TLEN" or "@TLDE". The client's TaalRubricering below overrides it.
-						bool flag6 = ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Engels.ToString();
+						bool flag6 = ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.English.ToString();
 						if (flag6)
 						{
 							taalcode = taalcodes[0];
 						}
-						bool flag7 = ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Duits.ToString();
+						bool flag7 = ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Deutsch.ToString();
 						if (flag7)
 						{
 							taalcode = taalcodes[1];
@@ -259,12 +262,12 @@ namespace TorroNia
 					bool flag8 = this.Klantrelatie != null;
 					if (flag8)
 					{
-						bool flag9 = this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.Engels.ToString();
+						bool flag9 = this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.English.ToString();
 						if (flag9)
 						{
 							taalcode = taalcodes[0];
 						}
-						bool flag10 = this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.Duits.ToString();
+						bool flag10 = this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deutsch.ToString();
 						if (flag10)
 						{
 							taalcode = taalcodes[1];

@@ -401,10 +401,10 @@ namespace TorroNia
             }
 
             List<CynetoAktie> akties = new List<CynetoAktie>();
-            akties.Add(new CynetoAktie { Omschrijving = "Actuals exporteren", AktieType = CynetoAktieType.ACTUALS_EXPORT });
-            akties.Add(new CynetoAktie { Omschrijving = "Budget exporteren", AktieType = CynetoAktieType.BUDGET_EXPORT });
-            akties.Add(new CynetoAktie { Omschrijving = "Actuals verwijderen", AktieType = CynetoAktieType.ACTUALS_VERWIJDEREN }); 
-            akties.Add(new CynetoAktie { Omschrijving = "Budget verwijderen", AktieType = CynetoAktieType.BUDGET_VERWIJDEREN });
+            akties.Add(new CynetoAktie { Omschrijving = "Actuals exporteren", AktieType = CynetoAktieType.Actuals_Exporteren });
+            akties.Add(new CynetoAktie { Omschrijving = "Budget exporteren", AktieType = CynetoAktieType.Budget_Exporteren });
+            akties.Add(new CynetoAktie { Omschrijving = "Actuals verwijderen", AktieType = CynetoAktieType.Actuals_Verwijdern }); 
+            akties.Add(new CynetoAktie { Omschrijving = "Budget verwijderen", AktieType = CynetoAktieType.Budget_Verwijderen });
 
             cmbAktie.DataSource = akties;                
             cmbAktie.DisplayMember = "Omschrijving";

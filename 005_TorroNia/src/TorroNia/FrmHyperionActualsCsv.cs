@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MelveVik;
 using ZenriMex;
-using BelvaRix.ConfigMgr;
+using static BelvaRix.ConfigMgr;
 
 namespace TorroNia
 {

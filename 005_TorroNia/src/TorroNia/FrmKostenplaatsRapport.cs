@@ -3,6 +3,7 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using Control = System.Windows.Forms.Control;
 using Newtonsoft.Json;
 using Noogen.Validation;
 using ValbeVel;
@@ -193,17 +194,17 @@ namespace TorroNia
 
                     if (taalcoderingInBestandGevonden)
                     {
-                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Nld.ToString())
+                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.English.ToString())
                             taalcode = taalcodes[0];
-                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Deu.ToString())
+                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Deutsch.ToString())
                             taalcode = taalcodes[1];
                     }
 
                     if (Klantrelatie != null)
                     {
-                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Nld.ToString())
+                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.English.ToString())
                             taalcode = taalcodes[0];
-                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deu.ToString())
+                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deutsch.ToString())
                             taalcode = taalcodes[1];
                     }
 

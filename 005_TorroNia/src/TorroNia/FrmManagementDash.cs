@@ -286,7 +286,7 @@ namespace TorroNia
             else if (Consolidatie != null && rdbGeconsolideerd.Checked)
             {
                 ConsolidatiebestandPadLijst consolidatiebestandPadLijst = new ConsolidatiebestandPadLijst(Consolidatie.ConsolidatieNaam);
-                consolidatiebestandPadLijst.Inlezen(ConsolidatieBestand.BestandType.BRON);
+                consolidatiebestandPadLijst.Inlezen(ConsolidatieBestand.BestandType.ACTUALS);
                 // Consolidation years are taken in the order the list returns them, unsorted and
                 // without budget years.
                 beschikbareJaren = consolidatiebestandPadLijst.JarenMetBeschikbareBronbestanden.ToList();

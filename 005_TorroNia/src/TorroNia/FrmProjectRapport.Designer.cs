@@ -93,7 +93,7 @@ namespace TorroNia
                 {
                     _lijstMetMogelijkeRapportages = new Dictionary<string, string>();
                     var bestandspadLijstMetAlleTemplates = DirectoryMgr.BepaalLijstMetVolledigePadenProjectRapportagetemplates();
-                    IEnumerable<string> rapportages = bestandspadLijstMetAlleTemplates.Where(bestandspad => bestandspad.IndexOf("\\" + PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf("\\" + PREFIX_MAANDVERSCHIL) > 0);
+                    IEnumerable<string> rapportages = bestandspadLijstMetAlleTemplates.Where(bestandspad => bestandspad.IndexOf(Path.DirectorySeparatorChar + PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + PREFIX_MAANDVERSCHIL) > 0);
                     var files = false;
 
                     if (rapportages.Any(x => x.Contains("@TLEN") || x.Contains("@TLDE")))
@@ -103,17 +103,17 @@ namespace TorroNia
                     string taalcode = "";
                     if (files)
                     {
-                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Engels.ToString())
+                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.English.ToString())
                             taalcode = taalcodes[0];
-                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Duits.ToString())
+                        if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Deutsch.ToString())
                             taalcode = taalcodes[1];
                     }
 
                     if (Klantrelatie != null)
                     {
-                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Engels.ToString())
+                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.English.ToString())
                             taalcode = taalcodes[0];
-                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Duits.ToString())
+                        if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deutsch.ToString())
                             taalcode = taalcodes[1];
                     }
 

@@ -256,7 +256,7 @@ namespace TorroNia
             var labelPicturebox = new Dictionary<Label, PictureBox>();
             labelPicturebox.Add(lblVerversen, pctbVerversen);
 
-            PCSchermLayout.SchermInitialisatie(this, labelPicturebox, WaarLabelsAanpassen: true);
+            PCSchermLayout.SchermInitialisatie(this, labelPicturebox, true);
             // --- de knoppen en labels op het scherm opmaak geven
             PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbVerversen, Plaatjes.verversen.ToString(), false, -1);
             PCSchermLayout.TekenVelden(this);
@@ -339,7 +339,7 @@ namespace TorroNia
 
                         if (wt != null)
                         {
-                            SBR_Routines.Opvragen_Taxonomie(wt, incVal:false, incCal:true);
+                            SBR_Routines.Opvragen_Taxonomie(wt, false);
                             SBR_Routines.Opvragen_Gegevens(enkelvoudig, kr, conso, rapportagejaar);
 
                             if (status == BerichtCode.Ingevoerd.ToString())

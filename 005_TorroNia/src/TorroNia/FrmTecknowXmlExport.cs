@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValbeVel;
 using MelveVik;
+using Noogen.Validation;
 using System.Linq;
 
 namespace TorroNia

@@ -46,7 +46,7 @@ namespace TorroNia
 
         public override IEnumerable<ConfigMgr.LicentieType> BeschikbaarBijModule
         {
-            get { yield return ConfigMgr.LicentieType.AdviesPlus; }
+            get { yield return ConfigMgr.LicentieType.FINAN; }
         }
 
         public override bool IsRadioButton

@@ -6,10 +6,7 @@ using System.ServiceModel;
 using ValbeVel;
 using System.Xml;
 using Lanlerix;
-using TorroNia.Lanlerix;
-using Noogen.ZenriMex;
 using System.Xml.Serialization;
-using TorroNia.Helpers;
 
 namespace TorroNia
 {
@@ -163,6 +160,7 @@ namespace TorroNia
         public string ElementIdentifier { get; set; }
         public bool Verplicht { get; set; }
         public string Kenmerken { get; set; }
+        public string Opties { get; set; }
 
     }
 

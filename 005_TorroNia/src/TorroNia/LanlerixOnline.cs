@@ -150,7 +150,7 @@ namespace TorroNia
         public override void Export(UpdateStatus updateProgressStatus, UpdateStatus updateItemProgressStatus)
         {
             // Exporting is refused unless a Dashboard licence is present.
-            if (!ConfigMgr.Types.Any(type => type == ConfigMgr.LicentieType.Dashboard))
+            if (!ConfigMgr.Types.Any(type => type == ConfigMgr.LicentieType.DASHBOARD))
             {
                 string foutmelding = Taalmodule.GetInstance().Foutmelding(NaamKlasse, "GeenDashboardLicentie", "U heeft nog niet de mogelijkheid om het Dashboard te gebruiken. Neem contact op met verkoop 555-0100 (sales@vendor.example).");
                 MessageBox.Show(foutmelding, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -941,7 +941,7 @@ namespace TorroNia
                                 if (!ConfigMgr.LanlerixSQL)
                                 {
                                     LDictionary<string, DataContainer> bronbestand = null;
-                                    Bestand _bestand = new XMLBestand(DirectoryMgr.VolledigPadBronbestandContainerTemplate());
+                                    XMLBestand _bestand = new XMLBestand(DirectoryMgr.VolledigPadBronbestandContainerTemplate());
                                     _bestand.Inlezen();
                                     bronbestand = ObjectSerializer.DeserializeObject<LDictionary<string, ValbeVel.DataContainer>>(_bestand.Inhoud.ToString());
                                     bb = new Bronbestand(DirectoryMgr.VolledigPadBronbestandContainerTemplate());
@@ -1057,7 +1057,7 @@ namespace TorroNia
                                     // Updaten ledger periodes
                                     if (ledgerperiods.Count != 0)
                                     {
-                                        var ledgerperiodsserver = new LedgerPeriodsViewModel
+                                        ledgerperiodsserver = new LedgerPeriodsViewModel
                                         {
                                             AdministrationId = administration.Id,
                                             FromYear = ledgerperiods.Min(x => x.Year),

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ValbeVel;
 using BelvaRix;
-using MelveVik.FoutenMelden;
 using MelveVik;
 using System.Windows.Forms;
 using System.IO;
@@ -33,7 +32,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.ManagementDash;
+                yield return ConfigMgr.LicentieType.DASHBOARD;
             }
         }
 
@@ -202,15 +201,15 @@ namespace TorroNia
                     bronbestanden.Inlezen();
 
                 if (consolidatiebestanden != null)
-                    consolidatiebestanden.Inlezen(ConsolidatieBestand.BestandType.consolidatie);
+                    consolidatiebestanden.Inlezen(ConsolidatieBestand.BestandType.ACTUALS);
 
                 // An export with no source files at all stops here, before any upload, rather than
                 // sending an empty administration.
                 if ((bronbestanden != null && bronbestanden.Count == 0) || (consolidatiebestanden != null && consolidatiebestanden.Count == 0))
                     throw new ExportException(this.NaamKlasse, "Genereren_GeenBronbestand");
 
-                List<Lanlerix.SQLData.Models.Rubriek> rubrieken = new List<Lanlerix.SQLData.Models.Rubriek>();
-                Lanlerix.SQLData.Models.Administratie administratie = new Lanlerix.SQLData.Models.Administratie
+                List<UploadService.Models.Rubriek> rubrieken = new List<UploadService.Models.Rubriek>();
+                UploadService.Models.Administratie administratie = new UploadService.Models.Administratie
                     {
                         OfflineId = new Guid(id),
                         Omschrijving = omschrijving,
@@ -218,11 +217,11 @@ namespace TorroNia
                         Postcode = exportConsolidatie ? "" : this.Klantrelatie.Postcode,
                         Plaats = exportConsolidatie ? "" : this.Klantrelatie.Woonplaats
                     };
-                administratie.Periodes = new List<Lanlerix.SQLData.Models.Periode>();
-                administratie.Grootboek = new List<Lanlerix.SQLData.Models.Grootboekrekening>();
-                administratie.Periodesaldi = new List<Lanlerix.SQLData.Models.Periodesaldo>();
-                administratie.Rubricering = new List<Lanlerix.SQLData.Models.Rubricering>();
-                administratie.Rubrieknamen = new List<Lanlerix.SQLData.Models.RubriekOmschrijving>();
+                administratie.Periodes = new List<UploadService.Models.Periode>();
+                administratie.Grootboek = new List<UploadService.Models.Grootboekrekening>();
+                administratie.Periodesaldi = new List<UploadService.Models.Periodesaldo>();
+                administratie.Rubricering = new List<UploadService.Models.Rubricering>();
+                administratie.Rubrieknamen = new List<UploadService.Models.RubriekOmschrijving>();
 
 
                 for (int jaar = beginJaar; jaar <= eindJaar; jaar++)
@@ -231,7 +230,7 @@ namespace TorroNia
                         updateProgressStatus(this, new ProgressArgs(((double)(jaar - beginJaar + 1) / (double)(eindJaar - beginJaar + 1)), bewerkingLabelBalans));
 
                     // create periodes
-                    List<Lanlerix.SQLData.Models.Periode> periodes = new List<Lanlerix.SQLData.Models.Periode>();
+                    List<UploadService.Models.Periode> periodes = new List<UploadService.Models.Periode>();
                     // Periods start one month after StartPeriode, so StartPeriode 0 gives periods
                     // beginning in January and StartPeriode 6 gives periods beginning in July.
                     int per = startPeriode + 1;
@@ -258,7 +257,7 @@ namespace TorroNia
                                     DateTime begin = new DateTime(j, maand, 1);
                                     DateTime einde = begin.AddMonths(3).AddDays(-1);
 
-                                    Lanlerix.SQLData.Models.Periode periode = new Lanlerix.SQLData.Models.Periode
+                                    UploadService.Models.Periode periode = new UploadService.Models.Periode
                                     {
                                         Omschrijving = Taalmodule.GetInstance().NaamMaand(einde.Month),
                                         Jaar = jaar,
@@ -287,7 +286,7 @@ namespace TorroNia
                                         m -= 12;
                                     }
 
-                                    Lanlerix.SQLData.Models.Periode periode = new Lanlerix.SQLData.Models.Periode
+                                    UploadService.Models.Periode periode = new UploadService.Models.Periode
                                     {
                                         Omschrijving = Taalmodule.GetInstance().NaamMaand(m),
                                         Jaar = jaar,
@@ -312,7 +311,7 @@ namespace TorroNia
                                         periodestring = string.Format("{0} {1:D2}", Taalmodule.GetInstance().Algemeen("cap_week"), i);
                                     }
 
-                                    Lanlerix.SQLData.Models.Periode periode = new Lanlerix.SQLData.Models.Periode
+                                    UploadService.Models.Periode periode = new UploadService.Models.Periode
                                     {
                                         Omschrijving = periodestring,
                                         Jaar = jaar,
@@ -356,7 +355,7 @@ namespace TorroNia
                             dataBestand.Inlezen();
 
                             // Periode bepalen
-                            Lanlerix.SQLData.Models.Periode periode = null;
+                            UploadService.Models.Periode periode = null;
 
                             // With a custom start month and at most 12 periods the file's month is
                             // matched against the month of a period's end date. Otherwise it is
@@ -381,10 +380,10 @@ namespace TorroNia
                                 if (container == null || container.BedragNaCorrectie == 0.0M)
                                 {
                                     // maak alternatief grootboek per balansrubriek
-                                    Lanlerix.SQLData.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals("RES-0.1.2.7"));
+                                    UploadService.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals("RES-0.1.2.7"));
                                     if (gb == null)
                                     {
-                                        gb = new Lanlerix.SQLData.Models.Grootboekrekening
+                                        gb = new UploadService.Models.Grootboekrekening
                                         {
                                             Rekeningnummer = "RES-0.1.2.7",
                                             Omschrijving = "Berekend resultaat Lanlerix"
@@ -394,10 +393,10 @@ namespace TorroNia
                                     }
 
                                     // koppelen aan rubriek
-                                    Lanlerix.SQLData.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
+                                    UploadService.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
                                     if (rubricering == null)
                                     {
-                                        rubricering = new Lanlerix.SQLData.Models.Rubricering
+                                        rubricering = new UploadService.Models.Rubricering
                                         {
                                             Grootboekrekening = gb,
                                             RubriekId = 100010207
@@ -406,7 +405,7 @@ namespace TorroNia
                                     }
 
                                     // saldoaanmaken
-                                    Lanlerix.SQLData.Models.Periodesaldo saldo = new Lanlerix.SQLData.Models.Periodesaldo
+                                    UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                     {
                                         Scenario = Lanlerix.SQLData.Models.Scenario.Actuals,
                                         Periode = periode,
@@ -420,10 +419,10 @@ namespace TorroNia
                                 else
                                 {
                                     // maak alternatief grootboek per omdrin
-                                    Lanlerix.SQLData.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals("RES-0.1.0.10"));
+                                    UploadService.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals("RES-0.1.0.10"));
                                     if (gb == null)
                                     {
-                                        gb = new Lanlerix.SQLData.Models.Grootboekrekening
+                                        gb = new UploadService.Models.Grootboekrekening
                                         {
                                             Rekeningnummer = "RES-0.1.0.10",
                                             Omschrijving = "Berekend resultaat Lanlerix"
@@ -433,10 +432,10 @@ namespace TorroNia
                                     }
 
                                     // koppelen aan rubriek
-                                    Lanlerix.SQLData.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
+                                    UploadService.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
                                     if (rubricering == null)
                                     {
-                                        rubricering = new Lanlerix.SQLData.Models.Rubricering
+                                        rubricering = new UploadService.Models.Rubricering
                                         {
                                             Grootboekrekening = gb,
                                             RubriekId = 100010010
@@ -445,7 +444,7 @@ namespace TorroNia
                                     }
 
                                     // saldoaanmaken
-                                    Lanlerix.SQLData.Models.Periodesaldo saldo = new Lanlerix.SQLData.Models.Periodesaldo
+                                    UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                     {
                                         Scenario = Lanlerix.SQLData.Models.Scenario.Actuals,
                                         Periode = periode,
@@ -480,7 +479,7 @@ namespace TorroNia
                                 {
                                     if (!rubrieken.Any(x => x.RubriekId == rubrieknr))
                                     {
-                                        Lanlerix.SQLData.Models.Rubriek rubriek = new Lanlerix.SQLData.Models.Rubriek
+                                        UploadService.Models.Rubriek rubriek = new UploadService.Models.Rubriek
                                         {
                                             RubriekId = rubrieknr,
                                             Omschrijving = "Nieuw: " + container.Id,
@@ -494,10 +493,10 @@ namespace TorroNia
 
                                     if (String.IsNullOrEmpty(container.ToegewezenNaam))
                                     {
-                                        Lanlerix.SQLData.Models.RubriekOmschrijving ro = administratie.Rubrieknamen.SingleOrDefault(n => n.RubriekId == rubrieknr);
+                                        UploadService.Models.RubriekOmschrijving ro = administratie.Rubrieknamen.SingleOrDefault(n => n.RubriekId == rubrieknr);
                                         if (ro == null)
                                         {
-                                            ro = new Lanlerix.SQLData.Models.RubriekOmschrijving
+                                            ro = new UploadService.Models.RubriekOmschrijving
                                             {
                                                 RubriekId = rubrieknr
                                             };
@@ -514,10 +513,10 @@ namespace TorroNia
                                 // custom-name step so the assigned name wins.
                                 if (!String.IsNullOrEmpty(container.ToegewezenNaam))
                                 {
-                                    Lanlerix.SQLData.Models.RubriekOmschrijving ro = administratie.Rubrieknamen.SingleOrDefault(n => n.RubriekId == rubrieknr);
+                                    UploadService.Models.RubriekOmschrijving ro = administratie.Rubrieknamen.SingleOrDefault(n => n.RubriekId == rubrieknr);
                                     if (ro == null)
                                     {
-                                        ro = new Lanlerix.SQLData.Models.RubriekOmschrijving
+                                        ro = new UploadService.Models.RubriekOmschrijving
                                         {
                                             RubriekId = rubrieknr
                                         };
@@ -541,10 +540,10 @@ namespace TorroNia
                                             // create neither an account nor a mapping.
                                             if (ir.Bedrag != 0.0M)
                                             {
-                                                Lanlerix.SQLData.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(ir.GrootboekNr));
+                                                UploadService.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(ir.GrootboekNr));
                                                 if (gb == null)
                                                 {
-                                                    gb = new Lanlerix.SQLData.Models.Grootboekrekening
+                                                    gb = new UploadService.Models.Grootboekrekening
                                                     {
                                                         Rekeningnummer = ir.GrootboekNr
                                                     };
@@ -557,10 +556,10 @@ namespace TorroNia
                                                 gb.Omschrijving = ir.Omschrijving;
 
                                                 // koppelen aan rubriek
-                                                Lanlerix.SQLData.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
+                                                UploadService.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
                                                 if (rubricering == null)
                                                 {
-                                                    rubricering = new Lanlerix.SQLData.Models.Rubricering
+                                                    rubricering = new UploadService.Models.Rubricering
                                                     {
                                                         Grootboekrekening = gb
                                                     };
@@ -569,7 +568,7 @@ namespace TorroNia
                                                 rubricering.RubriekId = rubrieknr;
 
                                                 // saldoaanmaken
-                                                Lanlerix.SQLData.Models.Periodesaldo saldo = new Lanlerix.SQLData.Models.Periodesaldo
+                                                UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                                 {
                                                     Scenario = Lanlerix.SQLData.Models.Scenario.Actuals,
                                                     Periode = periode,
@@ -588,10 +587,10 @@ namespace TorroNia
                                     {
                                         string rekeningnrJournaalpost = String.Format("VJP-{0}", c.Id);
 
-                                        Lanlerix.SQLData.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
+                                        UploadService.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
                                         if (gb == null)
                                         {
-                                            gb = new Lanlerix.SQLData.Models.Grootboekrekening
+                                            gb = new UploadService.Models.Grootboekrekening
                                             {
                                                 Rekeningnummer = rekeningnrJournaalpost
                                             };
@@ -601,10 +600,10 @@ namespace TorroNia
                                         gb.Omschrijving = String.Format("VJP - {0}", c.WeergaveNaam);
 
                                         // koppelen aan rubriek
-                                        Lanlerix.SQLData.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
+                                        UploadService.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
                                         if (rubricering == null)
                                         {
-                                            rubricering = new Lanlerix.SQLData.Models.Rubricering
+                                            rubricering = new UploadService.Models.Rubricering
                                             {
                                                 Grootboekrekening = gb
                                             };
@@ -613,7 +612,7 @@ namespace TorroNia
                                         rubricering.RubriekId = rubrieknr;
 
                                         // saldoaanmaken
-                                        Lanlerix.SQLData.Models.Periodesaldo saldo = new Lanlerix.SQLData.Models.Periodesaldo
+                                        UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                         {
                                             Scenario = Lanlerix.SQLData.Models.Scenario.Actuals,
                                             Periode = periode,
@@ -632,10 +631,10 @@ namespace TorroNia
                                     {
                                         string rekeningnrJournaalpost = String.Format("AVJP-{0}", c.Id);
 
-                                        Lanlerix.SQLData.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
+                                        UploadService.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
                                         if (gb == null)
                                         {
-                                            gb = new Lanlerix.SQLData.Models.Grootboekrekening
+                                            gb = new UploadService.Models.Grootboekrekening
                                             {
                                                 Rekeningnummer = rekeningnrJournaalpost
                                             };
@@ -645,10 +644,10 @@ namespace TorroNia
                                         gb.Omschrijving = String.Format("AVJP - {0}", c.WeergaveNaam);
 
                                         // koppelen aan rubriek
-                                        Lanlerix.SQLData.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
+                                        UploadService.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
                                         if (rubricering == null)
                                         {
-                                            rubricering = new Lanlerix.SQLData.Models.Rubricering
+                                            rubricering = new UploadService.Models.Rubricering
                                             {
                                                 Grootboekrekening = gb
                                             };
@@ -657,7 +656,7 @@ namespace TorroNia
                                         rubricering.RubriekId = rubrieknr;
 
                                         // saldoaanmaken
-                                        Lanlerix.SQLData.Models.Periodesaldo saldo = new Lanlerix.SQLData.Models.Periodesaldo
+                                        UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                         {
                                             Scenario = Lanlerix.SQLData.Models.Scenario.Actuals,
                                             Periode = periode,
@@ -683,10 +682,10 @@ namespace TorroNia
                                     {
                                         string rekeningnrJournaalpost = String.Format("VJP-{0}", container.Id);
 
-                                        Lanlerix.SQLData.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
+                                        UploadService.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
                                         if (gb == null)
                                         {
-                                            gb = new Lanlerix.SQLData.Models.Grootboekrekening
+                                            gb = new UploadService.Models.Grootboekrekening
                                             {
                                                 Rekeningnummer = rekeningnrJournaalpost
                                             };
@@ -696,10 +695,10 @@ namespace TorroNia
                                         gb.Omschrijving = String.Format("VJP - {0}", container.WeergaveNaam);
 
                                         // koppelen aan rubriek
-                                        Lanlerix.SQLData.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
+                                        UploadService.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
                                         if (rubricering == null)
                                         {
-                                            rubricering = new Lanlerix.SQLData.Models.Rubricering
+                                            rubricering = new UploadService.Models.Rubricering
                                             {
                                                 Grootboekrekening = gb
                                             };
@@ -715,7 +714,7 @@ namespace TorroNia
                                         // Budget, everything else as Actuals.
                                         DirectoryInfo di = new DirectoryInfo(DirectoryMgr.VolledigPadDirectorymetBudgetConsolidatieBestanden(this.Consolidatie.ConsolidatieNaam));
                                         bool allesInDezelfdeDirectory = fi.DirectoryName.Equals(di.FullName);
-                                        Lanlerix.SQLData.Models.Periodesaldo saldo = new Lanlerix.SQLData.Models.Periodesaldo
+                                        UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                         {
                                             Scenario = allesInDezelfdeDirectory ? Lanlerix.SQLData.Models.Scenario.Budget : Lanlerix.SQLData.Models.Scenario.Actuals,
                                             Periode = periode,
@@ -757,7 +756,7 @@ namespace TorroNia
                                 BudgetBestand budgetbestand = new BudgetBestand(bronbestand);
                                 budgetbestand.Inlezen();
 
-                                Lanlerix.SQLData.Models.Periode periode = null;
+                                UploadService.Models.Periode periode = null;
 
                                 // Same period lookup as for actuals, but always based on the
                                 // client relation, because budget files are only loaded for a
@@ -790,10 +789,10 @@ namespace TorroNia
                                         // one account and are told apart by Scenario.
                                         string rekeningnrJournaalpost = String.Format("VJP-{0}", container.Id);
 
-                                        Lanlerix.SQLData.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
+                                        UploadService.Models.Grootboekrekening gb = administratie.Grootboek.SingleOrDefault(g => g.Rekeningnummer.Equals(rekeningnrJournaalpost));
                                         if (gb == null)
                                         {
-                                            gb = new Lanlerix.SQLData.Models.Grootboekrekening
+                                            gb = new UploadService.Models.Grootboekrekening
                                             {
                                                 Rekeningnummer = rekeningnrJournaalpost
                                             };
@@ -803,10 +802,10 @@ namespace TorroNia
                                         gb.Omschrijving = String.Format("VJP - {0}", container.WeergaveNaam);
 
                                         // koppelen aan rubriek
-                                        Lanlerix.SQLData.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
+                                        UploadService.Models.Rubricering rubricering = administratie.Rubricering.SingleOrDefault(rb => rb.Grootboekrekening.Equals(gb));
                                         if (rubricering == null)
                                         {
-                                            rubricering = new Lanlerix.SQLData.Models.Rubricering
+                                            rubricering = new UploadService.Models.Rubricering
                                             {
                                                 Grootboekrekening = gb
                                             };
@@ -818,7 +817,7 @@ namespace TorroNia
                                         }
 
                                         // saldoaanmaken
-                                        Lanlerix.SQLData.Models.Periodesaldo saldo = new Lanlerix.SQLData.Models.Periodesaldo
+                                        UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                         {
                                             Scenario = Lanlerix.SQLData.Models.Scenario.Budget,
                                             Periode = periode,

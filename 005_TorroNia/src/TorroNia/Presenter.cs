@@ -31,7 +31,7 @@ namespace TorroNia
 
 		public override IEnumerable<BelvaRix.ConfigMgr.LicentieType> BeschikbaarBijModule
 		{
-			get { yield return BelvaRix.ConfigMgr.LicentieType.Presenter; }
+			get { yield return BelvaRix.ConfigMgr.LicentieType.PRESENT; }
 		}
 
 		public override string Naam

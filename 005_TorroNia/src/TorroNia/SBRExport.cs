@@ -1,10 +1,8 @@
 using ValbeVel;
-using TorroNia.XMLClasses;
-using BelvaRix.ConfigMgr;
+using static BelvaRix.ConfigMgr;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Util = TorroNia.XMLClasses.Util;
 
 namespace TorroNia
 {
@@ -27,7 +25,7 @@ namespace TorroNia
 
         public override IEnumerable<LicentieType> BeschikbaarBijModule
         {
-            get { yield return LicentieType.SBRExport; }
+            get { yield return LicentieType.SBRPLUS; }
         }
 
         public override String Naam

@@ -10,8 +10,6 @@ using Noogen.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 
 using Lanlerix;
-using Lanlerix.Exceptions;
-using Lanlerix.Utils;
 using System.Xml.Serialization;
 using MelveVik;
 using System.Data;

@@ -163,7 +163,7 @@ namespace TorroNia
                     // For a consolidation the company details come from the first relation that is
                     // not a consolidation; if there is none, kr is null and the field accesses
                     // below throw.
-                    kr = DataUtilities.Klantrelatielijst.FirstOrDefault(x => x.IsConsolidatie == false);
+                    kr = DataUtilities.Klantrelatielijst.FirstOrDefault(x => string.IsNullOrEmpty(x.Consolidatie_ID));
                 }
 
                 int AantalPeriodes, StartPeriode;

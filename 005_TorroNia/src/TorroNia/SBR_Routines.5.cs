@@ -14,11 +14,8 @@ using Newtonsoft.Json.Linq;
 using System.IO;
 using ValbeVel;
 using BelvaRix;
-using TorroNia.GrootboekService;
-using TorroNia.classificatieService;
 using Formatting = Newtonsoft.Json.Formatting;
 using Newtonsoft.Json;
-using Noogen.Validation.Wilma.Execution;
 using System.IO.Compression;
 
 namespace TorroNia

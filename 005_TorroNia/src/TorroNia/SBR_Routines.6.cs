@@ -62,7 +62,7 @@ namespace TorroNia
             // Admin registrations copy the company and contact details into the configuration
             // before the portal is contacted, so they are kept even when login or subscription
             // fails.
-            if (registratie.Type == SBRRegistratieType.Admin)
+            if (registratie.Type == RegistratieType.Lanlerix)
             {
                 BelvaRix.ConfigMgr.SBRBedrijfsnaam = registratie.Bedrijfsnaam;
                 BelvaRix.ConfigMgr.SBRAdres = registratie.Adres;
@@ -123,7 +123,7 @@ namespace TorroNia
             // registrations also keep it in the configuration.
             registratie.RegWachtwoord = subscriptieresultaat.NewUserPassword;
 
-            if (registratie.Type == SBRRegistratieType.Admin)
+            if (registratie.Type == RegistratieType.Lanlerix)
             {
                 BelvaRix.ConfigMgr.SBRWachtwoord = registratie.RegWachtwoord;
             }

@@ -207,7 +207,7 @@ namespace TorroNia
                         //<standaard-berekeningen>
                         foreach (StandaardBerekening sb in
                             SBR_Definities.StandaardBerekeningen
-                            .Where(y => y.Colomn == (konsolidatiecolomn ? StandaardBerekeningCol.ConsolidatedMemberContextRef : StandaardBerekeningCol.DeclarationAndReportMemberContextRef)).ToList())
+                            .Where(y => y.Consolidatie == konsolidatiecolomn).ToList())
                         {
 
                             //standaard-berekening toevoegen
@@ -269,7 +269,7 @@ namespace TorroNia
                 Taxonomie.Blokken.RemoveAll(x => Bepaal_Element(x.ElementIdentifier) == null);
 
                 //aannames-blokken weglaten voor rapportagejaar 2013
-                Taxonomie.Blokken = Taxonomie.Blokken.Where(x => rapportagejaar != 2013 || (x.Opties == null || (x.Opties != null && !x.Opties.Contains(Taalmodule.GetInstance().StandaardTekst("SBR", "2013-Aannames"))))).ToList();
+                Taxonomie.Blokken = Taxonomie.Blokken.Where(x => rapportagejaar != 2013 || (x.Opties == null || (x.Opties != null && !x.Opties.Contains(Taalmodule.GetInstance().Tekst("SBR", "2013-Aannames"))))).ToList();
 
                 return true;
             }

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using Noogen.Validation;
 using BelvaRix;
-using BelvaRix.Excel;
 using ValbeVel;
 using BelvaRix.Extensions;
 using System.IO;
@@ -304,7 +303,7 @@ namespace TorroNia
         {
             get
             {
-				yield return ConfigMgr.LicentieType.TrainingsLicentieAccountancyApp;
+				yield return ConfigMgr.LicentieType.UNIT4FISC;
             }
         }
 

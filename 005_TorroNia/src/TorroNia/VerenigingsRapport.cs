@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Noogen.Validation;
 using System.Data;
+using ObriZa.ExcelHelpers;
 
 namespace TorroNia
 {
@@ -60,7 +61,7 @@ namespace TorroNia
             get
             {
                 // Available only with the association licence.
-                yield return ConfigMgr.LicentieType.Vereniging;
+                yield return ConfigMgr.LicentieType.VERENIGING;
             }
         }
 

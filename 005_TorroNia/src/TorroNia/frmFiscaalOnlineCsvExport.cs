@@ -122,7 +122,7 @@ namespace TorroNia
                 if (Consolidatie != null && rdbGeconsolideerd.Checked)
                 {
                     var consolidatiePadLijst = new ConsolidatiebestandPadLijst(Consolidatie.ConsolidatieNaam);
-                    consolidatiePadLijst.Inlezen(ConsolidatieBestand.BestandType.Geconsolideerd);
+                    consolidatiePadLijst.Inlezen(ConsolidatieBestand.BestandType.ACTUALS);
                     jaren = consolidatiePadLijst.JarenMetBeschikbareBronbestanden.ToList();
                 }
                 else return;

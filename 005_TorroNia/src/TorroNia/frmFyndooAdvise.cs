@@ -66,6 +66,17 @@ namespace TorroNia
             return dtReturn;
         }
 
+        /// <summary>
+        /// The files of the chosen path list whose period lies from period 1 up to period 2, in date order.
+        /// </summary>
+        public List<KeyValuePair<DateTime, string>> GetRelevantFilesAndDates()
+        {
+            Dictionary<string, string> padlijst = ExportConsolidatie == false ? (Dictionary<string, string>)bronbestandPadLijst : consolidatiebestandPadLijst;
+            return padlijst.Values.Select(x => new { Datum = GetDateFromFileName(x), Bestand = x })
+                .Where(x => x.Datum.HasValue && x.Datum >= GetPeriode1 && x.Datum <= GetPeriode2)
+                .OrderBy(x => x.Datum).Select(x => new KeyValuePair<DateTime, string>(x.Datum.Value, x.Bestand)).ToList();
+        }
+
         //Periode 1
         public Nullable<DateTime> GetPeriode1
         {
@@ -272,7 +283,7 @@ namespace TorroNia
             else if (Consolidatie != null && rdbGeconsolideerd.Checked)
             {
                 consolidatiebestandPadLijst = new ConsolidatiebestandPadLijst(Consolidatie.ConsolidatieNaam);
-                consolidatiebestandPadLijst.Inlezen(ConsolidatieBestand.BestandType.Consolidatie);
+                consolidatiebestandPadLijst.Inlezen(ConsolidatieBestand.BestandType.ACTUALS);
                 beschikbarePeriodes = this.consolidatiebestandPadLijst.LijstMetBeschikbarePeriodes.Keys.ToList();
             }
             else

@@ -49,7 +49,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.FinancieleActiviteiten;
+                yield return ConfigMgr.LicentieType.KLUWER;
             }
         }
         public override string Naam

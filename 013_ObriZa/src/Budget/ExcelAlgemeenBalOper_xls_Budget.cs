@@ -16,7 +16,7 @@ namespace ObriZa.Budget
 
         public override BelvaRix.BronSoort BronSoort
         {
-            get { return BelvaRix.BronSoort.Bron_Organisatie_Financieel; }
+            get { return BelvaRix.BronSoort.Balans; }
         }
     }
 }

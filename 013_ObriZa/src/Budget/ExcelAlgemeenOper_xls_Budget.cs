@@ -16,7 +16,7 @@ namespace ObriZa.Budget
 
         public override BelvaRix.BronSoort BronSoort
         {
-            get { return BelvaRix.BronSoort.Bron_Klant_Relaties; }
+            get { return BelvaRix.BronSoort.Operationeel; }
         }
     }
 }

@@ -78,4 +78,37 @@ namespace ObriZa.Dynamics365Services
         /// </summary>
         public Account account { get; set; }
     }
+
+    /// <summary>
+    /// The account that a trial balance line belongs to; no field of it is read.
+    /// </summary>
+    public class Account
+    {
+    }
+
+    /// <summary>
+    /// Answer of generalLedgerEntries: the entries with their dimension values.
+    /// </summary>
+    public class GeneralLedgerEntries
+    {
+        public System.Collections.Generic.List<GeneralLedgerEntry> value { get; set; }
+        [Newtonsoft.Json.JsonProperty("@odata.nextLink")]
+        public string odatanextLink { get; set; }
+    }
+
+    public class GeneralLedgerEntry
+    {
+        public DateTime postingDate { get; set; }
+        public string accountNumber { get; set; }
+        public decimal debitAmount { get; set; }
+        public decimal creditAmount { get; set; }
+        public System.Collections.Generic.List<GeneralLedgerEntryDimension> dimensions { get; set; }
+    }
+
+    public class GeneralLedgerEntryDimension
+    {
+        public string code { get; set; }
+        public string valueCode { get; set; }
+        public string valueDisplayName { get; set; }
+    }
 }

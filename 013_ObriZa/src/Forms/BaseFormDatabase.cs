@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace ObriZa.Forms
 {
-    public class BaseFormDatabase : Form
+    public partial class BaseFormDatabase : Form
     {
         /// <summary>
         /// Vul de Tag van het object aan met "[DB]".

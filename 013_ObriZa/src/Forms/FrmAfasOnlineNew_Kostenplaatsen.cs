@@ -118,8 +118,8 @@ namespace ObriZa.Forms
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 
             //  Formulier lokaliseren
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbRefreshConnection, "Symbol_Refresh", refreshPicture: true);
-            PCSchermLayout.ZetTeksten(this, validation: null, controls: KoppelLabelsAanControls());
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbRefreshConnection, "Symbol_Refresh", true);
+            PCSchermLayout.ZetTeksten(this, null, KoppelLabelsAanControls());
 
             VulVeldenVoor();
         }

@@ -1,4 +1,3 @@
-using Noogen.Validation.Rules;
 using ValbeVel;
 using System;
 using System.Collections.Generic;

@@ -9,11 +9,8 @@ using DotNetOpenAuth.OAuth2;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Newtonsoft.Json;
 using ValbeVel;
-using ValbeVel.Classen;
 using System.Net.Http.Headers;
 using System.Net.Http;
-using ObriZa.Services.Interfaces;
-using ObriZa.Services.Configuratie;
 using System.Web;
 
 

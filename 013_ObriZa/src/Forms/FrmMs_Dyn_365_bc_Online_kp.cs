@@ -1,10 +1,7 @@
 using DotNetOpenAuth.OAuth2;
-using Foutafhandeling;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Noogen.Validation;
 using ValbeVel;
-using ValbeVelNaarSPW.Helpers;
-using ValbeVelNaarSPW.Settings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

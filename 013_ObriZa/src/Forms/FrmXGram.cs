@@ -34,7 +34,7 @@ namespace ObriZa.Forms
 
             PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, -1d);
 
-            this.ZetTeksten(null, KoppelLabelsAanControls());
+            PCSchermLayout.ZetTeksten(this, null, KoppelLabelsAanControls());
             VulVeldenVoor();
         }
 

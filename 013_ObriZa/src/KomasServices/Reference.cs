@@ -628,4 +628,16 @@ namespace ObriZa.KomasServices {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    public delegate void AanvraagCompletedEventHandler(object sender, AanvraagCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    public delegate void AanvraagBedrijvenLijstCompletedEventHandler(object sender, AanvraagBedrijvenLijstCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    public delegate void TestCompletedEventHandler(object sender, TestCompletedEventArgs e);
 }

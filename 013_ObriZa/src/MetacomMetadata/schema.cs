@@ -643,6 +643,18 @@ namespace ObriZa.MetacomMetadata {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    public delegate void gettableCompletedEventHandler(object sender, gettableCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    public delegate void getdatasetCompletedEventHandler(object sender, getdatasetCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    public delegate void getxmltableCompletedEventHandler(object sender, getxmltableCompletedEventArgs e);
 }
 
 #pragma warning restore 1591

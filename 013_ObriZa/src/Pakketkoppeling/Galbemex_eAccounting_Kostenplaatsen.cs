@@ -100,7 +100,7 @@ namespace ObriZa.Pakketkoppeling
             f.Initialiseer(formulier, "", false, false, false);
 
             //Routineklasse voor het inlezen via de API.
-            Galbemex_eAccounting.GalbemexEAccountingRoutines RoutineClass = new ObriZa.Galbemex_eAccounting.GalbemexEAccountingRoutines(formulier.authorizationState);
+            ObriZa.Galbemex_eAccounting.GalbemexEAccountingRoutines RoutineClass = new ObriZa.Galbemex_eAccounting.GalbemexEAccountingRoutines(formulier.authorizationState);
 
             //Bijbehorende fiscale jaren inlezen.
             string apimethod = "/fiscalyears";
@@ -370,7 +370,7 @@ namespace ObriZa.Pakketkoppeling
                 HttpWebRequest shipmentRequest = ((System.Net.HttpWebRequest)(WebRequest.Create(companysettingsurl)));
                 shipmentRequest.Method = "GET";
 
-                Galbemex_eAccounting.GalbemexEAccountingService.Consumer.AuthorizeRequest(shipmentRequest, formulier.authorizationState);
+                ObriZa.Galbemex_eAccounting.GalbemexEAccountingService.Consumer.AuthorizeRequest(shipmentRequest, formulier.authorizationState);
 
                 System.Net.WebResponse getresponse = null;
 
@@ -382,7 +382,7 @@ namespace ObriZa.Pakketkoppeling
                         StreamReader timereader = new StreamReader(getresponse.GetResponseStream());
                         string returnvalue = timereader.ReadToEnd();
 
-                        Galbemex_eAccounting.Models.Company c = JsonConvert.DeserializeObject<Galbemex_eAccounting.Models.Company>(returnvalue);
+                        ObriZa.Galbemex_eAccounting.Models.Company c = JsonConvert.DeserializeObject<ObriZa.Galbemex_eAccounting.Models.Company>(returnvalue);
                         // Only one administration is available, the company of the logged-in
                         // account.
                         _Administraties.Add(c.Name);

@@ -677,4 +677,60 @@ namespace ObriZa.Xero_Model {
             }
         }
     }
+
+    /// <summary>
+    /// The token answer of the Xero identity server, read by the sign-in screen.
+    /// </summary>
+    public class XeroState {
+        public string Access_Token { get; set; }
+        public string Refresh_Token { get; set; }
+        public int Expires_In { get; set; }
+        public string Token_Type { get; set; }
+    }
+
+    /// <summary>
+    /// The answer of the Reports endpoint, read by Xero_OAuth.Inlezen.
+    /// </summary>
+    public class RootobjectReports {
+        public Report[] Reports { get; set; }
+    }
+
+    /// <summary>
+    /// A phone entry of an organisation; none of its members are read.
+    /// </summary>
+    public class Phone {
+    }
+
+    /// <summary>
+    /// The answer of the TrackingCategories endpoint, read by Xero_OAuth_Kostenplaatsen.
+    /// </summary>
+    public class RootobjectTrackingCategories {
+        public TrackingCategory[] TrackingCategories { get; set; }
+    }
+
+    public class TrackingCategory {
+        public string TrackingCategoryID { get; set; }
+        public Option[] Options { get; set; }
+    }
+
+    /// <summary>
+    /// An option of a tracking category; its name is used as the cost centre.
+    /// </summary>
+    public class Option {
+        public string TrackingOptionID { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>
+    /// The answer of the Accounts endpoint, read by Xero_OAuth_Kostenplaatsen.
+    /// </summary>
+    public class RootobjectAccounts {
+        public Account[] Accounts { get; set; }
+    }
+
+    public class Account {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string Class { get; set; }
+    }
 }

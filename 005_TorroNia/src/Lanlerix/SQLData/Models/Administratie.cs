@@ -1,4 +1,4 @@
-namespace Lanlerix.SQLData.Models {
+namespace UploadService.Models {
     using System.Runtime.Serialization;
     using System;
     
@@ -16,10 +16,10 @@ namespace Lanlerix.SQLData.Models {
         private long AdministratieIdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.AdministratieToegang> GebruikersField;
+        private System.Collections.Generic.List<UploadService.Models.AdministratieToegang> GebruikersField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Grootboekrekening> GrootboekField;
+        private System.Collections.Generic.List<UploadService.Models.Grootboekrekening> GrootboekField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string HuisnrField;
@@ -37,10 +37,10 @@ namespace Lanlerix.SQLData.Models {
         private string OmschrijvingField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Periode> PeriodesField;
+        private System.Collections.Generic.List<UploadService.Models.Periode> PeriodesField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Periodesaldo> PeriodesaldiField;
+        private System.Collections.Generic.List<UploadService.Models.Periodesaldo> PeriodesaldiField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string PlaatsField;
@@ -49,10 +49,10 @@ namespace Lanlerix.SQLData.Models {
         private string PostcodeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubricering> RubriceringField;
+        private System.Collections.Generic.List<UploadService.Models.Rubricering> RubriceringField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.RubriekOmschrijving> RubrieknamenField;
+        private System.Collections.Generic.List<UploadService.Models.RubriekOmschrijving> RubrieknamenField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string StraatField;
@@ -84,7 +84,7 @@ namespace Lanlerix.SQLData.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.AdministratieToegang> Gebruikers {
+        public System.Collections.Generic.List<UploadService.Models.AdministratieToegang> Gebruikers {
             get {
                 return this.GebruikersField;
             }
@@ -94,7 +94,7 @@ namespace Lanlerix.SQLData.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Grootboekrekening> Grootboek {
+        public System.Collections.Generic.List<UploadService.Models.Grootboekrekening> Grootboek {
             get {
                 return this.GrootboekField;
             }
@@ -154,7 +154,7 @@ namespace Lanlerix.SQLData.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Periode> Periodes {
+        public System.Collections.Generic.List<UploadService.Models.Periode> Periodes {
             get {
                 return this.PeriodesField;
             }
@@ -164,7 +164,7 @@ namespace Lanlerix.SQLData.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Periodesaldo> Periodesaldi {
+        public System.Collections.Generic.List<UploadService.Models.Periodesaldo> Periodesaldi {
             get {
                 return this.PeriodesaldiField;
             }
@@ -194,7 +194,7 @@ namespace Lanlerix.SQLData.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubricering> Rubricering {
+        public System.Collections.Generic.List<UploadService.Models.Rubricering> Rubricering {
             get {
                 return this.RubriceringField;
             }
@@ -204,7 +204,7 @@ namespace Lanlerix.SQLData.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.RubriekOmschrijving> Rubrieknamen {
+        public System.Collections.Generic.List<UploadService.Models.RubriekOmschrijving> Rubrieknamen {
             get {
                 return this.RubrieknamenField;
             }

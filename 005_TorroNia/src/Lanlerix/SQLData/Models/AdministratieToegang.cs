@@ -1,4 +1,4 @@
-namespace Lanlerix.SQLData.Models {
+namespace UploadService.Models {
     using System.Runtime.Serialization;
     using System;
     
@@ -13,7 +13,7 @@ namespace Lanlerix.SQLData.Models {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Lanlerix.SQLData.Models.Administratie AdministratieField;
+        private UploadService.Models.Administratie AdministratieField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long AdministratieIdField;
@@ -32,7 +32,7 @@ namespace Lanlerix.SQLData.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Administratie Administratie {
+        public UploadService.Models.Administratie Administratie {
             get {
                 return this.AdministratieField;
             }

@@ -1,4 +1,4 @@
-namespace Lanlerix.SQLData.Models
+namespace UploadService.Models
 {
     using System.Runtime.Serialization;
     
@@ -13,7 +13,7 @@ namespace Lanlerix.SQLData.Models
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
-        private Lanlerix.SQLData.Models.Administratie AdministratieField;
+        private UploadService.Models.Administratie AdministratieField;
         
         private long AdministratieIdField;
         
@@ -21,11 +21,11 @@ namespace Lanlerix.SQLData.Models
         
         private string OmschrijvingField;
         
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Periodesaldo> PeriodesaldiField;
+        private System.Collections.Generic.List<UploadService.Models.Periodesaldo> PeriodesaldiField;
         
         private string RekeningnummerField;
         
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubricering> RubriceringenField;
+        private System.Collections.Generic.List<UploadService.Models.Rubricering> RubriceringenField;
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -37,7 +37,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Administratie Administratie {
+        public UploadService.Models.Administratie Administratie {
             get {
                 return this.AdministratieField;
             }
@@ -77,7 +77,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Periodesaldo> Periodesaldi {
+        public System.Collections.Generic.List<UploadService.Models.Periodesaldo> Periodesaldi {
             get {
                 return this.PeriodesaldiField;
             }
@@ -97,7 +97,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubricering> Rubriceringen {
+        public System.Collections.Generic.List<UploadService.Models.Rubricering> Rubriceringen {
             get {
                 return this.RubriceringenField;
             }
@@ -109,7 +109,7 @@ namespace Lanlerix.SQLData.Models
 }
 
 
-namespace Lanlerix.SQLData.Models
+namespace UploadService.Models
 {
     using System.Runtime.Serialization;
     
@@ -124,7 +124,7 @@ namespace Lanlerix.SQLData.Models
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
-        private Lanlerix.SQLData.Models.Administratie AdministratieField;
+        private UploadService.Models.Administratie AdministratieField;
         
         private long AdministratieIdField;
         
@@ -140,7 +140,7 @@ namespace Lanlerix.SQLData.Models
         
         private int PeriodenrField;
         
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Periodesaldo> PeriodesaldiField;
+        private System.Collections.Generic.List<UploadService.Models.Periodesaldo> PeriodesaldiField;
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -152,7 +152,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Administratie Administratie {
+        public UploadService.Models.Administratie Administratie {
             get {
                 return this.AdministratieField;
             }
@@ -232,7 +232,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Periodesaldo> Periodesaldi {
+        public System.Collections.Generic.List<UploadService.Models.Periodesaldo> Periodesaldi {
             get {
                 return this.PeriodesaldiField;
             }
@@ -244,7 +244,7 @@ namespace Lanlerix.SQLData.Models
 }
 
 
-namespace Lanlerix.SQLData.Models
+namespace UploadService.Models
 {
     using System.Runtime.Serialization;
     
@@ -263,9 +263,9 @@ namespace Lanlerix.SQLData.Models
         
         private decimal DebetField;
         
-        private Lanlerix.SQLData.Models.Grootboekrekening GrootboekrekeningField;
+        private UploadService.Models.Grootboekrekening GrootboekrekeningField;
         
-        private Lanlerix.SQLData.Models.Periode PeriodeField;
+        private UploadService.Models.Periode PeriodeField;
         
         private long PeriodesaldoIdField;
         
@@ -301,7 +301,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Grootboekrekening Grootboekrekening {
+        public UploadService.Models.Grootboekrekening Grootboekrekening {
             get {
                 return this.GrootboekrekeningField;
             }
@@ -311,7 +311,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Periode Periode {
+        public UploadService.Models.Periode Periode {
             get {
                 return this.PeriodeField;
             }
@@ -343,7 +343,7 @@ namespace Lanlerix.SQLData.Models
 }
 
 
-namespace Lanlerix.SQLData.Models
+namespace UploadService.Models
 {
     using System.Runtime.Serialization;
     
@@ -358,15 +358,15 @@ namespace Lanlerix.SQLData.Models
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
-        private Lanlerix.SQLData.Models.Administratie AdministratieField;
+        private UploadService.Models.Administratie AdministratieField;
         
         private long AdministratieIdField;
         
-        private Lanlerix.SQLData.Models.Grootboekrekening GrootboekrekeningField;
+        private UploadService.Models.Grootboekrekening GrootboekrekeningField;
         
         private long RubriceringIdField;
         
-        private Lanlerix.SQLData.Models.Rubriek RubriekField;
+        private UploadService.Models.Rubriek RubriekField;
         
         private long RubriekIdField;
         
@@ -380,7 +380,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Administratie Administratie {
+        public UploadService.Models.Administratie Administratie {
             get {
                 return this.AdministratieField;
             }
@@ -400,7 +400,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Grootboekrekening Grootboekrekening {
+        public UploadService.Models.Grootboekrekening Grootboekrekening {
             get {
                 return this.GrootboekrekeningField;
             }
@@ -420,7 +420,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Rubriek Rubriek {
+        public UploadService.Models.Rubriek Rubriek {
             get {
                 return this.RubriekField;
             }
@@ -442,7 +442,7 @@ namespace Lanlerix.SQLData.Models
 }
 
 
-namespace Lanlerix.SQLData.Models
+namespace UploadService.Models
 {
     using System.Runtime.Serialization;
     
@@ -457,13 +457,13 @@ namespace Lanlerix.SQLData.Models
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
-        private Lanlerix.SQLData.Models.Administratie AdministratieField;
+        private UploadService.Models.Administratie AdministratieField;
         
         private long AdministratieIdField;
         
         private string OmschrijvingField;
         
-        private Lanlerix.SQLData.Models.Rubriek RubriekField;
+        private UploadService.Models.Rubriek RubriekField;
         
         private long RubriekIdField;
         
@@ -477,7 +477,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Administratie Administratie {
+        public UploadService.Models.Administratie Administratie {
             get {
                 return this.AdministratieField;
             }
@@ -507,7 +507,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Rubriek Rubriek {
+        public UploadService.Models.Rubriek Rubriek {
             get {
                 return this.RubriekField;
             }
@@ -529,7 +529,7 @@ namespace Lanlerix.SQLData.Models
 }
 
 
-namespace Lanlerix.SQLData.Models
+namespace UploadService.Models
 {
     using System.Runtime.Serialization;
     
@@ -544,19 +544,19 @@ namespace Lanlerix.SQLData.Models
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubriek> ChildrenField;
+        private System.Collections.Generic.List<UploadService.Models.Rubriek> ChildrenField;
         
         private string OmschrijvingField;
         
-        private Lanlerix.SQLData.Models.Rubriek Parent_BalansVWField;
+        private UploadService.Models.Rubriek Parent_BalansVWField;
         
         private System.Nullable<long> Parent_BalansVW_IdField;
         
-        private Lanlerix.SQLData.Models.Rubriek Parent_ResultaatField;
+        private UploadService.Models.Rubriek Parent_ResultaatField;
         
         private System.Nullable<long> Parent_Resultaat_IdField;
         
-        private System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubricering> RubriceringField;
+        private System.Collections.Generic.List<UploadService.Models.Rubricering> RubriceringField;
         
         private long RubriekIdField;
         
@@ -572,7 +572,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubriek> Children {
+        public System.Collections.Generic.List<UploadService.Models.Rubriek> Children {
             get {
                 return this.ChildrenField;
             }
@@ -592,7 +592,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Rubriek Parent_BalansVW {
+        public UploadService.Models.Rubriek Parent_BalansVW {
             get {
                 return this.Parent_BalansVWField;
             }
@@ -612,7 +612,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Lanlerix.SQLData.Models.Rubriek Parent_Resultaat {
+        public UploadService.Models.Rubriek Parent_Resultaat {
             get {
                 return this.Parent_ResultaatField;
             }
@@ -632,7 +632,7 @@ namespace Lanlerix.SQLData.Models
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<Lanlerix.SQLData.Models.Rubricering> Rubricering {
+        public System.Collections.Generic.List<UploadService.Models.Rubricering> Rubricering {
             get {
                 return this.RubriceringField;
             }

@@ -83,14 +83,19 @@ namespace ObriZa.ExcelHelpers
         /// <summary>
         /// Creates a cell
         /// </summary>
-        /// <param name="stringTable">Names in an Excel must be referenced indirect using a referenceTable</param>
-        /// <param name="regel">Row index of the cell</param>
-        /// <param name="kolom">Column index of the cell</param>
-        /// <param name="waarde">The value for this cell</param>
-        /// <param name="styleIndex">Styling index</param>
+        /// <param name="shareStringPart">Names in an Excel must be referenced indirect using a referenceTable</param>
+        /// <param name="r">Row index of the cell</param>
+        /// <param name="c">Column index of the cell, starting at 0</param>
+        /// <param name="s_Value">The value for this cell</param>
+        /// <param name="s">Styling index</param>
         /// <returns>Returns the created cell</returns>
-        public static Cell CreateCell(SharedStringTablePart stringTable, uint regel, long kolom, String waarde, UInt32Value styleIndex = null)
+        public static Cell CreateCell(SharedStringTablePart shareStringPart, uint r, long c, String s_Value, UInt32Value s = null)
         {
+            SharedStringTablePart stringTable = shareStringPart;
+            uint regel = r;
+            long kolom = c;
+            String waarde = s_Value;
+            UInt32Value styleIndex = s;
 
             int index = 0;
             if (stringTable == null)
@@ -138,16 +143,16 @@ namespace ObriZa.ExcelHelpers
         /// <summary>
         /// Creates a cell with a decimal behind the dot
         /// </summary>
-        /// <param name="regel">Row index of the cell</param>
-        /// <param name="kolom">Column index of the cell</param>
-        /// <param name="waarde">The value for this cell</param>
-        /// <param name="styleIndex">Styling index</param>
+        /// <param name="r">Row index of the cell</param>
+        /// <param name="c">Column index of the cell, starting at 0</param>
+        /// <param name="d_Value">The value for this cell</param>
+        /// <param name="s">Styling index</param>
         /// <returns>Returns the created cell</returns>
-        public static Cell CreateCell(uint regel, long kolom, Decimal waarde, UInt32Value styleIndex = null)
+        public static Cell CreateCell(uint r, long c, Decimal d_Value, UInt32Value s = null)
         {
             // Invariant culture always writes a dot as decimal separator, as the file format
             // requires, e.g. 12.5 rather than 12,5.
-            return CreateCellBase(regel, kolom, waarde.ToString(CultureInfo.InvariantCulture), styleIndex);
+            return CreateCellBase(r, c, d_Value.ToString(CultureInfo.InvariantCulture), s);
         }
 
         /// <summary>
@@ -194,7 +199,8 @@ namespace ObriZa.ExcelHelpers
 
         private static Cell CreateCellBase(uint rowIndex, long cellIndex, String waarde, UInt32Value styleIndex = null, EnumValue<CellValues> datatype = null)
         {
-            string cellReference = OXMLHelper.IndexToCellReference(cellIndex, rowIndex);
+            // The callers count columns from 0 (column A), the reference from 1.
+            string cellReference = OXMLHelper.IndexToCellReference(cellIndex + 1, rowIndex);
             // A null datatype leaves the type attribute off, which readers treat as a number.
             Cell returnCell = new Cell() { CellReference = cellReference, StyleIndex = styleIndex, DataType = datatype };
             returnCell.Append(new CellValue() { Text = waarde });
@@ -405,6 +411,74 @@ namespace ObriZa.ExcelHelpers
             }
 
             wbPart.Workbook.Save();
+        }
+
+        /// <summary>
+        /// The column width, in Excel's character units, that shows the text in the given font.
+        /// </summary>
+        public static double GetWidth(string font, float fontSize, string text)
+        {
+            using (var bitmap = new System.Drawing.Bitmap(1, 1))
+            using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+            using (var lettertype = new System.Drawing.Font(font, fontSize))
+            {
+                // Excel counts in widths of the digit 0 plus 5 pixels of padding, in 1/256 steps.
+                double cijferbreedte = graphics.MeasureString("0", lettertype).Width;
+                double tekstbreedte = graphics.MeasureString(text ?? "", lettertype).Width;
+                return Math.Truncate((tekstbreedte + 5) / cijferbreedte * 256) / 256;
+            }
+        }
+
+        /// <summary>
+        /// Converts an old .xls workbook to a macro-enabled .xlsm; false when no converted file was made.
+        /// </summary>
+        public static bool ConvertXlsToXlsm(string xlsPad, string xlsmPad)
+        {
+            return ConverterenMetLibreOffice(xlsPad, "xlsm:\"Calc MS Excel 2007 VBA XML\"", xlsmPad);
+        }
+
+        /// <summary>
+        /// Saves the workbook as a PDF document; false when no PDF was made.
+        /// </summary>
+        public static bool ConvertToPdf(string werkboekPad, string pdfPad)
+        {
+            return ConverterenMetLibreOffice(werkboekPad, "pdf", pdfPad);
+        }
+
+        /// <summary>
+        /// Excel is not here: LibreOffice converts the file headless (app setting FysiekPadLibreOffice,
+        /// else soffice on the path) into an empty folder, from where the result is moved to doelPad.
+        /// </summary>
+        private static bool ConverterenMetLibreOffice(string bronPad, string doelFormaat, string doelPad)
+        {
+            string map = Path.Combine(Path.GetTempPath(), "lanlerix_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(map);
+            try
+            {
+                string soffice = System.Configuration.ConfigurationManager.AppSettings["FysiekPadLibreOffice"];
+                var startInfo = new System.Diagnostics.ProcessStartInfo(string.IsNullOrEmpty(soffice) ? "soffice" : soffice,
+                    string.Format("-env:UserInstallation=\"{0}\" --headless --convert-to {1} --outdir \"{2}\" \"{3}\"", new Uri(Path.Combine(map, "profiel")).AbsoluteUri, doelFormaat, map, bronPad))
+                { UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true };
+                using (var proces = System.Diagnostics.Process.Start(startInfo))
+                {
+                    proces.StandardOutput.ReadToEnd();
+                    proces.StandardError.ReadToEnd();
+                    if (!proces.WaitForExit(300000)) { proces.Kill(); return false; }
+                }
+                string resultaat = Directory.GetFiles(map).FirstOrDefault();
+                if (resultaat == null) return false;
+                if (File.Exists(doelPad)) File.Delete(doelPad);
+                File.Move(resultaat, doelPad);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            finally
+            {
+                try { Directory.Delete(map, true); } catch (Exception) { }
+            }
         }
 
         private static void ReleaseObject(object obj)

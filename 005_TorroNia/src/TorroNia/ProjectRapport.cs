@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using BelvaRix;
+using Noogen.Validation;
+using ValbeVel;
+
+namespace TorroNia
+{
+	/// <summary>
+	/// The project report: a project template filled with one client relation's periods.
+	/// </summary>
+	public class ProjectRapport : ExportBase
+	{
+		private FrmProjectRapport formulier;
+
+		public ProjectRapport()
+		{
+		}
+
+		public string NaamKlasse
+		{
+			get { return GetType().Name; }
+		}
+
+		public override ValidationProvider ValidationProvider
+		{
+			get { return formulier.validationProvider; }
+		}
+
+		public override IEnumerable<ConfigMgr.LicentieType> BeschikbaarBijModule
+		{
+			get
+			{
+				yield return ConfigMgr.LicentieType.PROJECTEN;
+			}
+		}
+
+		public override string Naam
+		{
+			get { return "Project rapport"; }
+		}
+
+		public override string Id
+		{
+			get { return "ProjectRapport"; }
+		}
+
+		public override bool IsRadioButton
+		{
+			get { return true; }
+		}
+
+		public override string ExportCode
+		{
+			get
+			{
+				string code = base.ExportCode;
+				if (!string.IsNullOrEmpty(formulier.GekozenExcelTemplate))
+					code += "_" + Path.GetFileNameWithoutExtension(formulier.GekozenExcelTemplate);
+				return code;
+			}
+		}
+
+		public override Form Formulier
+		{
+			get
+			{
+				if (formulier == null)
+				{
+					formulier = new FrmProjectRapport();
+					formulier.Disposed += formulier_Disposed;
+				}
+				formulier.Klantrelatie = Klantrelatie;
+				return formulier;
+			}
+		}
+
+		public override Form FormulierZonder
+		{
+			get { return formulier; }
+		}
+
+		private void formulier_Disposed(object sender, EventArgs e)
+		{
+			formulier = null;
+		}
+
+		public override void Export(UpdateStatus updateProgressStatus, UpdateStatus updateItemProgressStatus)
+		{
+			if (formulier == null || formulier.Klantrelatie == null)
+				return;
+			Klantrelatie = formulier.Klantrelatie;
+			Rapportage.Genereren(NaamKlasse, Klantrelatie, null, Klantrelatie.Handelsnaam, Klantrelatie.Gebruikersrechten,
+				formulier.GekozenExcelTemplate, formulier.Standaard, formulier.Afbeelding, DirectoryMgr.VolledigPadDirectoryMetProjectRapportageTemplates(), DirectoryMgr.VolledigPadDirectoryMetProjectenVoorbeelden(), formulier.AanmakenPDFDocument,
+				formulier.getPeriodes(), formulier.getJaarPeriodes, formulier.getBudgetPeriodes, formulier.BudgetScenario, formulier.VullenRapportages,
+				updateProgressStatus, updateItemProgressStatus);
+		}
+	}
+}

@@ -1,3 +1,0 @@
-/// <remarks/>
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
-public delegate void LogoutCompletedEventHandler(object sender, LogoutCompletedEventArgs e);

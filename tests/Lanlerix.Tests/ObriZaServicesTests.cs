@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Web;
+using System.Windows.Forms;
+using ObriZa.Forms;
+using ObriZa.Galbemex_eAccounting;
+using Xunit;
+
+namespace Lanlerix.Tests
+{
+    [Collection("ValbeVel")]
+    public class ObriZaServicesTests
+    {
+        // A server on this machine; each request is answered by the given function (status, content type, body).
+        private static HttpListener Server(out string basis, Func<HttpListenerRequest, string, Tuple<int, string, string>> antwoord)
+        {
+            var vrij = new TcpListener(IPAddress.Loopback, 0);
+            vrij.Start();
+            basis = $"http://127.0.0.1:{((IPEndPoint)vrij.LocalEndpoint).Port}/";
+            vrij.Stop();
+            var server = new HttpListener();
+            server.Prefixes.Add(basis);
+            server.Start();
+            Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    var c = server.GetContext();
+                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                    var a = antwoord(c.Request, body);
+                    c.Response.StatusCode = a.Item1;
+                    if (a.Item1 == 302) c.Response.RedirectLocation = a.Item3;
+                    else
+                    {
+                        c.Response.ContentType = a.Item2;
+                        byte[] bytes = Encoding.UTF8.GetBytes(a.Item3);
+                        c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    }
+                    c.Response.Close();
+                }
+            });
+            return server;
+        }
+
+        // The eAccounting screen signs in through LoginForm.exe: the authorize page sends the browser to the redirect
+        // URI with a code, the screen trades the code for tokens at the token endpoint and keeps them; an expired token
+        // is refreshed with the refresh token. Both endpoints are pointed at this machine.
+        [Fact]
+        public void EAccounting_TradesTheCodeForTokensAndRefreshesThemWhenExpired()
+        {
+            var tokenverzoeken = new List<NameValueCollection>();
+            using (Server(out string basis, (verzoek, body) =>
+            {
+                if (verzoek.Url.AbsolutePath == "/connect/authorize")
+                    return Tuple.Create(302, "", verzoek.QueryString["redirect_uri"] + "?code=C1&state=" + verzoek.QueryString["state"]);
+                var velden = HttpUtility.ParseQueryString(body);
+                velden["authorization"] = verzoek.Headers["Authorization"];
+                lock (tokenverzoeken) tokenverzoeken.Add(velden);
+                bool ververs = velden["grant_type"] == "refresh_token";
+                return Tuple.Create(200, "application/json", ververs && velden["refresh_token"] == "R1"
+                    ? "{\"access_token\":\"A2\",\"refresh_token\":\"R2\",\"expires_in\":3600}"
+                    : velden["code"] == "C1" ? "{\"access_token\":\"A1\",\"refresh_token\":\"R1\",\"expires_in\":\"3600\"}" : "{}");
+            }))
+            {
+                GalbemexEAccountingService.AuthServerDescription.AuthorizationEndpoint = new Uri(basis + "connect/authorize");
+                GalbemexEAccountingService.AuthServerDescription.TokenEndpoint = new Uri(basis + "connect/token");
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+
+                var koppeling = new ObriZa.Pakketkoppeling.Galbemex_eAccounting();
+                var scherm = (FrmGalbemex_eAccounting)koppeling.Formulier;
+                scherm.ControleerAccessToken();
+
+                Assert.Equal("A1", scherm.authorizationState.AccessToken);
+                Assert.Equal("R1", scherm.authorizationState.RefreshToken);
+                Assert.Equal("authorization_code", tokenverzoeken[0]["grant_type"]);
+                Assert.Equal("https://auth.vismaonline.com/redirect_receiver", tokenverzoeken[0]["redirect_uri"]);
+                Assert.StartsWith("Basic ", tokenverzoeken[0]["authorization"]);
+
+                // Still valid: no request. Expired: refreshed with R1.
+                scherm.ControleerAccessToken();
+                Assert.Single(tokenverzoeken);
+                scherm.authorizationState.AccessTokenExpirationUtc = DateTime.UtcNow.AddMinutes(-1);
+                scherm.ControleerAccessToken();
+
+                Assert.Equal("A2", scherm.authorizationState.AccessToken);
+                Assert.Equal("R2", scherm.authorizationState.RefreshToken);
+                Assert.True(scherm.authorizationState.AccessTokenExpirationUtc > DateTime.UtcNow.AddMinutes(50));
+                Assert.Equal("refresh_token", tokenverzoeken[1]["grant_type"]);
+                scherm.Dispose();
+            }
+        }
+
+        // The Lordeno connector reads its companies and balances from the NAV web services under the URL filled in
+        // on its screen; a positive balance becomes debit, a negative one credit.
+        [Fact]
+        public void Lordeno_ReadsCompaniesAndBalancesFromTheUrlOnItsScreen()
+        {
+            var paden = new List<string>();
+            using (Server(out string basis, (verzoek, body) =>
+            {
+                lock (paden) paden.Add(verzoek.Url.AbsolutePath + " " + verzoek.Headers["SOAPAction"]);
+                string inhoud = verzoek.Url.AbsolutePath.EndsWith("/Page/Companies")
+                    ? "<ReadMultiple_Result xmlns=\"urn:microsoft-dynamics-schemas/page/companies\"><ReadMultiple_Result>"
+                      + "<Companies><Key>K1</Key><Name>CRONUS</Name></Companies></ReadMultiple_Result></ReadMultiple_Result>"
+                    : "<SpeedBookExport_Result xmlns=\"urn:microsoft-dynamics-schemas/codeunit/WS_Lordeno\">"
+                      + "<startDate>2024-01-01</startDate><endDate>2024-03-31</endDate><result>"
+                      + "<Data xmlns=\"urn:microsoft-dynamics-nav/xmlports/speedbookexport\"><GrootboekNr>1000</GrootboekNr><Omschrijving>Kas</Omschrijving><Saldo>1,250.506</Saldo></Data>"
+                      + "<Data xmlns=\"urn:microsoft-dynamics-nav/xmlports/speedbookexport\"><GrootboekNr>8000</GrootboekNr><Omschrijving>Omzet</Omschrijving><Saldo>-300</Saldo></Data>"
+                      + "</result></SpeedBookExport_Result>";
+                return Tuple.Create(200, "text/xml; charset=utf-8",
+                    "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + inhoud + "</s:Body></s:Envelope>");
+            }))
+            {
+                var koppeling = new ObriZa.Lorderex_Navision_Api();
+                var scherm = (FrmNavisionLordeno)koppeling.Formulier;
+                scherm.Controls["txtURL"].Text = basis + "WS";
+                scherm.Controls["txtGebruikersnaam"].Text = "gebruiker";
+                scherm.SettingChanged();
+                Assert.Equal(new[] { "CRONUS" }, koppeling.Administraties);
+
+                koppeling.Administratie = "CRONUS";
+                var tabel = koppeling.Inlezen(3, 2024);
+
+                Assert.Equal("/WS/CRONUS/Codeunit/WS_Lordeno", paden.Last().Split(' ')[0]);
+                var rijen = tabel.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToList();
+                Assert.Equal(new[] { "1000|Kas|" + 1250.51m + "|0", "8000|Omzet|0|" + 300m }, rijen);
+                scherm.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ObriZa;
+using ValbeVel;
+using Xunit;
+
+namespace Lanlerix.Tests
+{
+    /// <summary>
+    /// 013 ObriZa: package connectors built the way AdministratieConverterFactory builds them (public parameterless
+    /// constructor) and driven the way BronbestandFactory drives them: administration and client relation set, the
+    /// screen's settings stored, Validate, both VoorbereidenInlezen, then Inlezen(periode, jaar).
+    /// </summary>
+    [Collection("ValbeVel")]
+    public class ObriZaTests
+    {
+        private static Klantrelatie Klant(string naam)
+        {
+            var klant = new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL", InloggegevensOnthouden = true };
+            DataUtilities.Klantrelatielijst.Add(klant);
+            return klant;
+        }
+
+        private static DataTable Inlezen(PakketKoppelingMainBase koppeling, string administratie, int periode, int jaar)
+        {
+            koppeling.Administratie = administratie;
+            koppeling.KlantRelatie = Klant("Bestand " + Guid.NewGuid().ToString("N"));
+            DataUtilities.Opslaan_Inloggegevens(koppeling.KlantRelatie, koppeling.Formulier, false);
+            Assert.True(string.IsNullOrEmpty(koppeling.Validate()));
+            koppeling.VoorbereidenInlezen();
+            koppeling.VoorbereidenInlezen(1, jaar, periode, jaar);
+            return koppeling.Inlezen(periode, jaar);
+        }
+
+        private static string Bestand(string extensie, string inhoud)
+        {
+            string pad = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extensie);
+            File.WriteAllText(pad, inhoud);
+            return pad;
+        }
+
+        private static string Rij(DataTable tabel, string rekening) =>
+            string.Join("|", tabel.Rows.Cast<DataRow>().Where(r => (string)r["GrootboekNr"] == rekening)
+                .Select(r => r["Omschrijving"] + ";" + decimal.Parse((string)r["Debet"], CultureInfo.CurrentCulture) + ";" + decimal.Parse((string)r["Credit"], CultureInfo.CurrentCulture)));
+
+        [Fact]
+        public void AuditfileXaf_SaldoPerRekeningTotEnMetDePeriode_MetBeginbalans()
+        {
+            string xaf = Bestand(".xaf", "<auditfile xmlns='http://www.auditfiles.nl/XAF/3.2'><header><fiscalYear>2024</fiscalYear></header><company>" +
+                "<generalLedger><ledgerAccount><accID>0100</accID><accDesc>Kas</accDesc></ledgerAccount><ledgerAccount><accID>8000</accID><accDesc>Omzet</accDesc></ledgerAccount></generalLedger>" +
+                "<openingBalance><obLine><accID>0100</accID><amnt>1000.00</amnt><amntTp>D</amntTp></obLine></openingBalance><transactions><journal>" +
+                "<transaction><periodNumber>1</periodNumber><trLine><accID>0100</accID><amnt>250.50</amnt><amntTp>D</amntTp></trLine><trLine><accID>8000</accID><amnt>250.50</amnt><amntTp>C</amntTp></trLine></transaction>" +
+                "<transaction><periodNumber>3</periodNumber><trLine><accID>0100</accID><amnt>99</amnt><amntTp>D</amntTp></trLine><trLine><accID>8000</accID><amnt>99</amnt><amntTp>C</amntTp></trLine></transaction>" +
+                "</journal></transactions></company></auditfile>");
+
+            DataTable tabel = Inlezen(new AuditFile_xaf(), xaf, 2, 2024);
+
+            Assert.Equal(2, tabel.Rows.Count);
+            Assert.Equal("Kas;1250.50;0", Rij(tabel, "0100").Replace(',', '.'));
+            Assert.Equal("Omzet;0;250.50", Rij(tabel, "8000").Replace(',', '.'));
+        }
+
+        [Fact]
+        public void AuditfileXaf_GeenXml_WordtGemeldBijVoorbereiden()
+        {
+            var koppeling = new AuditFile_xaf();
+            Assert.ThrowsAny<System.Xml.XmlException>(() => Inlezen(koppeling, Bestand(".xaf", "geen auditfile"), 1, 2024));
+        }
+
+        [Fact]
+        public void FinallCsv_TeltPeriodesOp_SlaatKopregelEnKorteRegelOver_SplitstOpPuntkommaBuitenAanhalingstekens()
+        {
+            string csv = Bestand(".csv", "Jaar;Periode;Rekening;Omschrijving;Kp;Kd;Saldo\n2024;1;1000;\"Kas; contant\";;;300\n2024;2;1000;\"Kas; contant\";;;-100\n" +
+                "2024;3;1000;\"Kas; contant\";;;5\n2024;1;4000;Omzet;;;-300\n2024;1;4000;Omzet\n");
+
+            DataTable tabel = Inlezen(new Finall_csv(), csv, 2, 2024);
+
+            Assert.Equal(2, tabel.Rows.Count);
+            Assert.Equal("Kas; contant;200;0", Rij(tabel, "1000"));
+            Assert.Equal("Omzet;0;300", Rij(tabel, "4000"));
+        }
+
+        /// <summary>
+        /// The Informer screen as a user fills it: stored for the client relation when reading starts, restored into
+        /// the screen of a new connector the way the batch does, and checked by the connector's Validate.
+        /// </summary>
+        [Theory]
+        [InlineData("sleutel", "code", null)]
+        [InlineData("sleutel", "", "SLeutelEnCodeVerplicht")]
+        public void InformerScherm_OpgeslagenEnTeruggezet_BereiktValidate(string sleutel, string code, string melding)
+        {
+            Klantrelatie klant = Klant("Informer " + Guid.NewGuid().ToString("N"));
+            var ingevuld = new Informer { KlantRelatie = klant };
+            ingevuld.Formulier.Controls["txtAPISleutel"].Text = sleutel;
+            ingevuld.Formulier.Controls["txtBeveiligingscode"].Text = code;
+            DataUtilities.Opslaan_Inloggegevens(klant, ingevuld.Formulier, false);
+
+            var koppeling = new Informer { KlantRelatie = klant };
+            Form scherm = koppeling.Formulier;
+            DataUtilities.Opvragen_Inloggegevens(klant, scherm, false);
+
+            Assert.Equal(sleutel, scherm.Controls["txtAPISleutel"].Text);
+            Assert.Equal(melding, koppeling.Validate());
+        }
+    }
+}

@@ -1,0 +1,252 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BelvaRix;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using TorroNia;
+using ValbeVel;
+using Xunit;
+using Control = System.Windows.Forms.Control;
+
+namespace Lanlerix.Tests
+{
+    /// <summary>
+    /// 005 TorroNia: exports and reports through the exporter and its form, the way the report screen
+    /// (FrmOpenenRapportage) and the batch drive them, on data of one client relation with one period
+    /// (November 2023: group 0.0.0 holding ledger 0100 with 2500 debit). PDFs are made by LibreOffice.
+    /// </summary>
+    [Collection("ValbeVel")]
+    public class TorroNiaTests
+    {
+        private static readonly string Programmas = Path.Combine(Path.GetTempPath(), "torronia-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>
+        /// There is no desktop here: the program that opens reports (xdg-open) is a script that does nothing.
+        /// </summary>
+        static TorroNiaTests()
+        {
+            Programma("xdg-open", 0);
+            Environment.SetEnvironmentVariable("PATH", Programmas + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        private static void Programma(string naam, int exitcode)
+        {
+            Directory.CreateDirectory(Programmas);
+            File.WriteAllText(Path.Combine(Programmas, naam), "#!/bin/sh\nexit " + exitcode + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Programmas, naam)).WaitForExit();
+        }
+
+        private static Klantrelatie Klant(string naam, string moederbedrijf = null)
+        {
+            var klant = new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL", Moederbedrijf_ID = moederbedrijf, Kostenplaatscode = moederbedrijf == null ? null : "100" };
+            KlantrelatieLijst lijst = DataUtilities.Klantrelatielijst;
+            lijst.Add(klant);
+            lijst.Opslaan();
+            // A cost centre keeps its files in its own folder under the parent relation.
+            string pad = DirectoryMgr.VolledigPadVanBronbestand(naam, 11, 2023);
+            if (moederbedrijf != null)
+                pad = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetKostenplaatsbestanden(klant), Path.GetFileName(pad));
+            var bron = new Bronbestand(pad) { Klantrelatie = klant, Maand = 11, Jaar = 2023, FinancieelPakket = "Excel" };
+            var groep = new DataContainer(bron) { Id = "0.0.0", Naam = "Overige immateriele vaste activa", IsDebet = true };
+            groep.Rubricering.Add("0100", new ImportRecord { GrootboekNr = "0100", Omschrijving = "Software", Debet = 2500 });
+            bron.Datacontainers.Add(groep.Id, groep);
+            bron.Opslaan();
+            DataUtilities.KlantrelatiesGebruikerBasis = null;
+            return klant;
+        }
+
+        /// <summary>
+        /// A template as the report exporters take it: a Rapport sheet with a formula on the Bron sheet.
+        /// </summary>
+        private static void Template(string pad)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(pad));
+            using (var document = SpreadsheetDocument.Create(pad, SpreadsheetDocumentType.Workbook))
+            {
+                var workbookPart = document.AddWorkbookPart();
+                workbookPart.AddNewPart<WorkbookStylesPart>().Stylesheet = new Stylesheet(new Fonts(new Font()), new Fills(new Fill(), new Fill()), new Borders(new Border()), new CellFormats(new CellFormat()));
+                workbookPart.AddNewPart<SharedStringTablePart>().SharedStringTable = new SharedStringTable();
+                var sheets = new Sheets();
+                uint id = 1;
+                foreach (string naam in new[] { "Rapport", "Bron" })
+                {
+                    var sheetPart = workbookPart.AddNewPart<WorksheetPart>();
+                    var data = new SheetData();
+                    if (naam == "Rapport")
+                        data.Append(new Row(new Cell { CellReference = "A1", CellFormula = new CellFormula("SUM(Bron!A3:ZZ3)") }) { RowIndex = 1 });
+                    sheetPart.Worksheet = new Worksheet(data);
+                    sheets.Append(new Sheet { Id = workbookPart.GetIdOfPart(sheetPart), SheetId = id++, Name = naam });
+                }
+                workbookPart.Workbook = new Workbook(sheets, new CalculationProperties());
+            }
+        }
+
+        private static List<string> Waarden(string pad, string blad)
+        {
+            using (var document = SpreadsheetDocument.Open(pad, false))
+            {
+                var workbookPart = document.WorkbookPart;
+                var sheet = workbookPart.Workbook.Descendants<Sheet>().First(s => s.Name == blad);
+                var strings = workbookPart.SharedStringTablePart.SharedStringTable.Elements<SharedStringItem>().Select(x => x.InnerText).ToList();
+                return ((WorksheetPart)workbookPart.GetPartById(sheet.Id)).Worksheet.Descendants<Cell>().Where(c => c.CellValue != null)
+                    .Select(c => c.DataType != null && c.DataType == CellValues.SharedString ? strings[int.Parse(c.CellValue.Text)] : c.CellValue.Text).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Shows the exporter's form as the report screen and the batch do, then picks the template and year.
+        /// </summary>
+        private static Form Kiezen(ExportBase export, string template)
+        {
+            export.Formulier.Show();
+            // Showing binds the relation list; the screen then hands its relation to the form again.
+            Form formulier = export.Formulier;
+            Veld<ComboBox>(formulier, "cmbRapportages").Text = template;
+            Veld<ComboBox>(formulier, "cmbJaarPeriode").Text = "2023";
+            return formulier;
+        }
+
+        private static T Veld<T>(Form formulier, string naam) where T : Control
+        {
+            return (T)formulier.Controls.Find(naam, true).First();
+        }
+
+        [Fact]
+        public void Brugstaat_SchrijftGrootboekEnBedragVanDePeriode()
+        {
+            Klantrelatie klant = Klant("Brug B.V.");
+            var export = new Brugstaat { Klantrelatie = klant };
+            Veld<ComboBox>(export.Formulier, "cmbPeriode1").SelectedIndex = 0;
+
+            export.Export(null, null);
+
+            var waarden = Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "Brugstaat.xlsx"), "Brugstaat");
+            Assert.Equal(new[] { "0100", "Software", "2500" }, waarden.Take(3));
+        }
+
+        [Fact]
+        public void Unit4FiscaalExport_SchrijftBedragBijDeUnit4Code()
+        {
+            Klantrelatie klant = Klant("Fiscaal B.V.");
+            var export = new Unit4FiscaalExport { Klantrelatie = klant };
+            Form formulier = export.Formulier;
+            Veld<ComboBox>(formulier, "cmbPeriode1").SelectedIndex = 0;
+            string bestand = Path.Combine(ConfigMgr.VolledigPadValbeVel, "unit4.txt");
+            Veld<TextBox>(formulier, "txtExportLocatie").Text = bestand;
+            // The export ends with a message box; the timer closes it.
+            var sluiten = new Timer { Interval = 200 };
+            sluiten.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != formulier).ToList().ForEach(f => f.Close());
+            sluiten.Start();
+
+            export.Export(null, null);
+            sluiten.Stop();
+
+            Assert.Equal(new[] { "Lanlerix;2.0;2023", "Overige immateriele vaste activa;[TN29];2500" }, File.ReadAllLines(bestand));
+        }
+
+        [Fact]
+        public void EnkelvoudigRapport_VultBronbladEnMaaktPdfZoalsDeBatch()
+        {
+            Klantrelatie klant = Klant("Enkel B.V.");
+            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Balans.xlsx"));
+            var export = new EnkelvoudigRapport { Klantrelatie = klant };
+            var formulier = (FrmEnkelvoudigRapport)Kiezen(export, "MO_Balans");
+            formulier.AanmakenPDFDocument = true;
+            ConfigMgr.LaatstAangemaaktPDFDocument = "";
+
+            export.Export(null, null);
+
+            string rapport = DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Balans.xlsx");
+            Assert.Contains("2500", Waarden(rapport, "Bron"));
+            Assert.Equal(Path.ChangeExtension(rapport, ".pdf"), ConfigMgr.LaatstAangemaaktPDFDocument);
+            Assert.True(new FileInfo(ConfigMgr.LaatstAangemaaktPDFDocument).Length > 0);
+        }
+
+        [Fact]
+        public void EnkelvoudigRapport_ZonderPdf_LaatLaatstAangemaaktPDFDocumentLeegVoorDeBatch()
+        {
+            Klantrelatie klant = Klant("Geen Pdf B.V.");
+            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Resultaat.xlsx"));
+            var export = new EnkelvoudigRapport { Klantrelatie = klant };
+            ((FrmEnkelvoudigRapport)Kiezen(export, "MO_Resultaat")).AanmakenPDFDocument = true;
+            ConfigMgr.LaatstAangemaaktPDFDocument = "";
+            // LibreOffice that makes no PDF.
+            Programma("soffice", 1);
+            try
+            {
+                Assert.Equal("Genereren_PDFMislukt", Assert.Throws<ExportException>(() => export.Export(null, null)).Message);
+            }
+            finally
+            {
+                File.Delete(Path.Combine(Programmas, "soffice"));
+            }
+            Assert.Equal("", ConfigMgr.LaatstAangemaaktPDFDocument);
+        }
+
+        [Theory]
+        [InlineData("Balans_2023_05_01.xlsm", "Balans_Standaard")]
+        [InlineData("Balans_2023_13_01.xlsm", "Balans_2023_13_01_Standaard")]
+        [InlineData("Balans_Standaard.xlsm", "Balans_Standaard")]
+        public void BepaalStandaardRapportnaam_LaatDatumdelenWegEnVoegtStandaardToe(string template, string verwacht)
+        {
+            Assert.Equal(verwacht, ExportBase.BepaalStandaardRapportnaam(template));
+        }
+
+        [Fact]
+        public void ConsolidatieRapport_VultBronbladMetBedragNaEliminatie()
+        {
+            Klantrelatie dochter = Klant("Dochter B.V.");
+            var dochters = new LDictionary<Klantrelatie, decimal>();
+            dochters.Add(dochter, 100m);
+            var consolidatie = new Consolidatie("Groep", dochters);
+            ConsolidatieLijst consolidaties = DataUtilities.Consolidatielijst;
+            consolidaties.Add(consolidatie);
+            consolidaties.Opslaan();
+            DataUtilities.ConsolidatiesGebruiker = null;
+            var bestand = new ConsolidatieBestand(DirectoryMgr.VolledigPadVanConsolidatieBestand("Groep", 11, 2023, false)) { Maand = 11, Jaar = 2023 };
+            var eliminatie = new EliminatieContainer(bestand) { Id = "0.0.0", Naam = "Overige immateriele vaste activa", MagKoppelen = true, Credit = 300 };
+            eliminatie.DochterBedrag.Add(dochter.Handelsnaam, 2500m);
+            bestand.Eliminaties.Add(eliminatie.Id, eliminatie);
+            bestand.Opslaan();
+            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), "MO_Groep.xlsx"));
+            var export = new ConsolidatieRapport { Consolidatie = consolidatie };
+            Kiezen(export, "MO_Groep");
+
+            export.Export(null, null);
+
+            Assert.Contains("2200", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage("Groep", "MO_Groep.xlsx"), "Bron"));
+        }
+
+        [Fact]
+        public void KostenplaatsRapport_MaaktEenRapportPerKostenplaats()
+        {
+            Klantrelatie klant = Klant("Kosten B.V.");
+            Klant("Kostenplaats Noord", klant.Handelsnaam);
+            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetKostenplaatsRapportageTemplates(), "MO_Kosten.xlsx"));
+            var export = new KostenplaatsRapport { Klantrelatie = klant };
+            Kiezen(export, "MO_Kosten");
+
+            export.Export(null, null);
+
+            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage("Kostenplaats Noord", "MO_Kosten.xlsx"), "Bron"));
+            Assert.False(File.Exists(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Kosten.xlsx")));
+        }
+
+        [Fact]
+        public void ProjectRapport_VultBronbladVanDeKlantrelatie()
+        {
+            Klantrelatie klant = Klant("Project B.V.");
+            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetProjectRapportageTemplates(), "MO_Project.xlsx"));
+            var export = new ProjectRapport { Klantrelatie = klant };
+            Kiezen(export, "MO_Project");
+
+            export.Export(null, null);
+
+            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Project.xlsx"), "Bron"));
+        }
+    }
+}
