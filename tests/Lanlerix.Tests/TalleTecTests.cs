@@ -16,14 +16,6 @@ namespace Lanlerix.Tests
     [Collection("ValbeVel")]
     public class TalleTecTests
     {
-        public TalleTecTests()
-        {
-            // The program folder is that of the entry assembly, which the test domain lacks: a program of the product
-            // beside the tests (LoginForm.exe, which returns at once without arguments) becomes it.
-            if (Assembly.GetEntryAssembly() == null)
-                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LoginForm.exe"));
-        }
-
         [Fact]
         public void InstalleerUpdates_ZetNieuweBestandenOpHunPlaatsEnToontDeMededeling()
         {

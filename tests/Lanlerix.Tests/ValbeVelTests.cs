@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using BelvaRix;
 using ValbeVel;
 using Xunit;
@@ -15,6 +17,16 @@ namespace Lanlerix.Tests
     {
         public ValbeVelFixture()
         {
+            // The program's folder is that of the entry assembly, which the test domain lacks: a program of the product
+            // beside the tests (LoginForm.exe, which returns at once without arguments) becomes it.
+            if (Assembly.GetEntryAssembly() == null)
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LoginForm.exe"));
+            // Under Mono the first use of System.Web puts its own configuration system in place, which has no appSettings
+            // in the test domain (not in the program's): let it happen now and put the ordinary one back.
+            System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration(null);
+            FieldInfo systeem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            if (systeem?.GetValue(null)?.GetType().Namespace == "System.Web.Configuration")
+                systeem.SetValue(null, Activator.CreateInstance(systeem.FieldType.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             // The data folder and the language (English) come from the tests' App.config.
             if (Directory.Exists(ConfigMgr.VolledigPadValbeVel)) Directory.Delete(ConfigMgr.VolledigPadValbeVel, true);
             Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden());

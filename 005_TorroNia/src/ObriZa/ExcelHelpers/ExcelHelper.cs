@@ -459,13 +459,18 @@ namespace ObriZa.ExcelHelpers
                 var startInfo = new System.Diagnostics.ProcessStartInfo(string.IsNullOrEmpty(soffice) ? "soffice" : soffice,
                     string.Format("-env:UserInstallation=\"{0}\" --headless --convert-to {1} --outdir \"{2}\" \"{3}\"", new Uri(Path.Combine(map, "profiel")).AbsoluteUri, doelFormaat, map, bronPad))
                 { UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true };
-                using (var proces = System.Diagnostics.Process.Start(startInfo))
+                // A first start on a new profile may end without converting (it asks for a restart), so a second try is made.
+                string resultaat = null;
+                for (int poging = 0; poging < 2 && resultaat == null; poging++)
                 {
-                    proces.StandardOutput.ReadToEnd();
-                    proces.StandardError.ReadToEnd();
-                    if (!proces.WaitForExit(300000)) { proces.Kill(); return false; }
+                    using (var proces = System.Diagnostics.Process.Start(startInfo))
+                    {
+                        proces.StandardOutput.ReadToEnd();
+                        proces.StandardError.ReadToEnd();
+                        if (!proces.WaitForExit(300000)) { proces.Kill(); return false; }
+                    }
+                    resultaat = Directory.GetFiles(map).FirstOrDefault();
                 }
-                string resultaat = Directory.GetFiles(map).FirstOrDefault();
                 if (resultaat == null) return false;
                 if (File.Exists(doelPad)) File.Delete(doelPad);
                 File.Move(resultaat, doelPad);

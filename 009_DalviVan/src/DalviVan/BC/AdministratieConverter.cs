@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using BelvaRix;
 using ValbeVel;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Linq;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using System.Data;
@@ -148,7 +148,7 @@ namespace DalviVan.BC
 
             lijstGrootboeknrEnDataContainer = bronbestand.LijstVanImportRecIdEnDataContainerComb;
             // The property is read here but its value is not used further in this method.
-            string dummy = preConverter.KolommenOverTeSlaan;
+            var dummy = preConverter.KolommenOverTeSlaan;
 
             string tempDirectory = DirectoryMgr.VolledigPadDirectoryMetTijdelijkeBestanden();
 

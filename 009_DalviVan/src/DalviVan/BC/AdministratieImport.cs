@@ -53,7 +53,7 @@ namespace DalviVan.BC
                     string pathMapAdministratie = ValbeVel.DirectoryMgr.VolledigPadDirectoryMetAdministratiebestanden();
                     var pathAdministratieFolder = Path.Combine(pathMapAdministratie, dirImportZip.Name);
                     //  werk met re-zip, kopieer de hoofdmap waarin het bestand bestaat
-                    dirImportZip.DirectoryCopy(pathAdministratieFolder, true, overschrijven: true);
+                    dirImportZip.DirectoryCopy(pathAdministratieFolder, true, overwrite: true);
                     // de laat ingelezen versie (werk met orderby versie.)
                     var fileInfoLaatsteVersie = bronBestanden.OrderBy(x => x.FullName).Last().FullName;
                     
@@ -83,7 +83,7 @@ namespace DalviVan.BC
                                 }
                                 // Runs even when the client already existed. It gets the list as
                                 // it stands after the save above.
-                                DataUtilities.ConversieXMLnaarSQLKlantrelatie(bronbestand.Klantrelatie, DataUtilities.Klantrelatielijst);
+                                DataUtilities.ConversieXMLnaarSQLKlantrelatie(bronbestand.Klantrelatie, DataUtilities.Klantrelatielijst, null);
 
                         }
 
@@ -123,15 +123,15 @@ namespace DalviVan.BC
                         {
                             // kopieer eerst de oude folder naar een backup locatie, zoalng deze nog niet bestaan...
                             var dirOud = new DirectoryInfo(pathAdministratieFolder);
-                            // With overschrijven false, files already in the backup location are
+                            // With overwrite false, files already in the backup location are
                             // kept. A second import of the same folder does not replace the first
                             // backup.
-                            dirOud.DirectoryCopy(DirectoryMgr.VolledigPadBackupBestanden(dirImportZip.Name), true, overschrijven: false);
+                            dirOud.DirectoryCopy(DirectoryMgr.VolledigPadBackupBestanden(dirImportZip.Name), true, overwrite: false);
                         }
 
 
                         // kopieer de hoofdmap waarin het bestand bestaat
-                        dirImportZip.DirectoryCopy(pathAdministratieFolder, true, overschrijven: true);
+                        dirImportZip.DirectoryCopy(pathAdministratieFolder, true, overwrite: true);
                     }
 
                     // soms is niet de laatste map met administratiebestand noodzakelijk de laatste (bv opnieuw inlezen van zip)

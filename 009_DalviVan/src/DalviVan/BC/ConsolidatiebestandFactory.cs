@@ -426,7 +426,7 @@ namespace DalviVan.BC
                 ConsolidatiebestandPadLijst pl = new ConsolidatiebestandPadLijst(consolidatie.ConsolidatieNaam);
                 if (isBudget)
                 {
-                    pl.Inlezen(ConsolidatieBestand.BestandType.Budget);
+                    pl.Inlezen(ConsolidatieBestand.BestandType.BUDGET);
                 }
                 else
                 {
@@ -438,7 +438,7 @@ namespace DalviVan.BC
                 {
                     if (!isBudget)
                     {
-                        pl.Inlezen(ConsolidatieBestand.BestandType.Budget);
+                        pl.Inlezen(ConsolidatieBestand.BestandType.BUDGET);
                     }
                     else
                     {

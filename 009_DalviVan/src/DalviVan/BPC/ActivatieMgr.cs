@@ -40,7 +40,7 @@ namespace DalviVan.BPC
             get
             {
                 WindowsIdentity w = WindowsIdentity.GetCurrent();
-                return "USER_" + w.User + "_" + System.IO.Path.GetFileName(w.Name);
+                return "USER_" + w.GebruikerSid() + "_" + System.IO.Path.GetFileName(w.Name);
             }
         }
 
@@ -86,7 +86,7 @@ namespace DalviVan.BPC
                 Directory.CreateDirectory(System.IO.Path.GetDirectoryName(volledigPadBestandKlantrelaties));
             }
 
-            List<Klantrelatie> klantrelatielijst = DataUtilities.Klantrelatielijst;
+            IList<Klantrelatie> klantrelatielijst = DataUtilities.Klantrelatielijst;
 
             return foutmelding;
         }

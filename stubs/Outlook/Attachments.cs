@@ -1,3 +1,4 @@
+// Part of the plain stand-in for Microsoft.Office.Interop.Outlook (first-commit interop declaration, moved here from 009).
 namespace Microsoft.Office.Interop.Outlook
 {
     using System.Collections;
@@ -8,7 +9,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// Only Add is declared; the dispatch id and interface GUID bind it to Outlook's own member, so
     /// they must stay unchanged.
     /// </summary>
-    [DefaultMember("Item"), Guid("0006303C-0000-0000-C000-000000000046"), TypeIdentifier, ComImport]
+    [DefaultMember("Item"), Guid("0006303C-0000-0000-C000-000000000046"), ComImport]
     public interface Attachments : IEnumerable
     {
         /// <summary>

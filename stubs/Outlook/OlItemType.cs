@@ -1,3 +1,4 @@
+// Part of the plain stand-in for Microsoft.Office.Interop.Outlook (first-commit interop declaration, moved here from 009).
 namespace Microsoft.Office.Interop.Outlook
 {
     using System.Runtime.InteropServices;
@@ -6,7 +7,6 @@ namespace Microsoft.Office.Interop.Outlook
     /// Values are sent to Outlook as raw integers, so each must keep its number; the members are
     /// unordered, with olMailItem as zero.
     /// </summary>
-    [TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlItemType")]
     public enum OlItemType
     {
         olAppointmentItem = 1,

@@ -1,10 +1,11 @@
+// Part of the plain stand-in for Microsoft.Office.Interop.Outlook (first-commit interop declaration, moved here from 009).
 namespace Microsoft.Office.Interop.Outlook
 {
     using System.Collections;
     using System.Reflection;
     using System.Runtime.InteropServices;
 
-    [TypeIdentifier, ComImport, Guid("0006303B-0000-0000-C000-000000000046"), DefaultMember("Item")]
+    [ComImport, Guid("0006303B-0000-0000-C000-000000000046"), DefaultMember("Item")]
     public interface Recipients : IEnumerable
     {
         /// <summary>

@@ -1,0 +1,198 @@
+using System;
+using System.Configuration;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using BelvaRix;
+using DalviVan;
+using DalviVan.BC;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using ValbeVel;
+using Xunit;
+
+namespace Lanlerix.Tests
+{
+    /// <summary>
+    /// 009 DalviVan on the data folder of the ValbeVel fixture: /Import of an exported administration, a consolidation of
+    /// two relations, the factories over the built MireRen/ObriZa/TorroNia, the batch rules, and reading in export files
+    /// as FrmInlezenAdministratie does (Jet text and ACE Excel through stubs/JetOleDb).
+    /// </summary>
+    [Collection("ValbeVel")]
+    public class DalviVanTests
+    {
+        private static Klantrelatie Klant(string naam, string moederbedrijf = null, bool verwijderd = false)
+        {
+            var klant = new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", Moederbedrijf_ID = moederbedrijf, Verwijderd = verwijderd };
+            DataUtilities.Klantrelatielijst.Add(klant);
+            DataUtilities.Klantrelatielijst.Opslaan();
+            return klant;
+        }
+
+        /// <summary>A source file for 3/2024: balance group 0 (0.0 holds 0100 debit) against result group 1 (1.0 holds 8000 credit).</summary>
+        private static void Bronbestand(Klantrelatie klant, decimal bedrag)
+        {
+            var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024)) { Klantrelatie = klant, Maand = 3, Jaar = 2024 };
+            foreach (string groepId in new[] { "0", "1" })
+            {
+                var groep = new DataContainer(bron) { Id = groepId, Naam = "Groep " + groepId };
+                var sub = new DataContainer(bron) { Id = groepId + ".0", Naam = "Rekeningen", Parent = groep };
+                sub.Rubricering.Add(groepId + "100", new ImportRecord { GrootboekNr = groepId + "100", Omschrijving = "R", Debet = groepId == "0" ? bedrag : 0, Credit = groepId == "1" ? bedrag : 0 });
+                groep.SubContainers.Add(sub.Id, sub);
+                bron.Datacontainers.Add(groep.Id, groep);
+            }
+            bron.Opslaan();
+        }
+
+
+        private static AdministratieConverterFactory Fabriek()
+        {
+            AdministratieConverterFactory fabriek = AdministratieConverterFactory.GetInstance();
+            Assert.NotNull(ExportConverterFactory.Instance);
+            return fabriek;
+        }
+
+        [Fact]
+        public void Import_GeexporteerdeAdministratie_StaatInKlantrelatiesEnDatamap()
+        {
+            var klant = new Klantrelatie { Handelsnaam = "Import Groothandel", Ondernemingsvorm = "B.V." };
+            Bronbestand(klant, 50);
+            string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), klant.Handelsnaam);
+            Directory.CreateDirectory(Path.GetDirectoryName(export));
+            Directory.Move(DirectoryMgr.VolledigPadLanlerixKlantdata(klant.Handelsnaam), export);
+
+            Assert.Equal(klant.Handelsnaam, AdministratieImport.Import(export));
+            var lijst = new KlantrelatieLijst(DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
+            lijst.Inlezen();
+            Assert.NotNull(lijst.ZoekKlantrelatieOpNaam(klant.Handelsnaam));
+            Assert.True(File.Exists(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024)));
+            // A second import of the same folder adds no relation again.
+            Assert.Null(AdministratieImport.Import(export));
+        }
+
+        [Fact]
+        public void Consolidatie_TweeDochters_TeltAandeelPerDochterOp()
+        {
+            Klantrelatie a = Klant("Dochter Noord"), b = Klant("Dochter Zuid");
+            Bronbestand(a, 100);
+            Bronbestand(b, 250);
+            var dochters = new LDictionary<Klantrelatie, decimal>();
+            dochters.Add(a, 100m);
+            dochters.Add(b, 60m);
+
+            string fout;
+            ConsolidatieBestand bestand = ConsolidatiebestandFactory.GetInstance().Aanmaken(new Consolidatie("Holding Midden", dochters), 3, 2024, out fout);
+
+            Assert.Equal("", fout);
+            Assert.Equal(250m, bestand.Eliminaties["0"].ChildEliminaties["0.0"].BedragVoorEliminatie);
+            Assert.Equal(-250m, bestand.Eliminaties["1"].BedragVoorEliminatie);
+        }
+
+        [Fact]
+        public void Factories_VindenConvertersEnExportsInDeProgrammamap()
+        {
+            AdministratieConverterFactory factory = Fabriek();
+            Assert.Equal("ACount_csv", factory.IdsFinancielePakketen["A-Count (.csv)"]);
+            Assert.Contains("Roadrunner (.txt)", factory.ConvertersEnTypeOmschrijvingenVoorKostenplaatsen.Keys);
+            Assert.NotEmpty(factory.ConvertersEnTypeOmschrijvingenVoorBudget);
+            Assert.NotEmpty(ExportConverterFactory.Instance.ConvertersEnTypeOmschrijvingen);
+        }
+
+        [Fact]
+        public void BatchWildcards_AdminEnCons()
+        {
+            Klant("Slagerij Vos");
+            Klant("Slagerij Vos_100", "Slagerij Vos");
+            Klant("Vos Slagerij", verwijderd: true);
+            Func<string, bool, string[]> admin = (zoek, kpl) => BatchMgr.ZoekKlantrelaties(DataUtilities.Klantrelatielijst, zoek, kpl).Select(k => k.Handelsnaam).ToArray();
+
+            Assert.Equal(new[] { "Slagerij Vos" }, admin("slagerij vos", false));
+            Assert.Equal(new[] { "Slagerij Vos" }, admin("Slagerij*", false));
+            Assert.Equal(new[] { "Slagerij Vos", "Slagerij Vos_100" }, admin("Sl?gerij V*", true));
+            Assert.Empty(admin("*Slagerij", false));
+            Assert.Empty(admin("Slagerij", false));
+
+            var lijst = new ConsolidatieLijst(DirectoryMgr.VolledigPadVanBestandMetConsolidaties());
+            lijst.Add(new Consolidatie("Groep West", new LDictionary<Klantrelatie, decimal>()));
+            Assert.Single(BatchMgr.ZoekConsolidaties(lijst, "*west"));
+            Assert.Empty(BatchMgr.ZoekConsolidaties(lijst, "West*"));
+        }
+
+        [Fact]
+        public void AanmakenPeriodes_StartNaEinde_WordtGeweigerd()
+        {
+            string fout = null;
+            Klantrelatie klant = Klant("Periode Test");
+            Fabriek();
+            Func<int, int, int, int, Bronbestand> periodes = (ps, js, pt, jt) => BronbestandFactory.GetInstance().AanmakenPeriodes("Exact Online", "1", null, DataUtilities.Klantrelatielijst, klant, null, ps, js, pt, jt, false, false, "FrmInlezenAdministratie", out fout, true, false);
+
+            Assert.Null(periodes(5, 2024, 4, 2024));
+            Assert.EndsWith("DBKoppelingEindVoorStart", fout);
+            // December to January runs over the year; it passes the range and stops at the package (no licensed connectors here).
+            Assert.Null(periodes(12, 2023, 1, 2024));
+            Assert.Equal("Opgegeven pakket niet gevonden.", fout);
+        }
+
+        /// <summary>The screen's call: the converter is picked by its package name; the category tree template is empty.</summary>
+        private static Bronbestand Inlezen(string pakket, string exportbestand, Klantrelatie klant, out string fout)
+        {
+            Fabriek();
+            File.WriteAllText(DirectoryMgr.VolledigPadBronbestandContainerTemplate(), "<ArrayOfKeyValueCombOfStringDataContainer/>");
+            Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetTijdelijkeBestanden());
+            return BronbestandFactory.GetInstance().Aanmaken(pakket, exportbestand, klant, null, 3, 2024, out fout, false, false, false);
+        }
+
+        private static string Exportbestand(string naam)
+        {
+            return Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, naam);
+        }
+
+        [Fact]
+        public void Inlezen_TekstExport_JetTekstGeeftRekeningenEnBedragen()
+        {
+            string csv = Exportbestand("saldi.csv");
+            File.WriteAllText(csv, "1000,\"Kas, klein\",B,0,0,0,0,125.50\r\n8000,Omzet,W,0,0,0,0,-300.25\r\n");
+            string fout;
+            Bronbestand bron = Inlezen("A-Count (.csv)", csv, Klant("Tekst Export"), out fout);
+
+            Assert.Equal("", fout);
+            Assert.Equal(new[] { "1000:Kas, klein:125.50:0", "8000:Omzet:0:300.25" },
+                bron.ImportRecords.Values.Select(r => string.Join(":", r.GrootboekNr, r.Omschrijving, r.Debet.ToString(CultureInfo.InvariantCulture), r.Credit.ToString(CultureInfo.InvariantCulture))));
+            Assert.True(File.Exists(DirectoryMgr.VolledigPadVanBronbestand("Tekst Export", 3, 2024)));
+        }
+
+        [Fact]
+        public void Inlezen_ExcelExport_AceGeeftRekeningenEnBedragen()
+        {
+            string xlsx = Exportbestand("proefbalans.xlsx");
+            using (var document = SpreadsheetDocument.Create(xlsx, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var werkmap = document.AddWorkbookPart();
+                var blad = werkmap.AddNewPart<WorksheetPart>();
+                blad.Worksheet = new Worksheet(new SheetData(new[] { new object[] { 1000, "Kas", 125.5, 0 }, new object[] { 8000, "Omzet", 0, 300.25 } }.Select(rij => new Row(rij.Select(v => v is string
+                    ? new Cell { DataType = CellValues.InlineString, InlineString = new InlineString(new Text((string)v)) }
+                    : new Cell { CellValue = new CellValue(Convert.ToString(v, CultureInfo.InvariantCulture)) })))));
+                werkmap.Workbook = new Workbook(new Sheets(new Sheet { Id = werkmap.GetIdOfPart(blad), SheetId = 1, Name = "Blad1" }));
+            }
+            string fout;
+            Bronbestand bron = Inlezen("X-Count Plus (.xlsx)", xlsx, Klant("Excel Export"), out fout);
+
+            Assert.Equal("", fout);
+            Assert.Equal(125.5m, bron.ImportRecords["1000"].Debet);
+            Assert.Equal(300.25m, bron.ImportRecords["8000"].Credit);
+            Assert.Equal("Omzet", bron.ImportRecords["8000"].Omschrijving);
+        }
+
+        [Fact]
+        public void Inlezen_BestandVanVerkeerdType_GeeftMeldingEnGeenBronbestand()
+        {
+            string txt = Exportbestand("saldi.txt");
+            File.WriteAllText(txt, "1000,Kas,B,0,0,0,0,1\r\n");
+            string fout;
+            Assert.Null(Inlezen("A-Count (.csv)", txt, Klant("Verkeerd Type"), out fout));
+            Assert.NotEqual("", fout);
+            Assert.False(File.Exists(DirectoryMgr.VolledigPadVanBronbestand("Verkeerd Type", 3, 2024)));
+        }
+    }
+}
