@@ -7,7 +7,6 @@ using DalviVan.BPC;
 using ValbeVel;
 using ZenriMex;
 using MelveVik;
-using MelveVik.TekenElementen;
 using BelvaRix;
 
 namespace MelveNia

@@ -280,7 +280,7 @@ namespace MelveNia
 
                 // Actual figures first, then budget only when saved so.
                 cmbBronBudget.SelectedItem = vertalingbalanscijfers;
-                if (scenarioopbouwitem.BronBudget == BudgetBron.Budget)
+                if (scenarioopbouwitem.BronBudget == BudgetBron.BUDGET)
                     cmbBronBudget.SelectedItem = vertalingbudgetcijfers;
 
                 cmbBronScenario.SelectedValue = scenarioopbouwitem.BronScenarioCode;
@@ -423,9 +423,9 @@ namespace MelveNia
             grdvwMutatiePercentages.Update();                                            //update alles op het scherm
 
             scenarioopbouwitem.BronAdministratie = (cmbBronAdministratie.SelectedItem as Klantrelatie).Handelsnaam;
-            scenarioopbouwitem.BronBudget = BudgetBron.Balanscijfers;
+            scenarioopbouwitem.BronBudget = BudgetBron.ACTUALS;
             if (cmbBronBudget.SelectedItem.ToString() == vertalingbudgetcijfers)
-                scenarioopbouwitem.BronBudget = BudgetBron.Budget;
+                scenarioopbouwitem.BronBudget = BudgetBron.BUDGET;
 
             // With actual figures the scenario box is hidden, so an old scenario code is not
             // saved.

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using Noogen.Validation;
 using ValbeVel;
-using MelveNia.Properties;
 using MelveVik;
 using BelvaRix;
 using System.Drawing.Drawing2D;

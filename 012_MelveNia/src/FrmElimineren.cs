@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using ValbeVel;
-using MelveNia.Properties;
 using ObriZa;
 using MelveVik;
 using BelvaRix;

@@ -7,24 +7,17 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CodersLab.Windows.TreeView;
-using Division.Beheer.Generic;
-using DropDownControls;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Noogen.Validation;
-using Noogen.WindowsForms;
 using DalviVan.BC;
 using MireRen;
 using ValbeVel;
 using TorroNia;
 using ObriZa;
-using ObriZa.NAVision;
-using ObriZa.RouteFinance;
 using ZenriMex;
 using MelveVik;
 using BelvaRix;
 using Lanlerix.SQLData;
-using WPFControls.Controls;
 
 
 namespace MelveNia
@@ -1694,7 +1687,7 @@ namespace MelveNia
                     {
                         // The operational mode shows only OPERATIONEEL converters; the financial
                         // mode shows every other kind.
-                        return (operationeel ? x.Value.BronSoort == BronSoort.OPERATIONEEL : x.Value.BronSoort != BronSoort.OPERATIONEEL);
+                        return (operationeel ? x.Value.BronSoort == BronSoort.Operationeel : x.Value.BronSoort != BronSoort.Operationeel);
                     }
                     )
                                                                                                     .Select
@@ -1716,7 +1709,7 @@ namespace MelveNia
                 result = AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingenVoorKostenplaatsen.Where
                     (delegate(KeyValuePair<string, PreConverterKostenplaatsen> x)
                     {
-                        return (operationeel ? x.Value.BronSoort == BronSoort.OPERATIONEEL : x.Value.BronSoort != BronSoort.OPERATIONEEL);
+                        return (operationeel ? x.Value.BronSoort == BronSoort.Operationeel : x.Value.BronSoort != BronSoort.Operationeel);
                     }
                     )
                                                                                                     .Select
@@ -1738,7 +1731,7 @@ namespace MelveNia
                 result = AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingen.Where
                     (delegate(KeyValuePair<string, AdministratieConverter> x)
                     {
-                        return (operationeel ? x.Value.PreConverter.BronSoort == BronSoort.OPERATIONEEL : x.Value.PreConverter.BronSoort != BronSoort.OPERATIONEEL);
+                        return (operationeel ? x.Value.PreConverter.BronSoort == BronSoort.Operationeel : x.Value.PreConverter.BronSoort != BronSoort.Operationeel);
                     }
                     )
                                                                                                     .Select
@@ -1783,7 +1776,7 @@ namespace MelveNia
                 result = AdministratieConverterFactory.GetInstance().DatabasePakketKoppelingenVoorBudget.Where
                     (delegate(KeyValuePair<string, PakketKoppelingBaseBudget> x)
                     {
-                        return (operationeel ? x.Value.BronSoort == BronSoort.OPERATIONEEL : x.Value.BronSoort != BronSoort.OPERATIONEEL);
+                        return (operationeel ? x.Value.BronSoort == BronSoort.Operationeel : x.Value.BronSoort != BronSoort.Operationeel);
                     }
                     )
                                                                                                     .Select
@@ -1805,7 +1798,7 @@ namespace MelveNia
                 result = AdministratieConverterFactory.GetInstance().DatabasePakketKoppelingenVoorKostenplaatsen.Where
                     (delegate(KeyValuePair<string, PakketKoppelingBaseKostenplaatsen> x)
                     {
-                        return (operationeel ? x.Value.BronSoort == BronSoort.OPERATIONEEL : x.Value.BronSoort != BronSoort.OPERATIONEEL);
+                        return (operationeel ? x.Value.BronSoort == BronSoort.Operationeel : x.Value.BronSoort != BronSoort.Operationeel);
                     }
                     )
                                                                                                     .Select
@@ -1827,7 +1820,7 @@ namespace MelveNia
                 result = AdministratieConverterFactory.GetInstance().DatabasePakketKoppelingen.Where
                     (delegate(KeyValuePair<string, PakketKoppelingBase> x)
                     {
-                        return (operationeel ? x.Value.BronSoort == BronSoort.OPERATIONEEL : x.Value.BronSoort != BronSoort.OPERATIONEEL);
+                        return (operationeel ? x.Value.BronSoort == BronSoort.Operationeel : x.Value.BronSoort != BronSoort.Operationeel);
                     }
                     )
                                                                                                     .Select

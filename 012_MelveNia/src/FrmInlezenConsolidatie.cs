@@ -306,7 +306,7 @@ namespace MelveNia
             if (rdbActuals.Checked)
             {
                 BestandLijst.Consolidatie = Hoofdscherm.Consolidatie;
-                BestandLijst.Inlezen( ValbeVel.ConsolidatieBestand.BestandType.Actuals );
+                BestandLijst.Inlezen( ValbeVel.ConsolidatieBestand.BestandType.ACTUALS );
 
                 List<KeyValuePair<string, string>> periodes = BestandLijst.LijstMetBeschikbarePeriodes.ToList();
                 // The maps were cleared just above, so Add only meets keys from this one list.
@@ -317,7 +317,7 @@ namespace MelveNia
             else
             {
                 BestandLijst.Consolidatie = Hoofdscherm.Consolidatie;
-                BestandLijst.Inlezen( ValbeVel.ConsolidatieBestand.BestandType.Budget );
+                BestandLijst.Inlezen( ValbeVel.ConsolidatieBestand.BestandType.BUDGET );
 
                 List<KeyValuePair<string, string>> periodes = BestandLijst.LijstMetBeschikbarePeriodes.ToList();
                 periodes.ForEach(x => alleBudgetPeriodes.Add(x.Key, x.Value));
@@ -425,7 +425,7 @@ namespace MelveNia
                 // already exists for that period.
                 var TempPeriodes = from k in allePeriodes
                                    orderby (k.Value) descending
-                                   select new bj<string>(k.Key + (DirectoryMgr.ConsolidatieBestandBestaat(Hoofdscherm.Consolidatie.ConsolidatieNaam, int.Parse( k.Value.Substring( 5, 2 ) ), int.Parse( k.Value.Substring( 0, 4 ) ), rdbBudget.Checked ) ? " (*)" : ""));
+                                   select new Weergavewaarde<string>(k.Key + (DirectoryMgr.ConsolidatieBestandBestaat(Hoofdscherm.Consolidatie.ConsolidatieNaam, int.Parse( k.Value.Substring( 5, 2 ) ), int.Parse( k.Value.Substring( 0, 4 ) ), rdbBudget.Checked ) ? " (*)" : ""));
 
                 if (cmbPeriodes.Items.Count > 0)
                 {
@@ -439,7 +439,7 @@ namespace MelveNia
                 // Same ordering and marker as the actuals list.
                 var TempPeriodes = from k in alleBudgetPeriodes
                                    orderby (k.Value) descending
-                                   select new bj<string>(k.Key + (DirectoryMgr.ConsolidatieBestandBestaat(Hoofdscherm.Consolidatie.ConsolidatieNaam, int.Parse( k.Value.Substring( 5, 2 ) ), int.Parse( k.Value.Substring( 0, 4 ) ), rdbBudget.Checked ) ? " (*)" : ""));
+                                   select new Weergavewaarde<string>(k.Key + (DirectoryMgr.ConsolidatieBestandBestaat(Hoofdscherm.Consolidatie.ConsolidatieNaam, int.Parse( k.Value.Substring( 5, 2 ) ), int.Parse( k.Value.Substring( 0, 4 ) ), rdbBudget.Checked ) ? " (*)" : ""));
 
                 cmbPeriodes.Items.AddRange( (from x in TempPeriodes select x.Omschrijving).ToArray() );
             }
@@ -690,11 +690,11 @@ namespace MelveNia
                         {
                             // The type decides which rates Inlezen_Koersen_SQL reads, so it must
                             // be set before that call.
-                            consBes.BestandsType = ConsolidatieBestand.BestandType.Actuals;
+                            consBes.BestandsType = ConsolidatieBestand.BestandType.ACTUALS;
 
                             if (rdbBudget.Checked)
                             {
-                                consBes.BestandsType = ConsolidatieBestand.BestandType.Budget;
+                                consBes.BestandsType = ConsolidatieBestand.BestandType.BUDGET;
                             }
 
                             consBes.Inlezen_Koersen_SQL();

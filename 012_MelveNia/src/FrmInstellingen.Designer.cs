@@ -1109,9 +1109,9 @@ namespace MelveNia
 			var converters = AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingen.Values.ToList();
 			VerwerkImport(converters, koppelingen);
 
-			var dbconverters = AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingenVoorKostenplaatsen.Values.ToList();
+			var dbconverters = AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingenVoorKostenplaatsen.Values.ToList<PreConverterDbMain>();
 			VerwerkImportDb(dbconverters, koppelingen, true, false);
-			dbconverters = AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingenVoorBudget.Values.ToList();
+			dbconverters = AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingenVoorBudget.Values.ToList<PreConverterDbMain>();
 			VerwerkImportDb(dbconverters, koppelingen, false, true);
 
 			koppelingen = koppelingen.OrderBy(x => x.Pakket).ToList();

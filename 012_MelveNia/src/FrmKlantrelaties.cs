@@ -1,4 +1,3 @@
-using DropDownControls;
 using Noogen.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ValbeVel;
@@ -6,6 +5,7 @@ using ZenriMex;
 using MelveVik;
 using BelvaRix;
 using DalviVan;
+using BPC = DalviVan.BPC;
 using ElteNix;
 using System;
 using System.Collections;
@@ -1025,8 +1025,8 @@ namespace MelveNia
         {
             switch(DataUtilities.KlantrelatieSelecterenForm)
             {
-                case DataUtilities.KlantrelatieForm.FrmJournaliseren:
-                case DataUtilities.KlantrelatieForm.FrmRubriceren:
+                case DataUtilities.KlantrelatieForm.Journaalposten:
+                case DataUtilities.KlantrelatieForm.Rubricering:
                     Hoofdscherm.IdVorigSubscherm = Lanlerix.MdiSubSchermen.FrmKlantrelaties;
                     // A cost centre has no source files of its own. Its parent is used to find
                     // them.
@@ -1044,7 +1044,7 @@ namespace MelveNia
                         bronbestand.Inlezen();
                         Hoofdscherm.Bronbestand = bronbestand;
 
-                        if(DataUtilities.KlantrelatieSelecterenForm == DataUtilities.KlantrelatieForm.FrmJournaliseren)
+                        if(DataUtilities.KlantrelatieSelecterenForm == DataUtilities.KlantrelatieForm.Journaalposten)
                         {
                             // Without journal entries the choice screen opens instead of the
                             // journal screen.
@@ -1071,7 +1071,7 @@ namespace MelveNia
                         Hoofdscherm.OpenSubscherm(Lanlerix.MdiSubSchermen.FrmInlezenAdministratie, true);
                     }
                     break;
-                case DataUtilities.KlantrelatieForm.FrmBudget:
+                case DataUtilities.KlantrelatieForm.Budget:
                     Hoofdscherm.IdVorigSubscherm = Lanlerix.MdiSubSchermen.FrmKlantrelaties;
                     Hoofdscherm.OpenSubscherm(Lanlerix.MdiSubSchermen.FrmBudget, true); 
                     break;

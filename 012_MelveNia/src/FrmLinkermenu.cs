@@ -247,7 +247,7 @@ namespace MelveNia
             // The selection mode is set before any screen opens, so the client-relation screen
             // knows which flow to continue with.
             DataUtilities.KlantrelatiesConsolidatie = false;
-            DataUtilities.KlantrelatieSelecterenForm = DataUtilities.KlantrelatieForm.Inlezen;
+            DataUtilities.KlantrelatieSelecterenForm = DataUtilities.KlantrelatieForm.Geen;
 
             this.SelecteerKnop("1");
             // In this configuration the first client relation is used. Without one, the add form
@@ -347,7 +347,7 @@ namespace MelveNia
                 if (Hoofdscherm.Bronbestand == null)
                 {
                     SelecteerKnop("2");
-                    DataUtilities.KlantrelatieSelecterenForm = DataUtilities.KlantrelatieForm.Rubriceren;
+                    DataUtilities.KlantrelatieSelecterenForm = DataUtilities.KlantrelatieForm.Rubricering;
                     Hoofdscherm.OpenSubscherm(Lanlerix.MdiSubSchermen.FrmKlantrelaties, true);
                 }
                 else
@@ -398,7 +398,7 @@ namespace MelveNia
                 if (Hoofdscherm.Bronbestand == null)
                 {
                     SelecteerKnop("3");
-                    DataUtilities.KlantrelatieSelecterenForm = DataUtilities.KlantrelatieForm.Journaliseren;
+                    DataUtilities.KlantrelatieSelecterenForm = DataUtilities.KlantrelatieForm.Journaalposten;
                     Hoofdscherm.OpenSubscherm(Lanlerix.MdiSubSchermen.FrmKlantrelaties, true);
                 }
                 else

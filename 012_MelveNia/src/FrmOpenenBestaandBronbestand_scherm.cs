@@ -183,7 +183,7 @@ namespace MelveNia
         private static Func<Klantrelatie, bool> isSelecteerbareKlantrelatie = x => string.IsNullOrEmpty(x.Moederbedrijf_ID)
            && string.IsNullOrEmpty(x.Consolidatie_ID)
            && !x.Verwijderd
-           && ConfigMgr.BepaalRechtenGebruiker(x.Gebruikersrechten) != ConfigMgr.Rechten.Geen;
+           && ConfigMgr.BepaalRechtenGebruiker(x.Gebruikersrechten) != ConfigMgr.Rechten.GEEN;
             
         #endregion
 

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CodersLab.Windows.Controls;
-using DropDownControls;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Noogen.Validation;
 using DalviVan.BC;

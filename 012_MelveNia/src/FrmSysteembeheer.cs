@@ -1675,7 +1675,7 @@ namespace MelveNia
         {
             Registratie registratie = new Registratie
             {
-                Type = RegistratieType.Nieuw,
+                Type = RegistratieType.Lanlerix,
                 Gebruikersnaam = SBR_Routines.Lanlerix_EMail,
                 Wachtwoord = SBR_Routines.Lanlerix_Wachtwoord,
                 Bedrijfsnaam = ConfigMgr.SBRBedrijfsnaam,

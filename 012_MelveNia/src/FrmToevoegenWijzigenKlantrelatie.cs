@@ -172,7 +172,7 @@ namespace MelveNia
             kalenderdata = DataUtilities.Opvragen_Periodegegevens(klantrelatie);
             // Reading comes before updating, with laatstekalenderjaar still 0, so the shown year
             // is recorded as the last one. The values written back are the ones just read, or
-            // today's date and Gregoriaans for a year without an entry.
+            // today's date and PERIODETABEL for a year without an entry.
             LeesNieuwKalenderjaar();
             UpdateVorigKalenderjaar();
 
@@ -191,7 +191,7 @@ namespace MelveNia
             cmbKalenderjaar.Visible = TonenPeriodes2;
             lblKalendertype.Visible = TonenPeriodes2;
             cmbKalendertype.Visible = TonenPeriodes2;
-            bool TonenPeriodes3 = cmbKalendertype.SelectedValue != null && cmbKalendertype.SelectedValue.ToString() != Kalendertype.Gregoriaans.ToString();
+            bool TonenPeriodes3 = cmbKalendertype.SelectedValue != null && cmbKalendertype.SelectedValue.ToString() != Kalendertype.PERIODETABEL.ToString();
             lblStartPeriode1.Visible = (TonenPeriodes2 == false ? false : TonenPeriodes3);
             dtpStartPeriode1.Visible = (TonenPeriodes2 == false ? false : TonenPeriodes3);
 
@@ -503,7 +503,7 @@ namespace MelveNia
             cmbKalendertype.Visible = TonenPeriodes2;
             // SelectedValue can be null here. This handler already runs when the constructor sets
             // SelectedIndex, before cmbKalendertype has a DataSource.
-            bool TonenPeriodes3 = cmbKalendertype.SelectedValue != null && cmbKalendertype.SelectedValue.ToString() != Kalendertype.Gregoriaans.ToString();
+            bool TonenPeriodes3 = cmbKalendertype.SelectedValue != null && cmbKalendertype.SelectedValue.ToString() != Kalendertype.PERIODETABEL.ToString();
             lblStartPeriode1.Visible = (TonenPeriodes2 == false ? false : TonenPeriodes3);
             dtpStartPeriode1.Visible = (TonenPeriodes2 == false ? false : TonenPeriodes3);
         }
@@ -626,7 +626,7 @@ namespace MelveNia
 
             kalendertypes = new List<KalendertypeItem>();
             // Code holds the enum name, which the visibility checks compare with
-            // Kalendertype.Gregoriaans. The description falls back to that name when the language
+            // Kalendertype.PERIODETABEL. The description falls back to that name when the language
             // module has no text.
             foreach (Kalendertype type in Enum.GetValues(typeof(Kalendertype)))
             {
@@ -937,14 +937,14 @@ namespace MelveNia
             int jaar = 0;
             int.TryParse(cmbKalenderjaar.SelectedItem.ToString(), out jaar);
             string startperiode1 = DateTime.Now.ToShortDateString();
-            string kalendertype = Kalendertype.Gregoriaans.ToString();
+            string kalendertype = Kalendertype.PERIODETABEL.ToString();
             var gegevens1 = kalenderdata.Where(x => x.Kalenderjaar == jaar).FirstOrDefault();
             if (gegevens1 != null)
             {
                 startperiode1 = gegevens1.StartPeriode1;
                 kalendertype = gegevens1.Kalendertype;
             }
-            // For a year without an entry, today's date and Gregoriaans are shown. Setting
+            // For a year without an entry, today's date and PERIODETABEL are shown. Setting
             // SelectedValue raises the type handler, which updates the date picker's visibility.
             this.dtpStartPeriode1.Text = startperiode1;
             this.cmbKalendertype.SelectedValue = kalendertype;
@@ -958,7 +958,7 @@ namespace MelveNia
         {
             var sbr = cmbAantalPeriodes.SelectedItem as VertaalbaarKeyValueComb<int, string>;
             bool TonenPeriodes2 = (sbr.Key > 12);
-            bool TonenPeriodes3 = cmbKalendertype.SelectedValue.ToString() != Kalendertype.Gregoriaans.ToString();
+            bool TonenPeriodes3 = cmbKalendertype.SelectedValue.ToString() != Kalendertype.PERIODETABEL.ToString();
             lblStartPeriode1.Visible = (TonenPeriodes2 == false ? false : TonenPeriodes3);
             dtpStartPeriode1.Visible = (TonenPeriodes2 == false ? false : TonenPeriodes3);
         }

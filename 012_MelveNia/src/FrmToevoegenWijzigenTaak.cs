@@ -165,11 +165,11 @@ namespace MelveNia
             // Task values are mapped to list entries by translated text, here and back in
             // pctbOpslaan_Click. The texts within each list must therefore differ from each other.
             cmbInterval.Text = vertalingmaandelijks;
-            if (taak.Interval == TaakInterval.Dag)
+            if (taak.Interval == TaakInterval.Dagelijks)
             {
                 cmbInterval.Text = vertalingdagelijks;
             }
-            if (taak.Interval == TaakInterval.Week)
+            if (taak.Interval == TaakInterval.Wekelijks)
             {
                 cmbInterval.Text = vertalingwekelijks;
             }
@@ -218,9 +218,9 @@ namespace MelveNia
             taak.Start = dtpStart.Value;
             // Any interval text other than daily or weekly is saved as monthly. Any type text
             // other than consolidation or report is saved as import.
-            TaakInterval interval = TaakInterval.Maand;
-            if (cmbInterval.Text == vertalingdagelijks) { interval = TaakInterval.Dag; }
-            if (cmbInterval.Text == vertalingwekelijks) { interval = TaakInterval.Week; }
+            TaakInterval interval = TaakInterval.Maandelijks;
+            if (cmbInterval.Text == vertalingdagelijks) { interval = TaakInterval.Dagelijks; }
+            if (cmbInterval.Text == vertalingwekelijks) { interval = TaakInterval.Wekelijks; }
             taak.Interval = interval;
             TaakType type = TaakType.Inlezen;
             if (cmbType.Text == vertalingconsolideren) { type = TaakType.Consolideren; }
@@ -250,23 +250,23 @@ namespace MelveNia
                 // With no radio checked, BronType and Selectie stay as they were.
                 if (rdbRapporterenEnkelvoudig.Checked) 
                 { 
-                    taak.BronType = BronType.Dagboekadministratie;
+                    taak.BronType = BronType.Enkelvoudig;
                     taak.Selectie = txtRapporterenSelectieAdministraties.Text;
                 }
                 else if (rdbRapporterenKostenplaatsen.Checked)
                 {
-                    taak.BronType = BronType.BalansEnResultaat;
+                    taak.BronType = BronType.Kostenplaatsen;
                     taak.Selectie = txtRapporterenSelectieAdministraties.Text;
                 }
                 if (rdbRapporterenGeconsolideerd.Checked) 
                 { 
-                    taak.BronType = BronType.Consolidatieadministratie;
+                    taak.BronType = BronType.Consolidatie;
                     taak.Selectie = txtRapporterenSelectieConsolidaties.Text;
                 }
 
-                taak.ExportType = ExportType.Excel;
-                if (cmbRapporterenExport.Text == vertalinggreyt) { taak.ExportType = ExportType.Xml; }
-                if (cmbRapporterenExport.Text == vertalinglanlerix) { taak.ExportType = ExportType.ExcelDashboard; }
+                taak.ExportType = ExportType.JaarRapport;
+                if (cmbRapporterenExport.Text == vertalinggreyt) { taak.ExportType = ExportType.Cyneto; }
+                if (cmbRapporterenExport.Text == vertalinglanlerix) { taak.ExportType = ExportType.Lanlerix; }
                 taak.Template = txtRapporterenTemplate.Text;
                 taak.Maanden = new List<int>();
                 // All five offsets are saved, even from boxes that are hidden. A hidden box keeps
@@ -358,17 +358,17 @@ namespace MelveNia
                 // When BronType matches none of the three, no radio gets checked on first display.
                 // The screen then shows the consolidation fields, and saving keeps the earlier
                 // BronType and Selectie.
-                if (taak.BronType == BronType.Dagboekadministratie)
+                if (taak.BronType == BronType.Enkelvoudig)
                 {
                     rdbRapporterenEnkelvoudig.Checked = true;
                     txtRapporterenSelectieAdministraties.Text = taak.Selectie;
                 }
-                else if (taak.BronType == BronType.BalansEnResultaat)
+                else if (taak.BronType == BronType.Kostenplaatsen)
                 {
                     rdbRapporterenKostenplaatsen.Checked = true;
                     txtRapporterenSelectieAdministraties.Text = taak.Selectie;
                 }
-                if (taak.BronType == BronType.Consolidatieadministratie)
+                if (taak.BronType == BronType.Consolidatie)
                 {
                     rdbRapporterenGeconsolideerd.Checked = true;
                     txtRapporterenSelectieConsolidaties.Text = taak.Selectie;
@@ -377,8 +377,8 @@ namespace MelveNia
                 // cmbRapporterenExport_SelectedIndexChanged, which redoes the visibility. Excel,
                 // and any type not listed here, shows as the report option.
                 cmbRapporterenExport.Text = vertalingrapport;
-                if (taak.ExportType == ExportType.Xml) { cmbRapporterenExport.Text = vertalinggreyt; }
-                if (taak.ExportType == ExportType.ExcelDashboard) { cmbRapporterenExport.Text = vertalinglanlerix; }
+                if (taak.ExportType == ExportType.Cyneto) { cmbRapporterenExport.Text = vertalinggreyt; }
+                if (taak.ExportType == ExportType.Lanlerix) { cmbRapporterenExport.Text = vertalinglanlerix; }
                 txtRapporterenTemplate.Text = taak.Template;
                 // Report tasks keep five offsets, in the order of the five period boxes. A list
                 // with fewer items keeps every box at 0.

@@ -271,7 +271,7 @@ namespace MelveNia {
                 if (e.Node.Checked == false) {
                     // A required element cannot be unchecked. Setting Checked back to true raises
                     // AfterCheck again, now checked, so this branch is not re-entered.
-                    if (SBR_Routines.ElementVerplichtBinnenDefinitie(element)) {
+                    if (SBR_Routines.ElementVerplichtVoorDefinitie(element)) {
                         MessageBox.Show(string.Format(Taalmodule.GetInstance().Foutmelding("SBR", "TaxonomieElementVerplicht"), element.Omschrijving), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         e.Node.Checked = true;
                         element.Invoer = true;

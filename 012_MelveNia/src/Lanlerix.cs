@@ -14,6 +14,7 @@ using DalviVan.BPC;
 using ValbeVel;
 using ZenriMex;
 using BelvaRix;
+using UpdateMgr = TalleTec.UpdateMgr;
 
 
 
@@ -189,7 +190,8 @@ namespace MelveNia
             /// </summary>
             FrmBudget = 14,
             FrmConsolidatieGegevens,
-            FrmKVKZoeken
+            FrmKVKZoeken,
+            Geen
         }
 
         private MdiSubSchermen idHuidigSubscherm;
@@ -321,7 +323,9 @@ namespace MelveNia
             }
             else if (subschermId == MdiSubSchermen.FrmKlantrelaties)
             {
-                subscherm = new FrmKlantrelaties();
+                // The two screens that host WPF are made in a lambda: Mono has no WPF, and a type it
+                // cannot load in this method's body would stop every other screen from opening.
+                subscherm = ((Func<Form>)(() => new FrmKlantrelaties()))();
             }
             else if (subschermId == MdiSubSchermen.FrmToevoegenWijzigenKlantrelatie)
             {
@@ -337,7 +341,7 @@ namespace MelveNia
             }
             else if (subschermId == MdiSubSchermen.FrmElimineren)
             {
-                subscherm = new FrmElimineren();
+                subscherm = ((Func<Form>)(() => new FrmElimineren()))();
             }
             else if (subschermId == MdiSubSchermen.FrmConsolidaties)
             {
@@ -362,15 +366,17 @@ namespace MelveNia
             // idHuidigSubscherm still changes.
             if (!(subscherm is null))
             {
-                subscherm.MdiParent = this;
+                // Placed in the body panel as a child control before it initialises, so ParentForm
+                // is this window; Mono refuses a form with an MDI parent inside a panel.
+                subscherm.TopLevel = false;
+                subscherm.Parent = pnlBody.Panel2;
                 if (initialiseren)
                 {
                     (subscherm as IFrmLanlerix).InitialiseerScherm();
                 }
                 subscherm.FormBorderStyle = FormBorderStyle.None;
-                // The sub screen is placed inside the lower body panel and sized to it;
-                // pnlBody_Panel2_Resize keeps that size in step later.
-                subscherm.Parent = pnlBody.Panel2;
+                // The sub screen is sized to the lower body panel; pnlBody_Panel2_Resize keeps that
+                // size in step later.
                 subscherm.Width = pnlBody.Panel2.Width;
                 subscherm.Height = pnlBody.Panel2.Height;
                 // GetoondScherm must point at the visible screen, because FormClosing asks it for
@@ -407,7 +413,7 @@ namespace MelveNia
 
             // ---------------- splash scherm openen en doorgeven aan Lanlerix-instantie ----------------
             var spl = new FrmStart();
-            spl.MdiParent = this;
+            spl.TopLevel = false;
             spl.FormBorderStyle = FormBorderStyle.None;
             spl.ShowInTaskbar = false;
             spl.Parent = pnlBody.Panel2;
@@ -572,7 +578,7 @@ namespace MelveNia
             {
                 // Runs after every connection check so it operates on a server and database that
                 // passed those steps.
-                DataUtilities.Correctie_SQL(this);
+                DataUtilities.Correctie_SQL(this, "");
             }
 
             KlantrelatieLijst kvl = DataUtilities.Klantrelatielijst;
@@ -658,7 +664,7 @@ namespace MelveNia
 
             // ---------------- linkermenu openen en doorgeven aan Lanlerix-instantie ----------------
             FrmLinkermenu menu = new FrmLinkermenu();
-            menu.MdiParent = this;
+            menu.TopLevel = false;
             (menu as IFrmLanlerix).InitialiseerScherm();
             menu.Parent = pnlMenu;
             menu.Dock = DockStyle.Left;

@@ -1,4 +1,3 @@
-using Figures;
 
 namespace MelveNia
 {

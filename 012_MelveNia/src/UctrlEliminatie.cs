@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ValbeVel;
 using BelvaRix;
 using MelveVik;
-using Figures;
 
 #endregion USING
 

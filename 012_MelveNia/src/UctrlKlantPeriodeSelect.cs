@@ -153,7 +153,7 @@ namespace MelveNia
             cmbPerioden.Items.Clear();
 
             ConsolidatiebestandPadLijst consBestanden = new ConsolidatiebestandPadLijst(consolidatie.ConsolidatieNaam);
-            if (consBestanden.Inlezen(ConsolidatieBestand.BestandType.Consolidatiebestand))
+            if (consBestanden.Inlezen(ConsolidatieBestand.BestandType.ACTUALS))
             {
 	            bronbestanden = consBestanden;
                 string[] items = bronbestanden.LijstMetBeschikbarePeriodes.Keys.ToArray();

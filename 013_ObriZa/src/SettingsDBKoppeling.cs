@@ -3376,6 +3376,7 @@ namespace ObriZa
             BRINETIX,
             NORRIRO,
             SYRAVAN,
+            ModuleExtraKostenAnalyses,
             // Dezelfde licentie als die van de andere koppeling van dezelfde klant
             BRISAREN = COVEBMSDYN,
             CYSATRO = VREEKMULTI,

@@ -217,7 +217,7 @@ namespace TorroNia
             get
             {
                 var wi = System.Security.Principal.WindowsIdentity.GetCurrent();
-                return "USER_" + wi.User + "_" + Path.GetFileName(wi.Name);
+                return "USER_" + BelvaRix.GebruikerExtensions.GebruikerSid(wi) + "_" + Path.GetFileName(wi.Name);
             }
         }
 

@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using MelveNia;
+using ValbeVel;
+using Xunit;
+
+namespace Lanlerix.Tests
+{
+    /// <summary>
+    /// 012 MelveNia: the screens of the main window, opened by Lanlerix.OpenSubscherm on the data folder of the
+    /// ValbeVel fixture. The main window is made behind the licence check: its constructor, which runs the check,
+    /// is skipped and only its designer part is built, so no licence state is made or passed.
+    /// </summary>
+    [Collection("ValbeVel")]
+    public class MelveNiaTests : IDisposable
+    {
+        private readonly System.Globalization.CultureInfo cultuur = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+        /// <summary>A Dutch user: the screens fill their country and currency lists from the culture.</summary>
+        public MelveNiaTests()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("nl-NL");
+        }
+
+        public void Dispose()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = cultuur;
+        }
+
+        private const BindingFlags Privaat = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static MelveNia.Lanlerix Hoofdscherm(Klantrelatie klant = null, Bronbestand bron = null)
+        {
+            DataUtilities.Klantrelatielijst.Opslaan();
+            var hoofdscherm = (MelveNia.Lanlerix)FormatterServices.GetUninitializedObject(typeof(MelveNia.Lanlerix));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(hoofdscherm, null);
+            typeof(MelveNia.Lanlerix).GetMethod("InitializeComponent", Privaat).Invoke(hoofdscherm, null);
+            hoofdscherm.Journaalposten = new Dictionary<string, DataContainer>();
+            hoofdscherm.Journaalpostgegevens = new List<Journaalpostgegeven>();
+            hoofdscherm.Eliminatiegegevens = new List<Eliminatiegegeven>();
+            hoofdscherm.Klantrelatie = klant;
+            hoofdscherm.Bronbestand = bron;
+            hoofdscherm.Show();
+            return hoofdscherm;
+        }
+
+        /// <summary>
+        /// Runs a handler of the screen as its button does; message boxes are clicked away and counted.
+        /// </summary>
+        private static int Klik(Form scherm, string handler)
+        {
+            int meldingen = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    meldingen++;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { scherm.GetType().GetMethod(handler, Privaat).Invoke(scherm, new object[] { null, EventArgs.Empty }); }
+            finally { timer.Stop(); }
+            return meldingen;
+        }
+
+        private static T Veld<T>(Control scherm, string naam) where T : Control
+        {
+            return (T)scherm.Controls.Find(naam, true).First();
+        }
+
+        private static Klantrelatie Klant(string naam)
+        {
+            var klant = new Klantrelatie { Handelsnaam = naam, Handelsnaam_Rapportage = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL" };
+            DataUtilities.Klantrelatielijst.Add(klant);
+            DataUtilities.Klantrelatielijst.Opslaan();
+            return klant;
+        }
+
+        /// <summary>Period 3/2024 with group 1 (1.0 and 1.1) and the ledger 8000 not yet classified.</summary>
+        private static Bronbestand Bron(Klantrelatie klant)
+        {
+            var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024)) { Klantrelatie = klant, Maand = 3, Jaar = 2024 };
+            var groep = new DataContainer(bron) { Id = "1", Naam = "Omzet" };
+            foreach (string id in new[] { "1.0", "1.1" })
+                groep.SubContainers.Add(id, new DataContainer(bron) { Id = id, Naam = "Omzet " + id, Parent = groep });
+            bron.Datacontainers.Add(groep.Id, groep);
+            bron.ImportRecords.Add("8000", new ImportRecord { GrootboekNr = "8000", Omschrijving = "Omzet hoog", Credit = 300 });
+            bron.Opslaan();
+            var gelezen = new Bronbestand(bron.VolledigPad);
+            gelezen.Inlezen();
+            return gelezen;
+        }
+
+        private static Bronbestand Gelezen(Bronbestand bron)
+        {
+            var gelezen = new Bronbestand(bron.VolledigPad);
+            gelezen.Inlezen();
+            return gelezen;
+        }
+
+        private static int Opslaan(MelveNia.Lanlerix hoofdscherm, string naam, string ondernemingsvorm = "Stichting")
+        {
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmToevoegenWijzigenKlantrelatie, true);
+            Veld<TextBox>(scherm, "txtBedrijfsnaamRapp").Text = naam;
+            Veld<TextBox>(scherm, "txtWoonplaats").Text = "Zwolle";
+            Veld<ComboBox>(scherm, "cmbOndernemingsvorm").SelectedItem = ondernemingsvorm;
+            Veld<ComboBox>(scherm, "cmbStartBoekjaar").SelectedItem = "februari";
+            foreach (string opmaak in new[] { "txtOpmaakRekeningnummer", "txtOpmaakRekeningomschrijving", "txtOpmaakKostenplaatsomschrijving" })
+                if (Veld<TextBox>(scherm, opmaak).Text == "") Veld<TextBox>(scherm, opmaak).Text = "[A]";
+            return Klik(scherm, "Opslaan_Click");
+        }
+
+        [Fact]
+        public void Klantrelatie_NieuweWordtOpgeslagen_LegeOfBestaandeNaamGeweigerd()
+        {
+            var hoofdscherm = Hoofdscherm();
+            Assert.Equal(0, Opslaan(hoofdscherm, "Bloemenhandel Flora"));
+
+            var lijst = new KlantrelatieLijst(DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
+            lijst.Inlezen();
+            var flora = lijst.ZoekKlantrelatieOpNaam("Bloemenhandel Flora");
+            Assert.Equal("Stichting", flora.Ondernemingsvorm);
+            Assert.Equal("Zwolle", flora.Woonplaats);
+            Assert.Equal("Bloemenhandel Flora", hoofdscherm.Klantrelatie.Handelsnaam);
+
+            int aantal = DataUtilities.Klantrelatielijst.Count;
+            Assert.Equal(1, Opslaan(hoofdscherm, ""));
+            Assert.Equal(1, Opslaan(hoofdscherm, "BLOEMENHANDEL FLORA", "Vereniging"));
+            Assert.Equal(aantal, DataUtilities.Klantrelatielijst.Count);
+            Assert.Equal("Stichting", DataUtilities.Klantrelatielijst.ZoekKlantrelatieOpNaam("Bloemenhandel Flora").Ondernemingsvorm);
+        }
+
+        [Fact]
+        public void Rubriceren_ImportRecordNaarRubriekVerplaatstEnOpgeslagen()
+        {
+            var klant = Klant("Rubriceer Groothandel");
+            var hoofdscherm = Hoofdscherm(klant, Bron(klant));
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmRubriceren, true);
+            var lijst = Veld<ListView>(scherm, "lsvRubricering");
+            var boom = Veld<TreeView>(scherm, "trvRubricering");
+            Assert.Equal("8000", ((PCListViewItem)lijst.Items[0]).GrootboekNr);
+
+            // The list is shown (its window made) before an item can be selected in it.
+            Assert.NotEqual(IntPtr.Zero, lijst.Handle);
+            lijst.Items[0].Selected = true;
+            var rubriek = boom.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((PCDatacontainerTreeNode)n).DataContainer.Id == "1.1");
+            scherm.GetType().GetMethod("VerplaatsItemsVanListViewNaarTreeView", Privaat).Invoke(scherm, new object[] { lijst.SelectedItems, rubriek });
+            Assert.Empty(lijst.Items);
+            Assert.Equal(0, Klik(scherm, "btnOpslaan_Click"));
+
+            var gelezen = Gelezen(hoofdscherm.Bronbestand);
+            Assert.Empty(gelezen.ImportRecords);
+            Assert.Equal("8000", gelezen.DataContainersAlsPlatteLijst["1.1"].Rubricering.Single().Key);
+            Assert.True(gelezen.IsGerubriceerd);
+        }
+
+        [Fact]
+        public void Journaliseren_AlleenEenSluitendeJournaalpostWordtOpgeslagen()
+        {
+            var klant = Klant("Journaal Installatie");
+            var hoofdscherm = Hoofdscherm(klant, Bron(klant));
+            var keuze = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmKeuzeJournaalposten, true);
+            var boom = Veld<CodersLab.Windows.Controls.TreeView>(keuze, "trvRubricering");
+            foreach (TreeNode node in boom.Nodes[0].Nodes)
+                boom.SelectedNodes.Add(node);
+            Klik(keuze, "KeuzesOvernemen_Click");
+
+            var scherm = hoofdscherm.GetoondScherm;
+            Assert.IsType<FrmJournaliseren>(scherm);
+            var rijen = scherm.Controls.Find("pnlJournalisering", true).First().Controls.OfType<UctrlJournalisering>().Where(r => r.DataContainer != null).ToList();
+            Veld<TextBox>(rijen.Single(r => r.DataContainer.Id == "1.0"), "txtBedragDebet").Text = "100,00";
+            var credit = Veld<TextBox>(rijen.Single(r => r.DataContainer.Id == "1.1"), "txtBedragCredit");
+
+            credit.Text = "90,00";
+            Assert.Equal(1, Klik(scherm, "Opslaan_Click"));
+            Assert.Equal(0m, Gelezen(hoofdscherm.Bronbestand).DataContainersAlsPlatteLijst["1.0"].BedragJournaliseringDebet);
+
+            credit.Text = "100,00";
+            Assert.Equal(0, Klik(scherm, "Opslaan_Click"));
+            var gelezen = Gelezen(hoofdscherm.Bronbestand).DataContainersAlsPlatteLijst;
+            Assert.Equal(100m, gelezen["1.0"].BedragJournaliseringDebet);
+            Assert.Equal(100m, gelezen["1.1"].BedragJournaliseringCredit);
+        }
+
+        [Fact]
+        public void Budget_BedragPerPeriodeOpgeslagenInHetBudgetbestand()
+        {
+            var klant = Klant("Budget Bakkerij");
+            var scenario = new ScenarioItem { Code = "BASIS", Omschrijving = "Basis", Standaard = true };
+            DataUtilities.Opslaan_Scenariogegevens(klant, new List<ScenarioItem> { scenario });
+            DataUtilities.AanmakenBudgetBestand(Bron(klant), klant, 2, 2024, scenario).Opslaan();
+            var hoofdscherm = Hoofdscherm(klant);
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmBudget, true);
+            Veld<ComboBox>(scherm, "cmbJaar").SelectedItem = 2024;
+
+            var grid = Veld<DataGridView>(scherm, "grdBudget");
+            var rij = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Omschrijving"].Value.ToString().Trim() == "Omzet 1.1");
+            rij.Cells["P2"].Value = "250,00";
+            Assert.Equal(0, Klik(scherm, "pctbOpslaan_Click"));
+
+            var bestand = new BudgetBestand(DirectoryMgr.VolledigPadVanBudgetBestand(klant.Handelsnaam, 2, 2024, scenario));
+            bestand.Inlezen();
+            var omzet = bestand.Budgetten.Single().Value;
+            Assert.Equal(250m, omzet.Bedrag);
+            Assert.Equal(250m, omzet.SubContainers.Values.Single(x => x.Naam == "Omzet 1.1").Bedrag);
+            Assert.Equal("250,00", grid.Rows[0].Cells["Totaal"].Value);
+        }
+    }
+}
