@@ -921,15 +921,9 @@ namespace MelveVik
 							Control kinderzestransparenteLabel_Y = basis.Controls[basis.Name + "|Aan"];
 							Control kinderzestransparenteLabel_N = basis.Controls[basis.Name + "|Uit"];
 
-							// Both on/off labels are hidden while the knob is painted and shown
-							// again afterwards with the new background, so the stale text never
-							// shows through the switch.
-							if (kinderzestransparenteLabel_Y != null)
-							{
-								kinderzestransparenteLabel_Y.Visible = false;
-								kinderzestransparenteLabel_N.Visible = false;
-							}
-
+							// The on/off labels get the new background and only the one for the current
+							// state is shown. They are not hidden and shown again around the knob: under
+							// Mono every change of Visible paints the switch again, without end.
 							if (chkb.Checked)
 							{
 								// The knob is a square with sides of clip height minus 5; in the

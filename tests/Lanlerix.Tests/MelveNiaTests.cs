@@ -143,6 +143,7 @@ namespace Lanlerix.Tests
             var klant = Klant("Rubriceer Groothandel");
             var hoofdscherm = Hoofdscherm(klant, Bron(klant));
             var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmRubriceren, true);
+            Application.DoEvents(); // the screen with its switches paints, and is done painting
             var lijst = Veld<ListView>(scherm, "lsvRubricering");
             var boom = Veld<TreeView>(scherm, "trvRubricering");
             Assert.Equal("8000", ((PCListViewItem)lijst.Items[0]).GrootboekNr);
