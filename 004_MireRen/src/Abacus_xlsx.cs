@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using JetOleDb;
 using BelvaRix;
 using System.Linq;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using JetOleDb;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Data;
 using System.Globalization;
 using System.Threading;

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Data;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Collections.Generic;
 using BelvaRix;
 namespace MireRen

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace MireRen
 {

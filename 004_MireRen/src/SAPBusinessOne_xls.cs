@@ -3,7 +3,7 @@ namespace MireRen
   using System;
   using System.Collections.Generic;
   using System.Data;
-  using System.Data.OleDb;
+  using JetOleDb;
   using System.IO;
   using System.Linq;
   using System.Text;

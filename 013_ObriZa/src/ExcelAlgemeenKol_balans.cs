@@ -2,7 +2,7 @@ namespace ObriZa {
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.OleDb;
+    using JetOleDb;
     using System.Linq;
     using System.Windows.Forms;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using DocumentFormat.OpenXml.Packaging;

@@ -6,7 +6,7 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.InteropServices;

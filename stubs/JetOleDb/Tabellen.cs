@@ -2,9 +2,9 @@
 // Text: [NAME#EXT] is the file NAME.EXT in the Data Source folder, read as its schema.ini section says
 // (Format=Delimited(x)/TabDelimited/CSVDelimited, ColNameHeader, CharacterSet code page, DecimalSymbol,
 // ColN=Name Type); empty fields and numbers that do not parse are NULL.
-// Excel: [Sheet$] or [Sheet$A1:D9] of the Data Source workbook, read through ExcelDataReader; HDR=No names
-// the columns F1..Fn. As ACE does, a column takes the type of its first 8 rows; a value of another type is
-// NULL, except that with IMEX=1 a mixed column is read as text.
+// Excel: [Sheet$] or [Sheet$A1:D9] of the Data Source workbook (a . in a sheet name is # as in ACE), read
+// through ExcelDataReader; HDR=No names the columns F1..Fn. As ACE does, a column takes the type of its
+// first 8 rows; a value of another type is NULL, except that with IMEX=1 a mixed column is read as text.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -73,7 +73,7 @@ namespace JetOleDb
         public IEnumerable<string> Namen()
         {
             if (bladen == null) return Directory.GetFiles(bron).Select(f => Path.GetFileName(f).Replace('.', '#'));
-            return bladen.Select(b => Regex.IsMatch(b.Key, @"^\w+$") ? b.Key + "$" : "'" + b.Key + "$'");
+            return bladen.Select(b => b.Key.Replace('.', '#')).Select(n => Regex.IsMatch(n, @"^\w+$") ? n + "$" : "'" + n + "$'");
         }
 
         private static OleDbException NietGevonden(string naam)
@@ -91,7 +91,7 @@ namespace JetOleDb
             Match m = Regex.Match(naam.Trim('\''), @"^(.*)\$([A-Za-z]*)(\d*)(?::([A-Za-z]+)(\d*))?$");
             if (!m.Success) throw NietGevonden(naam);
             string blad = m.Groups[1].Value.Trim('\'');
-            var gevonden = bladen.FirstOrDefault(b => blad.Length == 0 || b.Key.Equals(blad, StringComparison.OrdinalIgnoreCase));
+            var gevonden = bladen.FirstOrDefault(b => blad.Length == 0 || b.Key.Replace('.', '#').Equals(blad.Replace('.', '#'), StringComparison.OrdinalIgnoreCase));
             if (gevonden.Value == null) throw NietGevonden(naam);
             int k0 = Kolom(m.Groups[2].Value, 0), k1 = Kolom(m.Groups[4].Value, int.MaxValue - 1);
             int r0 = m.Groups[3].Value.Length > 0 ? int.Parse(m.Groups[3].Value) - 1 : 0;

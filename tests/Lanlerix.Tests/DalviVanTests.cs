@@ -17,7 +17,7 @@ namespace Lanlerix.Tests
     /// <summary>
     /// 009 DalviVan on the data folder of the ValbeVel fixture: /Import of an exported administration, a consolidation of
     /// two relations, the factories over the built MireRen/ObriZa/TorroNia, the batch rules, and reading in export files
-    /// as FrmInlezenAdministratie does (Jet text and ACE Excel through stubs/JetOleDb).
+    /// as FrmInlezenAdministratie does (Jet text and ACE Excel through stubs/JetOleDb), also by a 013 connector.
     /// </summary>
     [Collection("ValbeVel")]
     public class DalviVanTests
@@ -134,13 +134,19 @@ namespace Lanlerix.Tests
             Assert.Equal("Opgegeven pakket niet gevonden.", fout);
         }
 
-        /// <summary>The screen's call: the converter is picked by its package name; the category tree template is empty.</summary>
-        private static Bronbestand Inlezen(string pakket, string exportbestand, Klantrelatie klant, out string fout)
+        /// <summary>The factories loaded, the category tree template empty.</summary>
+        private static BronbestandFactory Bronfabriek()
         {
             Fabriek();
             File.WriteAllText(DirectoryMgr.VolledigPadBronbestandContainerTemplate(), "<ArrayOfKeyValueCombOfStringDataContainer/>");
             Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetTijdelijkeBestanden());
-            return BronbestandFactory.GetInstance().Aanmaken(pakket, exportbestand, klant, null, 3, 2024, out fout, false, false, false);
+            return BronbestandFactory.GetInstance();
+        }
+
+        /// <summary>The screen's call: the converter is picked by its package name.</summary>
+        private static Bronbestand Inlezen(string pakket, string exportbestand, Klantrelatie klant, out string fout)
+        {
+            return Bronfabriek().Aanmaken(pakket, exportbestand, klant, null, 3, 2024, out fout, false, false, false);
         }
 
         private static string Exportbestand(string naam)
@@ -162,19 +168,25 @@ namespace Lanlerix.Tests
             Assert.True(File.Exists(DirectoryMgr.VolledigPadVanBronbestand("Tekst Export", 3, 2024)));
         }
 
-        [Fact]
-        public void Inlezen_ExcelExport_AceGeeftRekeningenEnBedragen()
+        private static string Werkmap(string bladnaam, params object[][] rijen)
         {
             string xlsx = Exportbestand("proefbalans.xlsx");
             using (var document = SpreadsheetDocument.Create(xlsx, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
             {
                 var werkmap = document.AddWorkbookPart();
                 var blad = werkmap.AddNewPart<WorksheetPart>();
-                blad.Worksheet = new Worksheet(new SheetData(new[] { new object[] { 1000, "Kas", 125.5, 0 }, new object[] { 8000, "Omzet", 0, 300.25 } }.Select(rij => new Row(rij.Select(v => v is string
+                blad.Worksheet = new Worksheet(new SheetData(rijen.Select(rij => new Row(rij.Select(v => v is string
                     ? new Cell { DataType = CellValues.InlineString, InlineString = new InlineString(new Text((string)v)) }
                     : new Cell { CellValue = new CellValue(Convert.ToString(v, CultureInfo.InvariantCulture)) })))));
-                werkmap.Workbook = new Workbook(new Sheets(new Sheet { Id = werkmap.GetIdOfPart(blad), SheetId = 1, Name = "Blad1" }));
+                werkmap.Workbook = new Workbook(new Sheets(new Sheet { Id = werkmap.GetIdOfPart(blad), SheetId = 1, Name = bladnaam }));
             }
+            return xlsx;
+        }
+
+        [Fact]
+        public void Inlezen_ExcelExport_AceGeeftRekeningenEnBedragen()
+        {
+            string xlsx = Werkmap("Blad1", new object[] { 1000, "Kas", 125.5, 0 }, new object[] { 8000, "Omzet", 0, 300.25 });
             string fout;
             Bronbestand bron = Inlezen("X-Count Plus (.xlsx)", xlsx, Klant("Excel Export"), out fout);
 
@@ -182,6 +194,22 @@ namespace Lanlerix.Tests
             Assert.Equal(125.5m, bron.ImportRecords["1000"].Debet);
             Assert.Equal(300.25m, bron.ImportRecords["8000"].Credit);
             Assert.Equal("Omzet", bron.ImportRecords["8000"].Omschrijving);
+        }
+
+        /// <summary>A 013 Excel connector opens the sheet through stubs/JetOleDb itself (sheet "Saldi.2024" is [Saldi#2024$]), driven per period as AanmakenPeriodes drives it.</summary>
+        [Fact]
+        public void Koppeling_ExcelPerKolom_TeltPeriodesOpTotDeMaand()
+        {
+            var koppeling = new ObriZa.ExcelAlgemeenKol_xls { Administratie = Werkmap("Saldi.2024", new object[] { "Rekening", "Naam", "", "", "P1", "P2", "P3" },
+                new object[] { 1000, "Kas", "", "", 125.5, -3, 7 }, new object[] { 8000, "Omzet", "", "", -300.25, 10, 1 }), KlantRelatie = Klant("Excel Koppeling") };
+            DataUtilities.Opslaan_Inloggegevens(koppeling.KlantRelatie, koppeling.Formulier, false);
+            koppeling.VoorbereidenInlezen();
+            koppeling.VoorbereidenInlezen(2, 2024, 2, 2024);
+            string fout;
+            Bronbestand bron = Bronfabriek().Aanmaken(null, "", koppeling, DataUtilities.Klantrelatielijst, koppeling.KlantRelatie, null, 2, 2024, out fout, false, false, false);
+
+            Assert.Equal("", fout);
+            Assert.Equal(new[] { "1000:122.5:0", "8000:0:290.25" }, bron.ImportRecords.Values.Select(r => r.GrootboekNr + ":" + r.Debet.ToString(CultureInfo.InvariantCulture) + ":" + r.Credit.ToString(CultureInfo.InvariantCulture)));
         }
 
         [Fact]
