@@ -24,8 +24,8 @@ namespace MelveNia
         }
         private static bool ActiveerViaScherm()
         {
-            FrmActivatie dialoogActiveren = new FrmActivatie();
-
+            // Disposed here: a dialog left to the finalizer at Environment.Exit throws there under Mono.
+            using (FrmActivatie dialoogActiveren = new FrmActivatie())
             if (dialoogActiveren.ShowDialog() == DialogResult.OK)
             {
                 return true;

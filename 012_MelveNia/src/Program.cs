@@ -34,6 +34,9 @@ namespace MelveNia
         [STAThread]
         static void Main(string[] args)
         {
+            // The OAuth screens start LoginForm.exe, which lies beside this exe, by its bare name: Windows looks in the
+            // exe's folder first, Mono only in the working directory and on PATH, so the exe's folder goes first on PATH.
+            Environment.SetEnvironmentVariable("PATH", Application.StartupPath + System.IO.Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             // Set before any network call in this process, so every connection made by the steps
             // below uses TLS 1.2 only.
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -55,7 +58,7 @@ namespace MelveNia
                         switch (arg)
                         {
                             case "/?":
-                                Console.WriteLine("Lanlerix.exe [/deactivate] [/SetConfigFileValues] [/SetLanguage Language] [/SetProxyServer [USEPROXY='0||1'] SERVER='Servername' [PORT='portnumber'] [USEWINDOWS='0||1'] [USER='username' PASSWORD='password' [DOMAIN='domain']]]  ");
+                                Console.WriteLine("Lanlerix.exe [/deactivate] [/SetConfigFileValue] [/SetLanguage Language] [/SetProxyServer [USEPROXY='0||1'] SERVER='Servername' [PORT='portnumber'] [USEWINDOWS='0||1'] [USER='username' PASSWORD='password' [DOMAIN='domain']]]  ");
                                 break;
                             case "/deactivate":
 
