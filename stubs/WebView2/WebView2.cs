@@ -1,7 +1,6 @@
 // Plain stand-in for the WebView2 control (a renderer that needs the Windows Edge runtime): the members LoginForm uses.
 // It renders no page. Setting Source navigates once the control exists: it follows the server's HTTP redirects itself
-// and raises NavigationStarting for each address it goes to. It shows the address it is at; an address typed there and
-// confirmed with Enter is navigated to as well.
+// and raises NavigationStarting for each address it goes to. It shows the address it is at.
 using System;
 using System.ComponentModel;
 using System.Net;
@@ -21,13 +20,12 @@ namespace Microsoft.Web.WebView2.WinForms
 {
     public class WebView2 : Control, ISupportInitialize
     {
-        private readonly TextBox adres = new TextBox { Dock = DockStyle.Top };
+        private readonly TextBox adres = new TextBox { Dock = DockStyle.Top, ReadOnly = true };
         private Uri source;
 
         public WebView2()
         {
             Controls.Add(adres);
-            adres.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && Uri.TryCreate(adres.Text, UriKind.Absolute, out Uri u)) Source = u; };
         }
 
         public object CreationProperties { get; set; }
