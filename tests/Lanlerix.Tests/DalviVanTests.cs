@@ -7,10 +7,9 @@ using System.Reflection;
 using BelvaRix;
 using DalviVan;
 using DalviVan.BC;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 using ValbeVel;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
@@ -22,14 +21,6 @@ namespace Lanlerix.Tests
     [Collection("ValbeVel")]
     public class DalviVanTests
     {
-        private static Klantrelatie Klant(string naam, string moederbedrijf = null, bool verwijderd = false)
-        {
-            var klant = new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", Moederbedrijf_ID = moederbedrijf, Verwijderd = verwijderd };
-            DataUtilities.Klantrelatielijst.Add(klant);
-            DataUtilities.Klantrelatielijst.Opslaan();
-            return klant;
-        }
-
         /// <summary>A source file for 3/2024: balance group 0 (0.0 holds 0100 debit) against result group 1 (1.0 holds 8000 credit).</summary>
         private static void Bronbestand(Klantrelatie klant, decimal bedrag)
         {
@@ -103,8 +94,8 @@ namespace Lanlerix.Tests
         public void BatchWildcards_AdminEnCons()
         {
             Klant("Slagerij Vos");
-            Klant("Slagerij Vos_100", "Slagerij Vos");
-            Klant("Vos Slagerij", verwijderd: true);
+            Klant("Slagerij Vos_100", k => k.Moederbedrijf_ID = "Slagerij Vos");
+            Klant("Vos Slagerij", k => k.Verwijderd = true);
             Func<string, bool, string[]> admin = (zoek, kpl) => BatchMgr.ZoekKlantrelaties(DataUtilities.Klantrelatielijst, zoek, kpl).Select(k => k.Handelsnaam).ToArray();
 
             Assert.Equal(new[] { "Slagerij Vos" }, admin("slagerij vos", false));
@@ -149,16 +140,10 @@ namespace Lanlerix.Tests
             return Bronfabriek().Aanmaken(pakket, exportbestand, klant, null, 3, 2024, out fout, false, false, false);
         }
 
-        private static string Exportbestand(string naam)
-        {
-            return Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, naam);
-        }
-
         [Fact]
         public void Inlezen_TekstExport_JetTekstGeeftRekeningenEnBedragen()
         {
-            string csv = Exportbestand("saldi.csv");
-            File.WriteAllText(csv, "1000,\"Kas, klein\",B,0,0,0,0,125.50\r\n8000,Omzet,W,0,0,0,0,-300.25\r\n");
+            string csv = Bestand("saldi.csv", "1000,\"Kas, klein\",B,0,0,0,0,125.50\r\n8000,Omzet,W,0,0,0,0,-300.25\r\n");
             string fout;
             Bronbestand bron = Inlezen("A-Count (.csv)", csv, Klant("Tekst Export"), out fout);
 
@@ -166,21 +151,6 @@ namespace Lanlerix.Tests
             Assert.Equal(new[] { "1000:Kas, klein:125.50:0", "8000:Omzet:0:300.25" },
                 bron.ImportRecords.Values.Select(r => string.Join(":", r.GrootboekNr, r.Omschrijving, r.Debet.ToString(CultureInfo.InvariantCulture), r.Credit.ToString(CultureInfo.InvariantCulture))));
             Assert.True(File.Exists(DirectoryMgr.VolledigPadVanBronbestand("Tekst Export", 3, 2024)));
-        }
-
-        private static string Werkmap(string bladnaam, params object[][] rijen)
-        {
-            string xlsx = Exportbestand("proefbalans.xlsx");
-            using (var document = SpreadsheetDocument.Create(xlsx, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
-            {
-                var werkmap = document.AddWorkbookPart();
-                var blad = werkmap.AddNewPart<WorksheetPart>();
-                blad.Worksheet = new Worksheet(new SheetData(rijen.Select(rij => new Row(rij.Select(v => v is string
-                    ? new Cell { DataType = CellValues.InlineString, InlineString = new InlineString(new Text((string)v)) }
-                    : new Cell { CellValue = new CellValue(Convert.ToString(v, CultureInfo.InvariantCulture)) })))));
-                werkmap.Workbook = new Workbook(new Sheets(new Sheet { Id = werkmap.GetIdOfPart(blad), SheetId = 1, Name = bladnaam }));
-            }
-            return xlsx;
         }
 
         [Fact]
@@ -215,8 +185,7 @@ namespace Lanlerix.Tests
         [Fact]
         public void Inlezen_BestandVanVerkeerdType_GeeftMeldingEnGeenBronbestand()
         {
-            string txt = Exportbestand("saldi.txt");
-            File.WriteAllText(txt, "1000,Kas,B,0,0,0,0,1\r\n");
+            string txt = Bestand("saldi.txt", "1000,Kas,B,0,0,0,0,1\r\n");
             string fout;
             Assert.Null(Inlezen("A-Count (.csv)", txt, Klant("Verkeerd Type"), out fout));
             Assert.NotEqual("", fout);

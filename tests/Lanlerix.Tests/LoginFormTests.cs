@@ -1,9 +1,7 @@
 using System;
 using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
@@ -14,24 +12,10 @@ namespace Lanlerix.Tests
         [Fact]
         public void LoginForm_PrintsTheRedirectUrlWithTheCode()
         {
-            var vrij = new TcpListener(IPAddress.Loopback, 0);
-            vrij.Start();
-            string basis = $"http://127.0.0.1:{((IPEndPoint)vrij.LocalEndpoint).Port}/", redirect = basis + "callback";
-            vrij.Stop();
-            using (var server = new HttpListener())
+            using (Server(out string basis, (verzoek, body) =>
+                Tuple.Create(302, "", new Uri(verzoek.Url, verzoek.Url.AbsolutePath == "/authorize" ? "login" : "callback?code=ABC123&state=xyz").AbsoluteUri)))
             {
-                server.Prefixes.Add(basis);
-                server.Start();
-                Task.Run(() =>
-                {
-                    while (true)
-                    {
-                        var c = server.GetContext();
-                        c.Response.Redirect(c.Request.Url.AbsolutePath == "/authorize" ? basis + "login" : redirect + "?code=ABC123&state=xyz");
-                        c.Response.Close();
-                    }
-                });
-
+                string redirect = basis + "callback";
                 Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 using (var p = new Process())
                 {

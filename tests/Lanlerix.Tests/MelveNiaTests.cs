@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using MelveNia;
 using ValbeVel;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
@@ -54,33 +55,12 @@ namespace Lanlerix.Tests
         /// </summary>
         private static int Klik(Form scherm, string handler)
         {
-            int meldingen = 0;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    meldingen++;
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { scherm.GetType().GetMethod(handler, Privaat).Invoke(scherm, new object[] { null, EventArgs.Empty }); }
-            finally { timer.Stop(); }
-            return meldingen;
-        }
-
-        private static T Veld<T>(Control scherm, string naam) where T : Control
-        {
-            return (T)scherm.Controls.Find(naam, true).First();
+            return Wegklikken(() => scherm.GetType().GetMethod(handler, Privaat).Invoke(scherm, new object[] { null, EventArgs.Empty })).Count;
         }
 
         private static Klantrelatie Klant(string naam)
         {
-            var klant = new Klantrelatie { Handelsnaam = naam, Handelsnaam_Rapportage = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL" };
-            DataUtilities.Klantrelatielijst.Add(klant);
-            DataUtilities.Klantrelatielijst.Opslaan();
-            return klant;
+            return Testhulp.Klant(naam, k => k.Handelsnaam_Rapportage = naam);
         }
 
         /// <summary>Period 3/2024 with group 1 (1.0 and 1.1) and the ledger 8000 not yet classified.</summary>
@@ -93,9 +73,7 @@ namespace Lanlerix.Tests
             bron.Datacontainers.Add(groep.Id, groep);
             bron.ImportRecords.Add("8000", new ImportRecord { GrootboekNr = "8000", Omschrijving = "Omzet hoog", Credit = 300 });
             bron.Opslaan();
-            var gelezen = new Bronbestand(bron.VolledigPad);
-            gelezen.Inlezen();
-            return gelezen;
+            return Gelezen(bron);
         }
 
         private static Bronbestand Gelezen(Bronbestand bron)

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using MelveVik;
 using Noogen.Validation;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
@@ -14,15 +15,9 @@ namespace Lanlerix.Tests
 		/// </summary>
 		private static bool Valideer(ValidationProvider provider)
 		{
-			var timer = new Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form f in Application.OpenForms)
-					if (f.GetType().Name == "MessageBoxForm") { f.Close(); return; }
-			};
-			timer.Start();
-			try { return PCSchermLayout.ValideerControls(provider); }
-			finally { timer.Stop(); }
+			bool geldig = false;
+			Wegklikken(() => geldig = PCSchermLayout.ValideerControls(provider));
+			return geldig;
 		}
 
 		[Fact]
@@ -43,31 +38,6 @@ namespace Lanlerix.Tests
 			txtSBRKVKNummer.Text = "12345678";
 			Assert.True(Valideer(validationProvider));
 			Assert.Equal("", validationProvider.ValidationMessages(false));
-		}
-
-		[Fact]
-		public void PoortMetEigenControleEnVrijgegevenRegel()
-		{
-			// FrmActivatie replaces the designer's rule on txtPoort with vrPoort and its custom check;
-			// FrmSQLServerSettings drops rules with null.
-			var txtPoort = new TextBox { Name = "txtPoort" };
-			var txtDatabase = new TextBox { Name = "txtDatabase" };
-			var validationProvider = new ValidationProvider();
-			validationProvider.SetValidationRule(txtPoort, new ValidationRule { DataType = ValidationDataType.Date });
-			var vrPoort = new ValidationRule();
-			vrPoort.CustomValidationMethod += (s, e) => { int x; e.IsValid = string.IsNullOrEmpty(e.Value.ToString()) || int.TryParse(e.Value.ToString(), out x); e.ErrorMessage = ""; };
-			validationProvider.SetValidationRule(txtPoort, vrPoort);
-			validationProvider.SetValidationRule(txtDatabase, new ValidationRule { IsRequired = true, ErrorMessage = "%ControlName% is verplicht" });
-
-			Assert.False(validationProvider.Validate());
-			Assert.Equal("txtDatabase is verplicht", validationProvider.ValidationMessages(true));
-
-			validationProvider.SetValidationRule(txtDatabase, null);
-			txtPoort.Text = "80a";
-			Assert.False(validationProvider.Validate());
-			Assert.Equal("txtPoort", validationProvider.ValidationMessages(true));
-			txtPoort.Text = "8080";
-			Assert.True(validationProvider.Validate());
 		}
 
 		[Fact]

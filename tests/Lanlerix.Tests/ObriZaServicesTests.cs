@@ -1,54 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 using ObriZa.Forms;
 using ObriZa.Galbemex_eAccounting;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
     [Collection("ValbeVel")]
     public class ObriZaServicesTests
     {
-        // A server on this machine; each request is answered by the given function (status, content type, body).
-        private static HttpListener Server(out string basis, Func<HttpListenerRequest, string, Tuple<int, string, string>> antwoord)
-        {
-            var vrij = new TcpListener(IPAddress.Loopback, 0);
-            vrij.Start();
-            basis = $"http://127.0.0.1:{((IPEndPoint)vrij.LocalEndpoint).Port}/";
-            vrij.Stop();
-            var server = new HttpListener();
-            server.Prefixes.Add(basis);
-            server.Start();
-            Task.Run(() =>
-            {
-                while (server.IsListening)
-                {
-                    var c = server.GetContext();
-                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                    var a = antwoord(c.Request, body);
-                    c.Response.StatusCode = a.Item1;
-                    if (a.Item1 == 302) c.Response.RedirectLocation = a.Item3;
-                    else
-                    {
-                        c.Response.ContentType = a.Item2;
-                        byte[] bytes = Encoding.UTF8.GetBytes(a.Item3);
-                        c.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    }
-                    c.Response.Close();
-                }
-            });
-            return server;
-        }
-
         // The eAccounting screen signs in through LoginForm.exe: the authorize page sends the browser to the redirect
         // URI with a code, the screen trades the code for tokens at the token endpoint and keeps them; an expired token
         // is refreshed with the refresh token. Both endpoints are pointed at this machine.

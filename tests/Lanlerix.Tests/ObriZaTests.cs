@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ObriZa;
 using ValbeVel;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
@@ -20,9 +21,7 @@ namespace Lanlerix.Tests
     {
         private static Klantrelatie Klant(string naam)
         {
-            var klant = new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL", InloggegevensOnthouden = true };
-            DataUtilities.Klantrelatielijst.Add(klant);
-            return klant;
+            return Testhulp.Klant(naam, k => k.InloggegevensOnthouden = true);
         }
 
         private static DataTable Inlezen(PakketKoppelingMainBase koppeling, string administratie, int periode, int jaar)
@@ -36,13 +35,6 @@ namespace Lanlerix.Tests
             return koppeling.Inlezen(periode, jaar);
         }
 
-        private static string Bestand(string extensie, string inhoud)
-        {
-            string pad = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extensie);
-            File.WriteAllText(pad, inhoud);
-            return pad;
-        }
-
         private static string Rij(DataTable tabel, string rekening) =>
             string.Join("|", tabel.Rows.Cast<DataRow>().Where(r => (string)r["GrootboekNr"] == rekening)
                 .Select(r => r["Omschrijving"] + ";" + decimal.Parse((string)r["Debet"], CultureInfo.CurrentCulture) + ";" + decimal.Parse((string)r["Credit"], CultureInfo.CurrentCulture)));
@@ -50,7 +42,7 @@ namespace Lanlerix.Tests
         [Fact]
         public void AuditfileXaf_SaldoPerRekeningTotEnMetDePeriode_MetBeginbalans()
         {
-            string xaf = Bestand(".xaf", "<auditfile xmlns='http://www.auditfiles.nl/XAF/3.2'><header><fiscalYear>2024</fiscalYear></header><company>" +
+            string xaf = Bestand("administratie.xaf", "<auditfile xmlns='http://www.auditfiles.nl/XAF/3.2'><header><fiscalYear>2024</fiscalYear></header><company>" +
                 "<generalLedger><ledgerAccount><accID>0100</accID><accDesc>Kas</accDesc></ledgerAccount><ledgerAccount><accID>8000</accID><accDesc>Omzet</accDesc></ledgerAccount></generalLedger>" +
                 "<openingBalance><obLine><accID>0100</accID><amnt>1000.00</amnt><amntTp>D</amntTp></obLine></openingBalance><transactions><journal>" +
                 "<transaction><periodNumber>1</periodNumber><trLine><accID>0100</accID><amnt>250.50</amnt><amntTp>D</amntTp></trLine><trLine><accID>8000</accID><amnt>250.50</amnt><amntTp>C</amntTp></trLine></transaction>" +
@@ -68,13 +60,13 @@ namespace Lanlerix.Tests
         public void AuditfileXaf_GeenXml_WordtGemeldBijVoorbereiden()
         {
             var koppeling = new AuditFile_xaf();
-            Assert.ThrowsAny<System.Xml.XmlException>(() => Inlezen(koppeling, Bestand(".xaf", "geen auditfile"), 1, 2024));
+            Assert.ThrowsAny<System.Xml.XmlException>(() => Inlezen(koppeling, Bestand("administratie.xaf", "geen auditfile"), 1, 2024));
         }
 
         [Fact]
         public void FinallCsv_TeltPeriodesOp_SlaatKopregelEnKorteRegelOver_SplitstOpPuntkommaBuitenAanhalingstekens()
         {
-            string csv = Bestand(".csv", "Jaar;Periode;Rekening;Omschrijving;Kp;Kd;Saldo\n2024;1;1000;\"Kas; contant\";;;300\n2024;2;1000;\"Kas; contant\";;;-100\n" +
+            string csv = Bestand("saldi.csv", "Jaar;Periode;Rekening;Omschrijving;Kp;Kd;Saldo\n2024;1;1000;\"Kas; contant\";;;300\n2024;2;1000;\"Kas; contant\";;;-100\n" +
                 "2024;3;1000;\"Kas; contant\";;;5\n2024;1;4000;Omzet;;;-300\n2024;1;4000;Omzet\n");
 
             DataTable tabel = Inlezen(new Finall_csv(), csv, 2, 2024);

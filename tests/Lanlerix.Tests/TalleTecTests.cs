@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using ValbeVel;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 using UpdateMgr = TalleTec.UpdateMgr;
 
 namespace Lanlerix.Tests
@@ -29,21 +29,15 @@ namespace Lanlerix.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(pad));
                 File.WriteAllText(pad, "Nieuw in " + Path.GetFileName(pad));
             }
-            // The release notes dialog shows the note; the timer reads and closes it.
-            string getoond = null;
-            var sluiten = new Timer { Interval = 200 };
-            sluiten.Tick += (s, e) => Application.OpenForms.OfType<TalleTec.FrmReleasenote>().ToList().ForEach(f => { getoond = f.Controls["txtReleasenote"].Text; f.Close(); });
-            sluiten.Start();
-
-            Assert.Equal("", UpdateMgr.InstalleerUpdates());
-            sluiten.Stop();
+            // The release notes dialog shows the note and is closed.
+            var getoond = Wegklikken(() => Assert.Equal("", UpdateMgr.InstalleerUpdates()), f => f is TalleTec.FrmReleasenote);
 
             Assert.Equal("Nieuw in Francais.xml", File.ReadAllText(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden(), "Francais.xml")));
             Assert.True(File.Exists(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Nieuw.xlsx")));
             Assert.True(File.Exists(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), "Consolidatie_Nieuw.xlsm")));
             Assert.True(File.Exists(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetReleasenotes(), "Release.txt")));
             Assert.DoesNotContain(new[] { taal, rapport, consolidatie, mededeling }, File.Exists);
-            Assert.StartsWith("Nieuw in Release.txt", getoond);
+            Assert.StartsWith("Nieuw in Release.txt", getoond.Last().Controls["txtReleasenote"].Text);
         }
     }
 }

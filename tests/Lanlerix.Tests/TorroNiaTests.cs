@@ -10,7 +10,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using TorroNia;
 using ValbeVel;
 using Xunit;
-using Control = System.Windows.Forms.Control;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
@@ -42,10 +42,7 @@ namespace Lanlerix.Tests
 
         private static Klantrelatie Klant(string naam, string moederbedrijf = null)
         {
-            var klant = new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL", Moederbedrijf_ID = moederbedrijf, Kostenplaatscode = moederbedrijf == null ? null : "100" };
-            KlantrelatieLijst lijst = DataUtilities.Klantrelatielijst;
-            lijst.Add(klant);
-            lijst.Opslaan();
+            Klantrelatie klant = Testhulp.Klant(naam, k => { k.Moederbedrijf_ID = moederbedrijf; k.Kostenplaatscode = moederbedrijf == null ? null : "100"; });
             // A cost centre keeps its files in its own folder under the parent relation.
             string pad = DirectoryMgr.VolledigPadVanBronbestand(naam, 11, 2023);
             if (moederbedrijf != null)
@@ -110,11 +107,6 @@ namespace Lanlerix.Tests
             return formulier;
         }
 
-        private static T Veld<T>(Form formulier, string naam) where T : Control
-        {
-            return (T)formulier.Controls.Find(naam, true).First();
-        }
-
         [Fact]
         public void Brugstaat_SchrijftGrootboekEnBedragVanDePeriode()
         {
@@ -137,13 +129,9 @@ namespace Lanlerix.Tests
             Veld<ComboBox>(formulier, "cmbPeriode1").SelectedIndex = 0;
             string bestand = Path.Combine(ConfigMgr.VolledigPadValbeVel, "unit4.txt");
             Veld<TextBox>(formulier, "txtExportLocatie").Text = bestand;
-            // The export ends with a message box; the timer closes it.
-            var sluiten = new Timer { Interval = 200 };
-            sluiten.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != formulier).ToList().ForEach(f => f.Close());
-            sluiten.Start();
 
-            export.Export(null, null);
-            sluiten.Stop();
+            // The export ends with a message box.
+            Wegklikken(() => export.Export(null, null));
 
             Assert.Equal(new[] { "Lanlerix;2.0;2023", "Overige immateriele vaste activa;[TN29];2500" }, File.ReadAllLines(bestand));
         }

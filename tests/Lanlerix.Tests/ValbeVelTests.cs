@@ -1,12 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using BelvaRix;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using ValbeVel;
 using Xunit;
+using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
@@ -40,20 +49,119 @@ namespace Lanlerix.Tests
     [CollectionDefinition("ValbeVel")]
     public class ValbeVelCollection : ICollectionFixture<ValbeVelFixture> { }
 
+    /// <summary>
+    /// What the test classes share: client relations in the fixture's data folder, files to read in, screens and their
+    /// message boxes, and a server on this machine.
+    /// </summary>
+    public static class Testhulp
+    {
+        /// <summary>A client relation (a Dutch B.V.), filled in further by <paramref name="invullen"/>, added to the program's list and saved.</summary>
+        public static Klantrelatie Klant(string naam, Action<Klantrelatie> invullen = null)
+        {
+            var klant = new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL" };
+            invullen?.Invoke(klant);
+            KlantrelatieLijst lijst = DataUtilities.Klantrelatielijst;
+            lijst.Add(klant);
+            lijst.Opslaan();
+            return klant;
+        }
+
+        /// <summary>The path of a file of this name in a new temporary folder.</summary>
+        public static string Exportbestand(string naam)
+        {
+            return Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, naam);
+        }
+
+        /// <summary>A file of this name and text in a new temporary folder.</summary>
+        public static string Bestand(string naam, string inhoud)
+        {
+            string pad = Exportbestand(naam);
+            File.WriteAllText(pad, inhoud);
+            return pad;
+        }
+
+        /// <summary>A workbook with one sheet of these rows: text, numbers, and null for an empty cell.</summary>
+        public static string Werkmap(string bladnaam, params object[][] rijen)
+        {
+            string xlsx = Exportbestand("proefbalans.xlsx");
+            using (var document = SpreadsheetDocument.Create(xlsx, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var werkmap = document.AddWorkbookPart();
+                var blad = werkmap.AddNewPart<WorksheetPart>();
+                blad.Worksheet = new Worksheet(new SheetData(rijen.Select(rij => new Row(rij.Select(v => v == null ? new Cell() : v is string
+                    ? new Cell { DataType = CellValues.InlineString, InlineString = new InlineString(new Text((string)v)) }
+                    : new Cell { CellValue = new CellValue(Convert.ToString(v, CultureInfo.InvariantCulture)) })))));
+                werkmap.Workbook = new Workbook(new Sheets(new Sheet { Id = werkmap.GetIdOfPart(blad), SheetId = 1, Name = bladnaam }));
+            }
+            return xlsx;
+        }
+
+        public static T Veld<T>(System.Windows.Forms.Control scherm, string naam) where T : System.Windows.Forms.Control
+        {
+            return (T)scherm.Controls.Find(naam, true).First();
+        }
+
+        /// <summary>
+        /// Runs <paramref name="stap"/> while a timer closes the dialogs it shows that <paramref name="dialoog"/> picks (by
+        /// default the message boxes), as a user clicks them away; returns the closed dialogs.
+        /// </summary>
+        public static List<Form> Wegklikken(Action stap, Func<Form, bool> dialoog = null)
+        {
+            var gesloten = new List<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(dialoog ?? (f => f.GetType().Name == "MessageBoxForm")).ToList())
+                {
+                    gesloten.Add(f);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { stap(); }
+            finally { timer.Stop(); }
+            return gesloten;
+        }
+
+        /// <summary>A server on this machine; each request is answered by the given function (status, content type, body; a 302 has the address in the body).</summary>
+        public static HttpListener Server(out string basis, Func<HttpListenerRequest, string, Tuple<int, string, string>> antwoord)
+        {
+            var vrij = new TcpListener(IPAddress.Loopback, 0);
+            vrij.Start();
+            basis = $"http://127.0.0.1:{((IPEndPoint)vrij.LocalEndpoint).Port}/";
+            vrij.Stop();
+            var server = new HttpListener();
+            server.Prefixes.Add(basis);
+            server.Start();
+            Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    var c = server.GetContext();
+                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                    var a = antwoord(c.Request, body);
+                    c.Response.StatusCode = a.Item1;
+                    if (a.Item1 == 302) c.Response.RedirectLocation = a.Item3;
+                    else
+                    {
+                        c.Response.ContentType = a.Item2;
+                        byte[] bytes = Encoding.UTF8.GetBytes(a.Item3);
+                        c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    }
+                    c.Response.Close();
+                }
+            });
+            return server;
+        }
+    }
+
     [Collection("ValbeVel")]
     public class ValbeVelTests
     {
-        private static Klantrelatie NieuweKlantrelatie(string naam)
-        {
-            return new Klantrelatie { Handelsnaam = naam, Ondernemingsvorm = "B.V.", CultuurInformatie = "nl-NL" };
-        }
-
         [Fact]
         public void Klantrelatie_OpgeslagenInKlantrelatiesXml_WordtDoorNieuweLijstGelezen()
         {
-            KlantrelatieLijst lijst = DataUtilities.Klantrelatielijst;
-            lijst.Add(NieuweKlantrelatie("Bakkerij De Korf"));
-            lijst.Opslaan();
+            Klant("Bakkerij De Korf");
 
             Assert.True(File.Exists(Path.Combine(ConfigMgr.VolledigPadValbeVel, "Administratie", "Klantrelaties.xml")));
             KlantrelatieLijst gelezen = new KlantrelatieLijst(DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
@@ -64,10 +172,7 @@ namespace Lanlerix.Tests
         [Fact]
         public void Bronbestand_OpgeslagenVoorPeriode_WordtTeruggelezenEnIsHetLaatste()
         {
-            Klantrelatie klant = NieuweKlantrelatie("Garage Smit");
-            KlantrelatieLijst lijst = DataUtilities.Klantrelatielijst;
-            lijst.Add(klant);
-            lijst.Opslaan();
+            Klantrelatie klant = Klant("Garage Smit");
             foreach (int maand in new[] { 2, 11 })
             {
                 Bronbestand bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, maand, 2023)) { Klantrelatie = klant, Maand = maand, Jaar = 2023, FinancieelPakket = "Excel" };
@@ -87,7 +192,7 @@ namespace Lanlerix.Tests
         [Fact]
         public void Consolidatie_OpgeslagenInConsolidatieLijst_WordtOpNaamGevonden()
         {
-            Klantrelatie dochter = NieuweKlantrelatie("Dochter A");
+            Klantrelatie dochter = Klant("Dochter A");
             LDictionary<Klantrelatie, decimal> dochters = new LDictionary<Klantrelatie, decimal>();
             dochters.Add(dochter, 60m);
             ConsolidatieLijst lijst = new ConsolidatieLijst(DirectoryMgr.VolledigPadVanBestandMetConsolidaties());
@@ -110,7 +215,7 @@ namespace Lanlerix.Tests
         [Fact]
         public void BepaalPeriodeVanuitHuidigeDatum_VolgtPeriodetabelEnTeltTerugOverHetJaar()
         {
-            Klantrelatie klant = NieuweKlantrelatie("Dertien Perioden");
+            Klantrelatie klant = Klant("Dertien Perioden");
             klant.AantalPeriodes = new VertaalbaarKeyValueComb<int, string>(13, "13 perioden");
             int periode = 0, jaar = 0;
             Assert.NotEqual("", DataUtilities.BepaalPeriodeVanuitHuidigeDatum(klant, 1, ref periode, ref jaar));
