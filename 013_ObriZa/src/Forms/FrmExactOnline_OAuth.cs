@@ -18,14 +18,13 @@ namespace ObriZa.Forms
         }
 
         /// <summary>
-        /// Het id van de gebruiker van het access token (api/v1/current/Me); leeg als het niet lukt.
+        /// Het id van de gebruiker van het access token (api/v1/current/Me); leeg als het niet lukt. GetResponse
+        /// controleert het token en zet het in de request.
         /// </summary>
         public string GetRemoteUserId()
         {
-            if (!ControleerAccessToken()) return string.Empty;
             var request = (HttpWebRequest)WebRequest.Create(UrlExact + "/api/v1/current/Me?$select=UserID");
             request.Accept = "application/json";
-            request.Headers.Add("Authorization", "Bearer " + Authorizationstate.AccessToken);
             string antwoord = GetResponse(request);
             if (string.IsNullOrEmpty(antwoord)) return string.Empty;
             var gebruiker = JsonConvert.DeserializeAnonymousType(antwoord, new { d = new { results = new[] { new { UserID = "" } } } });

@@ -38,98 +38,80 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Acsys.</summary>
-    public class FrmAcsys : BaseFormDatabase
+    public class FrmAcsys : FrmInloggegevens
     {
-        private readonly TextBox txtAcsysDSN, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtAcsysDSN;
 
         public FrmAcsys()
         {
             txtAcsysDSN = Tekstveld("AcsysDSN", "ODBC DSN");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string AcsysDSN { get => txtAcsysDSN.Text; set => txtAcsysDSN.Text = value; }
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Acsys kostenplaatsen.</summary>
-    public class FrmAcsys_Kostenplaatsen : BaseFormDatabase
+    public class FrmAcsys_Kostenplaatsen : FrmInloggegevens
     {
-        private readonly TextBox txtAcsysDSN, txtGebruikersnaam, txtWachtwoord, txtDimensie;
+        private readonly TextBox txtAcsysDSN, txtDimensie;
         private readonly CheckBox cbKostenplaatscodeTabel;
 
         public FrmAcsys_Kostenplaatsen()
         {
             txtAcsysDSN = Tekstveld("AcsysDSN", "ODBC DSN");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtDimensie = Tekstveld("Dimensie", "Dimensie");
             cbKostenplaatscodeTabel = Vinkje("KostenplaatscodeTabel", "Kostenplaatscodes nummeren");
             Schermopbouw();
         }
 
         public string AcsysDSN { get => txtAcsysDSN.Text; set => txtAcsysDSN.Text = value; }
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public string Dimensie => txtDimensie.Text;
         public bool KostenplaatscodeTabel => cbKostenplaatscodeTabel.Checked;
     }
 
     /// <summary>Instellingen van de koppeling met Aderant.</summary>
-    public class FrmAderant : BaseFormDatabase
+    public class FrmAderant : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmAderant()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.AderantSQLServer, waarde => SettingsDBKoppeling.AderantSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met AFAS Online.</summary>
-    public class FrmAfasOnline : BaseFormDatabase
+    public class FrmAfasOnline : FrmInloggegevens
     {
-        private readonly TextBox txtEnvironmentID, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtEnvironmentID;
 
         public FrmAfasOnline()
         {
             txtEnvironmentID = Tekstveld("EnvironmentID", "Omgeving");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string EnvironmentID => txtEnvironmentID.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met AFAS Online kostenplaatsen.</summary>
-    public class FrmAfasOnline_Kostenplaatsen : BaseFormDatabase
+    public class FrmAfasOnline_Kostenplaatsen : FrmInloggegevens
     {
-        private readonly TextBox txtEnvironmentID, txtGebruikersnaam, txtWachtwoord, txtVerbijzondering;
+        private readonly TextBox txtEnvironmentID, txtVerbijzondering;
 
         public FrmAfasOnline_Kostenplaatsen()
         {
             txtEnvironmentID = Tekstveld("EnvironmentID", "Omgeving");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtVerbijzondering = Tekstveld("Verbijzondering", "Verbijzonderingsas");
             Schermopbouw();
         }
 
         public string EnvironmentID => txtEnvironmentID.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public string Verbijzondering => txtVerbijzondering.Text;
     }
 
@@ -159,37 +141,25 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met AMF.</summary>
-    public class FrmAMF : BaseFormDatabase
+    public class FrmAMF : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmAMF()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.AMFSQLServer, waarde => SettingsDBKoppeling.AMFSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Ascensio.</summary>
-    public class FrmAscensio : BaseFormDatabase
+    public class FrmAscensio : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmAscensio()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.AscensioSQLServer, waarde => SettingsDBKoppeling.AscensioSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Assistance PSO.</summary>
@@ -221,21 +191,18 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met AXI.</summary>
-    public class FrmAXI : BaseFormDatabase
+    public class FrmAXI : FrmInloggegevens
     {
-        private readonly TextBox txtAXIDSN, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtAXIDSN;
 
         public FrmAXI()
         {
             Instelling(txtAXIDSN = Tekstveld("AXIDSN", "ODBC DSN"), SettingsDBKoppeling.AXIDSN, waarde => SettingsDBKoppeling.AXIDSN = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string AXIDSN { get => txtAXIDSN.Text; set => txtAXIDSN.Text = value; }
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met BouwOffice.</summary>
@@ -263,38 +230,29 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met CargoWise.</summary>
-    public class FrmCargoWise : BaseFormDatabase
+    public class FrmCargoWise : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmCargoWise()
         {
             Instelling(Tekstveld("DSN", "ODBC DSN"), SettingsDBKoppeling.CargoWiseODBCDsn, waarde => SettingsDBKoppeling.CargoWiseODBCDsn = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Cash.</summary>
-    public class FrmCash : BaseFormDatabase
+    public class FrmCash : FrmInloggegevens
     {
-        private readonly TextBox txtRelatienummer, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtRelatienummer;
 
         public FrmCash()
         {
             txtRelatienummer = Tekstveld("Relatienummer", "Relatienummer");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string Relatienummer => txtRelatienummer.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Cash and Pay.</summary>
@@ -312,92 +270,68 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met CCS.</summary>
-    public class FrmCCS_Evroren : BaseFormDatabase
+    public class FrmCCS_Evroren : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmCCS_Evroren()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.CCS_Evroren_SQLServer, waarde => SettingsDBKoppeling.CCS_Evroren_SQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met ContracERP.</summary>
-    public class FrmContracERP : BaseFormDatabase
+    public class FrmContracERP : FrmInloggegevens
     {
-        private readonly TextBox txtSQLServer, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtSQLServer;
 
         public FrmContracERP()
         {
             Instelling(txtSQLServer = Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.ContracERPSQLServer, waarde => SettingsDBKoppeling.ContracERPSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string SQLServer => txtSQLServer.Text;
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met datawarehouse.</summary>
-    public class FrmDatawarehouse_Alligator : BaseFormDatabase
+    public class FrmDatawarehouse_Alligator : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmDatawarehouse_Alligator()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.Datawarehouse_SQLServer, waarde => SettingsDBKoppeling.Datawarehouse_SQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met datawarehouse.</summary>
-    public class FrmDatawarehouse_VELROTEC : BaseFormDatabase
+    public class FrmDatawarehouse_VELROTEC : FrmInloggegevens
     {
-        private readonly TextBox txtSQLServer, txtSQLDatabase, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtSQLServer, txtSQLDatabase;
 
         public FrmDatawarehouse_VELROTEC()
         {
             Instelling(txtSQLServer = Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.VELROTEC_SQLServer, waarde => SettingsDBKoppeling.VELROTEC_SQLServer = waarde);
             Instelling(txtSQLDatabase = Tekstveld("SQLDatabase", "Database"), SettingsDBKoppeling.VELROTEC_SQLDatabase, waarde => SettingsDBKoppeling.VELROTEC_SQLDatabase = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string SQLServer => txtSQLServer.Text;
         public string SQLDatabase => txtSQLDatabase.Text;
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met DeltaW.</summary>
-    public class FrmDeltaW : BaseFormDatabase
+    public class FrmDeltaW : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmDeltaW()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.DeltaWSQLServer, waarde => SettingsDBKoppeling.DeltaWSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met e-Boekhouden.</summary>
@@ -419,68 +353,50 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met e-Boekhouden.</summary>
-    public class FrmeBoekhoudenAccountants : BaseFormDatabase
+    public class FrmeBoekhoudenAccountants : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmeBoekhoudenAccountants()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Exact Financials.</summary>
-    public class FrmExactFinancials_MelveLor : BaseFormDatabase
+    public class FrmExactFinancials_MelveLor : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmExactFinancials_MelveLor()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Exact Financials kostenplaatsen.</summary>
-    public class FrmExactFinancials_MelveLor_kpl : BaseFormDatabase
+    public class FrmExactFinancials_MelveLor_kpl : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
         private readonly ComboBox cmbType;
 
         public FrmExactFinancials_MelveLor_kpl()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cmbType = Keuzelijst("Type", "Soort");
             cmbType.Items.AddRange(new object[] { "Kostenplaatsen", "Kostendragers" });
             Schermopbouw();
         }
 
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public string Type => cmbType.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Exact Globe.</summary>
-    public class FrmExactGlobe : BaseFormDatabase
+    public class FrmExactGlobe : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
         private readonly ComboBox cmbDatumType;
 
         public FrmExactGlobe()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.ExactGlobeSQLServer, waarde => SettingsDBKoppeling.ExactGlobeSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cmbDatumType = Keuzelijst("DatumType", "Datum");
             cmbDatumType.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbDatumType.Items.AddRange(Enum.GetNames(typeof(ExactGlobeDatum)));
@@ -488,46 +404,34 @@ namespace ObriZa.Forms
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public ExactGlobeDatum DatumType => Enum.TryParse(cmbDatumType.Text, out ExactGlobeDatum datum) ? datum : ExactGlobeDatum.Datum;
     }
 
     /// <summary>Instellingen van de koppeling met Exact Online.</summary>
-    public class FrmExactOnline : BaseFormDatabase
+    public class FrmExactOnline : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmExactOnline()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public string VerversTooltip { get; set; }
     }
 
     /// <summary>Instellingen van de koppeling met Exsion; de keuzelijsten vult de koppeling.</summary>
-    public class FrmExsion : BaseFormDatabase
+    public class FrmExsion : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmExsion()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.ExsionSQLServer, waarde => SettingsDBKoppeling.ExsionSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cmbExsionDatabase = Keuzelijst("ExsionDatabase", "Database");
             cmbExsionConsolidatie = Keuzelijst("ExsionConsolidatie", "Consolidatie");
             cmbExsionOrganisatie = Keuzelijst("ExsionOrganisatie", "Organisatie");
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public ComboBox cmbExsionDatabase { get; }
         public ComboBox cmbExsionConsolidatie { get; }
         public ComboBox cmbExsionOrganisatie { get; }
@@ -548,39 +452,33 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met FreshNG.</summary>
-    public class FrmFreshNG_Melvora : BaseFormDatabase
+    public class FrmFreshNG_Melvora : FrmInloggegevens
     {
-        private readonly TextBox txtDSN, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtDSN;
 
         public FrmFreshNG_Melvora()
         {
             txtDSN = Tekstveld("DSN", "ODBC DSN");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string DSN => txtDSN.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met HandsoftPro.</summary>
-    public class FrmHandsoftPro : BaseFormDatabase
+    public class FrmHandsoftPro : FrmInloggegevens
     {
-        private readonly TextBox txtSQLServer, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtSQLServer;
 
         public FrmHandsoftPro()
         {
             Instelling(txtSQLServer = Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.HandsoftProSQLServer, waarde => SettingsDBKoppeling.HandsoftProSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string SQLServer => txtSQLServer.Text;
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met HandsoftPro (Access).</summary>
@@ -688,6 +586,25 @@ namespace ObriZa.Forms
         public string Beveiligingscode => txtBeveiligingscode.Text;
     }
 
+    /// <summary>
+    /// Scherm met een gebruikersnaam en wachtwoord, die Inlogvelden op zijn plaats tussen de andere velden zet. Ze
+    /// zijn geen instelling van deze pc: DataUtilities bewaart ze per klantrelatie onder txtGebruikersnaam en
+    /// txtWachtwoord.
+    /// </summary>
+    public abstract class FrmInloggegevens : BaseFormDatabase
+    {
+        private TextBox txtGebruikersnaam, txtWachtwoord;
+
+        protected void Inlogvelden()
+        {
+            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
+            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+        }
+
+        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
+        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
+    }
+
     /// <summary>Instellingen van de koppeling met Inventive.</summary>
     public class FrmInventive : BaseFormDatabase
     {
@@ -742,37 +659,28 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Lanlerix Online.</summary>
-    public class FrmLanlerixOnline : BaseFormDatabase
+    public class FrmLanlerixOnline : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmLanlerixOnline()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Lantevo.</summary>
-    public class FrmLantevo : BaseFormDatabase
+    public class FrmLantevo : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord, txtOrganisation, txtRegime;
+        private readonly TextBox txtOrganisation, txtRegime;
 
         public FrmLantevo()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtOrganisation = Tekstveld("Organisation", "Organisatie");
             txtRegime = Tekstveld("Regime", "Regime");
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public string Organisation { get => txtOrganisation.Text; set => txtOrganisation.Text = value; }
         public string Regime => txtRegime.Text;
     }
@@ -822,74 +730,56 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Legalsense.</summary>
-    public class FrmLegalsense : BaseFormDatabase
+    public class FrmLegalsense : FrmInloggegevens
     {
-        private readonly TextBox txtDomein, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtDomein;
 
         public FrmLegalsense()
         {
             txtDomein = Tekstveld("Domein", "Domein");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string Domein { get => txtDomein.Text; set => txtDomein.Text = value; }
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public string Token { get; set; }
     }
 
     /// <summary>Instellingen van de koppeling met Lodder.</summary>
-    public class FrmLodder : BaseFormDatabase
+    public class FrmLodder : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmLodder()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.LodderSQLServer, waarde => SettingsDBKoppeling.LodderSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Lucanet.</summary>
-    public class FrmLucanet_Torveto : BaseFormDatabase
+    public class FrmLucanet_Torveto : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmLucanet_Torveto()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.Lucanet_SQLServer, waarde => SettingsDBKoppeling.Lucanet_SQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Maconomy.</summary>
-    public class FrmMaconomy : BaseFormDatabase
+    public class FrmMaconomy : FrmInloggegevens
     {
-        private readonly TextBox txtSQLServer, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtSQLServer;
 
         public FrmMaconomy()
         {
             Instelling(txtSQLServer = Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.MaconomySQLServer, waarde => SettingsDBKoppeling.MaconomySQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string SQLServer => txtSQLServer.Text;
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met RDS Magic: die van Cash and Pay (de Pervasive-server).</summary>
@@ -898,20 +788,14 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Mamut.</summary>
-    public class FrmMamut : BaseFormDatabase
+    public class FrmMamut : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmMamut()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.MamutSQLServer, waarde => SettingsDBKoppeling.MamutSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Melviria Flex.</summary>
@@ -933,41 +817,35 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Melviria Interclean.</summary>
-    public class FrmMelviriaInterclean : BaseFormDatabase
+    public class FrmMelviriaInterclean : FrmInloggegevens
     {
-        private readonly TextBox txtDatabase, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtDatabase;
 
         public FrmMelviriaInterclean()
         {
             txtDatabase = Tekstveld("Database", "Database");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string Database => txtDatabase.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Metacom.</summary>
-    public class FrmMetacom : BaseFormDatabase
+    public class FrmMetacom : FrmInloggegevens
     {
-        private readonly TextBox txtURL, txtBedrijf, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtURL, txtBedrijf;
 
         public FrmMetacom()
         {
             Instelling(txtURL = Tekstveld("URL", "URL"), SettingsDBKoppeling.MetacomURL, waarde => SettingsDBKoppeling.MetacomURL = waarde);
             Instelling(txtBedrijf = Tekstveld("Bedrijf", "Bedrijf"), SettingsDBKoppeling.MetacomBedrijf, waarde => SettingsDBKoppeling.MetacomBedrijf = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string URL => txtURL.Text;
         public string Bedrijf => txtBedrijf.Text;
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Mifas.</summary>
@@ -985,20 +863,14 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Minox.</summary>
-    public class FrmMinox_RADVenture : BaseFormDatabase
+    public class FrmMinox_RADVenture : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmMinox_RADVenture()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.MinoxSQLServer, waarde => SettingsDBKoppeling.MinoxSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met MKBoek.</summary>
@@ -1120,20 +992,14 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Navision.</summary>
-    public class FrmMS_Dyn_Nav_Goliath : BaseFormDatabase
+    public class FrmMS_Dyn_Nav_Goliath : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmMS_Dyn_Nav_Goliath()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.NavGoliathSQLServer, waarde => SettingsDBKoppeling.NavGoliathSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de Navision-koppeling voor kostenplaatsen: de dimensie kiest de koppeling.</summary>
@@ -1174,38 +1040,29 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Navision.</summary>
-    public class FrmNavisionLordeno : BaseFormDatabase
+    public class FrmNavisionLordeno : FrmInloggegevens
     {
-        private readonly TextBox txtURL, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtURL;
 
         public FrmNavisionLordeno()
         {
             Instelling(txtURL = Tekstveld("URL", "URL"), SettingsDBKoppeling.NavisionLordenoURL, waarde => SettingsDBKoppeling.NavisionLordenoURL = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string URL => txtURL.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Novulo.</summary>
-    public class FrmNovuloIxtevik : BaseFormDatabase
+    public class FrmNovuloIxtevik : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmNovuloIxtevik()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.NovuloSQLServer, waarde => SettingsDBKoppeling.NovuloSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met OASE.</summary>
@@ -1227,40 +1084,34 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Odoo.</summary>
-    public class FrmOdoo : BaseFormDatabase
+    public class FrmOdoo : FrmInloggegevens
     {
-        private readonly TextBox txtURL, txtDatabase, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtURL, txtDatabase;
 
         public FrmOdoo()
         {
             Instelling(txtURL = Tekstveld("URL", "URL"), SettingsDBKoppeling.OdooURL, waarde => SettingsDBKoppeling.OdooURL = waarde);
             Instelling(txtDatabase = Tekstveld("Database", "Database"), SettingsDBKoppeling.OdooDatabase, waarde => SettingsDBKoppeling.OdooDatabase = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string URL => txtURL.Text;
         public string Database => txtDatabase.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met PMT.</summary>
-    public class FrmPMT_Vos : BaseFormDatabase
+    public class FrmPMT_Vos : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord, txtWinkelnummer;
+        private readonly TextBox txtWinkelnummer;
 
         public FrmPMT_Vos()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtWinkelnummer = Tekstveld("Winkelnummer", "Winkelnummer");
             Schermopbouw();
         }
 
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public string Winkelnummer => txtWinkelnummer.Text;
     }
 
@@ -1309,37 +1160,29 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Proteus.</summary>
-    public class FrmProteus : BaseFormDatabase
+    public class FrmProteus : FrmInloggegevens
     {
-        private readonly TextBox txtDSN, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtDSN;
 
         public FrmProteus()
         {
             txtDSN = Tekstveld("DSN", "ODBC DSN");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string DSN => txtDSN.Text;
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Reeleezee.</summary>
-    public class FrmReeleezee : BaseFormDatabase
+    public class FrmReeleezee : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmReeleezee()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public string VerversTooltip { get; set; }
     }
 
@@ -1394,33 +1237,25 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met SAP Business One.</summary>
-    public class FrmSapB1 : BaseFormDatabase
+    public class FrmSapB1 : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmSapB1()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.SapSQLServer, waarde => SettingsDBKoppeling.SapSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met SAP Business One van SELROBEX: met de valuta (0 = lokaal, 1 = systeem).</summary>
-    public class FrmSapB1_SELROBEX : BaseFormDatabase
+    public class FrmSapB1_SELROBEX : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
         private readonly ComboBox cmbValuta;
 
         public FrmSapB1_SELROBEX()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.SapSQLServer, waarde => SettingsDBKoppeling.SapSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cmbValuta = Keuzelijst("Valuta", "Valuta");
             cmbValuta.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbValuta.Items.AddRange(new object[] { "Lokale valuta", "Systeemvaluta" });
@@ -1428,27 +1263,22 @@ namespace ObriZa.Forms
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public int Valuta => cmbValuta.SelectedIndex;
     }
 
     /// <summary>Instellingen van de koppeling met SAP ECC.</summary>
-    public class FrmSapECC_Pelrirex : BaseFormDatabase
+    public class FrmSapECC_Pelrirex : FrmInloggegevens
     {
-        private readonly TextBox txtSapECCDSN, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtSapECCDSN;
 
         public FrmSapECC_Pelrirex()
         {
             Instelling(txtSapECCDSN = Tekstveld("SapECCDSN", "ODBC DSN"), SettingsDBKoppeling.SapECCDSN, waarde => SettingsDBKoppeling.SapECCDSN = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string SapECCDSN => txtSapECCDSN.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met SAP HANA.</summary>
@@ -1472,22 +1302,19 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met SAP R/3.</summary>
-    public class FrmSapR3 : BaseFormDatabase
+    public class FrmSapR3 : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord, txtTaalcode, txtRekeningschema;
+        private readonly TextBox txtTaalcode, txtRekeningschema;
 
         public FrmSapR3()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.SapSQLServer, waarde => SettingsDBKoppeling.SapSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtTaalcode = Tekstveld("Taalcode", "Taalcode");
             txtRekeningschema = Tekstveld("Rekeningschema", "Rekeningschema");
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public string Taalcode => txtTaalcode.Text;
         public string Rekeningschema => txtRekeningschema.Text;
     }
@@ -1513,21 +1340,17 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met SnelStart Online.</summary>
-    public class FrmSnelstartOnline : BaseFormDatabase
+    public class FrmSnelstartOnline : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
         private readonly CheckBox cbLogOutOtherDevices;
 
         public FrmSnelstartOnline()
         {
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cbLogOutOtherDevices = Vinkje("LogOutOtherDevices", "Andere apparaten afmelden");
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public bool LogOutOtherDevices => cbLogOutOtherDevices.Checked;
     }
 
@@ -1553,9 +1376,9 @@ namespace ObriZa.Forms
     /// Instellingen van een koppeling met een SQL Server-database die de koppeling zelf opzoekt: server, inloggegevens
     /// en de database. De server en de gekozen database zijn instellingen van deze pc.
     /// </summary>
-    public abstract class FrmSqlDatabases : BaseFormDatabase
+    public abstract class FrmSqlDatabases : FrmInloggegevens
     {
-        private readonly TextBox txtSQLServer, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtSQLServer;
         private readonly ComboBox cmbDatabase;
 
         public event EventHandler OnDatabaseChanged;
@@ -1563,8 +1386,7 @@ namespace ObriZa.Forms
         protected FrmSqlDatabases(string server, Action<string> serverOpslaan, string database, Action<string> databaseOpslaan)
         {
             Instelling(txtSQLServer = Tekstveld("SQLServer", "SQL Server"), server, serverOpslaan);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cmbDatabase = Keuzelijst("Database", "Database");
             cmbDatabase.Text = database;
             cmbDatabase.SelectedIndexChanged += (sender, e) =>
@@ -1575,24 +1397,21 @@ namespace ObriZa.Forms
         }
 
         public string SQLServer => txtSQLServer.Text;
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public string Database => cmbDatabase.Text;
         public List<string> Databases { set => VulKeuzes(cmbDatabase, value); }
     }
 
     /// <summary>Instellingen van de koppeling met Syntess Atrium.</summary>
-    public class FrmSyntessAtrium : BaseFormDatabase
+    public class FrmSyntessAtrium : FrmInloggegevens
     {
-        private readonly TextBox txtDatabase, txtODBCDSN, txtGebruikersnaam, txtWachtwoord, txtValuta;
+        private readonly TextBox txtDatabase, txtODBCDSN, txtValuta;
         private readonly CheckBox cbDagboekrelaties;
 
         public FrmSyntessAtrium()
         {
             Instelling(txtDatabase = Tekstveld("Database", "Database"), SettingsDBKoppeling.SyntessFirebirdBestandsnaam, waarde => SettingsDBKoppeling.SyntessFirebirdBestandsnaam = waarde);
             Instelling(txtODBCDSN = Tekstveld("ODBCDSN", "ODBC DSN"), SettingsDBKoppeling.SyntessFirebirdDSN, waarde => SettingsDBKoppeling.SyntessFirebirdDSN = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cbDagboekrelaties = Vinkje("Dagboekrelaties", "Dagboekrelaties");
             txtValuta = Tekstveld("Valuta", "Valuta");
             Schermopbouw();
@@ -1600,8 +1419,6 @@ namespace ObriZa.Forms
 
         public string Database => txtDatabase.Text;
         public string ODBCDSN => txtODBCDSN.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public bool Dagboekrelaties => cbDagboekrelaties.Checked;
         public string Valuta => txtValuta.Text;
     }
@@ -1625,15 +1442,14 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de Syntess Atrium-koppeling van DEP: met de rekeningnummers per soort (gescheiden door komma's).</summary>
-    public class FrmSyntessAtrium_DEP : BaseFormDatabase
+    public class FrmSyntessAtrium_DEP : FrmInloggegevens
     {
-        private readonly TextBox txtDatabase, txtGebruikersnaam, txtWachtwoord, txtArbeid, txtMateriaal, txtOverige, txtOmzet;
+        private readonly TextBox txtDatabase, txtArbeid, txtMateriaal, txtOverige, txtOmzet;
 
         public FrmSyntessAtrium_DEP()
         {
             txtDatabase = Tekstveld("Database", "Database");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtArbeid = Tekstveld("RekeningnummersArbeid", "Rekeningnummers arbeid");
             txtMateriaal = Tekstveld("RekeningnummersMateriaal", "Rekeningnummers materiaal");
             txtOverige = Tekstveld("RekeningnummersOverige", "Rekeningnummers overige");
@@ -1642,8 +1458,6 @@ namespace ObriZa.Forms
         }
 
         public string Database => txtDatabase.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public List<string> RekeningnummersArbeid => Rekeningnummers(txtArbeid);
         public List<string> RekeningnummersMateriaal => Rekeningnummers(txtMateriaal);
         public List<string> RekeningnummersOverige => Rekeningnummers(txtOverige);
@@ -1653,24 +1467,21 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de Syntess Atrium-koppeling van RalroRo: met het boxnummer (0 = alle).</summary>
-    public class FrmSyntessAtrium_RalroRo : BaseFormDatabase
+    public class FrmSyntessAtrium_RalroRo : FrmInloggegevens
     {
-        private readonly TextBox txtDatabase, txtGebruikersnaam, txtWachtwoord, txtBoxnr;
+        private readonly TextBox txtDatabase, txtBoxnr;
         private readonly CheckBox cbDagboekrelaties;
 
         public FrmSyntessAtrium_RalroRo()
         {
             txtDatabase = Tekstveld("Database", "Database");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtBoxnr = Tekstveld("Boxnr", "Boxnummer");
             cbDagboekrelaties = Vinkje("Dagboekrelaties", "Dagboekrelaties");
             Schermopbouw();
         }
 
         public string Database => txtDatabase.Text;
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public int Boxnr => int.TryParse(txtBoxnr.Text, out int boxnr) ? boxnr : 0;
         public bool Dagboekrelaties => cbDagboekrelaties.Checked;
     }
@@ -1694,76 +1505,58 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Unit4 Agresso.</summary>
-    public class FrmUnit4Agresso : BaseFormDatabase
+    public class FrmUnit4Agresso : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmUnit4Agresso()
         {
             Instelling(Tekstveld("DSN", "ODBC DSN"), SettingsDBKoppeling.AgressoODBCDsn, waarde => SettingsDBKoppeling.AgressoODBCDsn = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Unit4 Multivers.</summary>
-    public class FrmUnit4Multivers : BaseFormDatabase
+    public class FrmUnit4Multivers : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmUnit4Multivers()
         {
             Instelling(Tekstveld("DSN", "ODBC DSN"), SettingsDBKoppeling.MultiversODBCDsn, waarde => SettingsDBKoppeling.MultiversODBCDsn = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Unit4 Multivers Online.</summary>
-    public class FrmUnit4MultiversOnline : BaseFormDatabase
+    public class FrmUnit4MultiversOnline : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord, txtODBCWachtwoord, txtCorrectieBoekjaar;
+        private readonly TextBox txtODBCWachtwoord, txtCorrectieBoekjaar;
 
         public FrmUnit4MultiversOnline()
         {
             Instelling(Tekstveld("DSN", "ODBC DSN"), SettingsDBKoppeling.MultiversOnlineODBCDsn, waarde => SettingsDBKoppeling.MultiversOnlineODBCDsn = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             txtODBCWachtwoord = Tekstveld("ODBCWachtwoord", "ODBC-wachtwoord", true);
             txtCorrectieBoekjaar = Tekstveld("CorrectieBoekjaar", "Correctie boekjaar");
             Schermopbouw();
         }
 
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
         public string ODBCWachtwoord => txtODBCWachtwoord.Text;
         public string CorrectieBoekjaar => txtCorrectieBoekjaar.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Vakware.</summary>
-    public class FrmVakware : BaseFormDatabase
+    public class FrmVakware : FrmInloggegevens
     {
-        private readonly TextBox txtVakwareDSN, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtVakwareDSN;
 
         public FrmVakware()
         {
             txtVakwareDSN = Tekstveld("VakwareDSN", "ODBC DSN");
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
 
         public string VakwareDSN { get => txtVakwareDSN.Text; set => txtVakwareDSN.Text = value; }
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
     }
 
     /// <summary>Instellingen van de koppeling met Vantage.</summary>
@@ -1783,57 +1576,42 @@ namespace ObriZa.Forms
     }
 
     /// <summary>Instellingen van de koppeling met Varial.</summary>
-    public class FrmVarial : BaseFormDatabase
+    public class FrmVarial : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmVarial()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.VarialSQLServer, waarde => SettingsDBKoppeling.VarialSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met Wiswise.</summary>
-    public class FrmWiswise : BaseFormDatabase
+    public class FrmWiswise : FrmInloggegevens
     {
-        private readonly TextBox txtGebruikersnaam, txtWachtwoord;
-
         public FrmWiswise()
         {
             Instelling(Tekstveld("SQLServer", "SQL Server"), SettingsDBKoppeling.WishwiseSQLServer, waarde => SettingsDBKoppeling.WishwiseSQLServer = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             Schermopbouw();
         }
-
-        public string Gebruikersnaam { get => txtGebruikersnaam.Text; set => txtGebruikersnaam.Text = value; }
-        public string Wachtwoord { get => txtWachtwoord.Text; set => txtWachtwoord.Text = value; }
     }
 
     /// <summary>Instellingen van de koppeling met XL-Enz; de talen vult de koppeling.</summary>
-    public class FrmXLEnz : BaseFormDatabase
+    public class FrmXLEnz : FrmInloggegevens
     {
-        private readonly TextBox txtDSN, txtGebruikersnaam, txtWachtwoord;
+        private readonly TextBox txtDSN;
         private readonly ComboBox cmbTaal;
 
         public FrmXLEnz()
         {
             Instelling(txtDSN = Tekstveld("DSN", "ODBC DSN"), SettingsDBKoppeling.XLEnzDSN, waarde => SettingsDBKoppeling.XLEnzDSN = waarde);
-            txtGebruikersnaam = Tekstveld("Gebruikersnaam", "Gebruikersnaam");
-            txtWachtwoord = Tekstveld("Wachtwoord", "Wachtwoord", true);
+            Inlogvelden();
             cmbTaal = Keuzelijst("Taal", "Taal");
             Schermopbouw();
         }
 
         public string DSN { get => txtDSN.Text; set => txtDSN.Text = value; }
-        public string Gebruikersnaam => txtGebruikersnaam.Text;
-        public string Wachtwoord => txtWachtwoord.Text;
         public string Taal { get => cmbTaal.Text; set => cmbTaal.Text = value; }
 
         public void LaadTalen(Dictionary<XL_Enz.Language, string> talen) => VulKeuzes(cmbTaal, talen.Values);
