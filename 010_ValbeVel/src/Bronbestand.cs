@@ -1273,7 +1273,7 @@ namespace ValbeVel
             // lower-cased first, so the name passed to ZoekAdministratie is always lower case. If
             // the path does not contain "\bronbestanden\", naamen has one element and naamen[1]
             // throws IndexOutOfRangeException.
-            string[] naamen = this.VolledigPad.ToLower().Replace('/', '\\').Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + "\\", "").Split(new string[] { "\\bronbestanden\\" }, StringSplitOptions.None);
+            string[] naamen = DirectoryMgr.PadOnderAdministratie(this.VolledigPad).Split(new string[] { "\\bronbestanden\\" }, StringSplitOptions.None);
             string administratienaam = naamen[0];
             string periode = naamen[1].Replace(".xml", "");
 

@@ -984,8 +984,7 @@ namespace ValbeVel
     {
       // Voorbeeld:
       // <datamap>\administratie\<administratiecode>\budgetbestanden\<scenario>\Consolidatie_2016_07.xml
-      var elems = VolledigPad.ToLower().Replace('/', '\\')
-        .Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + @"\", "")
+      var elems = DirectoryMgr.PadOnderAdministratie(VolledigPad)
         .Split(new string[] { @"\budgetbestanden\" }, StringSplitOptions.None);
 
       var administratiecode = elems[0];

@@ -1391,7 +1391,7 @@ namespace ValbeVel
             // The path relative to the administration folder is split at "\consolidaties\". The
             // first part is compared with the consolidation names after stripping characters that
             // are not valid in file names. A path without that segment makes index [1] throw.
-            var geopendePlaatsString = this.VolledigPad.ToLower().Replace('/', '\\').Replace(System.IO.Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + "\\", "");
+            var geopendePlaatsString = DirectoryMgr.PadOnderAdministratie(this.VolledigPad);
 
             var geopendePlaatsArray = geopendePlaatsString.Split(new string[] { "\\consolidaties\\" }, StringSplitOptions.None);
             var illegal = Path.GetInvalidFileNameChars().Except(new List<char>() { '/', '\\' }).ToArray();

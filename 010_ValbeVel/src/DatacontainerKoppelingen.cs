@@ -161,7 +161,7 @@ namespace ValbeVel
 		{
 			// Strips the data folder plus "administratie" from the lowercased path; the first
 			// segment names the administration or consolidation folder.
-			string[] arrvolledigpad = this.VolledigPad.ToLower().Replace('/', '\\').Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + "\\", "").Split(new string[] { "\\" }, StringSplitOptions.None);
+			string[] arrvolledigpad = DirectoryMgr.PadOnderAdministratie(this.VolledigPad).Split(new string[] { "\\" }, StringSplitOptions.None);
 			Administratie dbadm = null;
 			if (arrvolledigpad.Count() > 1 && arrvolledigpad[1] == "gekoppeldecontainersconsolidatie.xml")
 			{

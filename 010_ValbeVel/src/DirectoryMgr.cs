@@ -224,7 +224,7 @@ namespace ValbeVel
       {
          String szDocAppPath = ConfigMgr.VolledigPadValbeVel;
          if (String.IsNullOrEmpty(szDocAppPath)) {
-            szDocAppPath = Path.Combine(new FileInfo(Assembly.GetEntryAssembly().Location).DirectoryName, SUBDIR_ADMINISTRATIEBESTANDEN);
+            szDocAppPath = DirectoryMgr.VolledigPadLanlerixUitgeleverdeData();
          }
          return szDocAppPath;
       }
@@ -247,7 +247,7 @@ namespace ValbeVel
          String szDocAppPath = DirectoryMgr.VolledigPadValbeVel(); 
          // LokaleInstallatie staat alleen in de appSettings (BelvaRix.ConfigMgr kent hem niet).
          if (bool.TryParse(ConfigurationManager.AppSettings["LokaleInstallatie"], out bool lokaleInstallatie) && lokaleInstallatie) {
-            szDocAppPath = Path.Combine(new FileInfo(Assembly.GetEntryAssembly().Location).DirectoryName, SUBDIR_ADMINISTRATIEBESTANDEN);
+            szDocAppPath = DirectoryMgr.VolledigPadLanlerixUitgeleverdeData();
          }
 
          return Path.Combine(szDocAppPath, SUBDIR_NIEUWE_BESTANDEN);
@@ -259,7 +259,7 @@ namespace ValbeVel
       /// <returns>Het lokale pad van de map met nieuwe bestanden</returns>
       public static string LokaalPadDirectoryMetNieuweBestanden()
       {
-         string szDocAppPath = Path.Combine(new FileInfo(Assembly.GetEntryAssembly().Location).DirectoryName, SUBDIR_ADMINISTRATIEBESTANDEN);
+         string szDocAppPath = DirectoryMgr.VolledigPadLanlerixUitgeleverdeData();
          return Path.Combine(szDocAppPath, SUBDIR_NIEUWE_BESTANDEN); 
       }
 
@@ -570,6 +570,15 @@ namespace ValbeVel
       public static string VolledigPadLanlerixKlantdata(string naam)
       {
          return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetAdministratiebestanden(), naam);
+      }
+
+      /// <summary>
+      /// Het pad onder de map Administratie in kleine letters, met "\" als scheidingsteken ook waar het systeem "/"
+      /// gebruikt (Mono), bijvoorbeeld "bakkerij\bronbestanden\bronbestand_2024_03.xml".
+      /// </summary>
+      public static string PadOnderAdministratie(string volledigPad)
+      {
+         return volledigPad.ToLower().Replace('/', '\\').Replace(Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + "\\", "");
       }
 
       /// <summary>

@@ -262,7 +262,7 @@ namespace ValbeVel
         /// </summary>
         public Lanlerix.SQLData.Models.Administratie VullenVanuitVolledigpad(AdministrationDataContext sbcontext)
         {
-            string[] delen = VolledigPad.ToLower().Replace('/', '\\').Replace(System.IO.Path.Combine(DirectoryMgr.VolledigPadValbeVel().ToLower(), "administratie").Replace('/', '\\') + "\\", "").Split(new string[] { "\\kostenplaatsen\\" }, StringSplitOptions.None);
+            string[] delen = DirectoryMgr.PadOnderAdministratie(VolledigPad).Split(new string[] { "\\kostenplaatsen\\" }, StringSplitOptions.None);
             var delen0 = delen[0];
             var delen1 = delen[1];
 

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using ElteNix;
 using MelveVik;
 using ValbeVel;
@@ -180,24 +179,31 @@ namespace MelveNia
                     }
                     foreach (BudgetContainer container in bestand.BudgetContainersAlsPlatteLijst.Values.Where(x => IsBladlijn(x)))
                     {
-                        if (!bedragen.ContainsKey(container.Id))
-                        {
-                            bedragen.Add(container.Id, new decimal[AantalPeriodes]);
-                        }
-                        bedragen[container.Id][periode - 1] = container.Bedrag;
+                        Periodebedragen(container.Id)[periode - 1] = container.Bedrag;
                     }
                 }
                 if (File.Exists(PadBerekeningen))
                 {
-                    using (var lezer = new StreamReader(PadBerekeningen))
-                    {
-                        var opgeslagen = (KeyValueComb<List<BudgetBerekening>, List<BudgetVerdeling>>)new XmlSerializer(typeof(KeyValueComb<List<BudgetBerekening>, List<BudgetVerdeling>>)).Deserialize(lezer);
-                        budgetberekeningen = opgeslagen.Key;
-                        budgetverdelingen = opgeslagen.Value;
-                    }
+                    var opgeslagen = ObjectSerializer.DeserializeObject<KeyValueComb<List<BudgetBerekening>, List<BudgetVerdeling>>>(File.ReadAllText(PadBerekeningen));
+                    budgetberekeningen = opgeslagen.Key;
+                    budgetverdelingen = opgeslagen.Value;
                 }
             }
             ToonBudget();
+        }
+
+        /// <summary>
+        /// The period amounts of a line without sub lines; a line not seen before starts at zero.
+        /// </summary>
+        private decimal[] Periodebedragen(string id)
+        {
+            decimal[] periodes;
+            if (!bedragen.TryGetValue(id, out periodes))
+            {
+                periodes = new decimal[AantalPeriodes];
+                bedragen.Add(id, periodes);
+            }
+            return periodes;
         }
 
         private static bool IsBladlijn(BudgetContainer lijn)
@@ -287,11 +293,7 @@ namespace MelveNia
                 return;
             }
             var lijn = (BudgetContainer)grdBudget.Rows[e.RowIndex].Tag;
-            if (!bedragen.ContainsKey(lijn.Id))
-            {
-                bedragen.Add(lijn.Id, new decimal[AantalPeriodes]);
-            }
-            bedragen[lijn.Id][e.ColumnIndex - 1] = DataConverter.ConvertTextToAmount((grdBudget.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? "").ToString());
+            Periodebedragen(lijn.Id)[e.ColumnIndex - 1] = DataConverter.ConvertTextToAmount((grdBudget.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? "").ToString());
             laden = true;
             ToonBedragen();
             laden = false;
@@ -312,16 +314,13 @@ namespace MelveNia
                 {
                     continue;
                 }
-                if (!bedragen.ContainsKey(lijn.Id))
-                {
-                    bedragen.Add(lijn.Id, new decimal[AantalPeriodes]);
-                }
+                decimal[] lijnbedragen = Periodebedragen(lijn.Id);
                 var rekenlijn = lijnen.FirstOrDefault(x => x.Id == berekening.RekenRubriekId);
                 if (berekening.BerekenPercentage && rekenlijn != null)
                 {
                     for (int i = 0; i < AantalPeriodes; i++)
                     {
-                        bedragen[lijn.Id][i] = Math.Round(Bedrag(rekenlijn, i) * berekening.Percentage / 100, 2);
+                        lijnbedragen[i] = Math.Round(Bedrag(rekenlijn, i) * berekening.Percentage / 100, 2);
                     }
                 }
                 var verdeling = budgetverdelingen.FirstOrDefault(x => x.Id == berekening.VerdelingId);
@@ -330,7 +329,7 @@ namespace MelveNia
                     decimal jaarbedrag = Enumerable.Range(0, AantalPeriodes).Sum(i => Bedrag(lijn, i));
                     for (int i = 0; i < AantalPeriodes; i++)
                     {
-                        bedragen[lijn.Id][i] = Math.Round(jaarbedrag * (i < verdeling.Percentages.Count ? verdeling.Percentages[i] : 0) / 100, 2);
+                        lijnbedragen[i] = Math.Round(jaarbedrag * (i < verdeling.Percentages.Count ? verdeling.Percentages[i] : 0) / 100, 2);
                     }
                 }
             }
@@ -405,10 +404,7 @@ namespace MelveNia
             if (Scenario != null)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(PadBerekeningen));
-                using (var schrijver = new StreamWriter(PadBerekeningen))
-                {
-                    new XmlSerializer(typeof(KeyValueComb<List<BudgetBerekening>, List<BudgetVerdeling>>)).Serialize(schrijver, new KeyValueComb<List<BudgetBerekening>, List<BudgetVerdeling>>(budgetberekeningen, budgetverdelingen));
-                }
+                File.WriteAllText(PadBerekeningen, ObjectSerializer.SerializeObject(new KeyValueComb<List<BudgetBerekening>, List<BudgetVerdeling>>(budgetberekeningen, budgetverdelingen)));
             }
         }
 
