@@ -93,7 +93,7 @@ namespace TorroNia
 			Klantrelatie = DataUtilities.Klantrelatielijst.FirstOrDefault(x => x.Id == Consolidatie.Klantrelatie_Id) ?? Consolidatie.Dochters.First().Key;
 			Rapportage.Genereren(NaamKlasse, Klantrelatie, Consolidatie, Consolidatie.ConsolidatieNaam, Consolidatie.Gebruikersrechten,
 				formulier.GekozenExcelTemplate, formulier.Standaard, formulier.Afbeelding, DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageVoorbeelden(), formulier.AanmakenPDFDocument,
-				formulier.getPeriodes(), formulier.getJaarPeriodes, formulier.getBudgetPeriodes, null, formulier.VullenRapportages,
+				formulier.getPeriodes(), formulier.getJaarPeriodes(), formulier.getBudgetPeriodes, null, formulier.VullenRapportages,
 				updateProgressStatus, updateItemProgressStatus);
 		}
 	}

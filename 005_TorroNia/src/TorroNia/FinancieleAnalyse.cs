@@ -97,9 +97,6 @@ namespace TorroNia
                 Klantrelatie = formulier.Klantrelatie;
 
                 var periodes = formulier.getPeriodes();
-                budgetperiodes = formulier.getBudgetPeriodes;
-                budgetScenario = formulier.BudgetScenario;
-                consolidatieBron = null;
 
                 var templateNaam = Path.GetFileNameWithoutExtension(formulier.GekozenExcelTemplate);
                 var volledigPadRapportage = ValbeVel.DirectoryMgr.MaakBestandsnaamExcelRapportage(Klantrelatie.Handelsnaam, string.Format("{0}.xlsm", templateNaam));
@@ -146,14 +143,9 @@ namespace TorroNia
                     File.Copy(formulier.GekozenExcelTemplate, volledigPadRapportage, overwrite: true);
                 }
 
-                var result = GenererenBronblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, periodes, false);
-                if (!result) { return; }
-
                 var jaarperiodes = formulier.getJaarPeriodes();
 
-                // JaarBron is filled second, in the file that already holds the written Bron
-                // sheet.
-                result = GenererenBronblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, jaarperiodes, true);
+                var result = VullenRapport(Klantrelatie, null, volledigPadRapportage, periodes, jaarperiodes, formulier.getBudgetPeriodes, formulier.BudgetScenario, updateProgressStatus, updateItemProgressStatus);
                 if (!result) { return; }
 
                 // The configured Excel path wins; only when it is empty is the program associated
@@ -195,12 +187,6 @@ namespace TorroNia
             }
         }
 
-        /// <summary>
-        /// Rewrites the Bron sheet (or JaarBron when jaarbron is true) with one header row, one
-        /// date row and one row per data container. Returns false when ControleerRapportbestand
-        /// rejects the file, so the caller stops. A missing JaarBron sheet is not an error and
-        /// returns true.
-        /// </summary>
         private Func<List<string>> budgetperiodes;
         private ScenarioItem budgetScenario;
         private Consolidatie consolidatieBron;
@@ -217,10 +203,17 @@ namespace TorroNia
             consolidatieBron = consolidatie;
             this.budgetperiodes = budgetperiodes;
             this.budgetScenario = budgetScenario;
+            // JaarBron is filled second, in the file that already holds the written Bron sheet.
             return GenererenBronblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, periodes, false)
                 && GenererenBronblad(volledigPadRapportage, updateProgressStatus, updateItemProgressStatus, jaarperiodes, true);
         }
 
+        /// <summary>
+        /// Rewrites the Bron sheet (or JaarBron when jaarbron is true) with one header row, one
+        /// date row and one row per data container. Returns false when ControleerRapportbestand
+        /// rejects the file, so the caller stops. A missing JaarBron sheet is not an error and
+        /// returns true.
+        /// </summary>
         private bool GenererenBronblad(string volledigPadRapportage, UpdateStatus updateProgressStatus, UpdateStatus updateItemProgressStatus, List<string> periodes, bool jaarbron)
         {
             string output = Taalmodule.GetInstance().Melding(NaamKlasse, string.Format("Genereren_{0}", Id));

@@ -95,7 +95,7 @@ namespace TorroNia
 			{
 				Rapportage.Genereren(NaamKlasse, kostenplaats, null, kostenplaats.Handelsnaam, Klantrelatie.Gebruikersrechten,
 					formulier.GekozenExcelTemplate, formulier.Standaard, formulier.Afbeelding, DirectoryMgr.VolledigPadDirectoryMetKostenplaatsRapportageTemplates(), DirectoryMgr.VolledigPadDirectoryMetKostenplaatsRapportageVoorbeelden(), formulier.AanmakenPDFDocument,
-					formulier.getPeriodes(), formulier.getJaarPeriodes, formulier.getBudgetPeriodes, formulier.BudgetScenario, formulier.VullenRapportages,
+					formulier.getPeriodes(), formulier.getJaarPeriodes(), formulier.getBudgetPeriodes, formulier.BudgetScenario, formulier.VullenRapportages,
 					updateProgressStatus, updateItemProgressStatus);
 			}
 		}

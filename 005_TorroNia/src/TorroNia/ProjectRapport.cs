@@ -94,7 +94,7 @@ namespace TorroNia
 			Klantrelatie = formulier.Klantrelatie;
 			Rapportage.Genereren(NaamKlasse, Klantrelatie, null, Klantrelatie.Handelsnaam, Klantrelatie.Gebruikersrechten,
 				formulier.GekozenExcelTemplate, formulier.Standaard, formulier.Afbeelding, DirectoryMgr.VolledigPadDirectoryMetProjectRapportageTemplates(), DirectoryMgr.VolledigPadDirectoryMetProjectenVoorbeelden(), formulier.AanmakenPDFDocument,
-				formulier.getPeriodes(), formulier.getJaarPeriodes, formulier.getBudgetPeriodes, formulier.BudgetScenario, formulier.VullenRapportages,
+				formulier.getPeriodes(), formulier.getJaarPeriodes(), formulier.getBudgetPeriodes, formulier.BudgetScenario, formulier.VullenRapportages,
 				updateProgressStatus, updateItemProgressStatus);
 		}
 	}

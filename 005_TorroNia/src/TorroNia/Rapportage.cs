@@ -18,10 +18,11 @@ namespace TorroNia
 	{
 		internal static void Genereren(string naamKlasse, Klantrelatie klantrelatie, Consolidatie consolidatie, string naam, string gebruikersrechten,
 			string template, bool standaard, string afbeelding, string templatesMap, string voorbeeldenMap, bool aanmakenPDFDocument,
-			List<string> periodes, Func<List<string>> jaarperiodes, Func<List<string>> budgetperiodes, ScenarioItem budgetScenario, Action<string> vullenRapportages,
+			List<string> periodes, List<string> jaarperiodes, Func<List<string>> budgetperiodes, ScenarioItem budgetScenario, Action<string> vullenRapportages,
 			ExportBase.UpdateStatus updateProgressStatus, ExportBase.UpdateStatus updateItemProgressStatus)
 		{
-			string extensie = Path.GetExtension(template).Equals(".xls", StringComparison.OrdinalIgnoreCase) ? ".xlsm" : Path.GetExtension(template);
+			bool oudeTemplate = Path.GetExtension(template).Equals(".xls", StringComparison.OrdinalIgnoreCase);
+			string extensie = oudeTemplate ? ".xlsm" : Path.GetExtension(template);
 			string volledigPadRapportage = DirectoryMgr.MaakBestandsnaamExcelRapportage(naam, Path.GetFileNameWithoutExtension(template) + extensie);
 			string standaardNaamRapport = ExportBase.BepaalStandaardRapportnaam(template);
 			string volledigAfbeeldingsPad = "";
@@ -34,7 +35,7 @@ namespace TorroNia
 			}
 			Directory.CreateDirectory(Path.GetDirectoryName(volledigPadRapportage));
 
-			if (Path.GetExtension(template).Equals(".xls", StringComparison.OrdinalIgnoreCase))
+			if (oudeTemplate)
 			{
 				if (!ExcelHelper.ConvertXlsToXlsm(template, volledigPadRapportage))
 					throw new ExportException(naamKlasse, "Converteren_oude_rapporttemplate");
@@ -44,7 +45,7 @@ namespace TorroNia
 				File.Copy(template, volledigPadRapportage, true);
 			}
 
-			if (!new FinancieleAnalyse().VullenRapport(klantrelatie, consolidatie, volledigPadRapportage, periodes, jaarperiodes(), budgetperiodes, budgetScenario, updateProgressStatus, updateItemProgressStatus))
+			if (!new FinancieleAnalyse().VullenRapport(klantrelatie, consolidatie, volledigPadRapportage, periodes, jaarperiodes, budgetperiodes, budgetScenario, updateProgressStatus, updateItemProgressStatus))
 				return;
 
 			if (standaard)
