@@ -73,10 +73,7 @@ namespace BelvaRix
             return regel == null ? "" : (sleutel == null ? regel : regel.Substring(regel.IndexOf(':') + 1)).Trim();
         }
     }
-}
 
-namespace BelvaRix
-{
     public static class GebruikerExtensions
     {
         /// <summary>

@@ -1,6 +1,5 @@
 // BelvaRix's own ProxyData (absent from the first commit), written from its callers: the user's proxy settings,
 // kept as XML in %AppData%\Lanlerix\ProxySettings.xml (beside GebruikersInstellingen.xml) and written by Save().
-using System;
 using System.IO;
 using System.Net;
 using System.Xml.Serialization;
@@ -38,7 +37,7 @@ namespace BelvaRix
 
         public static string VolledigPad
         {
-            get { return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Lanlerix"), "ProxySettings.xml"); }
+            get { return Path.Combine(Path.GetDirectoryName(ConfigMgr.VolledigPadBestandGebruikersInstellingen()), "ProxySettings.xml"); }
         }
 
         public bool UseProxy { get; set; }

@@ -94,13 +94,12 @@ namespace CodersLab.Windows.Controls
 		}
 
 		/// <summary>Changes the selection as one step, with one SelectionsChanged at the end.</summary>
-		private void Selecteer(IEnumerable<TreeNode> nieuw, bool alleenToevoegen)
+		private void Selecteer(IEnumerable<TreeNode> nieuw)
 		{
 			stil++;
 			try
 			{
-				if (!alleenToevoegen)
-					SelectedNodes.Clear();
+				SelectedNodes.Clear();
 				foreach (TreeNode node in nieuw)
 					SelectedNodes.Add(node);
 			}
@@ -126,7 +125,7 @@ namespace CodersLab.Windows.Controls
 			if (e.Node != null && !(SelectedNodes.Count == 1 && SelectedNodes.Bevat(e.Node)))
 			{
 				anker = e.Node;
-				Selecteer(new[] { e.Node }, false);
+				Selecteer(new[] { e.Node });
 			}
 		}
 
@@ -147,7 +146,7 @@ namespace CodersLab.Windows.Controls
 				}
 				else if ((ModifierKeys & Keys.Shift) != 0 && anker != null && anker.TreeView == this)
 				{
-					Selecteer(Bereik(anker, node), false);
+					Selecteer(Bereik(anker, node));
 				}
 				else if (SelectedNodes.Bevat(node) && (e.Button == MouseButtons.Right || SelectedNodes.Count > 1))
 				{
@@ -158,7 +157,7 @@ namespace CodersLab.Windows.Controls
 				else
 				{
 					anker = node;
-					Selecteer(new[] { node }, false);
+					Selecteer(new[] { node });
 				}
 			}
 			base.OnMouseDown(e);
@@ -169,7 +168,7 @@ namespace CodersLab.Windows.Controls
 			if (wachtendeKlik != null && GetNodeAt(e.Location) == wachtendeKlik)
 			{
 				anker = wachtendeKlik;
-				Selecteer(new[] { wachtendeKlik }, false);
+				Selecteer(new[] { wachtendeKlik });
 			}
 			wachtendeKlik = null;
 			base.OnMouseUp(e);

@@ -26,17 +26,7 @@ namespace DotNetOpenAuth.OAuth2
         public ProtocolVersion ProtocolVersion { get; set; }
     }
 
-    public interface IAuthorizationState
-    {
-        Uri Callback { get; set; }
-        string AccessToken { get; set; }
-        string RefreshToken { get; set; }
-        DateTime? AccessTokenIssueDateUtc { get; set; }
-        DateTime? AccessTokenExpirationUtc { get; set; }
-        HashSet<string> Scope { get; }
-    }
-
-    public class AuthorizationState : IAuthorizationState
+    public class AuthorizationState
     {
         public AuthorizationState(IEnumerable<string> scopes = null)
         {
@@ -105,7 +95,7 @@ namespace DotNetOpenAuth.OAuth2
         public ClientCredentialApplicator ClientCredentialApplicator { get; set; }
 
         /// <summary>The URL of the authorization endpoint that the user opens to sign in.</summary>
-        public Uri RequestUserAuthorization(IAuthorizationState authorization, bool implicitResponseType = false, string state = null)
+        public Uri RequestUserAuthorization(AuthorizationState authorization, bool implicitResponseType = false, string state = null)
         {
             var query = new List<string>
             {
@@ -124,7 +114,7 @@ namespace DotNetOpenAuth.OAuth2
         /// endpoint for tokens, stored in <paramref name="authorizationState"/>. Null when the URL carries no
         /// authorization response.
         /// </summary>
-        public IAuthorizationState ProcessUserAuthorization(Uri actualRedirectUrl, IAuthorizationState authorizationState = null)
+        public AuthorizationState ProcessUserAuthorization(Uri actualRedirectUrl, AuthorizationState authorizationState = null)
         {
             var parameters = HttpUtility.ParseQueryString(actualRedirectUrl.Query);
             if (!string.IsNullOrEmpty(parameters["error"]))
@@ -147,7 +137,7 @@ namespace DotNetOpenAuth.OAuth2
         /// Trades the refresh token for a new access token. False, without a request, when the access token
         /// still has more than <paramref name="skipIfUsefulLifeExceeds"/> to live.
         /// </summary>
-        public bool RefreshAuthorization(IAuthorizationState authorization, TimeSpan? skipIfUsefulLifeExceeds = null)
+        public bool RefreshAuthorization(AuthorizationState authorization, TimeSpan? skipIfUsefulLifeExceeds = null)
         {
             if (string.IsNullOrEmpty(authorization.RefreshToken))
                 throw new ProtocolException("No refresh token to refresh the authorization with.");
@@ -164,13 +154,13 @@ namespace DotNetOpenAuth.OAuth2
         }
 
         /// <summary>Sends the access token as a bearer token with the request.</summary>
-        public void AuthorizeRequest(HttpWebRequest request, IAuthorizationState authorization)
+        public void AuthorizeRequest(HttpWebRequest request, AuthorizationState authorization)
         {
             if (string.IsNullOrEmpty(authorization?.AccessToken)) throw new ProtocolException("No access token.");
             request.Headers[HttpRequestHeader.Authorization] = "Bearer " + authorization.AccessToken;
         }
 
-        private void RequestToken(IAuthorizationState authorization, Dictionary<string, string> fields)
+        private void RequestToken(AuthorizationState authorization, Dictionary<string, string> fields)
         {
             var request = (HttpWebRequest)WebRequest.Create(AuthorizationServer.TokenEndpoint);
             request.Method = "POST";

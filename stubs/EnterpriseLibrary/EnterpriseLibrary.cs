@@ -63,8 +63,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Common.Configuration
     [AttributeUsage(AttributeTargets.Class)]
     public class ConfigurationElementTypeAttribute : Attribute
     {
-        public ConfigurationElementTypeAttribute(Type configurationType) { ConfigurationType = configurationType; }
-
-        public Type ConfigurationType { get; }
+        public ConfigurationElementTypeAttribute(Type configurationType) { }
     }
 }

@@ -4,7 +4,6 @@
 // folder as schema.ini describes them, "Excel ..." reads the sheets of the Data Source workbook (Tabellen.cs).
 // The SELECT runs in JetSql.cs.
 using System;
-using System.Collections;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
@@ -54,10 +53,9 @@ namespace JetOleDb
         {
             var tabel = new DataTable("Tables");
             tabel.Columns.Add("TABLE_NAME");
-            tabel.Columns.Add("TABLE_TYPE");
             foreach (string naam in Geopend.Namen().OrderBy(n => n, StringComparer.OrdinalIgnoreCase))
             {
-                tabel.Rows.Add(naam, "TABLE");
+                tabel.Rows.Add(naam);
             }
             return tabel;
         }
@@ -93,44 +91,16 @@ namespace JetOleDb
     }
 
     /// <summary>Forward-only rows of the query's result, read from memory.</summary>
-    public sealed class OleDbDataReader : DbDataReader
+    public sealed class OleDbDataReader
     {
         private readonly DataTableReader r;
 
         internal OleDbDataReader(DataTable resultaat) { r = resultaat.CreateDataReader(); }
 
-        public override object this[int ordinal] => r[ordinal];
-        public override object this[string name] => r[name];
-        public override int Depth => 0;
-        public override int FieldCount => r.FieldCount;
-        public override bool HasRows => r.HasRows;
-        public override bool IsClosed => r.IsClosed;
-        public override int RecordsAffected => -1;
-        public override bool GetBoolean(int ordinal) => r.GetBoolean(ordinal);
-        public override byte GetByte(int ordinal) => r.GetByte(ordinal);
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => r.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length);
-        public override char GetChar(int ordinal) => r.GetChar(ordinal);
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => r.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
-        public override string GetDataTypeName(int ordinal) => r.GetDataTypeName(ordinal);
-        public override DateTime GetDateTime(int ordinal) => r.GetDateTime(ordinal);
-        public override decimal GetDecimal(int ordinal) => r.GetDecimal(ordinal);
-        public override double GetDouble(int ordinal) => r.GetDouble(ordinal);
-        public override IEnumerator GetEnumerator() => r.GetEnumerator();
-        public override Type GetFieldType(int ordinal) => r.GetFieldType(ordinal);
-        public override float GetFloat(int ordinal) => r.GetFloat(ordinal);
-        public override Guid GetGuid(int ordinal) => r.GetGuid(ordinal);
-        public override short GetInt16(int ordinal) => r.GetInt16(ordinal);
-        public override int GetInt32(int ordinal) => r.GetInt32(ordinal);
-        public override long GetInt64(int ordinal) => r.GetInt64(ordinal);
-        public override string GetName(int ordinal) => r.GetName(ordinal);
-        public override int GetOrdinal(string name) => r.GetOrdinal(name);
-        public override DataTable GetSchemaTable() => r.GetSchemaTable();
-        public override string GetString(int ordinal) => r.GetString(ordinal);
-        public override object GetValue(int ordinal) => r.GetValue(ordinal);
-        public override int GetValues(object[] values) => r.GetValues(values);
-        public override bool IsDBNull(int ordinal) => r.IsDBNull(ordinal);
-        public override bool NextResult() => r.NextResult();
-        public override bool Read() => r.Read();
-        public override void Close() => r.Close();
+        public object this[int ordinal] => r[ordinal];
+        public object this[string name] => r[name];
+        public int FieldCount => r.FieldCount;
+        public bool Read() => r.Read();
+        public void Close() => r.Close();
     }
 }

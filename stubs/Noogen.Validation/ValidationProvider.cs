@@ -16,10 +16,6 @@ namespace Noogen.Validation
 		private readonly Dictionary<Control, string> fouten = new Dictionary<Control, string>();
 		private readonly ErrorProvider errorProvider = new ErrorProvider();
 
-		public ValidationProvider()
-		{
-		}
-
 		public ValidationProvider(IContainer container)
 		{
 			if (container != null)

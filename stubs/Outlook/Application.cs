@@ -7,9 +7,9 @@ using System.Collections.Generic;
 
 namespace Microsoft.Office.Interop.Outlook
 {
-    public interface Recipient { string Name { get; } }
+    public interface Recipient { }
 
-    public interface Attachment { string PathName { get; } }
+    public interface Attachment { }
 
     public interface _MailItem
     {
@@ -45,17 +45,12 @@ namespace Microsoft.Office.Interop.Outlook
         private class Lijst : Recipients, Attachments
         {
             public readonly List<string> Namen = new List<string>();
-            public Recipient Add(string Name) { Namen.Add(Name); return new Item(Name); }
-            public Attachment Add(object Source, object Type, object Position, object DisplayName) { Namen.Add(Source.ToString()); return new Item(Source.ToString()); }
+            public Recipient Add(string Name) { Namen.Add(Name); return new Item(); }
+            public Attachment Add(object Source, object Type, object Position, object DisplayName) { Namen.Add(Source.ToString()); return new Item(); }
             public bool ResolveAll() { return Namen.TrueForAll(n => n.Contains("@")); }
             public IEnumerator GetEnumerator() { return Namen.GetEnumerator(); }
         }
 
-        private class Item : Recipient, Attachment
-        {
-            public Item(string naam) { Name = naam; }
-            public string Name { get; private set; }
-            public string PathName { get { return Name; } }
-        }
+        private class Item : Recipient, Attachment { }
     }
 }

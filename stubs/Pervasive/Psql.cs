@@ -44,14 +44,7 @@ namespace Pervasive.Data.SqlClient
 
     public class PsqlCommand
     {
-        public PsqlCommand(string commandText, PsqlConnection connection)
-        {
-            CommandText = commandText;
-            Connection = connection;
-        }
-
-        public string CommandText { get; set; }
-        public PsqlConnection Connection { get; set; }
+        public PsqlCommand(string commandText, PsqlConnection connection) { }
 
         public PsqlDataReader ExecuteReader()
         {

@@ -10,14 +10,7 @@ namespace Interop.SnelStartGateWayNew
 
     public interface clsGWayLoginSettings : _clsGWayLoginSettings { }
 
-    public interface _clsGWaySnelStart
-    {
-        LoginResult Login(string userName, string password, bool logOutOtherDevices);
-        clsGWayLoginSettings prpGWayLoginSettingsGet { get; }
-        void LogOut();
-    }
-
-    public class clsGWaySnelStart : _clsGWaySnelStart
+    public class clsGWaySnelStart
     {
         public clsGWaySnelStart()
         {
