@@ -12,7 +12,8 @@ namespace ValbeVel
         /// are never mixed within one run.
         /// </summary>
         PERIODETABEL,
-        VANAFPERIODE1
+        VANAFPERIODE1,
+        _SNELSTART
     };
 
     public enum CynetoAktieType

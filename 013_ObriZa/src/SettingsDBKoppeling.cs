@@ -2903,7 +2903,7 @@ namespace ObriZa
             }
 
             // For the SnelStart calendar type no range is computed.
-            if (amperiodetype == "_SNELSTART") return;
+            if (amperiodetype == Kalendertype._SNELSTART.ToString()) return;
             var dagenperperiode = 28;
             // Periods are four weeks long, or one week when a year has 54 periods.
             if (klantrelatie.AantalPeriodes.Key == 54) dagenperperiode = 7;
