@@ -20,7 +20,7 @@ namespace BelvaRix
         {
             DEMO, TEST, LANLERIX, MELSALIX, DAVIVER, CONSOLIDAT, DATABASE, EXPORT, FINAN, CYNETO, VERENIGING,
             SBRPLUS, UPDATES, PRESENT, KOSTPLAATS, KOSTDRAG, FINANALYSE, KLUWER, DASHBOARD, TECKNOW, FISCGEMAK, UNIT4FISC, EXPGREYT, BUDGETPLUS, AFASFISC, FISCONLINE, SPEEDDASH,
-            SPEEDBKMW, HYPERION, BEPWIJZRUB, WERKDOSSR, WLTKPKOERS, VDKMPEIND, PROJECTEN, SBROCW, EXPKOOLEN, MultiValuta, Alle, Professional, BTW, AccountantsplatformFree, Accountantsplatform, AccountantsplatformUpgrade, FullMonty, JournaliseringModule, Excel, ProtegoData, DataNoFin, ModuleConsolidatieAGP, SetupLanlerixGereed, VulKoersVanuitDeJuisteValuta, KeusVrijheidsLicentie
+            SPEEDBKMW, HYPERION, BEPWIJZRUB, WERKDOSSR, WLTKPKOERS, VDKMPEIND, PROJECTEN, SBROCW, EXPKOOLEN, MultiValuta, Alle, Professional, BTW, AccountantsplatformFree, Accountantsplatform, AccountantsplatformUpgrade, FullMonty, JournaliseringModule, Excel, ProtegoData, DataNoFin, ModuleConsolidatieAGP, SetupLanlerixGereed, VulKoersVanuitDeJuisteValuta, KeusVrijheidsLicentie, LanlerixAAExportDC, Consolidatie, Standaard, KostenplaatsenModule, Lanlerix, Demo, Bedrijfstoren, EDITIE_FINLYT, alles, FiscaalOnlineDeclaratieOndersteuning, AdviesPlus, ZZPRapportage, AnalyseWorkspaces, ManagementDash, Presenter, SBRExport, TrainingsLicentieAccountancyApp, Vereniging, FinancieleActiviteiten, Dashboard
         }
         public enum ModuleTypeTonen
         {

@@ -3377,11 +3377,10 @@ namespace ObriZa
             NORRIRO,
             SYRAVAN,
             ModuleExtraKostenAnalyses,
-            // Dezelfde licentie als die van de andere koppeling van dezelfde klant
-            BRISAREN = COVEBMSDYN,
-            CYSATRO = VREEKMULTI,
-            SYDEREXNAV = TAILSTLNAV,
-            TELDARIASAP = ARNSUHRSAP,
+            BRISAREN,
+            CYSATRO,
+            SYDEREXNAV,
+            TELDARIASAP,
         }
     }
 }

@@ -472,7 +472,7 @@ namespace TorroNia
 
         public override IEnumerable<ConfigMgr.LicentieType> BeschikbaarBijModule
         {
-            get { yield return ConfigMgr.LicentieType.AFASFISC; }
+            get { yield return ConfigMgr.LicentieType.LanlerixAAExportDC; }
         }
 
         public override string Naam

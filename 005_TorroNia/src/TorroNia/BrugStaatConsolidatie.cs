@@ -43,8 +43,8 @@ namespace TorroNia
             {
                 yield return ConfigMgr.LicentieType.Professional;
                 yield return ConfigMgr.LicentieType.BTW;
-                yield return ConfigMgr.LicentieType.CONSOLIDAT;
-                yield return ConfigMgr.LicentieType.LANLERIX;
+                yield return ConfigMgr.LicentieType.Consolidatie;
+                yield return ConfigMgr.LicentieType.Standaard;
             }
         }
 

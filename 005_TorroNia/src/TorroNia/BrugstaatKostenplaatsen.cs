@@ -46,10 +46,10 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.KOSTPLAATS;
-                yield return ConfigMgr.LicentieType.LANLERIX;
+                yield return ConfigMgr.LicentieType.KostenplaatsenModule;
+                yield return ConfigMgr.LicentieType.Lanlerix;
                 yield return ConfigMgr.LicentieType.JournaliseringModule;
-                yield return ConfigMgr.LicentieType.DEMO;
+                yield return ConfigMgr.LicentieType.Demo;
             }
         }
 

@@ -46,7 +46,7 @@ namespace TorroNia
             get
             {
                 // Offered only under the Bedrijfstoren licence.
-                yield return ConfigMgr.LicentieType.CYNETO;
+                yield return ConfigMgr.LicentieType.Bedrijfstoren;
             }
         }
 

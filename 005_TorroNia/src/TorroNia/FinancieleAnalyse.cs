@@ -28,7 +28,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.FINANALYSE;
+                yield return ConfigMgr.LicentieType.EDITIE_FINLYT;
             }
         }
 

@@ -50,7 +50,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.FISCGEMAK;
+                yield return ConfigMgr.LicentieType.alles;
             }
         }
 

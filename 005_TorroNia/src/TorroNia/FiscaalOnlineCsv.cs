@@ -69,7 +69,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.FISCONLINE;
+                yield return ConfigMgr.LicentieType.FiscaalOnlineDeclaratieOndersteuning;
             }
         }
 

@@ -395,7 +395,7 @@ namespace TorroNia
         {
             // With a Dashboard license this opens the registration page with the activation code;
             // otherwise it opens a mail draft with a localized subject.
-            if (ConfigMgr.Types.Any(type => type == ConfigMgr.LicentieType.DASHBOARD))
+            if (ConfigMgr.Types.Any(type => type == ConfigMgr.LicentieType.Dashboard))
             {
                 var url = "https://start.ledgerportal.example";
 

@@ -46,7 +46,7 @@ namespace TorroNia
 
         public override IEnumerable<ConfigMgr.LicentieType> BeschikbaarBijModule
         {
-            get { yield return ConfigMgr.LicentieType.FINAN; }
+            get { yield return ConfigMgr.LicentieType.AdviesPlus; }
         }
 
         public override bool IsRadioButton

@@ -35,7 +35,7 @@ namespace TorroNia
 
         public override ValidationProvider ValidationProvider { get { return formulier.ValidationProvider; } }
         public string NaamKlasse { get { return GetType().Name; } }
-        public override IEnumerable<LicentieType> BeschikbaarBijModule { get { yield return LicentieType.HYPERION; } }
+        public override IEnumerable<LicentieType> BeschikbaarBijModule { get { yield return LicentieType.ZZPRapportage; } }
         public override string Naam { get { return "Hyperion Actuals (Csv)"; } }
         public override string Id { get { return "Hyperion_Actuals_Csv"; } }
         public override bool IsRadioButton { get { return false; } }

@@ -27,7 +27,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.HYPERION;
+                yield return ConfigMgr.LicentieType.AnalyseWorkspaces;
             }
         }
 

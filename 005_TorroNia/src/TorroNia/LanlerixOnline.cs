@@ -150,7 +150,7 @@ namespace TorroNia
         public override void Export(UpdateStatus updateProgressStatus, UpdateStatus updateItemProgressStatus)
         {
             // Exporting is refused unless a Dashboard licence is present.
-            if (!ConfigMgr.Types.Any(type => type == ConfigMgr.LicentieType.DASHBOARD))
+            if (!ConfigMgr.Types.Any(type => type == ConfigMgr.LicentieType.Dashboard))
             {
                 string foutmelding = Taalmodule.GetInstance().Foutmelding(NaamKlasse, "GeenDashboardLicentie", "U heeft nog niet de mogelijkheid om het Dashboard te gebruiken. Neem contact op met verkoop 555-0100 (sales@vendor.example).");
                 MessageBox.Show(foutmelding, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

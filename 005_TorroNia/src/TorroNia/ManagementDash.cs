@@ -32,7 +32,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.DASHBOARD;
+                yield return ConfigMgr.LicentieType.ManagementDash;
             }
         }
 

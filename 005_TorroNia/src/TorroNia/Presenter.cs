@@ -31,7 +31,7 @@ namespace TorroNia
 
 		public override IEnumerable<BelvaRix.ConfigMgr.LicentieType> BeschikbaarBijModule
 		{
-			get { yield return BelvaRix.ConfigMgr.LicentieType.PRESENT; }
+			get { yield return BelvaRix.ConfigMgr.LicentieType.Presenter; }
 		}
 
 		public override string Naam

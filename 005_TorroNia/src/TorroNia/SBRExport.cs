@@ -25,7 +25,7 @@ namespace TorroNia
 
         public override IEnumerable<LicentieType> BeschikbaarBijModule
         {
-            get { yield return LicentieType.SBRPLUS; }
+            get { yield return LicentieType.SBRExport; }
         }
 
         public override String Naam

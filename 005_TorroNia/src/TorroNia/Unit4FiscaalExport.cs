@@ -303,7 +303,7 @@ namespace TorroNia
         {
             get
             {
-				yield return ConfigMgr.LicentieType.UNIT4FISC;
+				yield return ConfigMgr.LicentieType.TrainingsLicentieAccountancyApp;
             }
         }
 

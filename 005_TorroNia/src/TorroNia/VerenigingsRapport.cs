@@ -61,7 +61,7 @@ namespace TorroNia
             get
             {
                 // Available only with the association licence.
-                yield return ConfigMgr.LicentieType.VERENIGING;
+                yield return ConfigMgr.LicentieType.Vereniging;
             }
         }
 

@@ -49,7 +49,7 @@ namespace TorroNia
         {
             get
             {
-                yield return ConfigMgr.LicentieType.KLUWER;
+                yield return ConfigMgr.LicentieType.FinancieleActiviteiten;
             }
         }
         public override string Naam
