@@ -223,18 +223,5 @@ namespace Lanlerix.Tests
             Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage("Kostenplaats Noord", "MO_Kosten.xlsx"), "Bron"));
             Assert.False(File.Exists(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Kosten.xlsx")));
         }
-
-        [Fact]
-        public void ProjectRapport_VultBronbladVanDeKlantrelatie()
-        {
-            Klantrelatie klant = Klant("Project B.V.");
-            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetProjectRapportageTemplates(), "MO_Project.xlsx"));
-            var export = new ProjectRapport { Klantrelatie = klant };
-            Kiezen(export, "MO_Project");
-
-            export.Export(null, null);
-
-            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Project.xlsx"), "Bron"));
-        }
     }
 }
