@@ -36,7 +36,6 @@ namespace DotNetOpenAuth.OAuth2
         public Uri Callback { get; set; }
         public string AccessToken { get; set; }
         public string RefreshToken { get; set; }
-        public DateTime? AccessTokenIssueDateUtc { get; set; }
         public DateTime? AccessTokenExpirationUtc { get; set; }
         public HashSet<string> Scope { get; private set; }
     }
@@ -192,7 +191,6 @@ namespace DotNetOpenAuth.OAuth2
                 throw new ProtocolException("The token endpoint answered without an access token: " + json);
             authorization.AccessToken = value.ToString();
             if (answer.TryGetValue("refresh_token", out value) && value != null) authorization.RefreshToken = value.ToString();
-            authorization.AccessTokenIssueDateUtc = issued;
             authorization.AccessTokenExpirationUtc = answer.TryGetValue("expires_in", out value) && value != null
                 ? issued.AddSeconds(Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture))
                 : (DateTime?)null;
