@@ -1,4 +1,4 @@
-// BelvaRix's own LDictionary<K,V> and KeyValueComb<K,V> (absent from the first commit), written from their callers:
+// BelvaRix's own LDictionary<K,V> and KeyValueComb<K,V>, written from their callers:
 // a list of key/value pairs with dictionary access by key, XML-serialisable inside the data files.
 using System.Collections.Generic;
 using System.Linq;

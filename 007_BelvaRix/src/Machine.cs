@@ -1,4 +1,4 @@
-// BelvaRix's own Machine (absent from the first commit), written from its callers: identity of this computer
+// BelvaRix's own Machine, written from its callers: identity of this computer
 // (without WMI, which Mono lacks) and the programs that open a file or a web address.
 using System;
 using System.IO;

@@ -1,5 +1,4 @@
-// BelvaRix's own ObjectSerializer (absent from the first commit), written from its callers: XmlSerializer to and
-// from a UTF-8 XML string.
+// BelvaRix's own ObjectSerializer, written from its callers: XmlSerializer to and from a UTF-8 XML string.
 using System.IO;
 using System.Text;
 using System.Xml;

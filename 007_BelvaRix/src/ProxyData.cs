@@ -1,4 +1,4 @@
-// BelvaRix's own ProxyData (absent from the first commit), written from its callers: the user's proxy settings,
+// BelvaRix's own ProxyData, written from its callers: the user's proxy settings,
 // kept as XML in %AppData%\Lanlerix\ProxySettings.xml (beside GebruikersInstellingen.xml) and written by Save().
 using System.IO;
 using System.Net;

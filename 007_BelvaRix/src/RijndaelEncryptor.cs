@@ -1,4 +1,4 @@
-// BelvaRix's own RijndaelEncryptor (absent from the first commit), written from its callers: Rijndael (AES-256, CBC)
+// BelvaRix's own RijndaelEncryptor, written from its callers: Rijndael (AES-256, CBC)
 // with key and IV derived from the static PassPhrase, text in and Base64 out. A wrong passphrase fails to decrypt.
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
-// BelvaRix's own string.ParseTo<T>() extension (absent from the first commit), written from its callers: the
-// DataConverter.ParseTo<T> conversion called on a string.
+// BelvaRix's own string.ParseTo<T>() extension, written from its callers: the DataConverter.ParseTo<T>
+// conversion called on a string.
 using System;
 
 namespace BelvaRix

@@ -1,4 +1,4 @@
-// BelvaRix's own TreeNode<T> (absent from the first commit), written from its only caller, TreeNodeList<T>.
+// BelvaRix's own TreeNode<T>, written from its only caller, TreeNodeList<T>.
 namespace BelvaRix
 {
     public class TreeNode<T>

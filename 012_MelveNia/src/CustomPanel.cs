@@ -1,4 +1,4 @@
-// CustomPanel: the program's own rounded panel, missing from the first commit and written from its callers.
+// CustomPanel: the program's own rounded panel, written from its callers.
 // BorderRadius is one radius for all corners ("8") or four separated by ';' (top left, top right,
 // bottom right, bottom left); empty or null gives square corners. BorderEvent is raised once the
 // panel has painted itself, which the screens use to show their hidden content panels.

@@ -1,4 +1,4 @@
-// FrmBudget: the Budget screen, missing from the first commit and written in its plainest working form from
+// FrmBudget: the Budget screen, written in its plainest working form from
 // its callers (Lanlerix.OpenSubscherm, FrmLinkermenu, FrmKlantrelaties, FrmInlezenAdministratie) and its
 // sub-screens: per scenario and year the budget lines of the client relation with one amount per period,
 // read from and saved to the budget files of each period; FrmBudgetScenarios maintains the scenarios and

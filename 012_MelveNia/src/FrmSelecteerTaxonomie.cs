@@ -1,4 +1,4 @@
-// FrmSelecteerTaxonomie: a missing screen of the first commit, written in its plainest working form from its
+// FrmSelecteerTaxonomie: a screen written in its plainest working form from its
 // caller (FrmToevoegenWijzigenTaxonomie.pctbBijwerken_Click): it shows Tekst, offers the other working
 // taxonomies and returns the chosen one's code in TaxonomieCode with DialogResult.OK.
 using System;

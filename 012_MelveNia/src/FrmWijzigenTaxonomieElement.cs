@@ -1,4 +1,4 @@
-// FrmWijzigenTaxonomieElement: a missing screen of the first commit, written in its plainest working form from
+// FrmWijzigenTaxonomieElement: a screen written in its plainest working form from
 // its caller (FrmToevoegenWijzigenTaxonomie) and SBR_Routines. It edits SBR_Routines.Taxonomie.Element: with
 // instellen the value of each dimension (the element that Opvragen_Dimensies gathers), otherwise the input
 // flags, the dimension values and the calculations of one element, and the client relation and period whose

@@ -1,4 +1,4 @@
-// Weergavewaarde<T>: the program's own display wrapper, missing from the first commit and written from its
+// Weergavewaarde<T>: the program's own display wrapper, written from its
 // callers: one value shown under the property Omschrijving (a grid column or a combo box text).
 namespace MelveNia
 {

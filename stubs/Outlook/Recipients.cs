@@ -1,4 +1,5 @@
-// Part of the plain stand-in for Microsoft.Office.Interop.Outlook (first-commit interop declaration, moved here from 009).
+// Part of the plain stand-in for Microsoft.Office.Interop.Outlook: the interop declaration of Recipients that
+// BatchMgr's EMAIL= path uses.
 namespace Microsoft.Office.Interop.Outlook
 {
     using System.Collections;
