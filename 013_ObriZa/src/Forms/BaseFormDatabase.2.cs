@@ -63,6 +63,7 @@ namespace ObriZa.Forms
             // twice.
             cbExactFinancialsDSN.Items.AddRange(this.EnumDsn(Registry.CurrentUser).ToArray());
             cbExactFinancialsDSN.Items.AddRange(this.EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbExactFinancialsDSN.Items.Count == 0) cbExactFinancialsDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             // Setting Sorted after filling also re-sorts the items already added, so the order of
             // the two hives does not show.
             cbExactFinancialsDSN.Sorted = true;

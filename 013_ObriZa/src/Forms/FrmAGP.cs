@@ -90,6 +90,7 @@ namespace ObriZa.Forms
             // The user list is read before the machine list. A name that exists in both appears
             // twice.
             cbAGPDSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbAGPDSN.Items.Count == 0) cbAGPDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             // With Sorted set, the items are sorted alphabetically, so their position no longer
             // shows which registry part they came from.
             cbAGPDSN.Sorted = true;

@@ -55,6 +55,7 @@ namespace ObriZa.Forms
             cbAGPTradeDSN.Items.AddRange(EnumDsn(Microsoft.Win32.Registry.CurrentUser).ToArray());
             // HKLM
             cbAGPTradeDSN.Items.AddRange(EnumDsn(Microsoft.Win32.Registry.LocalMachine).ToArray());
+            if (cbAGPTradeDSN.Items.Count == 0) cbAGPTradeDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             // Sorting after both AddRange calls merges user and machine DSNs alphabetically; a
             // name defined in both hives is listed twice.
             cbAGPTradeDSN.Sorted = true;

@@ -52,6 +52,7 @@ namespace ObriZa.Forms
             // reorders them afterwards, so the add order does not matter.
             cbFIS2000DSN.Items.AddRange(EnumDsn(Registry.CurrentUser).ToArray());
             cbFIS2000DSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbFIS2000DSN.Items.Count == 0) cbFIS2000DSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             cbFIS2000DSN.Sorted = true;
         }
 

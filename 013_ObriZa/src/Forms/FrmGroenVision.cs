@@ -42,6 +42,7 @@ namespace ObriZa.Forms
             // twice, since nothing removes duplicates.
             cbGroenVisionDSN.Items.AddRange(EnumDsn(Registry.CurrentUser).ToArray());
             cbGroenVisionDSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbGroenVisionDSN.Items.Count == 0) cbGroenVisionDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             // Sorting is switched on after filling, which re-sorts the existing items, so the list
             // order does not depend on which registry hive a DSN came from.
             cbGroenVisionDSN.Sorted = true;

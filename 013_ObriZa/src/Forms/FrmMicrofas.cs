@@ -66,6 +66,7 @@ namespace ObriZa.Forms
             // then orders the whole list.
             cbMicrofasDSN.Items.AddRange(EnumDsn(Registry.CurrentUser).ToArray());
             cbMicrofasDSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbMicrofasDSN.Items.Count == 0) cbMicrofasDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             cbMicrofasDSN.Sorted = true;
         }
 

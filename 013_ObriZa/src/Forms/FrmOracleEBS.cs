@@ -51,6 +51,7 @@ namespace ObriZa.Forms
             // line orders the combined list.
             cbOracleEBSDSN.Items.AddRange(EnumDsn(Registry.CurrentUser).ToArray());
             cbOracleEBSDSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbOracleEBSDSN.Items.Count == 0) cbOracleEBSDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             cbOracleEBSDSN.Sorted = true;
 
             // The combo is a DropDownList, so this selects a saved name only when it matches a

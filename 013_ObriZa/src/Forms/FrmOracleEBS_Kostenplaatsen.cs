@@ -141,6 +141,7 @@ namespace ObriZa.Forms
             // out.
             cbOracleEBSDSN.Items.AddRange(EnumDsn(Registry.CurrentUser).ToArray());
             cbOracleEBSDSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbOracleEBSDSN.Items.Count == 0) cbOracleEBSDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             // Setting Sorted after AddRange sorts the items that are already there, so the list is
             // alphabetical whatever registry hive they came from.
             cbOracleEBSDSN.Sorted = true;

@@ -42,6 +42,7 @@ namespace ObriZa.Forms
             // twice, since nothing removes duplicates.
             cbPowerALLDSN.Items.AddRange(EnumDsn(Registry.CurrentUser).ToArray());
             cbPowerALLDSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbPowerALLDSN.Items.Count == 0) cbPowerALLDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             // Sorting is switched on after filling, which re-sorts the existing items, so the list
             // order does not depend on which registry hive a DSN came from.
             cbPowerALLDSN.Sorted = true;

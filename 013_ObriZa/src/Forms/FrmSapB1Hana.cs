@@ -49,6 +49,7 @@ namespace ObriZa.Forms
             // hives appears twice.
             cbSapB1HanaDSN.Items.AddRange(EnumDsn(Registry.CurrentUser).ToArray());
             cbSapB1HanaDSN.Items.AddRange(EnumDsn(Registry.LocalMachine).ToArray());
+            if (cbSapB1HanaDSN.Items.Count == 0) cbSapB1HanaDSN.Items.AddRange(ODBCUtil.GetUserDSN().Concat(ODBCUtil.GetSystemDSN()).ToArray());
             // Sorting reorders the items already added and keeps later additions in order.
             cbSapB1HanaDSN.Sorted = true;
             // Must follow filling the list: a DropDownList selects the stored name only if it is
