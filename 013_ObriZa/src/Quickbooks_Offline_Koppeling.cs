@@ -135,7 +135,7 @@ namespace ObriZa
             {
                 // One connection and one session serve every period in the range. The session is
                 // ended after the loop, even when a period fails.
-                Interop.QBXMLRP2Lib.RequestProcessor2 oConn = (Interop.QBXMLRP2Lib.RequestProcessor2) Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("45F5708E-3B43-4FA8-BE7E-A5F1849214CB")));
+                Interop.QBXMLRP2Lib.RequestProcessor2 oConn = new Interop.QBXMLRP2Lib.RequestProcessor2();
                 oConn.OpenConnection2("", "Lanlerix", Interop.QBXMLRP2Lib.QBXMLRPConnectionType.localQBD);
                 string sessie = oConn.BeginSession(AdministratieID, Interop.QBXMLRP2Lib.QBFileMode.qbFileOpenDoNotCare);
 

@@ -202,9 +202,9 @@ namespace ObriZa
             var server = formulier.PervasiveServer;
             try
             {
-                // Creates the Pervasive management session through COM from its CLSID, so the
-                // component must be registered on the machine.
-                var pdata = (DTOLib2.DtoSession)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("EBD17BF3-DDC0-462F-9FFA-407BD5B9BA12")));
+                // Creates the Pervasive management session through COM, so the component must be
+                // registered on the machine.
+                var pdata = new DTOLib2.DtoSession();
                 var answer = pdata.Connect(server, null, null);
                 if (answer != DTOLib2.dtoResult.Dto_Success)
                 {
