@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Odbc;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -97,6 +98,49 @@ namespace Lanlerix.Tests
 
             Assert.Equal(sleutel, scherm.Controls["txtAPISleutel"].Text);
             Assert.Equal(melding, koppeling.Validate());
+        }
+
+        /// <summary>
+        /// AGP through a DSN of unixODBC's odbc.ini (ODBCINI) on a SQLite database with the package's tables: the
+        /// screen lists the DSN where the registry has none, and the connector's SQL runs on it unchanged.
+        /// </summary>
+        [Fact]
+        public void AGP_DsnUitOdbcIni_BalansrekeningenMetVorigeJaren_ResultaatrekeningenAlleenDitJaar()
+        {
+            string db = Exportbestand("agp.db");
+            using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
+            {
+                verbinding.Open();
+                foreach (string sql in new[] { "CREATE TABLE actiecodes (code TEXT)", "CREATE TABLE rekeningschema (reknr TEXT, omschrijving TEXT, soort TEXT)",
+                    "CREATE TABLE financieelsaldos (jaar INTEGER, periode INTEGER, rekening_nr TEXT, debet REAL, kredit REAL)",
+                    "INSERT INTO rekeningschema VALUES ('0100', 'Kas', 'A'), ('8000', 'Omzet', 'W')",
+                    "INSERT INTO financieelsaldos VALUES (2023, 12, '0100', 1000, 0), (2023, 12, '8000', 0, 1000), (2024, 1, '0100', 250.5, 0), (2024, 1, '8000', 0, 250.5), (2024, 3, '0100', 99, 0)" })
+                    new OdbcCommand(sql, verbinding).ExecuteNonQuery();
+            }
+            string oud = Environment.GetEnvironmentVariable("ODBCINI");
+            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[AGP proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
+            try
+            {
+                DataTable tabel = Inlezen(new AGP(), "AGP proef", 2, 2024);
+
+                Assert.Equal(2, tabel.Rows.Count);
+                Assert.Equal("Kas;1250.5;0", Rij(tabel, "0100").Replace(',', '.'));
+                Assert.Equal("Omzet;0;250.5", Rij(tabel, "8000").Replace(',', '.'));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
+
+        /// <summary>QuickBooks Offline without the QuickBooks COM server: its "not registered" ends in the connector's catch, which logs it.</summary>
+        [Fact]
+        public void QuickbooksOffline_ZonderQuickbooks_EindigtInDeMeldingVanHetProgramma()
+        {
+            DataTable tabel = Inlezen(new Quickbooks_Offline_Koppeling(), "Bedrijf", 1, 2024);
+
+            Assert.Equal(0, tabel.Rows.Count);
+            Assert.Contains(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.log"), f => File.ReadAllText(f).Contains("(QBXMLRP2Lib) is not registered"));
         }
     }
 }
