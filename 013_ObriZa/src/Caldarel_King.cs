@@ -614,6 +614,7 @@ namespace ObriZa
                     }
                 }
             }
+            if (names.Count == 0) names.AddRange(ODBCUtil.DriverManagerDSN(true).Where(d => d.Value.Contains("King")).Select(d => d.Key));
             return names;
         }
         /// <summary>
@@ -653,6 +654,7 @@ namespace ObriZa
                 }
             }
 
+            if (names.Count == 0) names.AddRange(ODBCUtil.DriverManagerDSN(false).Where(d => d.Value.Contains("King")).Select(d => d.Key));
             return names;
         }
         #endregion

@@ -214,6 +214,7 @@ namespace ObriZa
                     }
                 }
             }
+            if (lijst.Count == 0) lijst.AddRange(ODBCUtil.DriverManagerDSN(true).Where(d => d.Value.Contains("King")).Select(d => d.Key));
             return lijst;
         }
 
@@ -249,6 +250,7 @@ namespace ObriZa
                     }
                 }
             }
+            if (lijst.Count == 0) lijst.AddRange(ODBCUtil.DriverManagerDSN(false).Where(d => d.Value.Contains("King")).Select(d => d.Key));
             return lijst;
         }
     }

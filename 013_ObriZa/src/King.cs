@@ -241,6 +241,7 @@ namespace ObriZa
 					}
 				}
 			}
+            if (sourceNames.Count == 0) sourceNames.AddRange(ODBCUtil.DriverManagerDSN(true).Where(d => d.Value.Contains("King")).Select(d => d.Key));
             return sourceNames;
 		}
 
@@ -281,6 +282,7 @@ namespace ObriZa
                     }
                 }
             }
+            if (sourceNames.Count == 0) sourceNames.AddRange(ODBCUtil.DriverManagerDSN(false).Where(d => d.Value.Contains("King")).Select(d => d.Key));
             return sourceNames;
         }
 

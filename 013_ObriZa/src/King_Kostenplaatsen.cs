@@ -244,6 +244,7 @@ namespace ObriZa
             }
          }
 
+         if (result.Count == 0) result.AddRange(ODBCUtil.DriverManagerDSN(true).Where(d => d.Value.Contains("King")).Select(d => d.Key));
          return result;
       }
 
@@ -291,6 +292,7 @@ namespace ObriZa
                }
             }
          }
+         if (result.Count == 0) result.AddRange(ODBCUtil.DriverManagerDSN(false).Where(d => d.Value.Contains("King")).Select(d => d.Key));
          return result;
       }
       #endregion
