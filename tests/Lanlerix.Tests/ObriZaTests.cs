@@ -107,7 +107,8 @@ namespace Lanlerix.Tests
         [Fact]
         public void AGP_DsnUitOdbcIni_BalansrekeningenMetVorigeJaren_ResultaatrekeningenAlleenDitJaar()
         {
-            string db = Exportbestand("agp.db");
+            string db = Exportbestand("agp.db"), oud = Environment.GetEnvironmentVariable("ODBCINI");
+            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[AGP proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
             using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
             {
                 verbinding.Open();
@@ -117,8 +118,6 @@ namespace Lanlerix.Tests
                     "INSERT INTO financieelsaldos VALUES (2023, 12, '0100', 1000, 0), (2023, 12, '8000', 0, 1000), (2024, 1, '0100', 250.5, 0), (2024, 1, '8000', 0, 250.5), (2024, 3, '0100', 99, 0)" })
                     new OdbcCommand(sql, verbinding).ExecuteNonQuery();
             }
-            string oud = Environment.GetEnvironmentVariable("ODBCINI");
-            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[AGP proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
             try
             {
                 DataTable tabel = Inlezen(new AGP(), "AGP proef", 2, 2024);
@@ -137,10 +136,13 @@ namespace Lanlerix.Tests
         [Fact]
         public void QuickbooksOffline_ZonderQuickbooks_EindigtInDeMeldingVanHetProgramma()
         {
+            Func<int> meldingen = () => Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.log").Sum(f => File.ReadLines(f).Count(r => r.Contains("(QBXMLRP2Lib) is not registered")));
+            int eerder = meldingen();
+
             DataTable tabel = Inlezen(new Quickbooks_Offline_Koppeling(), "Bedrijf", 1, 2024);
 
             Assert.Equal(0, tabel.Rows.Count);
-            Assert.Contains(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.log"), f => File.ReadAllText(f).Contains("(QBXMLRP2Lib) is not registered"));
+            Assert.Equal(eerder + 1, meldingen());
         }
     }
 }
