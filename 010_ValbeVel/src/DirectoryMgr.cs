@@ -365,10 +365,10 @@ namespace ValbeVel
       /// <summary>
       /// Geeft een string terug met daarin het volledige pad van de map waarin de tijdelijke bestanden van Lanlerix zijn opgeslagen.
       /// </summary>
-      /// <returns>Het volledige pad van de map waarin de tijdelijke bestanden van Lanlerix zijn opgeslagen.</returns>
+      /// <returns>Het volledige pad van de map waarin de tijdelijke bestanden van Lanlerix zijn opgeslagen; de map wordt zo nodig aangemaakt.</returns>
       public static string VolledigPadDirectoryMetTijdelijkeBestanden()
       {
-         return Path.Combine(DirectoryMgr.VolledigPadValbeVel(), SUBDIR_TIJDELIJKE_BESTANDEN);
+         return Directory.CreateDirectory(Path.Combine(DirectoryMgr.VolledigPadValbeVel(), SUBDIR_TIJDELIJKE_BESTANDEN)).FullName;
       }
 
       /// <summary>
