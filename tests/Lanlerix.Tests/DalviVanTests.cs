@@ -125,12 +125,10 @@ namespace Lanlerix.Tests
             Assert.Equal("Opgegeven pakket niet gevonden.", fout);
         }
 
-        /// <summary>The factories loaded, the category tree template empty.</summary>
+        /// <summary>The factories loaded, on the shipped data folder (its standard category tree).</summary>
         private static BronbestandFactory Bronfabriek()
         {
             Fabriek();
-            File.WriteAllText(DirectoryMgr.VolledigPadBronbestandContainerTemplate(), "<ArrayOfKeyValueCombOfStringDataContainer/>");
-            Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetTijdelijkeBestanden());
             return BronbestandFactory.GetInstance();
         }
 

@@ -15,7 +15,8 @@ namespace Lanlerix.Tests
     /// <summary>
     /// 012 MelveNia: the screens of the main window, opened by Lanlerix.OpenSubscherm on the data folder of the
     /// ValbeVel fixture. The main window is made behind the licence check: its constructor, which runs the check,
-    /// is skipped and only its designer part is built, so no licence state is made or passed.
+    /// is skipped; its designer part and the constructor's part after the check are built, so no licence state is
+    /// made or passed.
     /// </summary>
     [Collection("ValbeVel")]
     public class MelveNiaTests : IDisposable
@@ -37,13 +38,20 @@ namespace Lanlerix.Tests
 
         private static MelveNia.Lanlerix Hoofdscherm(Klantrelatie klant = null, Bronbestand bron = null)
         {
-            DataUtilities.Klantrelatielijst.Opslaan();
             var hoofdscherm = (MelveNia.Lanlerix)FormatterServices.GetUninitializedObject(typeof(MelveNia.Lanlerix));
             typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(hoofdscherm, null);
             typeof(MelveNia.Lanlerix).GetMethod("InitializeComponent", Privaat).Invoke(hoofdscherm, null);
             hoofdscherm.Journaalposten = new Dictionary<string, DataContainer>();
             hoofdscherm.Journaalpostgegevens = new List<Journaalpostgegeven>();
             hoofdscherm.Eliminatiegegevens = new List<Eliminatiegegeven>();
+            // The constructor's part after the licence check: the screen, and the left menu placed in pnlMenu.
+            hoofdscherm.InitialiseerScherm();
+            var menu = new FrmLinkermenu { TopLevel = false };
+            ((IFrmLanlerix)menu).InitialiseerScherm();
+            menu.Parent = Veld<Control>(hoofdscherm, "pnlMenu");
+            menu.Dock = DockStyle.Left;
+            menu.Show();
+            hoofdscherm.MenuScherm = menu;
             hoofdscherm.Klantrelatie = klant;
             hoofdscherm.Bronbestand = bron;
             hoofdscherm.Show();
@@ -89,7 +97,7 @@ namespace Lanlerix.Tests
             Veld<TextBox>(scherm, "txtBedrijfsnaamRapp").Text = naam;
             Veld<TextBox>(scherm, "txtWoonplaats").Text = "Zwolle";
             Veld<ComboBox>(scherm, "cmbOndernemingsvorm").SelectedItem = ondernemingsvorm;
-            Veld<ComboBox>(scherm, "cmbStartBoekjaar").SelectedItem = "februari";
+            Veld<ComboBox>(scherm, "cmbStartBoekjaar").SelectedItem = Taalmodule.GetInstance().Tekst("Taalmodule", "februari");
             foreach (string opmaak in new[] { "txtOpmaakRekeningnummer", "txtOpmaakRekeningomschrijving", "txtOpmaakKostenplaatsomschrijving" })
                 if (Veld<TextBox>(scherm, opmaak).Text == "") Veld<TextBox>(scherm, opmaak).Text = "[A]";
             return Klik(scherm, "Opslaan_Click");
@@ -138,6 +146,22 @@ namespace Lanlerix.Tests
             Assert.Empty(gelezen.ImportRecords);
             Assert.Equal("8000", gelezen.DataContainersAlsPlatteLijst["1.1"].Rubricering.Single().Key);
             Assert.True(gelezen.IsGerubriceerd);
+        }
+
+        [Fact]
+        public void Inlezen_PakketexportOpentInRubricerenMetDeStandaardindeling()
+        {
+            var klant = Klant("Standaard Indeling");
+            DalviVan.BC.AdministratieConverterFactory.GetInstance();
+            string fout;
+            var bron = DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("A-Count (.csv)", Bestand("saldi.csv", "1000,Kas,B,0,0,0,0,125.50\r\n"), klant, null, 3, 2024, out fout, false, false, false);
+            Assert.Equal("", fout);
+
+            var scherm = (Form)Hoofdscherm(klant, bron).OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmRubriceren, true);
+            Application.DoEvents();
+            var boom = Veld<TreeView>(scherm, "trvRubricering");
+            Assert.Equal(new[] { "0", "1", "2" }, boom.Nodes.Cast<PCDatacontainerTreeNode>().Select(n => n.DataContainer.Id));
+            Assert.Equal("1000", ((PCListViewItem)Veld<ListView>(scherm, "lsvRubricering").Items[0]).GrootboekNr);
         }
 
         [Fact]

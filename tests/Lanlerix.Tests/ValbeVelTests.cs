@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using BelvaRix;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
@@ -20,7 +21,7 @@ using static Lanlerix.Tests.Testhulp;
 namespace Lanlerix.Tests
 {
     /// <summary>
-    /// 010 ValbeVel in file mode: a fresh data folder (appSetting VolledigPadValbeVel) holding only the language files.
+    /// 010 ValbeVel in file mode: a fresh copy of the shipped data folder (appSetting VolledigPadValbeVel).
     /// </summary>
     public class ValbeVelFixture
     {
@@ -36,13 +37,16 @@ namespace Lanlerix.Tests
             FieldInfo systeem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
             if (systeem?.GetValue(null)?.GetType().Namespace == "System.Web.Configuration")
                 systeem.SetValue(null, Activator.CreateInstance(systeem.FieldType.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
-            // The data folder and the language (English) come from the tests' App.config.
+            // The data folder and the language (English) come from the tests' App.config; it starts as the shipped data
+            // folder that the build copies beside the program.
             if (Directory.Exists(ConfigMgr.VolledigPadValbeVel)) Directory.Delete(ConfigMgr.VolledigPadValbeVel, true);
-            Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden());
-            File.WriteAllText(DirectoryMgr.VolledigPadBestandNederlandseTaal(), "<taalmodule><meldingen><klasse naam='T'><a>Nederlands</a><b>ook NL</b></klasse></meldingen>" +
-                "<teksten><klasse naam='Taalmodule'><februari>februari</februari><november>november</november></klasse></teksten></taalmodule>");
-            File.WriteAllText(DirectoryMgr.VolledigPadBestandEngelseTaal(), "<taalmodule><meldingen><klasse naam='T'><b>English</b></klasse></meldingen></taalmodule>");
-            File.WriteAllText(DirectoryMgr.VolledigPadBestandDuitseTaal(), "<taalmodule/>");
+            string geleverd = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Administratie en Config Bestanden");
+            foreach (string bestand in Directory.GetFiles(geleverd, "*", SearchOption.AllDirectories))
+            {
+                string doel = ConfigMgr.VolledigPadValbeVel + bestand.Substring(geleverd.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(doel));
+                File.Copy(bestand, doel);
+            }
         }
     }
 
@@ -234,7 +238,15 @@ namespace Lanlerix.Tests
         [Fact]
         public void Taalmodule_ValtTerugOpNederlands()
         {
-            Assert.Equal("English", Taalmodule.GetInstance().Melding("T", "b"));
+            // A message that only the Dutch file has, read by the language module loaded anew.
+            XDocument nl = XDocument.Load(DirectoryMgr.VolledigPadBestandNederlandseTaal());
+            nl.Root.Element("meldingen").Add(XElement.Parse("<klasse naam='T'><a>Nederlands</a></klasse>"));
+            nl.Save(DirectoryMgr.VolledigPadBestandNederlandseTaal());
+            foreach (string veld in new[] { "instance", "instanceNL" })
+                typeof(Taalmodule).GetField(veld, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+
+            string engels = XDocument.Load(DirectoryMgr.VolledigPadBestandEngelseTaal()).Descendants("btnAnnuleren_Click").Single().Value;
+            Assert.Equal(engels, Taalmodule.GetInstance().Melding("FrmActivatie", "btnAnnuleren_Click"));
             Assert.Equal("Nederlands", Taalmodule.GetInstance().Melding("T", "a"));
         }
     }
