@@ -250,9 +250,7 @@ namespace ValbeVel
             List<ScenarioOpbouwItem> functieresultaat = new List<ScenarioOpbouwItem>();
             XmlSerializer reader = null;
 
-            // The existence check and the read use differently cased names. They match only on a
-            // file system that ignores case, as Windows does by default.
-            if (File.Exists(DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("Scenarioopbouw", klantrelatie)))
+            if (File.Exists(DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("ScenarioOpbouw", klantrelatie)))
             {
                 reader = new XmlSerializer(typeof(List<ScenarioOpbouwItem>));
                 using (StreamReader bestand = new StreamReader(DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("ScenarioOpbouw", klantrelatie)))

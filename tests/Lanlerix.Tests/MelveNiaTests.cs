@@ -4,7 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using System.Xml.XPath;
 using MelveNia;
 using ValbeVel;
 using Xunit;
@@ -190,6 +193,56 @@ namespace Lanlerix.Tests
             Assert.Equal(250m, omzet.Bedrag);
             Assert.Equal(250m, omzet.SubContainers.Values.Single(x => x.Naam == "Omzet 1.1").Bedrag);
             Assert.Equal("250,00", grid.Rows[0].Cells["Totaal"].Value);
+        }
+
+        /// <summary>The language file that ships with the program, in the repository the tests were built from.</summary>
+        private static string GeleverdTaalbestand(out string repository)
+        {
+            repository = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(repository, "Lanlerix.sln")))
+                repository = Path.GetDirectoryName(repository.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(repository, "012_MelveNia", "Administratie en Config Bestanden", "Taal", "Dutch.xml");
+        }
+
+        [Fact]
+        public void Taalbestand_HeeftElkeTekstDieDeCodeMetKlasseEnIdOpzoekt()
+        {
+            var taal = XDocument.Load(GeleverdTaalbestand(out string repository));
+            var sectie = new Dictionary<string, string> { ["Melding"] = "meldingen", ["Foutmelding"] = "foutmeldingen", ["ControlTekst"] = "controls", ["Tooltip"] = "tooltips", ["Tekst"] = "teksten" };
+            var ontbreekt = new List<string>();
+            foreach (string bron in Directory.GetDirectories(repository, "0??_*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories)))
+                foreach (Match m in Regex.Matches(File.ReadAllText(bron), @"\.(Melding|Foutmelding|ControlTekst|Tooltip|Tekst)\(\s*@?""([^""]+)""\s*,\s*@?""([A-Za-z_]\w*)"""))
+                    if (taal.XPathSelectElement($"/taalmodule/{sectie[m.Groups[1].Value]}/klasse[@naam='{m.Groups[2].Value}']/{m.Groups[3].Value}") == null)
+                        ontbreekt.Add(Path.GetFileName(bron) + ": " + m.Value);
+            Assert.Empty(ontbreekt);
+        }
+
+        [Fact]
+        public void BudgetAanmaken_UitWerkelijkeCijfers_BudgetbestandPerPeriodeMetDeBedragen()
+        {
+            // A data folder with only its own language file has no texts for this screen: the shipped ones are added.
+            var taal = Taalmodule.GetInstance();
+            if (taal.ControlTekst("FrmBudgetAanmaken", "ACTUALS") == "")
+                taal.Inhoud.Root.Add(new XElement("controls", XDocument.Load(GeleverdTaalbestand(out _)).XPathSelectElement("/taalmodule/controls/klasse[@naam='FrmBudgetAanmaken']")));
+            var klant = Klant("Budget Uit Cijfers");
+            // Period 3/2024 in the shape of the category tree: the budget finds a category by its place in the tree.
+            var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024)) { Klantrelatie = klant, Maand = 3, Jaar = 2024 };
+            foreach (string id in new[] { "0", "1" })
+                bron.Datacontainers.Add(id, new DataContainer(bron) { Id = id, Naam = "Groep " + id });
+            bron.Datacontainers["1"].SubContainers.Add("1.0", new DataContainer(bron) { Id = "1.0", Naam = "Omzet", Parent = bron.Datacontainers["1"], BedragJournaliseringDebet = 400 });
+            bron.Opslaan();
+            var scenario = new ScenarioItem { Code = "PLAN", Omschrijving = "Plan", Standaard = true };
+            DataUtilities.Opslaan_Scenariogegevens(klant, new List<ScenarioItem> { scenario });
+            var scherm = new FrmBudgetAanmaken { Hoofdscherm = Hoofdscherm(klant), BudgetScenario = scenario, BudgetJaar = 2025 };
+            scherm.Show();
+            Assert.Equal("2024", Veld<ComboBox>(scherm, "cmbBronJaar").Text);
+
+            Klik(scherm, "pctbAanmaken_Click");
+            var budget = new BudgetBestand(DirectoryMgr.VolledigPadVanBudgetBestand(klant.Handelsnaam, 3, 2025, scenario));
+            budget.Inlezen();
+            Assert.Equal(400m, budget.Budgetten["Groep 1"].SubContainers["Omzet"].Bedrag);
+            Assert.False(File.Exists(DirectoryMgr.VolledigPadVanBudgetBestand(klant.Handelsnaam, 4, 2025, scenario)));
+            Assert.Contains(DataUtilities.Opvragen_ScenarioOpbouw(klant), x => x.BudgetJaar == 2025 && x.BronJaar == 2024 && x.BronBudget == Lanlerix.SQLData.Models.BudgetBron.ACTUALS);
         }
     }
 }
