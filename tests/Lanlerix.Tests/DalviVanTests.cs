@@ -119,7 +119,7 @@ namespace Lanlerix.Tests
             Func<int, int, int, int, Bronbestand> periodes = (ps, js, pt, jt) => BronbestandFactory.GetInstance().AanmakenPeriodes("Exact Online", "1", null, DataUtilities.Klantrelatielijst, klant, null, ps, js, pt, jt, false, false, "FrmInlezenAdministratie", out fout, true, false);
 
             Assert.Null(periodes(5, 2024, 4, 2024));
-            Assert.EndsWith("DBKoppelingEindVoorStart", fout);
+            Assert.Equal("De eindperiode ligt voor de beginperiode.", fout);
             // December to January runs over the year; it passes the range and stops at the package (no licensed connectors here).
             Assert.Null(periodes(12, 2023, 1, 2024));
             Assert.Equal("Opgegeven pakket niet gevonden.", fout);

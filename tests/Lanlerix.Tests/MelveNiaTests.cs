@@ -244,10 +244,6 @@ namespace Lanlerix.Tests
         [Fact]
         public void BudgetAanmaken_UitWerkelijkeCijfers_BudgetbestandPerPeriodeMetDeBedragen()
         {
-            // A data folder with only its own language file has no texts for this screen: the shipped ones are added.
-            var taal = Taalmodule.GetInstance();
-            if (taal.ControlTekst("FrmBudgetAanmaken", "ACTUALS") == "")
-                taal.Inhoud.Root.Add(new XElement("controls", XDocument.Load(GeleverdTaalbestand(out _)).XPathSelectElement("/taalmodule/controls/klasse[@naam='FrmBudgetAanmaken']")));
             var klant = Klant("Budget Uit Cijfers");
             // Period 3/2024 in the shape of the category tree: the budget finds a category by its place in the tree.
             var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024)) { Klantrelatie = klant, Maand = 3, Jaar = 2024 };
