@@ -236,5 +236,28 @@ namespace Lanlerix.Tests
 
             Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Project.xlsx"), "Bron"));
         }
+
+        [Fact]
+        public void EnkelvoudigRapport_VanuitDeBatch_VultJaarMetDeVullingVanDeBatch()
+        {
+            Klantrelatie klant = Klant("Batch B.V.");
+            string template = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Batch.xlsx");
+            Template(template);
+            var export = new EnkelvoudigRapport();
+            // AutoRapporten past its licence check: the hidden form shown, then the batch's own two fills.
+            var formulier = (FrmEnkelvoudigRapport)export.Formulier;
+            formulier.Visible = false;
+            formulier.Klantrelatie = klant;
+            formulier.Show();
+            var bronnen = new BronbestandPadLijst(klant);
+            bronnen.Inlezen();
+            var vullen = typeof(DalviVan.BatchMgr).GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Where(m => m.Name == "VullenFormulierveldenEnkelvoudig").OrderBy(m => m.GetParameters().Length).ToList();
+            vullen[0].Invoke(null, new object[] { formulier.Controls, template });
+            vullen[1].Invoke(null, new object[] { bronnen, formulier.Controls, 11, 2023, 0, 0, 0, 0, 0, 0, 0, 0 });
+
+            export.Export(null, null);
+
+            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Batch.xlsx"), "Bron"));
+        }
     }
 }

@@ -1379,6 +1379,10 @@ namespace DalviVan
                             }
                         }
                         break;
+                    // The period panels lie in this panel on the single-entity report form.
+                    case "pnlPeriodeselectie":
+                        VullenFormulierveldenEnkelvoudig(bronbestandpadlijst, control.Controls, per01, jaar01, per02, jaar02, per03, jaar03, per04, jaar04, per05, jaar05);
+                        break;
                     case "pnlMaandoverzicht":
                         foreach (Control crtl in control.Controls)
                         {
