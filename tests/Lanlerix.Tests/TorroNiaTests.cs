@@ -259,5 +259,45 @@ namespace Lanlerix.Tests
 
             Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Batch.xlsx"), "Bron"));
         }
+            [Fact]
+        public void ConsolidatieRapport_CijfersEnNaamVanHetConsolidatiebestand()
+        {
+            var dochters = new LDictionary<Klantrelatie, decimal>();
+            foreach (var (naam, bedrag) in new[] { ("Noord B.V.", 2500m), ("Zuid B.V.", 1000m) })
+            {
+                Klantrelatie klant = Testhulp.Klant(naam);
+                var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 11, 2023)) { Klantrelatie = klant, Maand = 11, Jaar = 2023 };
+                foreach (string id in new[] { "0", "1" })
+                {
+                    var groep = new DataContainer(bron) { Id = id, Naam = "Groep " + id };
+                    var sub = new DataContainer(bron) { Id = id + ".0", Naam = "Rekeningen " + id, Parent = groep };
+                    sub.Rubricering.Add(id + "100", new ImportRecord { GrootboekNr = id + "100", Omschrijving = "R", Debet = id == "0" ? bedrag : 0, Credit = id == "1" ? bedrag : 0 });
+                    groep.SubContainers.Add(sub.Id, sub);
+                    bron.Datacontainers.Add(groep.Id, groep);
+                }
+                bron.Opslaan();
+                dochters.Add(klant, 100m);
+            }
+            var consolidatie = new Consolidatie("Groep Noord-Zuid", dochters);
+            ConsolidatieLijst consolidaties = DataUtilities.Consolidatielijst;
+            consolidaties.Add(consolidatie);
+            consolidaties.Opslaan();
+            DataUtilities.ConsolidatiesGebruiker = null;
+            string fout;
+            ConsolidatieBestand bestand = DalviVan.BC.ConsolidatiebestandFactory.GetInstance().Aanmaken(consolidatie, 11, 2023, out fout);
+            bestand.Opslaan();
+            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), "MO_NoordZuid.xlsx"));
+            var export = new ConsolidatieRapport { Consolidatie = consolidatie };
+            Kiezen(export, "MO_NoordZuid");
+
+            export.Export(null, null);
+
+            var waarden = Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(consolidatie.ConsolidatieNaam, "MO_NoordZuid.xlsx"), "Bron");
+            Assert.Equal("Groep Noord-Zuid", waarden[0]);
+            var bedragen = waarden.Select(w => decimal.TryParse(w, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decimal d) ? d : 0m).ToList();
+            Assert.Equal(new[] { 3500m, -3500m }, bestand.Eliminaties.Values.Select(e => e.BedragNaEliminatie));
+            Assert.Contains(3500m, bedragen);
+            Assert.Contains(-3500m, bedragen);
+        }
     }
 }

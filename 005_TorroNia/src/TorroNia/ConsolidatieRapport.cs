@@ -90,7 +90,7 @@ namespace TorroNia
 				return;
 			Consolidatie = formulier.Consolidatie;
 			// The report header takes the consolidation's own relation, else its first subsidiary.
-			Klantrelatie = DataUtilities.Klantrelatielijst.FirstOrDefault(x => x.Id == Consolidatie.Klantrelatie_Id) ?? Consolidatie.Dochters.First().Key;
+			Klantrelatie = DataUtilities.Klantrelatielijst.FirstOrDefault(x => x.Handelsnaam == Consolidatie.Klantrelatie_Id) ?? Consolidatie.Dochters.First().Key;
 			Rapportage.Genereren(NaamKlasse, Klantrelatie, Consolidatie, Consolidatie.ConsolidatieNaam, Consolidatie.Gebruikersrechten,
 				formulier.GekozenExcelTemplate, formulier.Standaard, formulier.Afbeelding, DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageVoorbeelden(), formulier.AanmakenPDFDocument,
 				formulier.getPeriodes(), formulier.getJaarPeriodes(), formulier.getBudgetPeriodes, null, formulier.VullenRapportages,

@@ -194,7 +194,8 @@ namespace TorroNia
         /// <summary>
         /// Fills the Bron, JaarBron and BudgetBron sheets of a report copied from a template, from
         /// the source files of a client relation or, when consolidatie is given, of that
-        /// consolidation (with its eliminations); the header comes from klantrelatie. The report
+        /// consolidation (with its eliminations); the header comes from klantrelatie, the name of
+        /// a consolidation from the consolidation. The report
         /// exporters fill their templates through this. Returns false when the file cannot be opened.
         /// </summary>
         internal bool VullenRapport(Klantrelatie klantrelatie, Consolidatie consolidatie, string volledigPadRapportage, List<string> periodes, List<string> jaarperiodes, Func<List<string>> budgetperiodes, ScenarioItem budgetScenario, UpdateStatus updateProgressStatus, UpdateStatus updateItemProgressStatus)
@@ -281,7 +282,8 @@ namespace TorroNia
                             openXmlWriter.WriteStartElement(new DocumentFormat.OpenXml.Spreadsheet.SheetData());
 
                             openXmlWriter.WriteStartElement(new DocumentFormat.OpenXml.Spreadsheet.Row { StyleIndex = headerCellFormatIndex, CustomFormat = true });
-                            openXmlWriter.WriteElement(ExcelHelper.CreateCell(sharedStringTablePart, 1, 0, Klantrelatie.Handelsnaam_Rapportage, headerCellFormatIndex));
+                            // A consolidation is named by its own name; the other header cells come from its relation.
+                            openXmlWriter.WriteElement(ExcelHelper.CreateCell(sharedStringTablePart, 1, 0, consolidatieBron == null ? Klantrelatie.Handelsnaam_Rapportage : consolidatieBron.ConsolidatieNaam, headerCellFormatIndex));
                             openXmlWriter.WriteElement(ExcelHelper.CreateCell(sharedStringTablePart, 1, 1, Klantrelatie.Adres, headerCellFormatIndex));
                             openXmlWriter.WriteElement(ExcelHelper.CreateCell(sharedStringTablePart, 1, 2, Klantrelatie.Postcode, headerCellFormatIndex));
                             openXmlWriter.WriteElement(ExcelHelper.CreateCell(sharedStringTablePart, 1, 3, Klantrelatie.Woonplaats, headerCellFormatIndex));
