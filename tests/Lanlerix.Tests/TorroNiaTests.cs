@@ -259,14 +259,18 @@ namespace Lanlerix.Tests
 
             Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Batch.xlsx"), "Bron"));
         }
-            [Fact]
-        public void ConsolidatieRapport_CijfersEnNaamVanHetConsolidatiebestand()
+
+        /// <summary>
+        /// A consolidation of two relations read in for 12/2023 (0.0 debit against 1.0 credit: 2500 and 1000), made by the
+        /// consolidation factory as the screen and the batch make it.
+        /// </summary>
+        private static Consolidatie Groep(string naam, out ConsolidatieBestand bestand)
         {
             var dochters = new LDictionary<Klantrelatie, decimal>();
-            foreach (var (naam, bedrag) in new[] { ("Noord B.V.", 2500m), ("Zuid B.V.", 1000m) })
+            foreach (var (dochter, bedrag) in new[] { (naam + " Noord", 2500m), (naam + " Zuid", 1000m) })
             {
-                Klantrelatie klant = Testhulp.Klant(naam);
-                var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 11, 2023)) { Klantrelatie = klant, Maand = 11, Jaar = 2023 };
+                Klantrelatie klant = Testhulp.Klant(dochter);
+                var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 12, 2023)) { Klantrelatie = klant, Maand = 12, Jaar = 2023 };
                 foreach (string id in new[] { "0", "1" })
                 {
                     var groep = new DataContainer(bron) { Id = id, Naam = "Groep " + id };
@@ -278,14 +282,20 @@ namespace Lanlerix.Tests
                 bron.Opslaan();
                 dochters.Add(klant, 100m);
             }
-            var consolidatie = new Consolidatie("Groep Noord-Zuid", dochters);
+            var consolidatie = new Consolidatie(naam, dochters);
             ConsolidatieLijst consolidaties = DataUtilities.Consolidatielijst;
             consolidaties.Add(consolidatie);
             consolidaties.Opslaan();
             DataUtilities.ConsolidatiesGebruiker = null;
-            string fout;
-            ConsolidatieBestand bestand = DalviVan.BC.ConsolidatiebestandFactory.GetInstance().Aanmaken(consolidatie, 11, 2023, out fout);
+            bestand = DalviVan.BC.ConsolidatiebestandFactory.GetInstance().Aanmaken(consolidatie, 12, 2023, out string fout);
             bestand.Opslaan();
+            return consolidatie;
+        }
+
+        [Fact]
+        public void ConsolidatieRapport_CijfersEnNaamVanHetConsolidatiebestand()
+        {
+            Consolidatie consolidatie = Groep("Groep Noord-Zuid", out ConsolidatieBestand bestand);
             Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), "MO_NoordZuid.xlsx"));
             var export = new ConsolidatieRapport { Consolidatie = consolidatie };
             Kiezen(export, "MO_NoordZuid");
@@ -298,6 +308,22 @@ namespace Lanlerix.Tests
             Assert.Equal(new[] { 3500m, -3500m }, bestand.Eliminaties.Values.Select(e => e.BedragNaEliminatie));
             Assert.Contains(3500m, bedragen);
             Assert.Contains(-3500m, bedragen);
+        }
+
+        [Fact]
+        public void FiscaalOnlineCsv_Geconsolideerd_VindtDeRubriekenOpHunId()
+        {
+            var export = new FiscaalOnlineCsv { Consolidatie = Groep("Groep Online", out _) };
+            Form formulier = export.Formulier;
+            Veld<RadioButton>(formulier, "rdbGeconsolideerd").Checked = true;
+            Veld<ComboBox>(formulier, "cmbPeriode1").SelectedItem = "2023";
+            string bestand = Path.Combine(ConfigMgr.VolledigPadValbeVel, "fiscaalonline.csv");
+            Veld<TextBox>(formulier, "txtExportLocatie").Text = bestand;
+
+            Wegklikken(() => export.Export(null, null));
+
+            // The revenue group 1.0 has no code of its own: it counts in the remainder of its group (1.0.?).
+            Assert.Contains("WOmzNoo;0;-3500", File.ReadAllLines(bestand));
         }
     }
 }

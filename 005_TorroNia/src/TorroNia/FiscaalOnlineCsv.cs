@@ -321,13 +321,15 @@ namespace TorroNia
                 }
             }
 
+            // The groups are found by their Id: a consolidation file's flat list is keyed by the path
+            // of names in file mode.
             foreach (var rgs in RGSMapping.Where(x => x.Id.Contains("?")).ToList())
             {
                 string gid = rgs.Id.Replace(".?", "");
                 decimal bedrag = 0;
-                if (db2.DataContainersAlsPlatteLijst.ContainsKey(gid))
+                if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == gid))
                 {
-                    bedrag = db2.DataContainersAlsPlatteLijst[gid].BedragNaCorrectie;
+                    bedrag = db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == gid).BedragNaCorrectie;
                 }
 
                 // StartsWith with the trailing dot matches every deeper level, such as 0.0.4.3.2
@@ -335,9 +337,9 @@ namespace TorroNia
                 // group itself from being subtracted from its own total.
                 foreach (var rb in RGSMapping.Where(x => x.Id != gid && x.Id.StartsWith(gid + ".")))
                 {
-                    if (db2.DataContainersAlsPlatteLijst.ContainsKey(rb.Id))
+                    if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == rb.Id))
                     {
-                        bedrag -= db2.DataContainersAlsPlatteLijst[rb.Id].BedragNaCorrectie;
+                        bedrag -= db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == rb.Id).BedragNaCorrectie;
                     }
                 }
 
@@ -398,16 +400,16 @@ namespace TorroNia
                 {
                     string gid = rgs.Id.Replace(".?", "");
                     decimal bedrag = 0;
-                    if (db2.DataContainersAlsPlatteLijst.ContainsKey(gid))
+                    if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == gid))
                     {
-                        bedrag = db2.DataContainersAlsPlatteLijst[gid].BedragNaCorrectie;
+                        bedrag = db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == gid).BedragNaCorrectie;
                     }
 
                     foreach (var rb in RGSMapping.Where(x => x.Id != gid && x.Id.StartsWith(gid + ".")))
                     {
-                        if (db2.DataContainersAlsPlatteLijst.ContainsKey(rb.Id))
+                        if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == rb.Id))
                         {
-                            bedrag -= db2.DataContainersAlsPlatteLijst[rb.Id].BedragNaCorrectie;
+                            bedrag -= db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == rb.Id).BedragNaCorrectie;
                         }
                     }
 
