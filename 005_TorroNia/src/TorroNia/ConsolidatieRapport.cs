@@ -89,7 +89,8 @@ namespace TorroNia
 			if (formulier == null || formulier.Consolidatie == null)
 				return;
 			Consolidatie = formulier.Consolidatie;
-			// The report header takes the consolidation's own relation, else its first subsidiary.
+			// The header cells after the name come from the consolidation's own relation (Klantrelatie_Id holds its
+			// trade name), else from its first subsidiary.
 			Klantrelatie = DataUtilities.Klantrelatielijst.FirstOrDefault(x => x.Handelsnaam == Consolidatie.Klantrelatie_Id) ?? Consolidatie.Dochters.First().Key;
 			Rapportage.Genereren(NaamKlasse, Klantrelatie, Consolidatie, Consolidatie.ConsolidatieNaam, Consolidatie.Gebruikersrechten,
 				formulier.GekozenExcelTemplate, formulier.Standaard, formulier.Afbeelding, DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageVoorbeelden(), formulier.AanmakenPDFDocument,
