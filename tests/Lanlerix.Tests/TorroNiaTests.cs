@@ -223,5 +223,94 @@ namespace Lanlerix.Tests
             Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage("Kostenplaats Noord", "MO_Kosten.xlsx"), "Bron"));
             Assert.False(File.Exists(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Kosten.xlsx")));
         }
+
+        [Fact]
+        public void EnkelvoudigRapport_VanuitDeBatch_VultJaarMetDeVullingVanDeBatch()
+        {
+            Klantrelatie klant = Klant("Batch B.V.");
+            string template = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Batch.xlsx");
+            Template(template);
+            var export = new EnkelvoudigRapport();
+            // AutoRapporten past its licence check: the hidden form shown, then the batch's own two fills.
+            var formulier = (FrmEnkelvoudigRapport)export.Formulier;
+            formulier.Visible = false;
+            formulier.Klantrelatie = klant;
+            formulier.Show();
+            var bronnen = new BronbestandPadLijst(klant);
+            bronnen.Inlezen();
+            var vullen = typeof(DalviVan.BatchMgr).GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Where(m => m.Name == "VullenFormulierveldenEnkelvoudig").OrderBy(m => m.GetParameters().Length).ToList();
+            vullen[0].Invoke(null, new object[] { formulier.Controls, template });
+            vullen[1].Invoke(null, new object[] { bronnen, formulier.Controls, 11, 2023, 0, 0, 0, 0, 0, 0, 0, 0 });
+
+            export.Export(null, null);
+
+            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Batch.xlsx"), "Bron"));
+        }
+
+        /// <summary>
+        /// A consolidation of two relations read in for 12/2023 (0.0 debit against 1.0 credit: 2500 and 1000), made by the
+        /// consolidation factory as the screen and the batch make it.
+        /// </summary>
+        private static Consolidatie Groep(string naam, out ConsolidatieBestand bestand)
+        {
+            var dochters = new LDictionary<Klantrelatie, decimal>();
+            foreach (var (dochter, bedrag) in new[] { (naam + " Noord", 2500m), (naam + " Zuid", 1000m) })
+            {
+                Klantrelatie klant = Testhulp.Klant(dochter);
+                var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 12, 2023)) { Klantrelatie = klant, Maand = 12, Jaar = 2023 };
+                foreach (string id in new[] { "0", "1" })
+                {
+                    var groep = new DataContainer(bron) { Id = id, Naam = "Groep " + id };
+                    var sub = new DataContainer(bron) { Id = id + ".0", Naam = "Rekeningen " + id, Parent = groep };
+                    sub.Rubricering.Add(id + "100", new ImportRecord { GrootboekNr = id + "100", Omschrijving = "R", Debet = id == "0" ? bedrag : 0, Credit = id == "1" ? bedrag : 0 });
+                    groep.SubContainers.Add(sub.Id, sub);
+                    bron.Datacontainers.Add(groep.Id, groep);
+                }
+                bron.Opslaan();
+                dochters.Add(klant, 100m);
+            }
+            var consolidatie = new Consolidatie(naam, dochters);
+            ConsolidatieLijst consolidaties = DataUtilities.Consolidatielijst;
+            consolidaties.Add(consolidatie);
+            consolidaties.Opslaan();
+            DataUtilities.ConsolidatiesGebruiker = null;
+            bestand = DalviVan.BC.ConsolidatiebestandFactory.GetInstance().Aanmaken(consolidatie, 12, 2023, out string fout);
+            bestand.Opslaan();
+            return consolidatie;
+        }
+
+        [Fact]
+        public void ConsolidatieRapport_CijfersEnNaamVanHetConsolidatiebestand()
+        {
+            Consolidatie consolidatie = Groep("Groep Noord-Zuid", out ConsolidatieBestand bestand);
+            Template(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), "MO_NoordZuid.xlsx"));
+            var export = new ConsolidatieRapport { Consolidatie = consolidatie };
+            Kiezen(export, "MO_NoordZuid");
+
+            export.Export(null, null);
+
+            var waarden = Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(consolidatie.ConsolidatieNaam, "MO_NoordZuid.xlsx"), "Bron");
+            Assert.Equal("Groep Noord-Zuid", waarden[0]);
+            var bedragen = waarden.Select(w => decimal.TryParse(w, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decimal d) ? d : 0m).ToList();
+            Assert.Equal(new[] { 3500m, -3500m }, bestand.Eliminaties.Values.Select(e => e.BedragNaEliminatie));
+            Assert.Contains(3500m, bedragen);
+            Assert.Contains(-3500m, bedragen);
+        }
+
+        [Fact]
+        public void FiscaalOnlineCsv_Geconsolideerd_VindtDeRubriekenOpHunId()
+        {
+            var export = new FiscaalOnlineCsv { Consolidatie = Groep("Groep Online", out _) };
+            Form formulier = export.Formulier;
+            Veld<RadioButton>(formulier, "rdbGeconsolideerd").Checked = true;
+            Veld<ComboBox>(formulier, "cmbPeriode1").SelectedItem = "2023";
+            string bestand = Path.Combine(ConfigMgr.VolledigPadValbeVel, "fiscaalonline.csv");
+            Veld<TextBox>(formulier, "txtExportLocatie").Text = bestand;
+
+            Wegklikken(() => export.Export(null, null));
+
+            // The revenue group 1.0 has no code of its own: it counts in the remainder of its group (1.0.?).
+            Assert.Contains("WOmzNoo;0;-3500", File.ReadAllLines(bestand));
+        }
     }
 }
