@@ -23,6 +23,7 @@ namespace MelveNia
         }
 
         public event EventHandler BorderEvent;
+        private bool getekend;
 
         protected override void OnSizeChanged(EventArgs e)
         {
@@ -33,6 +34,8 @@ namespace MelveNia
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            if (getekend) return;
+            getekend = true;
             BorderEvent?.Invoke(this, EventArgs.Empty);
         }
 

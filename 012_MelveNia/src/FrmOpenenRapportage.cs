@@ -1006,7 +1006,7 @@ namespace MelveNia
 
         private void pnlKader_BorderEvent(object sender, EventArgs e)
         {
-            // The frame's border event always switches back to the single-entity tab.
+            // When the frame is first drawn, the single-entity tab is shown.
             this.SelecteerTabblad(tabEnkelvoudig);
         }
     }
