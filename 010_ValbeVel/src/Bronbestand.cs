@@ -672,6 +672,16 @@ namespace ValbeVel
             {
                 SubContainers(this.datacontainers.Values, kpbronbestand);
             }
+            else
+            {
+                // De grootboekrekeningen zonder rubricering zijn, net als in Inlezen_XML, de importrecords.
+                this.importRecords.Clear();
+                foreach (Periodesaldo saldo in sbcontext.Db_Periodesaldi.Include("Grootboekrekening").Where(x => x.Periode.PeriodeId == periodeBijBronbestand.PeriodeId && x.Scenario == Scenario.Actuals
+                         && x.Kostenplaats == null && !x.Grootboekrekening.Rubriceringen.Any()).ToList())
+                {
+                    this.importRecords.Add(saldo.Grootboekrekening.Rekeningnummer, new ImportRecord { GrootboekNr = saldo.Grootboekrekening.Rekeningnummer, Omschrijving = saldo.Grootboekrekening.Omschrijving, Debet = saldo.Debet, Credit = saldo.Credit });
+                }
+            }
         }
 
         public void VerwerkSubContainers_SQL(RubriekM rubriek, DataContainer dc, List<PeriodeM> periodes)

@@ -119,7 +119,10 @@ namespace ValbeVel
           }
           if (consolidatiesql.Administratie == null)
           {
-            consolidatiesql.Administratie = new Administratie() { Handelsnaam = consolidatie.ConsolidatieNaam + "_Cons", Omschrijving = consolidatie.ConsolidatieNaam, Ondernemingsvorm = "Consolidatie", OfflineId = Guid.NewGuid(), Mutatiedatum = DateTime.Now };
+            // Periods and culture come from the first subsidiary, as ConsolidatieKopie takes them from the copied consolidation.
+            Administratie eerste = consolidatie.Dochters.Select(d => administraties.FirstOrDefault(x => x.Handelsnaam == d.Key.Handelsnaam)).FirstOrDefault(x => x != null);
+            consolidatiesql.Administratie = new Administratie() { Handelsnaam = consolidatie.ConsolidatieNaam + "_Cons", Omschrijving = consolidatie.ConsolidatieNaam, Ondernemingsvorm = "Consolidatie", OfflineId = Guid.NewGuid(), Mutatiedatum = DateTime.Now,
+              AantalPeriodes = eerste?.AantalPeriodes, CultuurInformatie = eerste?.CultuurInformatie };
             dc.Db_Administraties.Add(consolidatiesql.Administratie);
           }
           consolidatiesql.OvernemenOmschrVanKlant = consolidatie.OvernemenOmschrVanKlant;

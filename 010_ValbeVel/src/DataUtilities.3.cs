@@ -8,6 +8,8 @@ using System.Xml.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Infrastructure.DependencyResolution;
 
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
@@ -119,7 +121,7 @@ namespace ValbeVel
             {
                 // This connects to master, so it checks the server is reachable even when the
                 // Lanlerix database does not exist yet.
-                using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(AdministrationDataContext.Connectionstring("master")))
+                using (System.Data.Common.DbConnection conn = DbConfiguration.DependencyResolver.GetService<IDbConnectionFactory>().CreateConnection(AdministrationDataContext.Connectionstring("master")))
                 {
                     conn.Open();
                     ret = true;
@@ -142,7 +144,7 @@ namespace ValbeVel
             /// https://www.connectionstrings.com/sql-server/
             try
             {
-                using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(AdministrationDataContext.Connectionstring(ConfigMgr.LanlerixSQLDatabase)))
+                using (System.Data.Common.DbConnection conn = DbConfiguration.DependencyResolver.GetService<IDbConnectionFactory>().CreateConnection(AdministrationDataContext.Connectionstring(ConfigMgr.LanlerixSQLDatabase)))
                 {
                     conn.Open();
                     ret = true;
@@ -170,6 +172,21 @@ namespace ValbeVel
                 // The check is only that the context can be built. Whether the database is really
                 // created depends on the context's own initialiser.
                 AdministrationDataContext db = new AdministrationDataContext();
+
+                // An empty Rubrieken table gets the standard categories: the tree of the shipped template.
+                if (!db.Db_Rubrieken.Any())
+                {
+                    XMLBestand template = new XMLBestand(DirectoryMgr.VolledigPadBronbestandContainerTemplate());
+                    template.Inlezen();
+                    Bronbestand standaard = new Bronbestand(template.VolledigPad) { Datacontainers = ObjectSerializer.DeserializeObject<LDictionary<string, DataContainer>>(template.Inhoud.ToString()) };
+                    standaard.ZetParentDatacontainers(null, standaard.Datacontainers);
+                    foreach (DataContainer dc in standaard.DataContainersAlsPlatteLijst.Values)
+                    {
+                        db.Db_Rubrieken.Add(new Rubriek() { RubriekId = ContainerIdStringToLong(dc.Id, false), Omschrijving = dc.Naam, Parent_BalansVW_Id = dc.Parent == null ? (long?)null : ContainerIdStringToLong(dc.Parent.Id, false),
+                            Rubriektype = dc.IsDebet ? Rubriektype.Debet : Rubriektype.Credit, Maatwerk = dc.Maatwerk, Verbergen = dc.Verbergen, Sortering = dc.Sortering });
+                    }
+                    db.SaveChanges();
+                }
 
                 ret = true;
             }

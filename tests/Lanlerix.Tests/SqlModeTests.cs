@@ -1,0 +1,111 @@
+using System;
+using System.Configuration;
+using System.Data.Entity;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelvaRix;
+using ValbeVel;
+using Xunit;
+using static Lanlerix.Tests.Testhulp;
+
+namespace Lanlerix.Tests
+{
+    /// <summary>
+    /// SQL mode (LanlerixSQL=true) on the SQLite replacement of SQL Server: per test a new data folder, whose category
+    /// template has a small tree, and a new database file. Afterwards the process is back in file mode.
+    /// </summary>
+    [Collection("ValbeVel")]
+    public class SqlModeTests : IDisposable
+    {
+        // The tests' App.config does not choose the replacement (Lanlerix.exe.config does).
+        static SqlModeTests() { DbConfiguration.SetConfiguration(new SqlServerOnSqlite.SqliteConfiguratie()); }
+
+        readonly string datamap = ConfigMgr.VolledigPadValbeVel;
+
+        public SqlModeTests()
+        {
+            string map = Path.GetDirectoryName(Exportbestand("lanlerix.sqlite"));
+            Instellen("LanlerixSQLServer", map);
+            Instellen("LanlerixSQLDatabase", "lanlerix");
+            Instellen("VolledigPadValbeVel", Path.Combine(map, "Administratie en Config Bestanden"));
+            Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden());
+            foreach (string taal in Directory.GetFiles(Path.Combine(datamap, "Taal")))
+                File.Copy(taal, Path.Combine(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden(), Path.GetFileName(taal)));
+            var activa = new DataContainer { Id = "0", Naam = "Activa", IsDebet = true };
+            activa.SubContainers.Add("0.0", new DataContainer { Id = "0.0", Naam = "Vaste activa", IsDebet = true, MagKoppelen = true });
+            var passiva = new DataContainer { Id = "1", Naam = "Passiva" };
+            passiva.SubContainers.Add("1.0", new DataContainer { Id = "1.0", Naam = "Eigen vermogen", MagKoppelen = true });
+            var boom = new LDictionary<string, DataContainer>();
+            boom.Add("0", activa);
+            boom.Add("1", passiva);
+            File.WriteAllText(DirectoryMgr.VolledigPadBronbestandContainerTemplate(), ObjectSerializer.SerializeObject(boom));
+            DataUtilities.Klantrelatielijst = null;
+            DataUtilities.Consolidatielijst = null;
+        }
+
+        public void Dispose()
+        {
+            Instellen("LanlerixSQL", null);
+            Instellen("VolledigPadValbeVel", datamap);
+            DataUtilities.Klantrelatielijst = null;
+            DataUtilities.Consolidatielijst = null;
+        }
+
+        /// <summary>Under Mono a saved appSetting is not read again in the running process: the test sets it in the configuration that the process has read.</summary>
+        static void Instellen(string sleutel, string waarde)
+        {
+            object systeem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            KeyValueConfigurationCollection instellingen = ((Configuration)systeem.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(systeem)).AppSettings.Settings;
+            instellingen.Remove(sleutel);
+            if (waarde != null) instellingen.Add(sleutel, waarde);
+        }
+
+        /// <summary>The database made as the settings screen does, then the data folder converted to it.</summary>
+        static void Converteren()
+        {
+            Instellen("LanlerixSQL", "true");
+            string melding = "";
+            bool gelukt = false;
+            // The corrections after the conversion show a message box only when they fail.
+            Assert.Empty(Wegklikken(() => gelukt = DataUtilities.AanmakenDatabase(ref melding) && DataUtilities.ConversieXMLnaarSQL(new Form(), ref melding)).Select(x => x.Text));
+            Assert.True(gelukt, melding);
+        }
+
+        [Fact]
+        public void ConversieXMLnaarSQL_RelatiesBronbestandEnConsolidatieMetEliminatie_WordenTeruggelezen()
+        {
+            Klantrelatie noord = Klant("Noord B.V."), zuid = Klant("Zuid B.V.");
+            var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(noord.Handelsnaam, 3, 2024)) { Klantrelatie = noord, Maand = 3, Jaar = 2024, FinancieelPakket = "Excel" };
+            bron.Datacontainers = ObjectSerializer.DeserializeObject<LDictionary<string, DataContainer>>(File.ReadAllText(DirectoryMgr.VolledigPadBronbestandContainerTemplate()));
+            bron.Datacontainers["0"].SubContainers["0.0"].Rubricering.Add("0100", new ImportRecord { GrootboekNr = "0100", Omschrijving = "Gebouwen", Debet = 500 });
+            bron.Datacontainers["1"].SubContainers["1.0"].Rubricering.Add("0500", new ImportRecord { GrootboekNr = "0500", Omschrijving = "Kapitaal", Credit = 500 });
+            bron.ImportRecords.Add("9000", new ImportRecord { GrootboekNr = "9000", Omschrijving = "Nog te rubriceren", Credit = 40 });
+            bron.Opslaan();
+            var dochters = new LDictionary<Klantrelatie, decimal>();
+            dochters.Add(noord, 100m);
+            dochters.Add(zuid, 60m);
+            ConsolidatieLijst consolidaties = DataUtilities.Consolidatielijst;
+            consolidaties.Add(new Consolidatie("Groep", dochters));
+            consolidaties.Opslaan();
+            var bestand = new ConsolidatieBestand(DirectoryMgr.VolledigPadVanConsolidatieBestand("Groep", 3, 2024, false)) { Maand = 3, Jaar = 2024 };
+            var eliminatie = new EliminatieContainer(bestand) { Id = "1.0", Naam = "Eigen vermogen", MagKoppelen = true, Debet = 75 };
+            bestand.Eliminaties.Add(eliminatie.Id, eliminatie);
+            bestand.Opslaan();
+
+            Converteren();
+
+            Assert.Equal(new[] { "Noord B.V.", "Zuid B.V." }, DataUtilities.Klantrelatielijst.Select(x => x.Handelsnaam).Where(x => !x.EndsWith("_Cons")).OrderBy(x => x));
+            var gelezen = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(noord.Handelsnaam, 3, 2024));
+            gelezen.Inlezen();
+            Assert.Equal(500m, gelezen.DataContainersAlsPlatteLijst.Values.Single(x => x.Id == "0.0").Rubricering.Values.Single().Debet);
+            Assert.Equal(40m, gelezen.ImportRecords.Single().Value.Credit);
+            Consolidatie groep = DataUtilities.Consolidatielijst.ZoekConsolidatieOpNaam("Groep");
+            Assert.Equal(60m, groep.Dochters.Single(x => x.Key.Handelsnaam == "Zuid B.V.").Value);
+            var consolidatie = new ConsolidatieBestand(DirectoryMgr.VolledigPadVanConsolidatieBestand("Groep", 3, 2024, false));
+            consolidatie.Inlezen();
+            Assert.Equal(75m, consolidatie.EliminatieContainersAlsPlatteLijst["1.0"].Debet);
+        }
+    }
+}
