@@ -40,7 +40,9 @@ namespace ValbeVel
             using (AdministrationDataContext greytdb = new AdministrationDataContext(connectionstring))
             {
 
-                ConsolidatieSQL sbconsolidatie = sbdb.Db_Consolidaties.Include("Administratie").Include("Administratie.Periodes").Include("Dochters").Include("Dochters.Administratie").Include("Dochters.DochterKoersen").Include("Dochters.DochterKoersen.Periode").Include("Dochters.Consolidatie").Include("ConsolidatieEliminaties").Include("ConsolidatieEliminaties.Periode").Include("ConsolidatieEliminaties.Rubriek").Include("Dochters.DochterEliminaties").Include("Dochters.DochterEliminaties.Rubriek").FirstOrDefault(x => x.ConsolidatieNaam == consolidatie.ConsolidatieNaam);
+                ConsolidatieSQL sbconsolidatie = sbdb.Db_Consolidaties.Include("Administratie").Include("Administratie.Periodes").Include("Dochters").Include("Dochters.Administratie").Include("Dochters.DochterKoersen").Include("Dochters.DochterKoersen.Periode").Include("Dochters.Consolidatie").Include("ConsolidatieEliminaties").Include("ConsolidatieEliminaties.Periode").Include("ConsolidatieEliminaties.Rubriek").FirstOrDefault(x => x.ConsolidatieNaam == consolidatie.ConsolidatieNaam);
+                // The subsidiaries' eliminations in a query of their own: two collections side by side in one query need APPLY, which not every database has.
+                sbdb.Db_DochterEliminaties.Include("Rubriek").Where(x => x.Dochter.Consolidatie.ConsolidatieId == sbconsolidatie.ConsolidatieId).Load();
 
                 // The target consolidation is matched by name only. It is created when missing and
                 // its fields are then overwritten either way.

@@ -37,9 +37,9 @@ namespace ValbeVel
                                                                                                 .Include(x => x.ConsolidatieEliminaties)
                                                                                                 .Include(x => x.ConsolidatieEliminaties.Select(y => y.Periode))
                                                                                                 .Include(x => x.ConsolidatieEliminaties.Select(y => y.Rubriek))
-                                                                                                .Include(x => x.Dochters.Select(y => y.DochterEliminaties))
-                                                                                                .Include(x => x.Dochters.Select(y => y.DochterEliminaties.Select(z => z.Rubriek)))
                                                                                                 .FirstOrDefault(x => x.ConsolidatieNaam == vanconsolidatienaam);
+                // The subsidiaries' eliminations in a query of their own: two collections side by side in one query need APPLY, which not every database has.
+                admcontext.Db_DochterEliminaties.Include(x => x.Rubriek).Where(x => x.Dochter.Consolidatie.ConsolidatieId == consolidatieteldupliceren.ConsolidatieId).Load();
 
                 // Kopieer de administratie van deze consolidatie.
                 Lanlerix.SQLData.Models.Administratie admniewconsolidatie = new Lanlerix.SQLData.Models.Administratie()

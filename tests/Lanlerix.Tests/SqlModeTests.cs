@@ -62,19 +62,12 @@ namespace Lanlerix.Tests
             if (waarde != null) instellingen.Add(sleutel, waarde);
         }
 
-        /// <summary>The database made as the settings screen does, then the data folder converted to it.</summary>
+        /// <summary>
+        /// In file mode two relations, a source file of Noord with a classified and an unclassified ledger, and the
+        /// consolidation Groep of both with an elimination of 75 on "1.0"; then the database made as the settings screen
+        /// does and the data folder converted to it.
+        /// </summary>
         static void Converteren()
-        {
-            Instellen("LanlerixSQL", "true");
-            string melding = "";
-            bool gelukt = false;
-            // The corrections after the conversion show a message box only when they fail.
-            Assert.Empty(Wegklikken(() => gelukt = DataUtilities.AanmakenDatabase(ref melding) && DataUtilities.ConversieXMLnaarSQL(new Form(), ref melding)).Select(x => x.Text));
-            Assert.True(gelukt, melding);
-        }
-
-        [Fact]
-        public void ConversieXMLnaarSQL_RelatiesBronbestandEnConsolidatieMetEliminatie_WordenTeruggelezen()
         {
             Klantrelatie noord = Klant("Noord B.V."), zuid = Klant("Zuid B.V.");
             var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(noord.Handelsnaam, 3, 2024)) { Klantrelatie = noord, Maand = 3, Jaar = 2024, FinancieelPakket = "Excel" };
@@ -94,18 +87,67 @@ namespace Lanlerix.Tests
             bestand.Eliminaties.Add(eliminatie.Id, eliminatie);
             bestand.Opslaan();
 
+            Instellen("LanlerixSQL", "true");
+            string melding = "";
+            bool gelukt = false;
+            // The corrections after the conversion show a message box only when they fail.
+            Assert.Empty(Wegklikken(() => gelukt = DataUtilities.AanmakenDatabase(ref melding) && DataUtilities.ConversieXMLnaarSQL(new Form(), ref melding)).Select(x => x.Text));
+            Assert.True(gelukt, melding);
+        }
+
+        static decimal Eliminatie(string consolidatienaam)
+        {
+            var consolidatie = new ConsolidatieBestand(DirectoryMgr.VolledigPadVanConsolidatieBestand(consolidatienaam, 3, 2024, false));
+            consolidatie.Inlezen();
+            return consolidatie.EliminatieContainersAlsPlatteLijst["1.0"].Debet;
+        }
+
+        [Fact]
+        public void ConversieXMLnaarSQL_RelatiesBronbestandEnConsolidatieMetEliminatie_WordenTeruggelezen()
+        {
             Converteren();
 
             Assert.Equal(new[] { "Noord B.V.", "Zuid B.V." }, DataUtilities.Klantrelatielijst.Select(x => x.Handelsnaam).Where(x => !x.EndsWith("_Cons")).OrderBy(x => x));
-            var gelezen = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(noord.Handelsnaam, 3, 2024));
+            var gelezen = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand("Noord B.V.", 3, 2024));
             gelezen.Inlezen();
             Assert.Equal(500m, gelezen.DataContainersAlsPlatteLijst.Values.Single(x => x.Id == "0.0").Rubricering.Values.Single().Debet);
             Assert.Equal(40m, gelezen.ImportRecords.Single().Value.Credit);
-            Consolidatie groep = DataUtilities.Consolidatielijst.ZoekConsolidatieOpNaam("Groep");
-            Assert.Equal(60m, groep.Dochters.Single(x => x.Key.Handelsnaam == "Zuid B.V.").Value);
-            var consolidatie = new ConsolidatieBestand(DirectoryMgr.VolledigPadVanConsolidatieBestand("Groep", 3, 2024, false));
-            consolidatie.Inlezen();
-            Assert.Equal(75m, consolidatie.EliminatieContainersAlsPlatteLijst["1.0"].Debet);
+            Assert.Equal(60m, DataUtilities.Consolidatielijst.ZoekConsolidatieOpNaam("Groep").Dochters.Single(x => x.Key.Handelsnaam == "Zuid B.V.").Value);
+            Assert.Equal(75m, Eliminatie("Groep"));
+        }
+
+        [Fact]
+        public void KlantrelatieDefinitiefVerwijderd_VerdwijntMetZijnGegevensEnUitDeConsolidatie()
+        {
+            Converteren();
+            KlantrelatieLijst lijst = DataUtilities.Klantrelatielijst;
+            Klantrelatie noord = lijst.ZoekKlantrelatieOpNaam("Noord B.V.");
+            noord.Verwijderd = true;
+            lijst.Opslaan();
+
+            // As FrmKlantrelaties purges it: out of the list, then saved with Definitief.
+            lijst.Remove(noord);
+            lijst.Definitief = true;
+            lijst.Opslaan();
+
+            DataUtilities.Klantrelatielijst = null;
+            Assert.Null(DataUtilities.Klantrelatielijst.ZoekKlantrelatieOpNaam("Noord B.V."));
+            Assert.Equal("Zuid B.V.", DataUtilities.Consolidatielijst.ZoekConsolidatieOpNaam("Groep").Dochters.Single().Key.Handelsnaam);
+            Assert.Empty(new Lanlerix.SQLData.AdministrationDataContext().Db_Periodesaldi);
+        }
+
+        [Fact]
+        public void ConsolidatieKopie_KrijgtDochtersEnEliminaties()
+        {
+            Converteren();
+
+            DataUtilities.ConsolidatieKopie("Groep", "Groep West");
+
+            DataUtilities.Klantrelatielijst = null;
+            DataUtilities.Consolidatielijst = null;
+            Assert.Equal(2, DataUtilities.Consolidatielijst.ZoekConsolidatieOpNaam("Groep West").Dochters.Count);
+            Assert.Contains(DataUtilities.Klantrelatielijst, x => x.Handelsnaam == "Groep West_Cons");
+            Assert.Equal(75m, Eliminatie("Groep West"));
         }
     }
 }
