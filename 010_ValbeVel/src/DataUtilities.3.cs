@@ -121,6 +121,8 @@ namespace ValbeVel
             {
                 // This connects to master, so it checks the server is reachable even when the
                 // Lanlerix database does not exist yet.
+                // The factory of the configuration that the context uses (Lanlerix.exe.config may choose another than SQL Server).
+                DbConfiguration.LoadConfiguration(typeof(AdministrationDataContext));
                 using (System.Data.Common.DbConnection conn = DbConfiguration.DependencyResolver.GetService<IDbConnectionFactory>().CreateConnection(AdministrationDataContext.Connectionstring("master")))
                 {
                     conn.Open();
@@ -144,6 +146,8 @@ namespace ValbeVel
             /// https://www.connectionstrings.com/sql-server/
             try
             {
+                // The factory of the configuration that the context uses (Lanlerix.exe.config may choose another than SQL Server).
+                DbConfiguration.LoadConfiguration(typeof(AdministrationDataContext));
                 using (System.Data.Common.DbConnection conn = DbConfiguration.DependencyResolver.GetService<IDbConnectionFactory>().CreateConnection(AdministrationDataContext.Connectionstring(ConfigMgr.LanlerixSQLDatabase)))
                 {
                     conn.Open();
