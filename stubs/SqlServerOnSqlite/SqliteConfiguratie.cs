@@ -55,7 +55,8 @@ namespace SqlServerOnSqlite
             if (sql.InitialCatalog.Equals("master", StringComparison.OrdinalIgnoreCase))
                 return new SQLiteConnection(Directory.Exists(sql.DataSource) ? "Data Source=:memory:"
                     : new SQLiteConnectionStringBuilder { DataSource = Path.Combine(sql.DataSource, "master.sqlite"), FailIfMissing = true }.ConnectionString);
-            return new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = Path.Combine(sql.DataSource, sql.InitialCatalog + ".sqlite"), ForeignKeys = true }.ConnectionString);
+            // Guids as text: the provider compares a Guid parameter as text with a stored one.
+            return new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = Path.Combine(sql.DataSource, sql.InitialCatalog + ".sqlite"), ForeignKeys = true, BinaryGUID = false }.ConnectionString);
         }
     }
 
