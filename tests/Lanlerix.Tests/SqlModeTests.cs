@@ -23,13 +23,20 @@ namespace Lanlerix.Tests
         static SqlModeTests() { DbConfiguration.SetConfiguration(new SqlServerOnSqlite.SqliteConfiguratie()); }
 
         readonly string datamap = ConfigMgr.VolledigPadValbeVel;
+        readonly string map = Path.GetDirectoryName(Exportbestand("lanlerix.sqlite"));
 
-        public SqlModeTests()
+        /// <summary>This test's data folder and database; SQL mode when <paramref name="sql"/>.</summary>
+        void Instellingen(bool sql)
         {
-            string map = Path.GetDirectoryName(Exportbestand("lanlerix.sqlite"));
             Instellen("LanlerixSQLServer", map);
             Instellen("LanlerixSQLDatabase", "lanlerix");
             Instellen("VolledigPadValbeVel", Path.Combine(map, "Administratie en Config Bestanden"));
+            Instellen("LanlerixSQL", sql ? "true" : null);
+        }
+
+        public SqlModeTests()
+        {
+            Instellingen(false);
             Directory.CreateDirectory(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden());
             foreach (string taal in Directory.GetFiles(Path.Combine(datamap, "Taal")))
                 File.Copy(taal, Path.Combine(DirectoryMgr.VolledigPadDirectoryMetTaalbestanden(), Path.GetFileName(taal)));
@@ -67,7 +74,7 @@ namespace Lanlerix.Tests
         /// consolidation Groep of both with an elimination of 75 on "1.0"; then the database made as the settings screen
         /// does and the data folder converted to it.
         /// </summary>
-        static void Converteren()
+        void Converteren()
         {
             Klantrelatie noord = Klant("Noord B.V."), zuid = Klant("Zuid B.V.");
             var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(noord.Handelsnaam, 3, 2024)) { Klantrelatie = noord, Maand = 3, Jaar = 2024, FinancieelPakket = "Excel" };
@@ -87,12 +94,14 @@ namespace Lanlerix.Tests
             bestand.Eliminaties.Add(eliminatie.Id, eliminatie);
             bestand.Opslaan();
 
-            Instellen("LanlerixSQL", "true");
+            Instellingen(true);
             string melding = "";
             bool gelukt = false;
             // The corrections after the conversion show a message box only when they fail.
             Assert.Empty(Wegklikken(() => gelukt = DataUtilities.AanmakenDatabase(ref melding) && DataUtilities.ConversieXMLnaarSQL(new Form(), ref melding)).Select(x => x.Text));
             Assert.True(gelukt, melding);
+            // The conversion saves appSettings of its own; should that reload the process's settings, this test's stay.
+            Instellingen(true);
         }
 
         static decimal Eliminatie(string consolidatienaam)
