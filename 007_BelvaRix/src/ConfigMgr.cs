@@ -121,11 +121,22 @@ namespace BelvaRix
                 config.AppSettings.Settings.Add(key, value);
             }
 
-            // Saving writes the exe configuration file. RefreshSection makes the next
+            // Saving writes the exe configuration file. HerlaadAppsettings makes the next
             // ConfigurationManager.AppSettings read see the new value; without it the cached
             // section would keep returning the old value.
             config.Save(ConfigurationSaveMode.Modified);
+            HerlaadAppsettings();
+        }
+
+        /// <summary>
+        /// RefreshSection, and under Mono (whose RefreshSection leaves the loaded exe configuration
+        /// in place) dropping that configuration, so the next read loads the saved file.
+        /// </summary>
+        private static void HerlaadAppsettings()
+        {
             ConfigurationManager.RefreshSection("appSettings");
+            object systeem = typeof(ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null);
+            systeem?.GetType().GetField("cfg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(systeem, null);
         }
 
         public static void UpdateAppsettingsToFile()
@@ -151,6 +162,7 @@ namespace BelvaRix
                 {
                     config.AppSettings.Settings.Add(key, value);
                     config.Save(ConfigurationSaveMode.Modified);
+                    HerlaadAppsettings();
                 }
             }
             catch (Exception)
