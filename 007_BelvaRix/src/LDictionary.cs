@@ -25,6 +25,18 @@ namespace BelvaRix
         {
             return Value == null ? "" : Value.ToString();
         }
+
+        // A pair read back from a data file equals the pair of the same key and value, e.g. the item a list shows.
+        public override bool Equals(object obj)
+        {
+            var ander = obj as KeyValueComb<K, V>;
+            return ander != null && EqualityComparer<K>.Default.Equals(Key, ander.Key) && EqualityComparer<V>.Default.Equals(Value, ander.Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return EqualityComparer<K>.Default.GetHashCode(Key) ^ EqualityComparer<V>.Default.GetHashCode(Value);
+        }
     }
 
     public class LDictionary<K, V> : List<KeyValueComb<K, V>>
