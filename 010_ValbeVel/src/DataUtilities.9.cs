@@ -274,12 +274,15 @@ namespace ValbeVel
                 }                
 
                 // Containerkoppelingen inlezen en kopieren.
-                DatacontainerKoppelingen contcoll = new DatacontainerKoppelingen(DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("GekoppeldeContainers", vanklantrelatie));
-                // The linked containers are read from the client's current location and written
-                // again under the export folder via the changed VolledigPad.
-                contcoll.Inlezen();
+                string koppelingenpad = DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("GekoppeldeContainers", vanklantrelatie);
+                DatacontainerKoppelingen contcoll = new DatacontainerKoppelingen(koppelingenpad);
+                // The linked containers are read from the client's current location (when there
+                // are any) and written again under the export folder via the changed VolledigPad.
+                if (ConfigMgr.LanlerixSQL || File.Exists(koppelingenpad)) { contcoll.Inlezen(); }
                 contcoll.VolledigPad = Path.Combine(naardatamap, vanklantrelatie.Handelsnaam, "GekoppeldeContainers.xml");
                 contcoll.Opslaan_XML();
+                // The import reads this folder for every relation, also one without source files.
+                Directory.CreateDirectory(Path.Combine(naardatamap, vanklantrelatie.Handelsnaam, "Bronbestanden"));
 
                 // Administraties inlezen.
                 BronbestandPadLijst padlijstadm = new BronbestandPadLijst(vanklantrelatie);

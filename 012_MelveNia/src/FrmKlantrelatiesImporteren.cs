@@ -109,7 +109,7 @@ namespace MelveNia
             {
                 DataGridViewCheckBoxCell checkCell = grdvwKlantrelaties["Selectie", i] as DataGridViewCheckBoxCell;
 
-                if (checkCell != null && checkCell.Value == checkCell.TrueValue)
+                if (checkCell != null && Equals(checkCell.Value, checkCell.TrueValue))
                 {
                     String handelsnaam = grdvwKlantrelaties["Id", i].Value.ToString();
                     // Takes the ticked relation plus every relation whose parent is its trade

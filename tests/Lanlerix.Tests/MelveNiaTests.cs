@@ -116,6 +116,62 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void Klantrelatie_OpgeslageneWordtInHaarSchermGewijzigd()
+        {
+            var hoofdscherm = Hoofdscherm();
+            Opslaan(hoofdscherm, "Drukkerij Pers");
+            hoofdscherm.KlantrelatieLijst = null; // read back from the file, as at a new start
+            var scherm = (FrmToevoegenWijzigenKlantrelatie)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmToevoegenWijzigenKlantrelatie, false);
+            scherm.HandelsnaamTeWijzigenKlantrelatie = "Drukkerij Pers";
+            scherm.InitialiseerScherm();
+            Assert.Equal(12, ((VertaalbaarKeyValueComb<int, string>)Veld<ComboBox>(scherm, "cmbAantalPeriodes").SelectedItem).Key);
+
+            Veld<TextBox>(scherm, "txtWoonplaats").Text = "Deventer";
+            Assert.Equal(0, Klik(scherm, "Opslaan_Click"));
+            var lijst = new KlantrelatieLijst(DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
+            lijst.Inlezen();
+            Assert.Equal("Deventer", lijst.ZoekKlantrelatieOpNaam("Drukkerij Pers").Woonplaats);
+        }
+
+        [Fact]
+        public void Klantrelaties_GeexporteerdEnAangevinktGeimporteerdInEenNieuweMap()
+        {
+            var hoofdscherm = Hoofdscherm();
+            var klanten = new List<Klantrelatie> { Klant("Export Bakker"), Klant("Export Slager") };
+            Bron(klanten[0]);
+            string map = Path.GetDirectoryName(Exportbestand("x")), oud = BelvaRix.ConfigMgr.VolledigPadValbeVel;
+            Wegklikken(() => DataUtilities.ExporterenAdministraties(hoofdscherm, klanten, map));
+            try
+            {
+                // A fresh data folder, set as the settings screen does.
+                BelvaRix.ConfigMgr.VolledigPadValbeVel = Path.GetDirectoryName(Exportbestand("x"));
+                DataUtilities.Klantrelatielijst = null;
+                var scherm = new FrmKlantrelatiesImporteren(DataUtilities.TeImporterenAdministraties(map));
+                scherm.Show();
+                var grid = Veld<DataGridView>(scherm, "grdvwKlantrelaties");
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    // The user ticks the row: the space bar on its check box.
+                    grid.CurrentCell = grid["Selectie", i];
+                    foreach (string toets in new[] { "OnKeyDown", "OnKeyUp" })
+                        typeof(DataGridView).GetMethod(toets, Privaat).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                }
+                Klik(scherm, "pctbImporteren_Click");
+                Assert.Equal(2, scherm.Klantrelaties.Count);
+                Wegklikken(() => DataUtilities.ImporterenAdministraties(hoofdscherm, map, scherm.Klantrelaties, k => DalviVan.BPC.ActivatieMgr.AdministratieLicentie(false, k))); // the check FrmKlantrelaties.ActiverenLicentie makes
+
+                DataUtilities.Klantrelatielijst = null;
+                Assert.Equal(new[] { "Export Bakker", "Export Slager" }, DataUtilities.Klantrelatielijst.Select(k => k.Handelsnaam).OrderBy(n => n));
+                Assert.Equal(300m, Gelezen(new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand("Export Bakker", 3, 2024))).ImportRecords.Single().Value.Credit);
+            }
+            finally
+            {
+                BelvaRix.ConfigMgr.VolledigPadValbeVel = oud;
+                DataUtilities.Klantrelatielijst = null;
+            }
+        }
+
+        [Fact]
         public void Rubriceren_ImportRecordNaarRubriekVerplaatstEnOpgeslagen()
         {
             var klant = Klant("Rubriceer Groothandel");
