@@ -1586,13 +1586,13 @@ namespace MelveNia
         private void BijwerkenBestandenGrid(string path)
         {
             string periode = string.Empty;
-            // These prefixes mark files that carry a period. Each is matched as "\" + prefix +
-            // "_", so case and the leading backslash must match exactly.
+            // These prefixes mark files that carry a period. Each is matched as the folder
+            // separator + prefix + "_", so case and the leading separator must match exactly.
             var filenametranslation = new string[]{ "Bronbestand", "Consolidatie", "Budget", "Kostenplaats" };
 
             foreach (string type in filenametranslation)
             {
-                string pad = "\\" + type + "_";
+                string pad = Path.DirectorySeparatorChar + type + "_";
                 if (path.Contains(pad))
                 {
                     // Last() takes the text after the final occurrence of the marker, so an

@@ -172,6 +172,53 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void Instellingen_DatamapVerplaatstMetZijnBestandenEnMeteenGebruikt()
+        {
+            var hoofdscherm = Hoofdscherm();
+            Klant("Verhuis Bakkerij");
+            string oud = BelvaRix.ConfigMgr.VolledigPadValbeVel, nieuw = Path.GetDirectoryName(Exportbestand("x"));
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmInstellingen, true);
+            try
+            {
+                Klik(scherm, "btnUNC_Click");
+                Veld<TextBox>(scherm, "txtHomeDirLanlerix").Text = nieuw;
+                // The user answers each message with its first button: Yes, the files go along to the new folder.
+                var antwoord = new Timer { Interval = 100 };
+                antwoord.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Controls.OfType<Button>().First().PerformClick());
+                antwoord.Start();
+                scherm.GetType().GetMethod("Opslaan_Click", Privaat).Invoke(scherm, new object[] { null, EventArgs.Empty });
+                antwoord.Stop();
+
+                Assert.True(File.Exists(Path.Combine(nieuw, "Taal", "English.xml")));
+                Assert.Equal(nieuw, System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["VolledigPadValbeVel"].Value);
+                Assert.Equal(nieuw, Veld<TextBox>(hoofdscherm.GetoondScherm, "txtHomeDirLanlerix").Text);
+                Assert.Equal(Path.Combine(nieuw, "Administratie", "Klantrelaties.xml"), DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
+                Assert.NotNull(DataUtilities.Klantrelatielijst.ZoekKlantrelatieOpNaam("Verhuis Bakkerij"));
+            }
+            finally
+            {
+                BelvaRix.ConfigMgr.VolledigPadValbeVel = oud;
+                DataUtilities.Klantrelatielijst = null;
+            }
+        }
+
+        [Fact]
+        public void Taxonomie_NieuweWordtOpgeslagenInDeDatamap()
+        {
+            var scherm = new FrmToevoegenWijzigenTaxonomie(null);
+            var keuze = Veld<ComboBox>(scherm, "cmbTaxonomie");
+            keuze.SelectedIndex = 0;
+            // What the taxonomy browser service (no host here) gives for the chosen taxonomy: an empty tree.
+            TorroNia.SBR_Routines.Taxonomie = new TorroNia.Taxonomie { URL = ((TorroNia.BeschikbareTaxonomie)keuze.SelectedItem).URL, Elementen = new List<TorroNia.Element>(), PlatteLijst = new List<TorroNia.Element>() };
+            Veld<TextBox>(scherm, "txtNaam").Text = "Jaarrekening klein";
+            Veld<TextBox>(scherm, "txtDataMap").Text = "JR";
+            Assert.Equal(0, Klik(scherm, "pctbOpslaan_Click"));
+
+            Assert.Equal("JR", TorroNia.SBR_Routines.Opvragen_WerkTaxonomies().Single(x => x.Naam == "Jaarrekening klein").DataMap);
+            Assert.True(File.Exists(DirectoryMgr.VolledigPadTaxonomieBestand("Jaarrekening klein")));
+        }
+
+        [Fact]
         public void Rubriceren_ImportRecordNaarRubriekVerplaatstEnOpgeslagen()
         {
             var klant = Klant("Rubriceer Groothandel");

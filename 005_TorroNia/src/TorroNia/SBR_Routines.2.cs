@@ -360,6 +360,7 @@ namespace TorroNia
             try
             {
                 string bestandspad = DirectoryMgr.VolledigPadTaxonomieBestand(werktaxonomie.Naam);
+                Directory.CreateDirectory(Path.GetDirectoryName(bestandspad));
                 XmlSerializer serializer = new XmlSerializer(typeof(Taxonomie));
                 using (System.IO.StreamWriter file = new StreamWriter(bestandspad))
                 {

@@ -79,6 +79,7 @@ namespace TorroNia
             try
             {
                 string padenbestand = DirectoryMgr.VolledigPadWerkTaxonomiesBestand();
+                Directory.CreateDirectory(Path.GetDirectoryName(padenbestand));
                 XmlSerializer serializer = new XmlSerializer(typeof(List<WerkTaxonomie>));
                 // Overwrites the whole file; a failure is only logged, so the caller is not told.
                 using (StreamWriter w = new StreamWriter(padenbestand))
