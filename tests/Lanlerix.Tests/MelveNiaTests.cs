@@ -127,6 +127,109 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void Klantrelatie_OpgeslageneWordtInHaarSchermGewijzigd()
+        {
+            var hoofdscherm = Hoofdscherm();
+            Opslaan(hoofdscherm, "Drukkerij Pers");
+            hoofdscherm.KlantrelatieLijst = null; // read back from the file, as at a new start
+            var scherm = (FrmToevoegenWijzigenKlantrelatie)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmToevoegenWijzigenKlantrelatie, false);
+            scherm.HandelsnaamTeWijzigenKlantrelatie = "Drukkerij Pers";
+            scherm.InitialiseerScherm();
+            Assert.Equal(12, ((VertaalbaarKeyValueComb<int, string>)Veld<ComboBox>(scherm, "cmbAantalPeriodes").SelectedItem).Key);
+
+            Veld<TextBox>(scherm, "txtWoonplaats").Text = "Deventer";
+            Assert.Equal(0, Klik(scherm, "Opslaan_Click"));
+            var lijst = new KlantrelatieLijst(DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
+            lijst.Inlezen();
+            Assert.Equal("Deventer", lijst.ZoekKlantrelatieOpNaam("Drukkerij Pers").Woonplaats);
+        }
+
+        [Fact]
+        public void Klantrelaties_GeexporteerdEnAangevinktGeimporteerdInEenNieuweMap()
+        {
+            var hoofdscherm = Hoofdscherm();
+            var klanten = new List<Klantrelatie> { Klant("Export Bakker"), Klant("Export Slager") };
+            Bron(klanten[0]);
+            string map = Path.GetDirectoryName(Exportbestand("x")), oud = BelvaRix.ConfigMgr.VolledigPadValbeVel;
+            Wegklikken(() => DataUtilities.ExporterenAdministraties(hoofdscherm, klanten, map));
+            try
+            {
+                // A fresh data folder, set as the settings screen does.
+                BelvaRix.ConfigMgr.VolledigPadValbeVel = Path.GetDirectoryName(Exportbestand("x"));
+                DataUtilities.Klantrelatielijst = null;
+                var scherm = new FrmKlantrelatiesImporteren(DataUtilities.TeImporterenAdministraties(map));
+                scherm.Show();
+                var grid = Veld<DataGridView>(scherm, "grdvwKlantrelaties");
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    // The user ticks the row: the space bar on its check box.
+                    grid.CurrentCell = grid["Selectie", i];
+                    foreach (string toets in new[] { "OnKeyDown", "OnKeyUp" })
+                        typeof(DataGridView).GetMethod(toets, Privaat).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                }
+                Klik(scherm, "pctbImporteren_Click");
+                Assert.Equal(2, scherm.Klantrelaties.Count);
+                Wegklikken(() => DataUtilities.ImporterenAdministraties(hoofdscherm, map, scherm.Klantrelaties, k => DalviVan.BPC.ActivatieMgr.AdministratieLicentie(false, k))); // the check FrmKlantrelaties.ActiverenLicentie makes
+
+                DataUtilities.Klantrelatielijst = null;
+                Assert.Equal(new[] { "Export Bakker", "Export Slager" }, DataUtilities.Klantrelatielijst.Select(k => k.Handelsnaam).OrderBy(n => n));
+                Assert.Equal(300m, Gelezen(new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand("Export Bakker", 3, 2024))).ImportRecords.Single().Value.Credit);
+            }
+            finally
+            {
+                BelvaRix.ConfigMgr.VolledigPadValbeVel = oud;
+                DataUtilities.Klantrelatielijst = null;
+            }
+        }
+
+        [Fact]
+        public void Instellingen_DatamapVerplaatstMetZijnBestandenEnMeteenGebruikt()
+        {
+            var hoofdscherm = Hoofdscherm();
+            Klant("Verhuis Bakkerij");
+            string oud = BelvaRix.ConfigMgr.VolledigPadValbeVel, nieuw = Path.GetDirectoryName(Exportbestand("x"));
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmInstellingen, true);
+            try
+            {
+                Klik(scherm, "btnUNC_Click");
+                Veld<TextBox>(scherm, "txtHomeDirLanlerix").Text = nieuw;
+                // The user answers each message with its first button: Yes, the files go along to the new folder.
+                var antwoord = new Timer { Interval = 100 };
+                antwoord.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Controls.OfType<Button>().First().PerformClick());
+                antwoord.Start();
+                scherm.GetType().GetMethod("Opslaan_Click", Privaat).Invoke(scherm, new object[] { null, EventArgs.Empty });
+                antwoord.Stop();
+
+                Assert.True(File.Exists(Path.Combine(nieuw, "Taal", "English.xml")));
+                Assert.Equal(nieuw, System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["VolledigPadValbeVel"].Value);
+                Assert.Equal(nieuw, Veld<TextBox>(hoofdscherm.GetoondScherm, "txtHomeDirLanlerix").Text);
+                Assert.Equal(Path.Combine(nieuw, "Administratie", "Klantrelaties.xml"), DirectoryMgr.VolledigPadVanBestandMetKlantrelaties());
+                Assert.NotNull(DataUtilities.Klantrelatielijst.ZoekKlantrelatieOpNaam("Verhuis Bakkerij"));
+            }
+            finally
+            {
+                BelvaRix.ConfigMgr.VolledigPadValbeVel = oud;
+                DataUtilities.Klantrelatielijst = null;
+            }
+        }
+
+        [Fact]
+        public void Taxonomie_NieuweWordtOpgeslagenInDeDatamap()
+        {
+            var scherm = new FrmToevoegenWijzigenTaxonomie(null);
+            var keuze = Veld<ComboBox>(scherm, "cmbTaxonomie");
+            keuze.SelectedIndex = 0;
+            // What the taxonomy browser service (no host here) gives for the chosen taxonomy: an empty tree.
+            TorroNia.SBR_Routines.Taxonomie = new TorroNia.Taxonomie { URL = ((TorroNia.BeschikbareTaxonomie)keuze.SelectedItem).URL, Elementen = new List<TorroNia.Element>(), PlatteLijst = new List<TorroNia.Element>() };
+            Veld<TextBox>(scherm, "txtNaam").Text = "Jaarrekening klein";
+            Veld<TextBox>(scherm, "txtDataMap").Text = "JR";
+            Assert.Equal(0, Klik(scherm, "pctbOpslaan_Click"));
+
+            Assert.Equal("JR", TorroNia.SBR_Routines.Opvragen_WerkTaxonomies().Single(x => x.Naam == "Jaarrekening klein").DataMap);
+            Assert.True(File.Exists(DirectoryMgr.VolledigPadTaxonomieBestand("Jaarrekening klein")));
+        }
+
+        [Fact]
         public void Rubriceren_ImportRecordNaarRubriekVerplaatstEnOpgeslagen()
         {
             var klant = Klant("Rubriceer Groothandel");
