@@ -1,9 +1,7 @@
 using System;
-using System.Configuration;
 using System.Data.Entity;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BelvaRix;
 using ValbeVel;
@@ -60,13 +58,10 @@ namespace Lanlerix.Tests
             DataUtilities.Consolidatielijst = null;
         }
 
-        /// <summary>Under Mono a saved appSetting is not read again in the running process: the test sets it in the configuration that the process has read.</summary>
+        /// <summary>A setting saved as the program saves it; null is file mode.</summary>
         static void Instellen(string sleutel, string waarde)
         {
-            object systeem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            KeyValueConfigurationCollection instellingen = ((Configuration)systeem.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(systeem)).AppSettings.Settings;
-            instellingen.Remove(sleutel);
-            if (waarde != null) instellingen.Add(sleutel, waarde);
+            ConfigMgr.SlaAppsettingOp(sleutel, waarde ?? "false");
         }
 
         /// <summary>
@@ -100,8 +95,6 @@ namespace Lanlerix.Tests
             // The corrections after the conversion show a message box only when they fail.
             Assert.Empty(Wegklikken(() => gelukt = DataUtilities.AanmakenDatabase(ref melding) && DataUtilities.ConversieXMLnaarSQL(new Form(), ref melding)).Select(x => x.Text));
             Assert.True(gelukt, melding);
-            // The conversion saves appSettings of its own; should that reload the process's settings, this test's stay.
-            Instellingen(true);
         }
 
         static decimal Eliminatie(string consolidatienaam)
