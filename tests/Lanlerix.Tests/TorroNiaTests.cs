@@ -228,8 +228,8 @@ namespace Lanlerix.Tests
         public void EnkelvoudigRapport_VanuitDeBatch_VultJaarMetDeVullingVanDeBatch()
         {
             Klantrelatie klant = Klant("Batch B.V.");
-            string template = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Batch.xlsx");
-            Template(template);
+            // The template that ships in the data folder.
+            string template = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), "MO_Standaard.xlsx");
             var export = new EnkelvoudigRapport();
             // AutoRapporten past its licence check: the hidden form shown, then the batch's own two fills.
             var formulier = (FrmEnkelvoudigRapport)export.Formulier;
@@ -244,7 +244,7 @@ namespace Lanlerix.Tests
 
             export.Export(null, null);
 
-            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Batch.xlsx"), "Bron"));
+            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Standaard.xlsx"), "Bron"));
         }
 
         /// <summary>
