@@ -368,6 +368,7 @@ namespace ValbeVel
             Credit = new decimal();
             DochterBedrag = new LDictionary<string, decimal>();
             ChildEliminaties = new LDictionary<string, EliminatieContainer>();
+            VolledigeEliminatie = new LDictionary<string, bool>();
         }
 
         public EliminatieContainer(ConsolidatieBestand consolidatiebestand) : this()

@@ -341,10 +341,9 @@ namespace MelveNia
                 if (Consolidatie != null)
                 {
                     // Each member's name is mapped to its reporting name through the client list.
-                    // The query runs when the grid binds to it.
                     IEnumerable<Weergavewaarde<String>> consolidatienamen = (from klantrelatie
                                                                          in Consolidatie.Dochters.Keys
-                                                                     select new Weergavewaarde<String>(Klantrelaties.ZoekKlantrelatieOpNaam(klantrelatie.Handelsnaam).Handelsnaam_Rapportage));
+                                                                     select new Weergavewaarde<String>(Klantrelaties.ZoekKlantrelatieOpNaam(klantrelatie.Handelsnaam).Handelsnaam_Rapportage)).ToList();
 
                     BindingSource DataGridViewBindingSource = new BindingSource();
                     DataGridViewBindingSource.DataSource = consolidatienamen;
