@@ -227,6 +227,8 @@ namespace MelveNia
                 // A row with no id, no code and no description, such as the grid's blank new row,
                 // is skipped. It is not saved and counts neither as active nor as default.
                 if (!String.IsNullOrEmpty(scenario.BudgetScenarioId) || !String.IsNullOrEmpty(scenario.Code) || !String.IsNullOrEmpty(scenario.Omschrijving)) {
+                    // The row shows, and its bound item holds, the code as it is stored.
+                    rij.Cells["Code"].Value = scenario.Code;
                     if (!scenario.Vervallen) {
                         aantalActief ++;
                     }

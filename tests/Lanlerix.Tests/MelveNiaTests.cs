@@ -191,5 +191,98 @@ namespace Lanlerix.Tests
             Assert.Equal(250m, omzet.SubContainers.Values.Single(x => x.Naam == "Omzet 1.1").Bedrag);
             Assert.Equal("250,00", grid.Rows[0].Cells["Totaal"].Value);
         }
+
+        /// <summary>
+        /// A scenario typed in lower case in FrmBudgetScenarios, then Aanmaken and, in FrmBudgetAanmaken, Aanmaken from
+        /// the actuals of 2023: the budget of each month with a source file lies in the scenario's folder.
+        /// </summary>
+        [Fact]
+        public void Budget_AanmakenVanuitScenario_InDeMapVanHetScenario()
+        {
+            var klant = Klant("Scenario Drukkerij");
+            Standaardbron(klant, 2023, 300);
+            var scherm = new FrmBudgetScenarios { Hoofdscherm = Hoofdscherm(klant), Scenario = new ScenarioItem(), BudgetJaar = 2024 };
+            scherm.Show();
+            var grid = Veld<DataGridView>(scherm, "grdvwScenarios");
+            ((BindingSource)grid.DataSource).Add(new ScenarioItem { Code = "basis", Omschrijving = "Basis" });
+            grid.CurrentCell = grid.Rows[1].Cells["Code"];
+
+            bool aangemaakt = false;
+            Wegklikken(() => Klik(scherm, "pctbAanmaken_Click"), f =>
+            {
+                // Clicked once, after the timer has looked at the open screens; closed if it stays open.
+                if (f is FrmBudgetAanmaken && !aangemaakt)
+                    f.BeginInvoke((Action)(() => { aangemaakt = true; Klik(f, "pctbAanmaken_Click"); }));
+                return f is FrmBudgetAanmaken && aangemaakt;
+            });
+
+            var budget = new BudgetBestand(DirectoryMgr.VolledigPadVanBudgetBestand(klant.Handelsnaam, 3, 2024, new ScenarioItem { Code = "BASIS" }));
+            budget.Inlezen();
+            Assert.Equal(-300m, budget.BudgetContainersAlsPlatteLijst["1.0.0.0"].Bedrag);
+        }
+
+        /// <summary>
+        /// Period 3 of <paramref name="jaar"/> read in from a text export on the shipped standard category tree, its ledgers
+        /// then placed as in Rubriceren: 1000 Kas on 0.0.6.0 debit and 8000 Omzet on 1.0.0.0 credit, both <paramref name="bedrag"/>.
+        /// </summary>
+        private static void Standaardbron(Klantrelatie klant, int jaar, int bedrag)
+        {
+            DalviVan.BC.AdministratieConverterFactory.GetInstance();
+            string fout;
+            var bron = DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("A-Count (.csv)", Bestand("saldi.csv", $"1000,Kas,B,0,0,0,0,{bedrag}\r\n8000,Omzet,W,0,0,0,0,-{bedrag}\r\n"), klant, null, 3, jaar, out fout, false, false, false);
+            foreach (string[] rubriek in new[] { new[] { "1000", "0.0.6.0" }, new[] { "8000", "1.0.0.0" } })
+            {
+                bron.DataContainersAlsPlatteLijst[rubriek[1]].Rubricering.Add(rubriek[0], bron.ImportRecords[rubriek[0]]);
+                bron.ImportRecords.Remove(rubriek[0]);
+            }
+            bron.Opslaan();
+        }
+
+        /// <summary>
+        /// A new consolidation defined from its list, two relations consolidated, one at 60 % with other rates; then an
+        /// elimination line in the overview, and the list opened again.
+        /// </summary>
+        [Fact]
+        public void Consolideren_TweeDochtersOpDeStandaardindeling_EliminerenEnWeerInDeLijst()
+        {
+            Klantrelatie noord = Klant("Cons Noord"), zuid = Klant("Cons Zuid");
+            Standaardbron(noord, 2024, 500);
+            Standaardbron(zuid, 2024, 500);
+            var hoofdscherm = Hoofdscherm();
+            Klik((Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmConsolidatieGegevens, true), "pctbNieuw_Click");
+            Veld<TextBox>(hoofdscherm.GetoondScherm, "txtConsolidatie").Text = "Holding Oost";
+            // FrmKlantrelaties (WPF) adds the relations picked there at 100 % and opens the screen again.
+            hoofdscherm.Consolidatie.Dochters.Add(noord, 100);
+            hoofdscherm.Consolidatie.Dochters.Add(zuid, 100);
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmInlezenConsolidatie, true);
+            Veld<ComboBox>(scherm, "cmbPeriodes").SelectedIndex = 0;
+            var rij = scherm.Controls.Find("pnlDochters", true).First().Controls.OfType<UctrlDochter>().Single(r => r.Handelsnaam == zuid.Handelsnaam);
+            Veld<TextBox>(rij, "txtPercentage").Text = "60";
+            Veld<TextBox>(rij, "txtBalanskoers").Text = "1,1";
+            Veld<TextBox>(rij, "txtResultaatkoers").Text = "1,2";
+            Klik(scherm, "Inlezen_Click"); // it goes on to FrmElimineren, WPF, which does not load under Mono
+
+            var bestand = new ConsolidatieBestand(DirectoryMgr.VolledigPadVanConsolidatieBestand("Holding Oost", 3, 2024, false));
+            bestand.Inlezen();
+            Func<ConsolidatieBestand, string, EliminatieContainer> rubriek = (b, id) => b.EliminatieContainersAlsPlatteLijst.Values.Single(x => x.Id == id);
+            Assert.Equal(830m, rubriek(bestand, "0.0.6.0").BedragVoorEliminatie);
+            // Zuid's balance (330) and result (-360) at their own rates leave 30, booked on the difference still to process.
+            Assert.Equal(30m, rubriek(bestand, "0.1.2.9").DochterBedrag[zuid.Handelsnaam]);
+
+            // FrmElimineren's Eliminaties button: the overview, a line added on Kas with 100 credit, saved.
+            var overzicht = new FrmEliminerenOverzicht { Hoofdscherm = hoofdscherm };
+            overzicht.InitialiseerScherm();
+            overzicht.Show();
+            Klik(overzicht, "pctbToevoegen_Click");
+            var regel = overzicht.Controls.Find("pnlBody", true).First().Controls.OfType<UctrlEliminatie>().Last(r => r.UctrlType == uctrlType.Rij);
+            var keuze = Veld<ComboTreeBox>(regel, "cbRubriek");
+            keuze.SelectedNode = keuze.AllNodes.Single(n => n.Name == "0.0.6.0");
+            Veld<TextBox>(regel, "txtBedragCredit").Text = "100";
+            Assert.Equal(0, Klik(overzicht, "pctbOpslaan_Click"));
+            Assert.Equal(730m, rubriek(hoofdscherm.Consolidatiebestand, "0.0.6.0").BedragNaEliminatie);
+
+            var lijst = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmConsolidatieGegevens, true);
+            Assert.Equal(new[] { "Cons Noord", "Cons Zuid" }, Veld<DataGridView>(lijst, "grdvwItemsInConsolidatie").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        }
     }
 }
