@@ -680,9 +680,13 @@ namespace ValbeVel
          return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetBudgetbestanden(naamKlantrelatie, scenario), PeriodeBestandsnaam(BESTANDSNAAM_BUDGETBESTAND, maand, jaar));
       }
 
+      /// <summary>
+      /// Het budgetbronbestand (budget per grootboekrekening) van een periode: in de submap Bronbestanden van de map van
+      /// het scenario, naast het budgetbestand; de lijsten van budgetbestanden lezen alleen de map zelf.
+      /// </summary>
       public static string VolledigPadVanBudgetBronbestand(string naamKlantrelatie, int maand, int jaar, ScenarioItem scenario)
       {
-         return DirectoryMgr.VolledigPadVanBudgetBestand(naamKlantrelatie, maand, jaar, scenario);
+         return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetBudgetbestanden(naamKlantrelatie, scenario), SUBDIR_BRONBESTANDEN, PeriodeBestandsnaam(BESTANDSNAAM_BUDGETBESTAND, maand, jaar));
       }
 
       /// <summary>

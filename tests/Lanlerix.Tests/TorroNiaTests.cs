@@ -312,5 +312,37 @@ namespace Lanlerix.Tests
             // The revenue group 1.0 has no code of its own: it counts in the remainder of its group (1.0.?).
             Assert.Contains("WOmzNoo;0;-3500", File.ReadAllLines(bestand));
         }
+
+        /// <summary>
+        /// A budget as AanmakenBudget leaves it with the Hyperion module: the ledger budget (BudgetBronbestand) saved first,
+        /// then the category budget of the same period; Hyperion Budget writes the ledger amount from the first.
+        /// </summary>
+        [Fact]
+        public void HyperionBudgetCsv_SchrijftHetGrootboekbudgetNaastHetBudgetbestand()
+        {
+            // The entity in the CSV is the administration number the relation has in the saved list.
+            Klant("Hyperion B.V.");
+            KlantrelatieLijst lijst = DataUtilities.Klantrelatielijst;
+            Klantrelatie klant = lijst.ZoekKlantrelatieOpNaam("Hyperion B.V.");
+            klant.Administratienummer = "42";
+            lijst.Opslaan();
+            var scenario = new ScenarioItem { Code = "BASIS", Omschrijving = "Basis", Standaard = true };
+            DataUtilities.Opslaan_Scenariogegevens(klant, new List<ScenarioItem> { scenario });
+            var grootboekbudget = new BudgetBronbestand(klant, 3, 2024, scenario);
+            grootboekbudget.BudgetRecords.Add(new BudgetRecord { GrootboekNr = "8000", Omschrijving = "Omzet", Saldo = -1200 });
+            grootboekbudget.Opslaan();
+            var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 11, 2023));
+            bron.Inlezen();
+            DataUtilities.AanmakenBudgetBestand(bron, klant, 3, 2024, scenario).Opslaan();
+
+            var export = new HyperionBudgetCsv { Klantrelatie = klant };
+            Form formulier = export.Formulier;
+            Veld<ComboBox>(formulier, "cmbPeriode1").SelectedIndex = 0;
+            Veld<ComboBox>(formulier, "cmbPeriode2").SelectedIndex = 0;
+            string bestand = Path.Combine(ConfigMgr.VolledigPadValbeVel, "hyperionbudget.csv");
+            Veld<TextBox>(formulier, "txtExportLocatie").Text = bestand;
+            Wegklikken(() => export.Export(null, null));
+            Assert.Equal(new[] { "Year;Entity;Accountnumber;Account description;03-2024", "2024;42;8000;Omzet;-1200" }, File.ReadAllLines(bestand));
+        }
     }
 }
