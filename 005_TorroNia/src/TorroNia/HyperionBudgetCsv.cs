@@ -172,7 +172,7 @@ namespace TorroNia
 
                     try
                     {
-                        var ebr = new BudgetBronbestand(formulier.Klantrelatie, df, jaar, formulier.GekozenScenario);
+                        var ebr = new BudgetBronbestand(kl, df, jaar, formulier.GekozenScenario);
                         ebr.Inlezen();
                         foreach (var br in ebr.BudgetRecords)
                         {
@@ -210,7 +210,7 @@ namespace TorroNia
                     }
                     try
                     {
-                        var ebr = new BudgetBronbestand(formulier.Klantrelatie, begdf, begjaar, formulier.GekozenScenario);
+                        var ebr = new BudgetBronbestand(kl, begdf, begjaar, formulier.GekozenScenario);
                         ebr.Inlezen();
                         foreach (var br in ebr.BudgetRecords)
                         {
