@@ -366,6 +366,8 @@ namespace ValbeVel
                         // A null or empty code maps to the folder "_LEEG_", so such cost centers
                         // still get their own folder.
                         kpcodebestand = String.IsNullOrEmpty(vankostenplaats.Kostenplaatscode) ? "_LEEG_" : kpcodebestand;
+                        // The import reads this folder for every cost centre, also one without files.
+                        Directory.CreateDirectory(Path.Combine(naardatamap, vanklantrelatie.Handelsnaam, "Kostenplaatsen", kpcodebestand));
 
                         // Administraties inlezen.
                         BronbestandPadLijst padlijstkp = new BronbestandPadLijst(vankostenplaats);
