@@ -327,9 +327,10 @@ namespace TorroNia
             {
                 string gid = rgs.Id.Replace(".?", "");
                 decimal bedrag = 0;
-                if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == gid))
+                var groep = db2.DataContainersAlsPlatteLijst.Values.FirstOrDefault(x => x.Id == gid);
+                if (groep != null)
                 {
-                    bedrag = db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == gid).BedragNaCorrectie;
+                    bedrag = groep.BedragNaCorrectie;
                 }
 
                 // StartsWith with the trailing dot matches every deeper level, such as 0.0.4.3.2
@@ -337,9 +338,10 @@ namespace TorroNia
                 // group itself from being subtracted from its own total.
                 foreach (var rb in RGSMapping.Where(x => x.Id != gid && x.Id.StartsWith(gid + ".")))
                 {
-                    if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == rb.Id))
+                    var onderdeel = db2.DataContainersAlsPlatteLijst.Values.FirstOrDefault(x => x.Id == rb.Id);
+                    if (onderdeel != null)
                     {
-                        bedrag -= db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == rb.Id).BedragNaCorrectie;
+                        bedrag -= onderdeel.BedragNaCorrectie;
                     }
                 }
 
@@ -400,16 +402,18 @@ namespace TorroNia
                 {
                     string gid = rgs.Id.Replace(".?", "");
                     decimal bedrag = 0;
-                    if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == gid))
+                    var groep = db2.DataContainersAlsPlatteLijst.Values.FirstOrDefault(x => x.Id == gid);
+                    if (groep != null)
                     {
-                        bedrag = db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == gid).BedragNaCorrectie;
+                        bedrag = groep.BedragNaCorrectie;
                     }
 
                     foreach (var rb in RGSMapping.Where(x => x.Id != gid && x.Id.StartsWith(gid + ".")))
                     {
-                        if (db2.DataContainersAlsPlatteLijst.Values.Any(x => x.Id == rb.Id))
+                        var onderdeel = db2.DataContainersAlsPlatteLijst.Values.FirstOrDefault(x => x.Id == rb.Id);
+                        if (onderdeel != null)
                         {
-                            bedrag -= db2.DataContainersAlsPlatteLijst.Values.First(x => x.Id == rb.Id).BedragNaCorrectie;
+                            bedrag -= onderdeel.BedragNaCorrectie;
                         }
                     }
 
