@@ -121,9 +121,7 @@ namespace ValbeVel
             {
                 // This connects to master, so it checks the server is reachable even when the
                 // Lanlerix database does not exist yet.
-                // The factory of the configuration that the context uses (Lanlerix.exe.config may choose another than SQL Server).
-                DbConfiguration.LoadConfiguration(typeof(AdministrationDataContext));
-                using (System.Data.Common.DbConnection conn = DbConfiguration.DependencyResolver.GetService<IDbConnectionFactory>().CreateConnection(AdministrationDataContext.Connectionstring("master")))
+                using (System.Data.Common.DbConnection conn = Verbinding("master"))
                 {
                     conn.Open();
                     ret = true;
@@ -136,6 +134,16 @@ namespace ValbeVel
             }
             return ret;
         }
+        /// <summary>
+        /// A connection to this database, made by the factory of the configuration that the context uses
+        /// (Lanlerix.exe.config may choose another than SQL Server).
+        /// </summary>
+        private static System.Data.Common.DbConnection Verbinding(string database)
+        {
+            DbConfiguration.LoadConfiguration(typeof(AdministrationDataContext));
+            return DbConfiguration.DependencyResolver.GetService<IDbConnectionFactory>().CreateConnection(AdministrationDataContext.Connectionstring(database));
+        }
+
         public static bool ControleerVerbindingDatabase(ref string melding)
         {
             // The cursor is set back to default after the catch, so it is restored on failure too.
@@ -146,9 +154,7 @@ namespace ValbeVel
             /// https://www.connectionstrings.com/sql-server/
             try
             {
-                // The factory of the configuration that the context uses (Lanlerix.exe.config may choose another than SQL Server).
-                DbConfiguration.LoadConfiguration(typeof(AdministrationDataContext));
-                using (System.Data.Common.DbConnection conn = DbConfiguration.DependencyResolver.GetService<IDbConnectionFactory>().CreateConnection(AdministrationDataContext.Connectionstring(ConfigMgr.LanlerixSQLDatabase)))
+                using (System.Data.Common.DbConnection conn = Verbinding(ConfigMgr.LanlerixSQLDatabase))
                 {
                     conn.Open();
                     ret = true;
