@@ -322,19 +322,14 @@ namespace Lanlerix.Tests
             Assert.Equal("250,00", grid.Rows[0].Cells["Totaal"].Value);
         }
 
-        /// <summary>The language file that ships with the program, in the repository the tests were built from.</summary>
-        private static string GeleverdTaalbestand(out string repository)
-        {
-            repository = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(repository, "Lanlerix.sln")))
-                repository = Path.GetDirectoryName(repository.TrimEnd(Path.DirectorySeparatorChar));
-            return Path.Combine(repository, "012_MelveNia", "Administratie en Config Bestanden", "Taal", "Dutch.xml");
-        }
-
         [Fact]
         public void Taalbestand_HeeftElkeTekstDieDeCodeMetKlasseEnIdOpzoekt()
         {
-            var taal = XDocument.Load(GeleverdTaalbestand(out string repository));
+            // The language file that ships with the program, in the repository the tests were built from.
+            string repository = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(repository, "Lanlerix.sln")))
+                repository = Path.GetDirectoryName(repository.TrimEnd(Path.DirectorySeparatorChar));
+            var taal = XDocument.Load(Path.Combine(repository, "012_MelveNia", "Administratie en Config Bestanden", "Taal", "Dutch.xml"));
             var sectie = new Dictionary<string, string> { ["Melding"] = "meldingen", ["Foutmelding"] = "foutmeldingen", ["ControlTekst"] = "controls", ["Tooltip"] = "tooltips", ["Tekst"] = "teksten" };
             var ontbreekt = new List<string>();
             foreach (string bron in Directory.GetDirectories(repository, "0??_*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories)))
