@@ -257,11 +257,10 @@ namespace MelveNia
 
             // Resetting to 0 makes UpdateVorigKalenderjaar treat the selected year as the previous
             // one. The values still on screen for that year then go into kalenderdata before
-            // Opslaan_Periodegegevens stores it. Without this, edits to the shown year would only
+            // Opslaan_Click stores it. Without this, edits to the shown year would only
             // be kept after switching to another year.
             this.laatstekalenderjaar = 0;
             UpdateVorigKalenderjaar();
-            DataUtilities.Opslaan_Periodegegevens(klantrelatie, kalenderdata);
 
             if (cmbAantalPeriodes.SelectedItem != null)
                 klantrelatie.AantalPeriodes = (VertaalbaarKeyValueComb<int, string>)cmbAantalPeriodes.SelectedItem;
@@ -428,6 +427,7 @@ namespace MelveNia
 
                 // wel de administraties bijwerken
                 DataUtilities.Opslaan_Periodetabel(klantrelatie, periodedata);
+                DataUtilities.Opslaan_Periodegegevens(klantrelatie, kalenderdata);
 
                 Hoofdscherm.Klantrelatie = klantrelatie;
                 // The message is appended, not assigned, so anything already in FormBericht stays

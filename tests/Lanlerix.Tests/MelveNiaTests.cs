@@ -124,6 +124,8 @@ namespace Lanlerix.Tests
             Assert.Equal(1, Opslaan(hoofdscherm, "BLOEMENHANDEL FLORA", "Vereniging"));
             Assert.Equal(aantal, DataUtilities.Klantrelatielijst.Count);
             Assert.Equal("Stichting", DataUtilities.Klantrelatielijst.ZoekKlantrelatieOpNaam("Bloemenhandel Flora").Ondernemingsvorm);
+            // The refused name leaves no folder of its own (under Mono, moving the data folder trips on one).
+            Assert.DoesNotContain("BLOEMENHANDEL FLORA", Directory.GetDirectories(DirectoryMgr.VolledigPadDirectoryMetAdministratiebestanden()).Select(Path.GetFileName));
         }
 
         [Fact]
