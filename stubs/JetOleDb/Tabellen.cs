@@ -170,7 +170,8 @@ namespace JetOleDb
                 for (int k = 0; k < breedte; k++) kolommen.Add(new[] { kop && k < regels[0].Count && regels[0][k].Length > 0 ? regels[0][k] : "F" + (k + 1), "TEXT" });
             }
             var tabel = new DataTable();
-            kolommen.ForEach(k => tabel.Columns.Add(k[0], typeof(object)));
+            // A name that repeats (King, CapInt: Col5=null, Col6=null) is Fn for the repeat, as for the sheets.
+            for (int k = 0; k < kolommen.Count; k++) tabel.Columns.Add(tabel.Columns.Contains(kolommen[k][0]) ? "F" + (k + 1) : kolommen[k][0], typeof(object));
             foreach (List<string> velden in regels.Skip(kop ? 1 : 0))
             {
                 var waarden = new object[kolommen.Count];

@@ -8,6 +8,7 @@ using static Lanlerix.Tests.Testhulp;
 namespace Lanlerix.Tests
 {
     // Converters as the factory of 009 builds them: by their parameterless constructor, then ConverteerExportBestand(path).
+    [Collection("ValbeVel")]
     public class MireRenTests
     {
         [Fact]
@@ -34,6 +35,17 @@ namespace Lanlerix.Tests
             DataTable dt = new Elite_Kostenplaatsen_xls_kostenplaatsen().ConverteerExportBestand(pad);
             Assert.Equal(new[] { "4000|Lonen|100_20|830.25|0", "8000|Omzet|100_20|0|1250.5" },
                 dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r[0], r[1], r[2], decimal.Parse((string)r[4]), decimal.Parse((string)r[5]))));
+        }
+
+        [Fact]
+        public void KingDos_SchemaMetTweeKolommenNull_LeestGrootboekrekeningenEnBedragen()
+        {
+            Func<string, string, string, string, string> regel = (nr, oms, debet, credit) => nr.PadRight(13) + oms.PadRight(30) + debet.PadRight(13) + credit + "\r\n";
+            string pad = Bestand("saldi.dat", regel("Rekening", "Omschrijving", "Debet", "Credit") + regel("1000", "Kas", "125,50", "") + regel("8000", "Omzet", "", "1.250,00"));
+            DalviVan.BC.AdministratieConverterFactory.GetInstance();
+            string fout;
+            var bron = DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("KingDos (.dat)", pad, Klant("King Dos"), null, 3, 2024, out fout, false, false, false);
+            Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
     }
 }
