@@ -772,22 +772,22 @@ namespace ValbeVel
 
       public static string VolledigPadDirectoryMetRapportageVoorbeelden()
       {
-         return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), SUBDIR_VOORBEELDEN);
+         return Directory.CreateDirectory(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates(), SUBDIR_VOORBEELDEN)).FullName;
       }
 
       public static string VolledigPadDirectoryMetConsolidatieRapportageVoorbeelden()
       {
-         return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), SUBDIR_VOORBEELDEN);
+         return Directory.CreateDirectory(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates(), SUBDIR_VOORBEELDEN)).FullName;
       }
 
       public static string VolledigPadDirectoryMetKostenplaatsRapportageVoorbeelden()
       {
-         return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetKostenplaatsRapportageTemplates(), SUBDIR_VOORBEELDEN);
+         return Directory.CreateDirectory(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetKostenplaatsRapportageTemplates(), SUBDIR_VOORBEELDEN)).FullName;
       }
 
       public static string VolledigPadDirectoryMetFinancieleAnalyseVoorbeelden()
       {
-         return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetFinancieleAnalyseTemplates(), SUBDIR_VOORBEELDEN);
+         return Directory.CreateDirectory(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetFinancieleAnalyseTemplates(), SUBDIR_VOORBEELDEN)).FullName;
       }
 
       public static string VolledigPadDirectoryMetProjectRapportageTemplates()
@@ -797,7 +797,7 @@ namespace ValbeVel
 
       public static string VolledigPadDirectoryMetProjectenVoorbeelden()
       {
-         return Path.Combine(DirectoryMgr.VolledigPadDirectoryMetProjectRapportageTemplates(), SUBDIR_VOORBEELDEN);
+         return Directory.CreateDirectory(Path.Combine(DirectoryMgr.VolledigPadDirectoryMetProjectRapportageTemplates(), SUBDIR_VOORBEELDEN)).FullName;
       }
 
       public static List<string> BepaalLijstMetVolledigePadenRapportagetemplates()

@@ -1,5 +1,5 @@
-// Plain stand-in for the remote-support program (a host program) that FrmLinkermenu's "Hulp op afstand" starts:
-// a window that says remote support is not available here.
+// Plain stand-in for the remote-support program (a host program) that "Hulp op afstand" starts (the left menu and the
+// settings screen, under their two names): a window that says remote support is not available here.
 using System.Windows.Forms;
 
 namespace TeamViewerQS

@@ -344,5 +344,18 @@ namespace Lanlerix.Tests
             Wegklikken(() => export.Export(null, null));
             Assert.Equal(new[] { "Year;Entity;Accountnumber;Account description;03-2024", "2024;42;8000;Omzet;-1200" }, File.ReadAllLines(bestand));
         }
+
+        [Fact]
+        public void FinancieleAnalyse_OpHetMeegeleverdeTemplate_SchrijftDeCijfersVanDeInlezing()
+        {
+            Klantrelatie klant = Klant("Analyse B.V.");
+            // The template that ships in the data folder (Rapportagetemplates/Analyse).
+            var export = new FinancieleAnalyse { Klantrelatie = klant };
+            Kiezen(export, "MO_Standaard");
+
+            export.Export(null, null);
+
+            Assert.Contains("2500", Waarden(DirectoryMgr.MaakBestandsnaamExcelRapportage(klant.Handelsnaam, "MO_Standaard.xlsm"), "Bron"));
+        }
     }
 }
