@@ -144,5 +144,22 @@ namespace Lanlerix.Tests
             Assert.Equal(0, tabel.Rows.Count);
             Assert.Equal(eerder + 1, meldingen());
         }
+
+        /// <summary>
+        /// Every connector screen that FrmInlezenAdministratie can list in database mode (the factory's connectors),
+        /// embedded as its ToonPakketFormulier embeds it: in a panel, with a transparent background.
+        /// </summary>
+        [Fact]
+        public void Koppelingschermen_IngebedZoalsInlezenAdministratie_KunnenTransparant()
+        {
+            var paneel = new Panel();
+            Klantrelatie klant = Klant("Schermen " + Guid.NewGuid().ToString("N"));
+            var geweigerd = typeof(PakketKoppelingMainBase).Assembly.GetTypes()
+                .Where(t => t.IsSubclassOf(typeof(PakketKoppelingMainBase)) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
+                .Select(t => { var koppeling = (PakketKoppelingMainBase)Activator.CreateInstance(t); koppeling.KlantRelatie = klant; return koppeling.Formulier; }).Where(frm => frm != null)
+                .Where(frm => { frm.TopLevel = false; frm.Parent = paneel; try { frm.BackColor = System.Drawing.Color.Transparent; return false; } catch (ArgumentException) { return true; } })
+                .Select(frm => frm.Name).ToList();
+            Assert.Empty(geweigerd);
+        }
     }
 }

@@ -37,6 +37,8 @@ namespace ObriZa.Forms
                     Font = new Font("Verdana", 9F);
                     FormBorderStyle = FormBorderStyle.None;
                     StartPosition = FormStartPosition.CenterParent;
+                    // Zoals de designerschermen: ingebed in het inleesscherm krijgt het scherm een transparante achtergrond.
+                    SetStyle(ControlStyles.SupportsTransparentBackColor, true);
                 }
             }
             var label = new Label { Name = "lbl" + naam, Text = tekst, AutoSize = true, Location = new Point(12, volgendeRij + 3) };
