@@ -265,7 +265,7 @@ namespace ObriZa
             try
             {
                 var files = Directory
-                          .GetFiles(formulier.Importmap, "*.csv")
+                          .GetFiles(formulier.Importmap, "*.CSV")
                           .OrderByDescending(x => x);
                 if (files == null || files.Count() == 0) return;
 

@@ -161,5 +161,16 @@ namespace Lanlerix.Tests
                 .Select(frm => frm.Name).ToList();
             Assert.Empty(geweigerd);
         }
+
+        /// <summary>Oculus (Bulthuis): the chosen folder's administrations come from its GRBKBUL&lt;year&gt;.CSV file.</summary>
+        [Fact]
+        public void BulthuisOculus_ImportmapMetCsvBestand_ToontDeAdministraties()
+        {
+            string map = Path.GetDirectoryName(Bestand("GRBKBUL2024.CSV", "BDFNR;ADMID;GBRNR\n01;Bakker;1000\n02;Smit;1000\n01;Bakker;8000\n"));
+            var koppeling = new Bulthuis_Oculus_csv();
+            koppeling.Formulier.Controls["txtImportmap"].Text = map;
+
+            Assert.Equal(new[] { "Bakker (01)", "Smit (02)" }, koppeling.Administraties);
+        }
     }
 }
