@@ -344,5 +344,56 @@ namespace Lanlerix.Tests
             Wegklikken(() => export.Export(null, null));
             Assert.Equal(new[] { "Year;Entity;Accountnumber;Account description;03-2024", "2024;42;8000;Omzet;-1200" }, File.ReadAllLines(bestand));
         }
+
+        /// <summary>
+        /// Sends the web requests for the xbrlone host to the server on this machine at <see cref="Basis"/>.
+        /// </summary>
+        private class Omleiding : System.Net.IWebRequestCreate
+        {
+            public static string Basis;
+            public System.Net.WebRequest Create(Uri uri) => System.Net.WebRequest.Create(Basis + uri.AbsolutePath.Substring(1));
+        }
+
+        [Fact]
+        public void SbrStatussen_VerversenVanIngevoerdeRij_StuurtDeGegevensVanDeRijNaarDeGenerator()
+        {
+            string jaar = (DateTime.Now.Year - 1).ToString();
+            Klantrelatie klant = Testhulp.Klant("Sbr Status B.V.", k => k.Sbr = true);
+            var wt = new WerkTaxonomie { Code = "SBRSTATUS", Naam = "Sbr Status", DataMap = "SBRSTATUS", TaxonomieURL = "http://sbr/jaarrekening.xsd" };
+            var werktaxonomies = SBR_Routines.Opvragen_WerkTaxonomies();
+            werktaxonomies.Add(wt);
+            SBR_Routines.Opslaan_WerkTaxonomies(werktaxonomies);
+            SBR_Routines.Taxonomie = new Taxonomie { URL = wt.TaxonomieURL };
+            SBR_Routines.Opslaan_Taxonomie(wt);
+            SBR_Routines.Opslaan_Berichtgegevens(true, klant, null, wt.DataMap, jaar, new Berichtgegevens { WerkTaxonomieCode = wt.Code });
+            File.WriteAllText(SBR_Routines.VolledigPadSBRBestand(true, klant, null, TorroNia.SBRType.Mapping, jaar, wt.DataMap), "<MapRelations/>");
+            File.WriteAllText(SBR_Routines.VolledigPadSBRBestand(true, klant, null, TorroNia.SBRType.Databridge, jaar, wt.DataMap), "<DataBridge/>");
+            var verzoeken = new List<string>();
+            // The service lets every login in; the generator's answer is no document.
+            using (Server(out Omleiding.Basis, (r, body) => { verzoeken.Add(body); return System.Tuple.Create(200, "text/xml", "<Envelope xmlns=\"http://schemas.xmlsoap.org/soap/envelope/\"><Body><LogInResponse xmlns=\"http://xbrlone.com/generator\"><LogInResult><Success>true</Success></LogInResult></LogInResponse></Body></Envelope>"); }))
+            {
+                System.Net.WebRequest.RegisterPrefix("https://www.xbrlone.com/", new Omleiding());
+                var scherm = new FrmSBRStatussen();
+                scherm.Show();
+                Veld<DataGridView>(scherm, "grdvwBerichten").Rows[0].Selected = true;
+                scherm.GetType().GetMethod("pctbVerversen_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(scherm, new object[] { null, EventArgs.Empty });
+            }
+
+            Assert.Contains(verzoeken, v => v.Contains("GenerateDocument") && v.Contains(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("<DataBridge/>"))));
+        }
+
+        [Fact]
+        public void FinanKeuzes_ToontDeNamenVanDeLijsten()
+        {
+            var scherm = new FrmFinanKeuzes
+            {
+                Groups = new[] { new TorroNia.FinConnect.SharedTypes.Group { name = "Kantoor Utrecht" } },
+                LegalForms = new[] { new TorroNia.FinConnect.SharedTypes.LegalForm { name = "Besloten vennootschap" } },
+                SBICodes = new[] { new TorroNia.FinConnect.SharedTypes.SBICode { shortDescription = "Bakkerijen" } }
+            };
+
+            Assert.Equal(new[] { "Kantoor Utrecht", "Besloten vennootschap", "Bakkerijen" },
+                new[] { "cmbKantoor", "cmbRechtsvorm", "cmbSBICode" }.Select(n => Veld<ComboBox>(scherm, n)).Select(c => c.GetItemText(c.Items[0])));
+        }
     }
 }

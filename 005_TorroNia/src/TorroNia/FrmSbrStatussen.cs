@@ -339,7 +339,10 @@ namespace TorroNia
 
                         if (wt != null)
                         {
-                            SBR_Routines.Opvragen_Taxonomie(wt, false);
+                            SBR_Routines.Opvragen_Taxonomie(wt, false, true);
+                            // de routines lezen datamap en berichtgegevens van deze rij uit de geladen taxonomie
+                            SBR_Routines.Taxonomie.Datamap = datamap;
+                            SBR_Routines.Taxonomie.Berichtgegevens = berichtgegevens;
                             SBR_Routines.Opvragen_Gegevens(enkelvoudig, kr, conso, rapportagejaar);
 
                             if (status == BerichtCode.Ingevoerd.ToString())

@@ -416,29 +416,29 @@ namespace TorroNia.FinConnect.SharedTypes
 	[XmlType(Namespace = "http://finconnect.finan.nl/sharedtypes")]
 	public partial class Group
 	{
-		public long id;
-		public string name;
-		public string description;
-		public AccessLevel accessLevel;
+		public long id { get; set; }
+		public string name { get; set; }
+		public string description { get; set; }
+		public AccessLevel accessLevel { get; set; }
 		[XmlIgnore]
-		public bool accessLevelSpecified;
+		public bool accessLevelSpecified { get; set; }
 	}
 
 	[XmlType(Namespace = "http://finconnect.finan.nl/sharedtypes")]
 	public partial class SBICode
 	{
-		public long id;
-		public string name;
-		public string shortDescription;
-		public string longDescription;
+		public long id { get; set; }
+		public string name { get; set; }
+		public string shortDescription { get; set; }
+		public string longDescription { get; set; }
 	}
 
 	[XmlType(Namespace = "http://finconnect.finan.nl/sharedtypes")]
 	public partial class LegalForm
 	{
-		public long id;
-		public string name;
-		public string description;
+		public long id { get; set; }
+		public string name { get; set; }
+		public string description { get; set; }
 	}
 
 	[XmlType(Namespace = "http://finconnect.finan.nl/sharedtypes")]
@@ -488,29 +488,29 @@ namespace TorroNia.FinConnect.New
 	[XmlType(Namespace = "http://finconnect.finan.nl/2018/1")]
 	public partial class Group
 	{
-		public long id;
-		public string name;
-		public string description;
-		public AccessLevel accessLevel;
+		public long id { get; set; }
+		public string name { get; set; }
+		public string description { get; set; }
+		public AccessLevel accessLevel { get; set; }
 		[XmlIgnore]
-		public bool accessLevelSpecified;
+		public bool accessLevelSpecified { get; set; }
 	}
 
 	[XmlType(Namespace = "http://finconnect.finan.nl/2018/1")]
 	public partial class SBICode
 	{
-		public long id;
-		public string name;
-		public string shortDescription;
-		public string longDescription;
+		public long id { get; set; }
+		public string name { get; set; }
+		public string shortDescription { get; set; }
+		public string longDescription { get; set; }
 	}
 
 	[XmlType(Namespace = "http://finconnect.finan.nl/2018/1")]
 	public partial class LegalForm
 	{
-		public long id;
-		public string name;
-		public string description;
+		public long id { get; set; }
+		public string name { get; set; }
+		public string description { get; set; }
 	}
 
 	[XmlType(Namespace = "http://finconnect.finan.nl/2018/1")]
