@@ -333,11 +333,27 @@ namespace Lanlerix.Tests
                 repository = Path.GetDirectoryName(repository.TrimEnd(Path.DirectorySeparatorChar));
             var taal = XDocument.Load(Path.Combine(repository, "012_MelveNia", "Administratie en Config Bestanden", "Taal", "Dutch.xml"));
             var sectie = new Dictionary<string, string> { ["Melding"] = "meldingen", ["Foutmelding"] = "foutmeldingen", ["ControlTekst"] = "controls", ["Tooltip"] = "tooltips", ["Tekst"] = "teksten" };
+            var config = XDocument.Load(Path.Combine(repository, "012_MelveNia", "App.config"));
             var ontbreekt = new List<string>();
-            foreach (string bron in Directory.GetDirectories(repository, "0??_*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories)))
-                foreach (Match m in Regex.Matches(File.ReadAllText(bron), @"\.(Melding|Foutmelding|ControlTekst|Tooltip|Tekst)\(\s*@?""([^""]+)""\s*,\s*@?""([A-Za-z_]\w*)"""))
+            var bronnen = Directory.GetDirectories(repository, "0??_*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories)).ToDictionary(f => f, File.ReadAllText);
+            foreach (var bron in bronnen)
+            {
+                foreach (Match m in Regex.Matches(bron.Value, @"\.(Melding|Foutmelding|ControlTekst|Tooltip|Tekst)\(\s*@?""([^""]+)""\s*,\s*@?""([A-Za-z_]\w*)"""))
                     if (taal.XPathSelectElement($"/taalmodule/{sectie[m.Groups[1].Value]}/klasse[@naam='{m.Groups[2].Value}']/{m.Groups[3].Value}") == null)
-                        ontbreekt.Add(Path.GetFileName(bron) + ": " + m.Value);
+                        ontbreekt.Add(Path.GetFileName(bron.Key) + ": " + m.Value);
+                foreach (Match m in Regex.Matches(bron.Value, @"StandaardFoutmelding\(""(\w+)""\)"))
+                    if (config.XPathSelectElement($"//appSettings/add[@key='{m.Groups[1].Value}']") == null)
+                        ontbreekt.Add(Path.GetFileName(bron.Key) + ": " + m.Value);
+            }
+            // By control name: each control with a validation rule among a screen's label->control pairs (all files of its class).
+            foreach (var klasse in bronnen.GroupBy(b => Regex.Match(b.Value, @"class (\w+)").Groups[1].Value, b => b.Value))
+            {
+                string code = string.Concat(klasse);
+                var regels = Regex.Matches(code, @"SetValidationRule\(\s*(?:this\.)?(\w+)\s*,\s*(?!null)").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                foreach (Match m in Regex.Matches(code, @"[{\[(]\s*(?:this\.)?[Ll]bl\w+\s*(?:,|\]\s*=)\s*(?:\(Control\)\s*)?(?:this\.)?(\w+)"))
+                    if (regels.Contains(m.Groups[1].Value) && taal.XPathSelectElement($"/taalmodule/foutmeldingen/klasse[@naam='{klasse.Key}']/{m.Groups[1].Value}") == null)
+                        ontbreekt.Add(klasse.Key + ": " + m.Groups[1].Value);
+            }
             Assert.Empty(ontbreekt);
         }
 
