@@ -130,13 +130,14 @@ namespace BelvaRix
 
         /// <summary>
         /// RefreshSection, and under Mono (whose RefreshSection leaves the loaded exe configuration
-        /// in place) dropping that configuration, so the next read loads the saved file.
+        /// in place, also in System.Web's configuration system that the first use of System.Web puts
+        /// in place) a new ordinary configuration system, so the next read loads the saved file.
         /// </summary>
-        private static void HerlaadAppsettings()
+        public static void HerlaadAppsettings()
         {
             ConfigurationManager.RefreshSection("appSettings");
-            object systeem = typeof(ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null);
-            systeem?.GetType().GetField("cfg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(systeem, null);
+            System.Reflection.FieldInfo systeem = typeof(ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            systeem?.SetValue(null, Activator.CreateInstance(systeem.FieldType.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
 
         public static void UpdateAppsettingsToFile()

@@ -124,7 +124,7 @@ namespace ObriZa
             config.Save(ConfigurationSaveMode.Modified);
 
             // Force a reload of a changed section.
-            ConfigurationManager.RefreshSection("appSettings");
+            ConfigMgr.HerlaadAppsettings();
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace ObriZa
             config.Save(ConfigurationSaveMode.Modified);
 
             // Force a reload of a changed section.
-            ConfigurationManager.RefreshSection("appSettings");
+            ConfigMgr.HerlaadAppsettings();
         }
 
         /// <summary>

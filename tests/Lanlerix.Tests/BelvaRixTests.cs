@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Security.Cryptography;
 using BelvaRix;
 using Xunit;
@@ -77,6 +78,29 @@ namespace Lanlerix.Tests
 
             terug.ProxySettings.Server = "";
             Assert.Null(terug.Proxy);
+        }
+
+        /// <summary>
+        /// Under Mono the first use of System.Web (in the program, the connectors' loading by AdministratieConverterFactory)
+        /// puts its own configuration system in place: a setting saved then, as the Cyneto export saves its server, is read
+        /// back at once.
+        /// </summary>
+        [Fact]
+        public void OpgeslagenInstelling_OnderConfiguratiesysteemVanSystemWeb_MeteenTeruggelezen()
+        {
+            FieldInfo systeem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object gewoon = systeem.GetValue(null);
+            systeem.SetValue(null, Activator.CreateInstance(typeof(System.Web.HttpRuntime).Assembly.GetType("System.Web.Configuration.HttpConfigurationSystem"), true));
+            try
+            {
+                string server = "sql-" + Guid.NewGuid().ToString("N");
+                ConfigMgr.ExportCynetoSQLServer = server;
+                Assert.Equal(server, ConfigMgr.ExportCynetoSQLServer);
+            }
+            finally
+            {
+                systeem.SetValue(null, gewoon);
+            }
         }
     }
 }

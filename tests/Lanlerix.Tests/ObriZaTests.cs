@@ -4,6 +4,10 @@ using System.Data.Odbc;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ObriZa;
 using ValbeVel;
@@ -143,6 +147,23 @@ namespace Lanlerix.Tests
 
             Assert.Equal(0, tabel.Rows.Count);
             Assert.Equal(eerder + 1, meldingen());
+        }
+
+        /// <summary>AMF's screen: the server typed and refreshed is the one the connector connects to at once.</summary>
+        [Fact]
+        public void AMFScherm_VernieuwenVerbindtMetDeGetypteServer()
+        {
+            var sqlserver = new TcpListener(IPAddress.Loopback, 0);
+            sqlserver.Start();
+            Task<TcpClient> verbinding = sqlserver.AcceptTcpClientAsync();
+            verbinding.ContinueWith(t => t.Result.Close(), TaskContinuationOptions.OnlyOnRanToCompletion);
+            Form scherm = new AMF().Formulier;
+            scherm.Controls["txtSQLServer"].Text = "127.0.0.1," + ((IPEndPoint)sqlserver.LocalEndpoint).Port;
+
+            Wegklikken(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scherm.Controls["pctbRefreshConnection"], new object[] { EventArgs.Empty }));
+            sqlserver.Stop();
+
+            Assert.Equal(TaskStatus.RanToCompletion, verbinding.Status);
         }
     }
 }
