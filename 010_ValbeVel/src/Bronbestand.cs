@@ -621,7 +621,10 @@ namespace ValbeVel
             }
 
             AdministrationDataContext sbcontext = new AdministrationDataContext();
-            Administratie administratie = this.VullenVanuitVolledigpad(sbcontext);
+            // Het template is hier de standaardrubrieken van de database (daaruit gevuld bij het aanmaken): met een lege
+            // administratie en periode de rubrieken zonder eigen namen en saldi.
+            bool template = this.VolledigPad == DirectoryMgr.VolledigPadBronbestandContainerTemplate();
+            Administratie administratie = template ? new Administratie() : this.VullenVanuitVolledigpad(sbcontext);
             if (administratie == null)
             {
                 return;
@@ -631,7 +634,7 @@ namespace ValbeVel
                 this.Klantrelatie = DataUtilities.Klantrelatielijst.ZoekKlantrelatieOpNaam(administratie.Handelsnaam);
             }
 
-            Periode periodeBijBronbestand = DataUtilities.BepaalPeriode(sbcontext, administratie, this.Jaar, this.Maand);
+            Periode periodeBijBronbestand = template ? new Periode() : DataUtilities.BepaalPeriode(sbcontext, administratie, this.Jaar, this.Maand);
             DataUtilities.Copy(sbcontext.Db_Bronbestanden.Where(x => x.Periode.PeriodeId == periodeBijBronbestand.PeriodeId && x.BudgetScenario == null).FirstOrDefault(), this);
 
             int vanjaar = this.Jaar, vanperiode = this.Maand, tmjaar = this.Jaar, tmperiode = this.Maand;

@@ -225,8 +225,10 @@ namespace ValbeVel
                 //rekeningen toevoegen obv dit kostenplaatsbestand
                 foreach (var kprec in this.KostenplaatsRecords)
                 {
-                    // Account numbers unknown in this administration are skipped without notice.
-                    Grootboekrekening grootboekrekening = sbcontext.Db_Grootboekrekeningen.Where(x => x.AdministratieId == administratie.AdministratieId && x.Rekeningnummer == kprec.Key).FirstOrDefault();
+                    // An account number unknown in this administration (the first read-in, which saves the cost centres
+                    // before the parent's source file) is added here; the source file fills in its description.
+                    Grootboekrekening grootboekrekening = sbcontext.Db_Grootboekrekeningen.Where(x => x.AdministratieId == administratie.AdministratieId && x.Rekeningnummer == kprec.Key).FirstOrDefault()
+                        ?? sbcontext.Db_Grootboekrekeningen.Add(new Grootboekrekening() { AdministratieId = administratie.AdministratieId, Rekeningnummer = kprec.Key, Rekeningtype = Rekeningtype.Grootboek });
                     if (grootboekrekening != null)
                     {
                         Periodesaldo periodeSaldo = new Periodesaldo()

@@ -138,6 +138,53 @@ namespace Lanlerix.Tests
             Assert.Empty(new Lanlerix.SQLData.AdministrationDataContext().Db_Periodesaldi);
         }
 
+        /// <summary>SQL mode on a new database, with the standard categories of this test's template, and a new relation.</summary>
+        static Klantrelatie NieuweRelatie(SqlModeTests test)
+        {
+            test.Instellingen(true);
+            string melding = "";
+            Assert.True(DataUtilities.AanmakenDatabase(ref melding), melding);
+            return Klant("Nieuw B.V.");
+        }
+
+        /// <summary>An Accept csv read in for March 2024 as the read-in screen does.</summary>
+        static void Inlezen(Klantrelatie klant, string regels)
+        {
+            DalviVan.BC.AdministratieConverterFactory.GetInstance();
+            string fout;
+            DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("Accept (.csv)", Bestand("accept.csv", regels), klant, null, 3, 2024, out fout, false, false, false);
+            Assert.Equal("", fout);
+        }
+
+        [Fact]
+        public void EersteInlezenNieuweRelatie_GeeftDeStandaardrubriekenMetTeRubricerenRekeningen()
+        {
+            Klantrelatie klant = NieuweRelatie(this);
+            Inlezen(klant, ";;0100;Gebouwen;;;;500\r\n;;0500;Kapitaal;;;;-500\r\n");
+
+            var gelezen = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024));
+            gelezen.Inlezen();
+            Assert.Equal(new[] { "0", "0.0", "1", "1.0" }, gelezen.DataContainersAlsPlatteLijst.Values.Select(x => x.Id).OrderBy(x => x));
+            Assert.Equal(new[] { "0100", "0500" }, gelezen.ImportRecords.Select(x => x.Key).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void EersteInlezenKostenplaats_HoudtZijnBedragen()
+        {
+            Klantrelatie klant = NieuweRelatie(this);
+            Klantrelatie noord = Klant(klant.Handelsnaam + "_100", k => { k.Moederbedrijf_ID = klant.Handelsnaam; k.Kostenplaatscode = "100"; });
+            // As AdministratieConverter saves them (its cost-centre path wants the cost-centre module): the cost centre's file
+            // before the parent's source file.
+            var bestand = new KostenplaatsBestand(DirectoryMgr.VolledigPadVanKostenplaatsenbestand(noord, 3, 2024)) { Jaar = 2024, Maand = 3, Klantrelatie = noord };
+            bestand.KostenplaatsRecords.Add("8000", new KostenplaatsRecord { Credit = 1250 });
+            bestand.Opslaan(BronSoort.Balans);
+            Inlezen(klant, ";;8000;Omzet;;;;-1250\r\n");
+
+            var gelezen = new KostenplaatsBestand(bestand.VolledigPad);
+            gelezen.Inlezen();
+            Assert.Equal(1250m, gelezen.KostenplaatsRecords["8000"].Credit);
+        }
+
         [Fact]
         public void ConsolidatieKopie_KrijgtDochtersEnEliminaties()
         {
