@@ -260,9 +260,8 @@ namespace Lanlerix.Tests
         public void Inlezen_PakketexportOpentInRubricerenMetDeStandaardindeling()
         {
             var klant = Klant("Standaard Indeling");
-            DalviVan.BC.AdministratieConverterFactory.GetInstance();
             string fout;
-            var bron = DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("A-Count (.csv)", Bestand("saldi.csv", "1000,Kas,B,0,0,0,0,125.50\r\n"), klant, null, 3, 2024, out fout, false, false, false);
+            var bron = Inlezen("A-Count (.csv)", Bestand("saldi.csv", "1000,Kas,B,0,0,0,0,125.50\r\n"), klant, 2024, out fout);
             Assert.Equal("", fout);
 
             var scherm = (Form)Hoofdscherm(klant, bron).OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmRubriceren, true);
@@ -416,9 +415,8 @@ namespace Lanlerix.Tests
         /// </summary>
         private static void Standaardbron(Klantrelatie klant, int jaar, int bedrag)
         {
-            DalviVan.BC.AdministratieConverterFactory.GetInstance();
             string fout;
-            var bron = DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("A-Count (.csv)", Bestand("saldi.csv", $"1000,Kas,B,0,0,0,0,{bedrag}\r\n8000,Omzet,W,0,0,0,0,-{bedrag}\r\n"), klant, null, 3, jaar, out fout, false, false, false);
+            var bron = Inlezen("A-Count (.csv)", Bestand("saldi.csv", $"1000,Kas,B,0,0,0,0,{bedrag}\r\n8000,Omzet,W,0,0,0,0,-{bedrag}\r\n"), klant, jaar, out fout);
             foreach (string[] rubriek in new[] { new[] { "1000", "0.0.6.0" }, new[] { "8000", "1.0.0.0" } })
             {
                 bron.DataContainersAlsPlatteLijst[rubriek[1]].Rubricering.Add(rubriek[0], bron.ImportRecords[rubriek[0]]);

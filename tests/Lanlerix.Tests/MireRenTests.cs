@@ -42,9 +42,8 @@ namespace Lanlerix.Tests
         {
             Func<string, string, string, string, string> regel = (nr, oms, debet, credit) => nr.PadRight(13) + oms.PadRight(30) + debet.PadRight(13) + credit + "\r\n";
             string pad = Bestand("saldi.dat", regel("Rekening", "Omschrijving", "Debet", "Credit") + regel("1000", "Kas", "125,50", "") + regel("8000", "Omzet", "", "1.250,00"));
-            DalviVan.BC.AdministratieConverterFactory.GetInstance();
             string fout;
-            var bron = DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("KingDos (.dat)", pad, Klant("King Dos"), null, 3, 2024, out fout, false, false, false);
+            var bron = Inlezen("KingDos (.dat)", pad, Klant("King Dos"), 2024, out fout);
             Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
     }

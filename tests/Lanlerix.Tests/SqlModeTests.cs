@@ -150,9 +150,8 @@ namespace Lanlerix.Tests
         /// <summary>An Accept csv read in for March 2024 as the read-in screen does.</summary>
         static void Inlezen(Klantrelatie klant, string regels)
         {
-            DalviVan.BC.AdministratieConverterFactory.GetInstance();
             string fout;
-            DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken("Accept (.csv)", Bestand("accept.csv", regels), klant, null, 3, 2024, out fout, false, false, false);
+            Testhulp.Inlezen("Accept (.csv)", Bestand("accept.csv", regels), klant, 2024, out fout);
             Assert.Equal("", fout);
         }
 

@@ -84,6 +84,13 @@ namespace Lanlerix.Tests
             return pad;
         }
 
+        /// <summary>A package's export read in for period 3 of <paramref name="jaar"/> as the read-in screen does: through the converters' factory.</summary>
+        public static Bronbestand Inlezen(string pakket, string pad, Klantrelatie klant, int jaar, out string fout)
+        {
+            DalviVan.BC.AdministratieConverterFactory.GetInstance();
+            return DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken(pakket, pad, klant, null, 3, jaar, out fout, false, false, false);
+        }
+
         /// <summary>A workbook with one sheet of these rows: text, numbers, and null for an empty cell.</summary>
         public static string Werkmap(string bladnaam, params object[][] rijen)
         {
