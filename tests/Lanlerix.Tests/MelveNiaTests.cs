@@ -352,6 +352,10 @@ namespace Lanlerix.Tests
                 foreach (Match m in Regex.Matches(code, @"[{\[(]\s*(?:this\.)?[Ll]bl\w+\s*(?:,|\]\s*=)\s*(?:\(Control\)\s*)?(?:this\.)?(\w+)"))
                     if (regels.Contains(m.Groups[1].Value) && taal.XPathSelectElement($"/taalmodule/foutmeldingen/klasse[@naam='{klasse.Key}']/{m.Groups[1].Value}") == null)
                         ontbreekt.Add(klasse.Key + ": " + m.Groups[1].Value);
+                // A control renamed for a version of the program before its texts are set.
+                foreach (Match m in Regex.Matches(code, @"(\w+)\.Name = ""(\1_\w+)"""))
+                    if (taal.XPathSelectElement($"/taalmodule/controls/klasse[@naam='{klasse.Key}']/{m.Groups[2].Value}") == null)
+                        ontbreekt.Add(klasse.Key + ": " + m.Groups[2].Value);
             }
             Assert.Empty(ontbreekt);
         }
