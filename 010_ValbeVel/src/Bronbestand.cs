@@ -652,7 +652,7 @@ namespace ValbeVel
                          select new RubriekM { RubriekId = x.RubriekId, Omschrijving = x.Omschrijving, OmschrijvingAdmin = z.Omschrijving, Parent_BalansVW_Id = x.Parent_BalansVW_Id, Rubriektype = x.Rubriektype, Maatwerk = x.Maatwerk, Verbergen = x.Verbergen, Sortering = x.Sortering })
                          .ToLookup(x => x.Parent_BalansVW_Id ?? 0);
 
-            rubriceringen = (from x in sbcontext.Db_Periodesaldi
+            List<RubriceringM> metSaldo = (from x in sbcontext.Db_Periodesaldi
                              where x.Scenario == Scenario.Actuals && x.Kostenplaats == null
                                    && x.Periode.AdministratieId == administratie.AdministratieId
                                    && (x.Periode.Jaar > vanjaar || (x.Periode.Jaar == vanjaar && x.Periode.Periodenr >= vanperiode))
@@ -660,6 +660,12 @@ namespace ValbeVel
                              join y in sbcontext.Db_Rubricering on x.Grootboekrekening.GrootboekrekeningId equals y.Grootboekrekening.GrootboekrekeningId into z
                              from r in z
                              select new RubriceringM { RubriceringId = r.RubriceringId, Jaar = x.Periode.Jaar, Periode = x.Periode.Periodenr, RubriekId = r.RubriekId, Rekeningnummer = r.Grootboekrekening.Rekeningnummer, Omschrijving = r.Grootboekrekening.Omschrijving, Debet = x.Debet, Credit = x.Credit })
+                             .ToList();
+            // De overige rubriceringen van de administratie komen er in deze periode zonder bedrag bij, zodat ook een bronbestand
+            // waarvan de saldi verwijderd zijn (VerwijderBrongegevensPeriode) zijn rubricering houdt.
+            rubriceringen = metSaldo.Concat(from r in sbcontext.Db_Rubricering.Include("Grootboekrekening").Where(x => x.AdministratieId == administratie.AdministratieId).ToList()
+                                            where !metSaldo.Any(x => x.RubriceringId == r.RubriceringId)
+                                            select new RubriceringM { RubriceringId = r.RubriceringId, Jaar = this.Jaar, Periode = this.Maand, RubriekId = r.RubriekId, Rekeningnummer = r.Grootboekrekening.Rekeningnummer, Omschrijving = r.Grootboekrekening.Omschrijving })
                              .ToLookup(x => x.RubriekId);
 
             // Net als in BudgetBestand worden alleen de hoofdrubrieken waarvan het nummer met "1" begint een container.

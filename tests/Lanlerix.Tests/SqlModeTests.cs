@@ -52,6 +52,7 @@ namespace Lanlerix.Tests
 
         public void Dispose()
         {
+            ConfigMgr.Types.Remove(ConfigMgr.LicentieType.KOSTPLAATS);
             Instellen("LanlerixSQL", null);
             Instellen("VolledigPadValbeVel", datamap);
             DataUtilities.Klantrelatielijst = null;
@@ -182,6 +183,46 @@ namespace Lanlerix.Tests
             var gelezen = new KostenplaatsBestand(bestand.VolledigPad);
             gelezen.Inlezen();
             Assert.Equal(1250m, gelezen.KostenplaatsRecords["8000"].Credit);
+        }
+
+        /// <summary>A DBS csv with cost centres read in for March 2024 as the read-in screen does for a cost-centre relation.</summary>
+        static void InlezenKostenplaatsen(Klantrelatie klant, string regels)
+        {
+            string fout;
+            DalviVan.BC.BronbestandFactory.GetInstance().Aanmaken(DalviVan.BC.AdministratieConverterFactory.GetInstance().ConvertersEnTypeOmschrijvingenVoorKostenplaatsen["DBS (.csv)"],
+                Bestand("dbs.csv", regels), null, DataUtilities.Klantrelatielijst, klant, null, 3, 2024, out fout, false, false, false);
+            Assert.Equal("", fout);
+        }
+
+        [Fact]
+        public void KostenplaatsrelatieTweemaalIngelezen_HoudtDeRubriceringVanHetMoederbedrijf()
+        {
+            Klantrelatie klant = NieuweRelatie(this);
+            // The cost-centre module, in this process only (Dispose takes it off).
+            ConfigMgr.Types.Add(ConfigMgr.LicentieType.KOSTPLAATS);
+            klant.Kostenplaatsadministratie = true;
+            DataUtilities.Klantrelatielijst.Opslaan();
+            InlezenKostenplaatsen(klant, "100;Noord;;;;;;\r\n;;;1000;Kas;;;-500\r\n;;;8000;Omzet;;;300\r\n200;Zuid;;;;;;\r\n;;;8000;Omzet;;;200\r\n");
+            var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024));
+            bron.Inlezen();
+            // Classified and saved as FrmRubriceren does: 1000 on "0.0", 8000 on "1.0".
+            foreach (ImportRecord record in bron.ImportRecords.Values.ToList())
+            {
+                bron.DataContainersAlsPlatteLijst.Values.Single(x => x.Id == (record.Debet > 0 ? "0.0" : "1.0")).Rubricering.Add(record.GrootboekNr, record);
+                bron.ImportRecords.Remove(record.GrootboekNr);
+            }
+            DataUtilities.Opslaan_Rubrieken(bron);
+            bron.Opslaan();
+            int rubriceringen = new Lanlerix.SQLData.AdministrationDataContext().Db_Rubricering.Count();
+
+            InlezenKostenplaatsen(klant, "100;Noord;;;;;;\r\n;;;1000;Kas;;;-700\r\n;;;8000;Omzet;;;400\r\n200;Zuid;;;;;;\r\n;;;8000;Omzet;;;300\r\n");
+
+            bron = new Bronbestand(bron.VolledigPad);
+            bron.Inlezen();
+            Assert.Empty(bron.ImportRecords);
+            Assert.Equal(rubriceringen, new Lanlerix.SQLData.AdministrationDataContext().Db_Rubricering.Count());
+            Assert.Equal(700m, bron.DataContainersAlsPlatteLijst.Values.Single(x => x.Id == "0.0").Rubricering["1000"].Debet);
+            Assert.Equal(700m, bron.DataContainersAlsPlatteLijst.Values.Single(x => x.Id == "1.0").Rubricering["8000"].Credit);
         }
 
         [Fact]
