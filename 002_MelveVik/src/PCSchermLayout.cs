@@ -1078,7 +1078,7 @@ namespace MelveVik
 			{
 				var combotreebox = (control as ComboTreeBox);
 
-				combotreebox.Visible = combotreebox.Nodes.Count == 0 ? false : true;
+				combotreebox.Visible = combotreebox.Nodes.Count == 0 ? false : combotreebox.Visible;
 
 				combotreebox.Refresh();
 			}
