@@ -200,11 +200,11 @@ namespace TalleTec
          double result = 0;
          switch (conversionType) {
             case ConversionType.ctTryParse:
-               if (!Double.TryParse(toConvert.ToString(), numberStyles, provider, out result))
+               if (!Double.TryParse(Convert.ToString(toConvert, provider), numberStyles, provider, out result))
                   return false;
                break;
             case ConversionType.ctParse:
-               result = Double.Parse(toConvert.ToString(), numberStyles, provider);
+               result = Double.Parse(Convert.ToString(toConvert, provider), numberStyles, provider);
                break;
             case ConversionType.ctConvert:
                result = Convert.ToDouble(toConvert, provider);
@@ -456,8 +456,13 @@ namespace TalleTec
             tempParseRes = ParseToDouble(toConvert, ConversionType.ctTryParse, numberStyles, provider);
          else if (result is DateTime)
             tempParseRes = ParseToDateTime(toConvert, ConversionType.ctTryParse, provider);
-         else if (result is bool)
-            tempParseRes = ParseToBool(toConvert, ConversionType.ctTryParse, provider);
+         else if (result is bool) {
+            bool boolRes;
+            if (!Boolean.TryParse(Convert.ToString(toConvert, provider), out boolRes))
+               return false;
+            result = (T)(object)boolRes;
+            return true;
+         }
          else if (result is char)
             tempParseRes = ParseToChar(toConvert, ConversionType.ctTryParse, provider);
          else if (result == null)
@@ -621,11 +626,11 @@ namespace TalleTec
          if (posPunt > 0) {
             if (posKomma > 0) {
                if (posKomma < posPunt) {
-                  amountAsText = amountAsText.Replace(",", CultureInfo.CurrentCulture.NumberFormat.CurrencyGroupSeparator);
+                  amountAsText = amountAsText.Replace(",", string.Empty);
                   amountAsText = amountAsText.Replace(".", CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
                }
                else {
-                  amountAsText = amountAsText.Replace(".", CultureInfo.CurrentCulture.NumberFormat.CurrencyGroupSeparator);
+                  amountAsText = amountAsText.Replace(".", string.Empty);
                   amountAsText = amountAsText.Replace(",", CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
                }
             }
