@@ -614,7 +614,7 @@ namespace TalleTec
 
 		/// <summary>
 		/// Holds the item captions per combo box, keyed by parent name plus combo name. An entry is
-		/// filled on the first draw of that combo and read from then on.
+		/// rebuilt on every draw of that combo, so rebound or changed items are shown.
 		/// </summary>
 		public static Dictionary<string, List<string>> comboboxwaardes = new Dictionary<string, List<string>>();
 
@@ -626,6 +626,7 @@ namespace TalleTec
 
 			string controlname = combo.Parent.Name + combo.Name;
 
+			comboboxwaardes.Remove(controlname);
 			if (!comboboxwaardes.ContainsKey(controlname))
 			{
 				var waarden = new List<string>();
@@ -943,7 +944,7 @@ namespace TalleTec
 				var cbx = originConrol as ComboTreeBox;
 
 				// A ComboTreeBox without nodes is kept hidden, whatever visibility was asked for.
-				cbx.Visible = (cbx.Nodes.Count == 0 ? false : true); // Zorgt ervoor dat hij niet zichtbaar is als er geen waardes in staan. 
+				if (cbx.Nodes.Count == 0) cbx.Visible = false; // Zorgt ervoor dat hij niet zichtbaar is als er geen waardes in staan. 
 				cbx.Refresh();
 			}
 		}
