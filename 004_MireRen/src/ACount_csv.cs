@@ -50,7 +50,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            var lines = File.ReadAllLines(volledigpadTeConvBestand);
+            var lines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             var sb = new StringBuilder();
 
             foreach (var line in lines)
@@ -76,9 +76,8 @@ namespace MireRen
                 sb.AppendLine(newLine);
             }
 
-            // Written with UTF-8 while schema.ini declares code page 1252, so non-ASCII characters
-            // may be read differently.
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            // Written with code page 1252 to match the CharacterSet declared in schema.ini.
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
