@@ -95,9 +95,9 @@ namespace MireRen
                 ws.Name = "LANLERIX";
 
 
-                // The copy is saved in the legacy workbook format even when the path ends in
-                // .xlsx; the ACE connection string reads it as Excel 12.0.
-                wb.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlWorkbookNormal, System.Reflection.Missing.Value, System.Reflection.Missing.Value, false, false, Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                // The copy is saved in the Open XML workbook format; the ACE connection string
+                // reads it as Excel 12.0 Xml.
+                wb.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook, System.Reflection.Missing.Value, System.Reflection.Missing.Value, false, false, Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
 
             }
             finally
@@ -166,8 +166,8 @@ namespace MireRen
                 throw new Exception("Bestand is niet van het correcte type");
 
 
-            // The temporary file keeps the export's extension.
-            String tijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            // The temporary file gets the .xlsx extension to match the format it is saved in.
+            String tijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + ".xlsx";
 
             // The placeholder is replaced only once, so reusing this instance with another
             // directory keeps the first path.
