@@ -94,7 +94,7 @@ namespace MireRen
 				sb.AppendLine( sbRegel );
 			}
 
-			File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() );
+			File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() , Encoding.GetEncoding( 1252 ) );
 		}
 
 		public override void ConverteerExportBestand( string volledigPadExportbestand , string tijdelijkeDirectory )
