@@ -124,12 +124,12 @@ namespace MireRen
                         VerwerkWerkblad(cmdLinks, sb, -1);
                     }
 
-                    File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+                    File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), System.Text.Encoding.GetEncoding(1252));
                 }
             }
             catch
             {
-
+                throw;
             }
         }
 
