@@ -49,7 +49,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            var lines = File.ReadAllLines(volledigpadTeConvBestand);
+            var lines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             var sb = new StringBuilder();
             
@@ -66,7 +66,7 @@ namespace MireRen
                 sb.AppendLine(newLine);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
