@@ -120,7 +120,7 @@ namespace MireRen
 
             StringBuilder Regel = new StringBuilder();
             string NieuweRegel = string.Empty;
-            string[] Inhoud = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] Inhoud = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             foreach (string Kolom in Inhoud)
             {
                 string[] Kolomnamen = Kolom.Split(new string[] { "\t" }, StringSplitOptions.None);
@@ -136,7 +136,7 @@ namespace MireRen
                 }
                 Regel.AppendLine(NieuweRegel.Trim());
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, Regel.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, Regel.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
