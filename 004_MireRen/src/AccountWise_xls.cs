@@ -90,9 +90,9 @@ namespace MireRen
                 ws = (Microsoft.Office.Interop.Excel.Worksheet) wb.Worksheets[1];
 				ws.Name = "LANLERIX";
 				
-				// opslaan in xls format met juiste naam
+				// opslaan in xlsx format met juiste naam
 				wb.SaveAs( volledigPadTijdelijkBestand,
-				   Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, System.Type.Missing, System.Type.Missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing );
+				   Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook, System.Type.Missing, System.Type.Missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing );
 				
 			} 
 			catch ( System.Exception ex )
@@ -119,9 +119,9 @@ namespace MireRen
 			
 			if ( (!System.IO.Path.GetExtension( volledigPadExportbestand ).Equals( ".xls", System.StringComparison.CurrentCultureIgnoreCase ) ) && (!System.IO.Path.GetExtension( volledigPadExportbestand ).Equals( ".xlsx", System.StringComparison.CurrentCultureIgnoreCase ) ) ) { throw new System.Exception( "Bestand is niet van het correcte type" ); }
 			
-			// The copy keeps the extension of the input, for example import.xlsx, and that path is
-			// what the connection string points to.
-			string bestand = string.Concat( tijdelijkeDirectory, System.IO.Path.DirectorySeparatorChar, "import", System.IO.Path.GetExtension( volledigPadExportbestand ) );
+			// The copy is always import.xlsx, saved in the XML format that the connection string
+			// reads, and that path is what the connection string points to.
+			string bestand = string.Concat( tijdelijkeDirectory, System.IO.Path.DirectorySeparatorChar, "import", ".xlsx" );
 			connectionString = connectionString.Replace( "@@", bestand );
 			
 			Converteer( volledigPadExportbestand, bestand );
