@@ -7,7 +7,7 @@ namespace MireRen
     /// </summary>
     public class AccountviewPeriodebalans_xls : PreConverter
     {
-        public override string ConnectionString { get { return @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False"; } }
+        public override string ConnectionString { get { return @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False"; } }
         public override bool ExportbestandIsDataSource { get { return true; } }
         public override string FinancieelPakketEnType { get { return "Accountview Periodebalans (.xls)"; } }
         public override string IdFinancieelPakket { get { return "AccountviewPeriodebalans_xls"; } }
