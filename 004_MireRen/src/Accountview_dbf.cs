@@ -125,15 +125,18 @@ namespace MireRen
 				flheader.Free();
 			}
 
-			// Skips the terminator byte together with the first byte of the first record.
-			tb.ReadBytes( 2 );
+			// Skips the terminator byte.
+			tb.ReadBytes( 1 );
 
 			// Each record is exactly recordLen bytes, and fields are cut from it in descriptor
 			// order.
 			for ( int i = 0 ; i <= dbfheader.numRecords - 1 ; i++ )
 			{
 				byte[] Record = tb.ReadBytes( dbfheader.recordLen );
+				if ( Record.Length > 0 && Record[0] == 0x2A )
+					continue;
 				BinaryReader rb = new BinaryReader( new MemoryStream( Record ) );
+				rb.ReadByte();
 
 				foreach ( FieldDescriptor field in fieldlist )
 				{
