@@ -116,6 +116,7 @@ namespace MireRen
         {
             try
             {
+                if (obj == null) return;
                 int leftReleaseObjectCount = 0;
                 do
                 {
