@@ -50,7 +50,7 @@ namespace MireRen
                               ", IIF( Instr( UCASE( B.F11 ), '-' ) > 0, 0, B.F11 ) AS Debet " +
                               ", IIF( Instr( UCASE( B.F11 ), '-' ) > 0, MID( B.F11, INSTR( B.F11, '-' ) + 1, LEN( B.F11 )), 0 ) AS Credit " +
                     "FROM [LANLERIX$] B " +
-                    "WHERE NOT B.F1 IS NULL AND NOT B.F2 = '*'" +
+                    "WHERE NOT B.F1 IS NULL AND (B.F2 IS NULL OR NOT B.F2 = '*') " +
                     "ORDER BY B.F1)";
             }
         }
@@ -89,8 +89,8 @@ namespace MireRen
                 ws.Name = "LANLERIX";
 
 
-                // Saved in the legacy workbook format regardless of the target extension.
-                wb.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlWorkbookNormal, System.Reflection.Missing.Value, System.Reflection.Missing.Value, false, false, Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                // Saved in the Open XML workbook format that the connection string expects.
+                wb.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook, System.Reflection.Missing.Value, System.Reflection.Missing.Value, false, false, Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
 
             }
             catch (Exception e)
@@ -130,7 +130,7 @@ namespace MireRen
                 throw new Exception("Bestand is niet van het correcte type");
 
 
-            String tijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            String tijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import.xlsx";
 
             // Fills the placeholder once for this instance; later calls do not change the path.
             this.connectionString = this.connectionString.Replace("@@", tijdelijkBestand);
