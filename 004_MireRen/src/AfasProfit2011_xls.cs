@@ -59,9 +59,9 @@ namespace MireRen
 				wsWorkSheet = wbWorkbook.Worksheets[ 1 ];
 				wsWorkSheet.Name = "LANLERIX";
 
-				// The copy is saved in the older xlWorkbookNormal format while keeping the
-				// original extension, so a .xlsx source gets a file named import.xlsx.
-				wbWorkbook.SaveAs( volledigPadTijdelijkBestand , xl.XlFileFormat.xlWorkbookNormal ,
+				// The copy is saved as import.xlsx in the Open XML format that the connection
+				// string reads as Excel 12.0 Xml.
+				wbWorkbook.SaveAs( volledigPadTijdelijkBestand , xl.XlFileFormat.xlOpenXMLWorkbook ,
 					Type.Missing , Type.Missing , false ,
 					false , xl.XlSaveAsAccessMode.xlNoChange ,
 					Type.Missing , Type.Missing , Type.Missing ,
@@ -95,7 +95,7 @@ namespace MireRen
 			     && ( !Path.GetExtension( volledigPadExportbestand ).Equals( ".xlsx" , StringComparison.CurrentCultureIgnoreCase ) ) )
 				throw new Exception( "Bestand is niet van het correcte type" );
 			
-			var tmpfname = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+			var tmpfname = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + ".xlsx";
 			// The placeholder is replaced only once per instance, so later calls keep the first
 			// temporary path.
 			connectionString = connectionString.Replace("@@", tmpfname);
