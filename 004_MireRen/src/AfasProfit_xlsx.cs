@@ -74,7 +74,7 @@ namespace MireRen
                 Excelwerkblad = (Excel.Worksheet)Excelwerkboek.Worksheets[1];
                 Excelwerkblad.Name = "LANLERIX";
                 // The copy is saved under the temp path, so the original export is never modified.
-                Excelwerkboek.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, false, false, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                Excelwerkboek.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
             catch (Exception ex)
             {
