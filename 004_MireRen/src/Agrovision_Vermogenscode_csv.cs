@@ -155,7 +155,7 @@ namespace MireRen {
                     x = GetAmountPosition( strLine , AmountType.Debet );
                     n = GetAmountPosition( strLine , AmountType.Credit );
                 }
-                else if ( int.TryParse( strLine[ 2 ] , out gbNr ) && !IsAmountPositionColumn( strLine )
+                else if ( strLine.Length > 5 && int.TryParse( strLine[ 2 ] , out gbNr ) && !IsAmountPositionColumn( strLine )
                           && strLine.Length > n + 1 ) {
                     nr = strLine[ 4 ].Trim();
                     // The ledger number is the fifth field followed by the third field padded to
