@@ -2,6 +2,7 @@ using System;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 
 namespace MireRen
@@ -71,7 +72,7 @@ namespace MireRen
                     debetPos=GetAmountPosition(velden, AmountType.Debet);
                     creditPos = GetAmountPosition(velden, AmountType.Credit);
                 }
-                else if (Int32.TryParse(velden[2], out dummy))
+                else if (velden.Length > 2 && Int32.TryParse(velden[2], out dummy))
                 {
                     if (velden.Length > creditPos + 1)
                     {
@@ -99,11 +100,11 @@ namespace MireRen
                         }
 
                         decimal tempDebet = 0;
-                        // A failed parse leaves 0, and parsing follows the current culture.
-                        decimal.TryParse(debet, out tempDebet);
+                        // A failed parse leaves 0, and parsing uses the invariant culture.
+                        decimal.TryParse(debet, NumberStyles.Number, CultureInfo.InvariantCulture, out tempDebet);
 
                         decimal tempCredit = 0;
-                        decimal.TryParse(credit, out tempCredit);
+                        decimal.TryParse(credit, NumberStyles.Number, CultureInfo.InvariantCulture, out tempCredit);
 
                         tempDebet = Math.Round(tempDebet, 2);
                         tempCredit = Math.Round(tempCredit, 2);
