@@ -101,7 +101,7 @@ namespace MireRen
                     amountCountPositieCredit = GetAmountPosition(foutZin, AmountType.Credit);
                 }
                 //Parse nu de juiste velden met de positie van de amounts.
-                else if (Int32.TryParse(foutZin[2], out controlVar) && !IsAmountPositionColumn(foutZin))
+                else if (foutZin.Length > 2 && Int32.TryParse(foutZin[2], out controlVar) && !IsAmountPositionColumn(foutZin))
                 {
                     //        0      1       2       3       4                 5                 6                   7
                     //Number,Description,Debit,Credit,"Begin Adjustments",EndingBalance "Year-End W/P Ref (specific to adjustments)"
@@ -117,16 +117,13 @@ namespace MireRen
                         if (amountCountPositieDebet != 0 && amountCountPositieCredit != 0)
                         {
                             // All parts from the debit position up to the credit position are
-                            // joined without a separator. Likewise, all parts from the credit
-                            // position to the end of the row form credit.
+                            // joined without a separator. Credit is taken from the part at the
+                            // credit position only.
                             for (int j = amountCountPositieDebet; j < amountCountPositieCredit; j++)
                             {
                                 debet += foutZin[j];
                             }
-                            for (int j = amountCountPositieCredit; j < foutZin.Length; j++)
-                            {
-                                credit += foutZin[j];
-                            }
+                            credit = foutZin[amountCountPositieCredit];
                         }
                         sb.AppendLine(nr + ";" + omsch + ";" + debet + ";" + credit + ";");
                     }
