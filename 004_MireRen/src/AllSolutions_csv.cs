@@ -140,7 +140,7 @@ namespace MireRen
                 string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand);
                 foreach (string regel in lines)
                 {
-                    string[] brokken = regel.Split(new char[] { ';' });
+                    string[] brokken = regel.Split(new char[] { ',' });
                     // A row needs at least 11 fields because credit can come from index 10.
                     // Shorter rows, such as titles and empty lines, are skipped.
                     if (brokken.Length > 10)
