@@ -126,10 +126,10 @@ namespace MireRen
         {
             get
             {
-                // Rows without a ledger number are filtered out here, because Converteer writes
-                // every input line, including blank lines and header lines.
+                // Rows without a numeric ledger number are filtered out here, because Converteer
+                // writes every input line, including blank lines and header lines.
                 return
-                    "SELECT   Trim( GrootboekNr ) As GrootboekNr , Trim( Omschrijving ) As Omschrijving , Trim( Debet ) AS Debet , Trim( Credit ) AS Credit FROM [IMPORT#TXT] WHERE NOT GrootboekNr IS NULL ORDER BY GrootboekNr";
+                    "SELECT   Trim( GrootboekNr ) As GrootboekNr , Trim( Omschrijving ) As Omschrijving , Trim( Debet ) AS Debet , Trim( Credit ) AS Credit FROM [IMPORT#TXT] WHERE NOT GrootboekNr IS NULL AND IsNumeric( GrootboekNr ) ORDER BY GrootboekNr";
             }
         }
 
