@@ -89,9 +89,9 @@ namespace MireRen {
             get {
                 var sb = new StringBuilder();
                 sb.AppendLine( "[IMPORT.TXT]" );
-                // ColNameHeader=True makes the driver treat the first converted line as a header,
-                // so the first line of data that passed the filter is not returned as a row.
-                sb.AppendLine( "ColNameHeader=True" );
+                // ColNameHeader=False because the converted file has no header line, so every
+                // line of data that passed the filter is returned as a row.
+                sb.AppendLine( "ColNameHeader=False" );
                 sb.AppendLine( "CharacterSet=1252" );
                 // Amounts use a decimal comma, which is also why the column separator has to be a
                 // semicolon.
