@@ -116,15 +116,18 @@ namespace MireRen
 
         /// <summary>
         /// Appends one fixed-width field plus a separator and returns the start of the next field.
-        /// If the line is too short, an empty field is added and startIndex stays the same, so the
-        /// following fields on that line are also empty.
+        /// If the line is too short, the remaining text (possibly empty) is added and startIndex
+        /// still advances by the field width.
         /// </summary>
         private int VoegKolomAanRegelToe(string regel, ref string nieuweRegel, int kolomBreedte, int startIndex)
         {
             if (regel.Length < startIndex + kolomBreedte)
             {
-                // Het veld is zo kort dat het huidige veld verkeerd wordt ingelezen
-                nieuweRegel = nieuweRegel + KOLOM_SCHEIDER;
+                // De regel eindigt binnen of voor dit veld; neem de resterende tekst over
+                nieuweRegel = nieuweRegel
+                    + (startIndex < regel.Length ? regel.Substring(startIndex).Trim() : string.Empty)
+                    + KOLOM_SCHEIDER;
+                startIndex = startIndex + kolomBreedte;
             }
             else
             {
