@@ -39,7 +39,11 @@ namespace MireRen
             {
                 String[] velden = regel.Replace("\"", "").Split(new char[] { ';' });
 
-                // A line with fewer than six fields throws at these indexes.
+                // A line with fewer than six fields is skipped.
+                if (velden.Length < 6)
+                {
+                    continue;
+                }
                 String nummer = velden[0].Trim();
                 String omschrijving = velden[1].Trim();
                 String lege_kolom = velden[2].Trim();

@@ -21,10 +21,11 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
-        public void Asperion_RegelMetTeWeinigVeldenBreektDeConversieAf()
+        public void Asperion_RegelMetTeWeinigVeldenWordtOvergeslagen()
         {
             string pad = Bestand("kostenplaatsen.csv", "\"4000\";\"Lonen\";\"10\";\"Winkel\";\"1200\";\"0\"\n\"8000\";\"Omzet\";\"10\"\n");
-            Assert.Throws<IndexOutOfRangeException>(() => new Apserion_csv_Kostenplaatsen().ConverteerExportBestand(pad));
+            DataTable dt = new Apserion_csv_Kostenplaatsen().ConverteerExportBestand(pad);
+            Assert.Equal(new[] { "4000|Lonen|10|Winkel" }, dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r[0], r[1], r[2], r[3])));
         }
 
         [Fact]
