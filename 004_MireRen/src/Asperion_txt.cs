@@ -103,10 +103,10 @@ namespace MireRen
             foreach (string r in bestandInRegels)
             {
                 // Lines of 100 characters or less are skipped as headers, totals or blank lines.
-                // HaalRij reads up to position 125, so any line of 101 to 124 characters throws
-                // ArgumentOutOfRangeException.
+                // HaalRij reads up to position 125, so shorter lines are padded with blanks
+                // first.
                 if (r.Length > 100)
-                    HaalRij(r, nieuweInhoud);
+                    HaalRij(r.PadRight(125), nieuweInhoud);
             }
 
             File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
