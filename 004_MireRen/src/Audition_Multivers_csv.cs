@@ -68,7 +68,7 @@ namespace MireRen
 
         private void Converteer(String volledigpadTeConvBestand, String volledigPadTijdelijkBestand)
         {
-            String[] bestand = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] bestand = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder tekst = new StringBuilder();
 
             String[] regel;
@@ -80,11 +80,10 @@ namespace MireRen
                 // An account number such as "12-34.5" becomes "12345".
                 rekeningnummer = regel[0].Replace("-", "");
                 rekeningnummer = rekeningnummer.Replace(".", "");
-                // Replace swaps every occurrence of the raw account text anywhere on the line, not
-                // only in the first field.
-                tekst.AppendLine(eenRegel.Replace(regel[0], rekeningnummer));
+                // Only the first field is replaced; the rest of the line stays as it was.
+                tekst.AppendLine(rekeningnummer + eenRegel.Substring(regel[0].Length));
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, tekst.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tekst.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
