@@ -72,7 +72,7 @@ namespace MireRen
         private void Converteer(String volledigpadTeConvBestand, String volledigPadTijdelijkBestand)
         {
             StringBuilder tekst = new StringBuilder();
-            String[] bestand = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] bestand = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             tekst.AppendLine("Nr,Omschrijving,Debet,Credit");
             Int32 teller = 1;
             // Starting at 1 skips the first line, and stopping at Length - 1 skips the last line.
@@ -90,14 +90,14 @@ namespace MireRen
                 // output is comma-delimited.
                 tekst.Append(String.Format("{0:00000}", teller))
                      .Append(",")
-                     .Append(verdeeldOpKolom[2].Trim()+ "|" + verdeeldOpKolom[3].Trim())
+                     .Append("\"" + verdeeldOpKolom[2].Trim()+ "|" + verdeeldOpKolom[3].Trim() + "\"")
                      .Append(",");
 
                 // The row that pairs "xresult" with "Tegenrekening resultaat" gets debit 0 and
                 // takes its credit from column 7, whatever the row's length.
                 if (verdeeldOpKolom[2].Trim() == "xresult" && verdeeldOpKolom[3] =="Tegenrekening resultaat")
                 {
-                    tekst.Append("0").Append(",").Append(verdeeldOpKolom[7]);
+                    tekst.Append("0").Append(",").Append(verdeeldOpKolom[7].Replace(',', '.'));
                 } 
                 else
                 {
@@ -109,7 +109,7 @@ namespace MireRen
                 tekst.Append("\r\n");
                 teller = teller + 1;
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, tekst.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tekst.ToString(), Encoding.GetEncoding(1252));
         }
 
         private String HaalDebetBedragOp(String[] regel)
