@@ -93,7 +93,7 @@ namespace MireRen
                 // no table.
                 exSheet.Name = "LANLERIX";
 
-                exBook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal);
+                exBook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook);
             }
             finally
             {
@@ -149,8 +149,8 @@ namespace MireRen
                 !Path.GetExtension(volledigPadExportbestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase))
                 throw new Exception("Bestand is niet van het correcte type");
 
-            // The temporary file keeps the extension of the export, for example "import.xlsx".
-            string csvNaam = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            // The temporary file is always an XML workbook, "import.xlsx", as the provider expects.
+            string csvNaam = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + ".xlsx";
 
             if (File.Exists(csvNaam))
                 File.Delete(csvNaam);
