@@ -112,7 +112,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             //Haal de inhoud uit het bestand om te converteren
-            string[] retval = System.IO.File.ReadAllLines(volledigpadTeConvBestand);
+            string[] retval = System.IO.File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             StringBuilder sb = new StringBuilder();
 
@@ -165,7 +165,7 @@ namespace MireRen
             }
 
             //Schrijf het bestand weg
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         //Methode die het te Converteren bestand omzet naar een met een voor LanleRix geschikt formaat
@@ -177,7 +177,8 @@ namespace MireRen
             if (!System.IO.File.Exists(volledigPadExportbestand))
                 throw new Exception("Bestand " + volledigPadExportbestand + " bestaat niet.");
 
-            if (!System.IO.Path.GetExtension(volledigPadExportbestand).Equals(".csv", StringComparison.CurrentCultureIgnoreCase))
+            if (!System.IO.Path.GetExtension(volledigPadExportbestand).Equals(".csv", StringComparison.CurrentCultureIgnoreCase)
+                && !System.IO.Path.GetExtension(volledigPadExportbestand).Equals(".txt", StringComparison.CurrentCultureIgnoreCase))
                 throw new Exception("Bestand is niet van het correcte type");
 
             String tijdelijkBestand = Path.Combine(tijdelijkeDirectory, "import.txt");
