@@ -95,10 +95,10 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             //Haal de inhoud uit het bestand om te converteren
-            string retval = System.IO.File.ReadAllText(volledigpadTeConvBestand);
+            string retval = System.IO.File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             //Schrijf het bestand weg
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, retval);
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, retval, Encoding.GetEncoding(1252));
 
         }
 
