@@ -55,7 +55,7 @@ namespace MireRen
         {
             // A balance whose text contains "- C" counts as credit, and the text before that
             // marker is the amount; otherwise the balance is debit and credit is 0.
-            get { return "SELECT   Trim( GrootboekNr ) As GrootboekNr , Trim( Omschrijving ) As Omschrijving , " +
+            get { return "SELECT   Trim( GrootboekNr ) As GrootboekNr , Trim( Hoofdomschrijving ) As Omschrijving , " +
                                           "IIF( Instr( UCASE( Saldibalans ), '- C' ) > 0, 0, Saldibalans ) AS Debet , " +
                                           "IIF( Instr( UCASE( Saldibalans ), '- C' ) > 0, LEFT( Saldibalans, Instr( UCASE( Saldibalans ), '- C' ) - 1 ), 0 ) AS Credit " +
                                           "FROM [IMPORT#TXT] WHERE NOT GrootboekNr IS NULL ORDER BY GrootboekNr"; }
@@ -105,7 +105,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            String[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             int kolomLengte = 0;
             foreach (int intVal in Enum.GetValues(typeof(Kolombreedtes)))
             {
@@ -164,9 +164,9 @@ namespace MireRen
                     two.AppendLine(nieuweRegel);
                 }
             }
-            // Overwrites import.txt. The output is written as UTF-8, while schema.ini declares
-            // code page 1252.
-            File.WriteAllText(volledigPadTijdelijkBestand, two.ToString());
+            // Overwrites import.txt. The output is written in code page 1252, as schema.ini
+            // declares.
+            File.WriteAllText(volledigPadTijdelijkBestand, two.ToString(), Encoding.GetEncoding(1252));
         }
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
         {
