@@ -130,9 +130,8 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            // The file is read with the default encoding, while Schema tells Jet the result is
-            // code page 1252.
-            string result = File.ReadAllText(volledigpadTeConvBestand);
+            // The file is read and written as code page 1252, the CharacterSet that Schema tells Jet.
+            string result = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             StringBuilder sb = new StringBuilder();
             string nieuweRegel = string.Empty;
@@ -189,7 +188,7 @@ namespace MireRen
 
                 sb.AppendLine(nieuweRegel);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         #region Overrides
