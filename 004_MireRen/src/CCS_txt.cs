@@ -114,7 +114,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             //Haal de inhoud uit het bestand om te converteren
-            string[] retval = System.IO.File.ReadAllLines(volledigpadTeConvBestand);
+            string[] retval = System.IO.File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             int totaleBreedte = 0;
 
@@ -158,7 +158,7 @@ namespace MireRen
             }
 
             //Schrijf het bestand weg
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         //Methode die het te Converteren bestand omzet naar een met een voor LanleRix geschikt formaat
