@@ -62,12 +62,12 @@ namespace MireRen
 
                 // Account and description keep LEN-2 characters after the first backtick, so
                 // "`8000`" gives "8000", and without a backtick they are ''. An amount containing
-                // '-' moves to Credit as the text after the '-', so "-250.00" gives Debet 0 and
-                // Credit "250.00".
+                // '-' moves to Credit without its leading or trailing minus, so "-250.00" and
+                // "250.00-" give Debet 0 and Credit "250.00".
                 return "(SELECT   IIF( INSTR( B.F1, '`' ) > 0, MID( B.F1, INSTR( B.F1, '`' ) + 1, LEN( B.F1 )-2), '') AS GrootboekNr "
                                + ", IIF( INSTR( B.F2, '`' ) > 0, MID( B.F2, INSTR( B.F2, '`' ) + 1, LEN( B.F2 )-2), '') As Omschrijving "
                                + ", IIF( Instr( UCASE( " + laatsteKolomRef + " ), '-' ) > 0, 0, " + laatsteKolomRef + " ) AS Debet "
-                               + ", IIF( Instr( UCASE( " + laatsteKolomRef + " ), '-' ) > 0, MID( " + laatsteKolomRef + ", INSTR( " + laatsteKolomRef + ", '-' ) + 1, LEN( " + laatsteKolomRef + " )), 0 ) AS Credit "
+                               + ", IIF( Instr( UCASE( " + laatsteKolomRef + " ), '-' ) > 0, IIF( RIGHT( " + laatsteKolomRef + ", 1 ) = '-', LEFT( " + laatsteKolomRef + ", LEN( " + laatsteKolomRef + " ) - 1 ), MID( " + laatsteKolomRef + ", INSTR( " + laatsteKolomRef + ", '-' ) + 1, LEN( " + laatsteKolomRef + " )) ), 0 ) AS Credit "
                                + "FROM [LANLERIX$] B WHERE NOT B.F1 IS NULL ORDER BY B.F1)";
             }
         }
@@ -106,7 +106,7 @@ namespace MireRen
                 // A.
                 laatsteKolom = werkblad.UsedRange.Columns.Count;
 
-                workBook.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlWorkbookNormal, Type.Missing,
+                workBook.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlOpenXMLWorkbook, Type.Missing,
                             Type.Missing, false, false, XlSaveAsAccessMode.xlNoChange,
                             Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
