@@ -81,7 +81,7 @@ namespace MireRen
 
                 // Only lines starting with a whole number are kept. Such a line needs at least ten
                 // fields, because the amount is read from the tenth field.
-                if (int.TryParse(velden[0], out i))
+                if (int.TryParse(velden[0], out i) && velden.Length >= 10)
                 {
                     grbNr = velden[0].Trim();
                     omschr = velden[2];
