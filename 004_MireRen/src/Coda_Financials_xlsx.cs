@@ -13,7 +13,7 @@ namespace MireRen
 {
     /// <summary>
     /// ExportbestandIsDataSource is true here, yet the first sheet is still renamed to LANLERIX and
-    /// saved as import.xls or import.xlsx, and the connection string points at that copy.
+    /// saved as import.xlsx, and the connection string points at that copy.
     /// </summary>
     public class Coda_Financials_xlsx : PreConverter
     {
@@ -84,9 +84,9 @@ namespace MireRen
                 worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[1];
 		        worksheet.Name = "LANLERIX";
 
-                // The file is always saved in xlWorkbookNormal format, even when the temporary
-                // file name ends in .xlsx, so the extension may not match the content.
-                workbook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
+                // The file is always saved in xlOpenXMLWorkbook format, matching the .xlsx name
+                // of the temporary file and the Xml connection string.
+                workbook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook,
 			        null, null, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, null, null, null, null, null);
                 }
             finally
@@ -129,10 +129,9 @@ namespace MireRen
                 throw new Exception ( "Bestand is niet van het correcte type" ) ;
                 }
 
-            // The temporary file keeps the export's own extension, so the name is either
-            // import.xls or import.xlsx.
+            // The temporary file is always named import.xlsx.
             var volledigPadTijdelijkBestand = tijdelijkeDirectory + System.IO.Path.DirectorySeparatorChar +  
-                                         "import" + Path.GetExtension ( volledigPadExportbestand ) ;
+                                         "import" + ".xlsx" ;
             // Any earlier copy is deleted first so SaveAs never has to overwrite an existing file.
             if ( File.Exists ( volledigPadTijdelijkBestand ) )
                 {
