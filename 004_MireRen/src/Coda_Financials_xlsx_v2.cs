@@ -97,9 +97,9 @@ namespace MireRen
                 _wb = (Excel.Worksheet)_bron.Worksheets[1];
                 _wb.Name = "LANLERIX";
 
-                // The workbook is saved to the temp path, which keeps the extension of the
-                // original export.
-                _bron.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, false, false);
+                // The workbook is saved to the temp path, import.xlsx, as an XML workbook, as the
+                // Xml connection string expects.
+                _bron.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false);
                 #endregion
 
             }
@@ -146,7 +146,7 @@ namespace MireRen
             }
 
             // An earlier import file is deleted first so that SaveAs writes to a fresh path.
-            string _folderTmp = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            string _folderTmp = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + ".xlsx";
             if (File.Exists(_folderTmp))
             {
                 File.Delete(_folderTmp);
