@@ -102,7 +102,7 @@ namespace MireRen
 
         private void Converteer ( string volledigpadTeConvBestand , string volledigPadTijdelijkBestand )
             {
-            var alleRegelsUitTeConvBestand = File.ReadAllLines ( volledigpadTeConvBestand ) ;
+            var alleRegelsUitTeConvBestand = File.ReadAllLines ( volledigpadTeConvBestand , Encoding.GetEncoding ( 1252 ) ) ;
 
             var sBnewFile = new StringBuilder () ;
             var nieuweRegel = string.Empty ;
@@ -151,7 +151,7 @@ namespace MireRen
                     }
                 }
 
-            File.WriteAllText ( volledigPadTijdelijkBestand , sBnewFile.ToString () ) ;
+            File.WriteAllText ( volledigPadTijdelijkBestand , sBnewFile.ToString () , Encoding.GetEncoding ( 1252 ) ) ;
             }
 
 
