@@ -142,9 +142,9 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand"></param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            // The whole file is read into memory with encoding detection, and falls back to UTF-8
+            // The whole file is read into memory with encoding detection, and falls back to code page 1252
             // when there is no byte order mark.
-            var regels = File.ReadAllLines(volledigpadTeConvBestand);
+            var regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             var sb = new StringBuilder();
 
             foreach (var regel in regels)
@@ -174,7 +174,7 @@ namespace MireRen
             }
 
             // Schrijf weg naar een nieuw bestand
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
 
