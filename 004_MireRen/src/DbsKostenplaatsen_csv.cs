@@ -118,7 +118,7 @@ ORDER BY GrootboekNr";
         /// <param name="volledigPadTijdelijkBestand">the full path of the tmp file.</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            var lines = File.ReadAllLines(volledigpadTeConvBestand);
+            var lines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             var tmpFile = new StringBuilder();
             // This header line is consumed by ColNameHeader=True, so the schema names, not these,
             // are used for the columns.
@@ -170,7 +170,7 @@ ORDER BY GrootboekNr";
                 tmpFile.AppendLine(fGrootboekNr + ";" + fOmschrijving + ";" + debet + ";" + credit + ";");
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, tmpFile.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tmpFile.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
