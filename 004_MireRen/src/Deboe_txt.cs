@@ -97,7 +97,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand">Het volledige pad en de naam van het bestand waar de geconverteerde data in komt</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] lines = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] lines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             var sb = new StringBuilder();
             string readFromFile = string.Empty;
             foreach (string line in lines)
@@ -114,7 +114,7 @@ namespace MireRen
             }
 
             // Sla het resultaat op in een tijdelijk bestand
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion
 
