@@ -130,7 +130,7 @@ namespace MireRen
 
             StringBuilder sb = new StringBuilder();
             string newLine = string.Empty;
-            string[] teconverterenLines = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] teconverterenLines = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (string teconverterenLine in teconverterenLines)
             {
@@ -151,7 +151,7 @@ namespace MireRen
                     sb.AppendLine(newLine.Trim());
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         private void ReleaseObject(object obj)
