@@ -115,7 +115,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand">Pad waar het geconverteerde exportbestand naartoe geschreven moet worden.</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string text = File.ReadAllText(volledigpadTeConvBestand);
+            string text = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             // Each non-greedy match covers one quoted field. Multiline has no effect without ^ or
             // $. IgnorePatternWhitespace does not touch the literal quotes in this pattern.
@@ -131,7 +131,7 @@ namespace MireRen
 
             // The result goes to import.txt, which the schema section [IMPORT.TXT] describes with
             // 15 columns.
-            File.WriteAllText(volledigPadTijdelijkBestand, nwText);
+            File.WriteAllText(volledigPadTijdelijkBestand, nwText, Encoding.GetEncoding(1252));
         }
 
         /// <summary>
