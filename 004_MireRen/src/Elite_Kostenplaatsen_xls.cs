@@ -51,7 +51,7 @@ namespace MireRen
                                     + "AS GrootboekNr "
                                + ", Trim( B.F4 ) As Omschrijving "
                                + ", IIF( Instr( UCASE( B.F8 ), '-' ) > 0, 0, B.F8 ) AS Debet "
-                               + ", IIF( Instr( UCASE( B.F8 ), '-' ) > 0, MID( B.F8, INSTR( B.F8, '-' ) + 1, LEN( B.F8 )), 0 ) AS Credit "
+                               + ", IIF( Instr( UCASE( B.F8 ), '-' ) > 0, LEFT( B.F8, INSTR( B.F8, '-' ) - 1 ) & MID( B.F8, INSTR( B.F8, '-' ) + 1, LEN( B.F8 )), 0 ) AS Credit "
                                + "FROM [LANLERIX$] B WHERE NOT B.F1 IS NULL AND NOT B.F2 IS NULL AND NOT B.F3 IS NULL )";
             }
         }
