@@ -55,7 +55,7 @@ namespace MireRen
                 return "(SELECT  B.F1 AS GrootboekNr "
                                + ", Trim( B.F2 ) As Omschrijving "
                                + ", IIF( Instr( UCASE( B.F6 ), '-' ) > 0, 0, B.F6 ) AS Debet "
-                               + ", IIF( Instr( UCASE( B.F6 ), '-' ) > 0, MID( B.F6, INSTR( B.F6, '-' ) + 1, LEN( B.F6 )), 0 ) AS Credit "
+                               + ", IIF( Instr( UCASE( B.F6 ), '-' ) > 0, LEFT( B.F6, INSTR( B.F6, '-' ) - 1 ) & MID( B.F6, INSTR( B.F6, '-' ) + 1, LEN( B.F6 )), 0 ) AS Credit "
                                + "FROM [LANLERIX$] B WHERE NOT B.F1 IS NULL )";
             }
         }
