@@ -92,7 +92,7 @@ namespace MireRen
         {
 
             // Laad het bestand in.
-            var lijnen = File.ReadAllLines(volledigpadTeConvBestand);
+            var lijnen = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             var totaleBreedteKoloommen = 0;
             foreach (Kolombreedtes kolom in Enum.GetValues(typeof(Kolombreedtes)))
                     totaleBreedteKoloommen += (int) kolom;
@@ -119,7 +119,7 @@ namespace MireRen
                     sb.AppendLine(regel);
                 }
                 // Bewerkt bestand wegschrijven.
-                File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+                File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
             }
         }
 
