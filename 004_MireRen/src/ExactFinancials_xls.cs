@@ -133,7 +133,7 @@ namespace MireRen
 
             string regel = string.Empty;
             // The temporary file is read back in full and later overwritten by the same path.
-            string[] geconverteerdeRegels = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] geconverteerdeRegels = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             string[] regelArray;
             string[] regelArray1;
             string[] regelArrayRechts;
@@ -162,7 +162,7 @@ namespace MireRen
                 // IndexOutOfRangeException.
                 sb.AppendLine(regelArrayRechts[0] + ";" + regelArrayRechts[1] + ";" + regelArrayRechts[2] + ";" + regelArrayRechts[3] );
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
