@@ -87,12 +87,15 @@ namespace MireRen
                 kolom = actueleRegel.Split(new string[] { "\"," }, StringSplitOptions.None);
                 foreach (string actueleKolom in kolom)
                 {
-                    string kolomTrim = actueleKolom.TrimEnd(new char[] { '"' });
+                    // The closing quote is trimmed below, so an empty quoted field ("") keeps
+                    // its separator.
+                    string kolomTrim = actueleKolom;
 
                     // Steekt een ; midden in de uitschrijving dan een aparte regel "" start  anders stoppen -> rekening houden
                     if (kolomTrim.IndexOf('"') >= 0)
                     {
-                        gereageerdeRegel += kolomTrim.Trim(new char[] { '"' }) + KOLOM_SCHEIDER;
+                        int quotePositie = kolomTrim.IndexOf('"');
+                        gereageerdeRegel += kolomTrim.Substring(0, quotePositie).Replace(",", KOLOM_SCHEIDER) + kolomTrim.Substring(quotePositie).Trim(new char[] { '"' }) + KOLOM_SCHEIDER;
                     }
                     else
                     {
@@ -102,7 +105,7 @@ namespace MireRen
                 sb.AppendLine(gereageerdeRegel);
 
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
