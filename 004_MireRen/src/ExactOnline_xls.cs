@@ -146,7 +146,7 @@ namespace MireRen
 
             StringBuilder tekstuiobestand = new StringBuilder();
             string strLine = string.Empty;
-            string[] arrLine = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] arrLine = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (string str in arrLine)
             {
@@ -189,7 +189,7 @@ namespace MireRen
                 }
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion
 
