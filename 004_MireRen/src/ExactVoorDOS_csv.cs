@@ -65,7 +65,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             // Laad het bestand in.
-            var lijnen = File.ReadAllLines(volledigpadTeConvBestand);
+            var lijnen = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             string[] fields;
             string regel;
@@ -93,7 +93,7 @@ namespace MireRen
             }
 
             // Bewerkt bestand wegschrijven.
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
