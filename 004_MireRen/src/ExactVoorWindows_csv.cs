@@ -104,7 +104,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] geconvbestand = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] geconvbestand = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             string[] arrLine;
             string strLine;
 
@@ -117,11 +117,12 @@ namespace MireRen
                 arrLine = str.Split(new string[] { "\",", }, StringSplitOptions.None );
                 foreach (string str2 in arrLine)
                 {
-                    if (str2.IndexOf('"') >= 0)
+                    int posQuote = str2.IndexOf('"');
+                    if (posQuote >= 0)
                     {
                         // A quoted part is closed with a separator here because the split removed
                         // the comma that followed it.
-                        strLine = strLine + str2.Trim('"') + KOLOM_SCHEIDER;
+                        strLine = strLine + str2.Substring(0, posQuote).Replace(",", KOLOM_SCHEIDER) + str2.Substring(posQuote).Trim('"') + KOLOM_SCHEIDER;
                     }
                     else
                     { 
@@ -134,7 +135,7 @@ namespace MireRen
                 tekstuiobestand.AppendLine(strLine);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion
         
