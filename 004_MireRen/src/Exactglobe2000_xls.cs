@@ -66,6 +66,8 @@ namespace MireRen
             // The original extension is kept in the name of the copy.
             var volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
             connectionString = connectionString.Replace("@@", volledigPadTijdelijkBestand);
+            if (Path.GetExtension(volledigPadExportbestand).Equals(".xls", StringComparison.CurrentCultureIgnoreCase))
+                connectionString = connectionString.Replace("Excel 12.0 Xml", "Excel 8.0");
             Converteer(volledigPadExportbestand, volledigPadTijdelijkBestand);
         }
 
@@ -97,8 +99,10 @@ namespace MireRen
                     worksheet.Name = blad[i];
                 }
 
-                // The copy is saved in xlWorkbookNormal format under the temporary path.
-                exportXlsx.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing,
+                // The copy is saved under the temporary path in the format matching its extension.
+                var formaat = Path.GetExtension(volledigPadTijdelijkBestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase)
+                    ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal;
+                exportXlsx.SaveAs(volledigPadTijdelijkBestand, formaat, Type.Missing, Type.Missing,
                    false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                    Type.Missing);
             }
