@@ -116,7 +116,7 @@ namespace MireRen
                     excelWorkSheet.Name = bladnamen[t];
                 }
 
-                excelWorkBook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, ReadOnlyRecommended: false, CreateBackup: false);
+                excelWorkBook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook, ReadOnlyRecommended: false, CreateBackup: false);
             }
             catch (Exception ex)
             {
