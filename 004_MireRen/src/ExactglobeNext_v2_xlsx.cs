@@ -114,7 +114,7 @@ namespace MireRen
 				}
 				// Saving writes the renamed sheets to the temporary path, and the export file
 				// itself is closed without saving.
-				excelWorkbook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, System.Type.Missing, System.Type.Missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing);
+				excelWorkbook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook, System.Type.Missing, System.Type.Missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing);
 				
 			}
 			catch (System.Exception x)
@@ -145,8 +145,8 @@ namespace MireRen
 
 
 			
-			// The converted file is still named with the .xlsx extension, even though it is saved
-			// as xlWorkbookNormal.
+			// The converted file is named with the .xlsx extension and is saved
+			// as xlOpenXMLWorkbook.
 			string tekstbestand = tijdelijkeDirectory + System.IO.Path.DirectorySeparatorChar + "import" + System.IO.Path.GetExtension(volledigPadExportbestand);
 			connectionString = connectionString.Replace("@@", tekstbestand);
 			Converteer(volledigPadTijdelijkBestand: tekstbestand, volledigpadTeConvBestand : volledigPadExportbestand);
