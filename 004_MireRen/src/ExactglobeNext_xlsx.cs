@@ -124,7 +124,7 @@ namespace MireRen
                 // Sla op in compatible format.
                 excelWorkbook.SaveAs(volledigPadTijdelijkBestand,
 
-                            Excel.XlFileFormat.xlWorkbookNormal,
+                            Excel.XlFileFormat.xlOpenXMLWorkbook,
 
                             Type.Missing,
 
