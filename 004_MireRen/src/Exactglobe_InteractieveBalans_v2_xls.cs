@@ -82,7 +82,7 @@ namespace MireRen
                 // The sheet is renamed so the query can address it as [LANLERIX$] whatever the
                 // sheet was called in the export.
                 wrkWorksheet.Name = "LANLERIX";
-                wrkWorkbook.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlWorkbookNormal, ReadOnlyRecommended: false, CreateBackup: false);
+                wrkWorkbook.SaveAs(volledigPadTijdelijkBestand, Path.GetExtension(volledigPadTijdelijkBestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, ReadOnlyRecommended: false, CreateBackup: false);
             }
             catch (Exception ex)
             {
