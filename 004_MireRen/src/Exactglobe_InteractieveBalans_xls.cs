@@ -76,8 +76,9 @@ namespace MireRen
                 worksheet = workbook.Worksheets[ 1 ];
                 worksheet.Name = "LANLERIX";
                 
-                // The workbook is always saved in xls format, even when the input was .xlsx.
-                workbook.SaveAs( volledigPadTijdelijkBestand , XlFileFormat.xlWorkbookNormal , Type.Missing , Type.Missing , false , false , XlSaveAsAccessMode.xlNoChange , Type.Missing , Type.Missing , Type.Missing , Type.Missing , Type.Missing );
+                // The workbook is saved in the format that matches the extension of the
+                // temporary file.
+                workbook.SaveAs( volledigPadTijdelijkBestand , System.IO.Path.GetExtension( volledigPadTijdelijkBestand ).Equals( ".xlsx" , StringComparison.CurrentCultureIgnoreCase ) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal , Type.Missing , Type.Missing , false , false , XlSaveAsAccessMode.xlNoChange , Type.Missing , Type.Missing , Type.Missing , Type.Missing , Type.Missing );
             }
             catch ( Exception ex )
             {
@@ -108,7 +109,7 @@ namespace MireRen
                 !System.IO.Path.GetExtension( volledigPadExportbestand ).Equals( ".xlsx" , StringComparison.CurrentCultureIgnoreCase ) )
                 throw new Exception( "Bestand is niet van het correcte type" );
 
-            // With an .xlsx input the file is named import.xlsx although its content is xls
+            // With an .xlsx input the file is named import.xlsx and its content is xlsx
             // format. The connection string's "@@" gets this same path.
             string volledigPadTijdelijkBestand = string.Concat( tijdelijkeDirectory , System.IO.Path.DirectorySeparatorChar , "import" , System.IO.Path.GetExtension( volledigPadExportbestand ) );
             this.connectionString = this.connectionString.Replace( "@@" , volledigPadTijdelijkBestand );
