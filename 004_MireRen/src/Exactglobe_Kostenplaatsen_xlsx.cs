@@ -105,7 +105,7 @@ namespace MireRen
                     excelWorksheet.Name = "LANLERIX";
                     // This must be read before the workbook is closed. Sql depends on it.
                     this.laatsteKolom = excelWorksheet.UsedRange.Columns.Count;
-                    workbook.SaveAs((object)volledigPadTijdelijkBestand, (object)Excel.XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
+                    workbook.SaveAs((object)volledigPadTijdelijkBestand, (object)Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
                 }
                 catch (Exception ex)
                 {
