@@ -146,6 +146,7 @@ namespace MireRen
             }
             catch
             {
+                throw;
             }
             finally
             {
