@@ -167,11 +167,11 @@ namespace MireRen
             {
                 switch (row.Length)
                 {
-                    // Rows with fewer than four fields leave append unchanged, so the previous
-                    // row's output is written again.
+                    // Rows with fewer than four fields are written as an empty line.
                     case 1:
                     case 2:
                     case 3:
+                        append = string.Empty;
                         break;
 
                     case 4:
