@@ -164,7 +164,7 @@ namespace MireRen
             }
             catch
             {
-
+                return null;
             }
             finally
             {
