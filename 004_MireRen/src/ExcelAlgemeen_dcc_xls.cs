@@ -142,7 +142,7 @@ namespace MireRen
                         if (xlDataReader.FieldCount >= 3)
                         {
                             var gb = xlDataReader[0].ToString();
-                            var om = xlDataReader[1].ToString();
+                            var om = "\"" + xlDataReader[1].ToString().Replace("\"", "\"\"") + "\"";
                             // Quotes, currency signs and minus signs are stripped from both ends,
                             // so "-€ 12,50" becomes "12,50"; the sign is decided separately from
                             // the raw value.
@@ -165,13 +165,14 @@ namespace MireRen
                         }
                     }
 
-                    // An exception anywhere above is swallowed, so import.txt may be missing and
-                    // the schema is still written afterwards.
-                    File.WriteAllText(volledigPadTijdelijkBestand, buffer.ToString());
+                    // An exception anywhere above is passed on to the caller, so no schema is
+                    // written afterwards.
+                    File.WriteAllText(volledigPadTijdelijkBestand, buffer.ToString(), Encoding.GetEncoding(1252));
                 }
             }
             catch
             {
+                throw;
             }
         }
 
