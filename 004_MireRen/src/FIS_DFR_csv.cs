@@ -104,8 +104,8 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             StringBuilder nieuweInhoud = new StringBuilder();
-            // The export is read as ASCII, so any byte above 127 is turned into '?'.
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.ASCII);
+            // The export is read as code page 1252, matching CharacterSet=1252 in the schema.
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             // The order here is Credit then Debet, but the values appended below go debit third
             // and credit fourth. The header names decide which column gets which name.
             nieuweInhoud.AppendLine("Nr;Omschrijving;Credit;Debet");
@@ -142,7 +142,7 @@ namespace MireRen
             }
 
             // Schrijf de schoongemaakte file content als tijdelijk bestand weg
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
