@@ -175,7 +175,7 @@ namespace MireRen
             }
 
 
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, RegelBuilder.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, RegelBuilder.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
