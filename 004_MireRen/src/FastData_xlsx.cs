@@ -164,7 +164,7 @@ namespace MireRen
             StringBuilder sb = new StringBuilder();
             string regel = string.Empty;
             // This reads the file Excel just wrote. The result overwrites the same path.
-            string[] regels = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] regels = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (string dataRegel in regels)
             {
