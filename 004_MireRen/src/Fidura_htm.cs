@@ -140,7 +140,7 @@ namespace MireRen
                 }
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
         
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
