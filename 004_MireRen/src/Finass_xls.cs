@@ -86,7 +86,10 @@ namespace MireRen {
                 // Must match [LANLERIX$] in Sql.
                 sourceExcel.Name = "LANLERIX";
 
-                excelWorkbook.SaveAs( volledigPadTijdelijkBestand, Excel.XlFileFormat.xlWorkbookNormal,
+                excelWorkbook.SaveAs( volledigPadTijdelijkBestand,
+                 Path.GetExtension(volledigPadTijdelijkBestand).Equals(".xlsx",
+                 StringComparison.CurrentCultureIgnoreCase) ?
+                 Excel.XlFileFormat.xlOpenXMLWorkbook : Excel.XlFileFormat.xlWorkbookNormal,
                  System.Type.Missing, System.Type.Missing,
                  false, false,
                  Excel.XlSaveAsAccessMode.xlNoChange, System.Type.Missing,
