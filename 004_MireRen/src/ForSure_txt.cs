@@ -104,7 +104,7 @@ namespace MireRen
             string[] geconverteerdeRegels = File.ReadAllLines(volledigpadTeConvBestand);
 
             // The padded length is 5 plus the sum of the widths: 5 + 14 + 35 + 7×17 = 173. The
-            // padded copy kol is not used below, because the slicing reads the raw line.
+            // slicing reads the padded copy kol, so a trimmed line still fills every column.
             int aantalKarakters = 5;
             foreach ( Kolombreedtes kolombreedte in Enum.GetValues(typeof(Kolombreedtes)))
             {
@@ -126,18 +126,19 @@ namespace MireRen
             
             int k = 0;
             
-            foreach (string geconverteerdeRegel in geconverteerdeRegels)
+            foreach (string ruweRegel in geconverteerdeRegels)
             {
                 regel = string.Empty;
 
-                k = aantalKarakters - geconverteerdeRegel.Length;
-                string kol = geconverteerdeRegel + "".PadRight(k > 0 ? k : 0);
+                k = aantalKarakters - ruweRegel.Length;
+                string kol = ruweRegel + "".PadRight(k > 0 ? k : 0);
+                string geconverteerdeRegel = kol;
 
                 int pointerGeconverteerdeRegel = 0;
                 col_1_grootboek = string.Empty;
                 // Each column is taken only if the line is long enough for its full width.
                 // Otherwise that column stays empty and the pointer stops, so every later column
-                // is also empty; a short last field loses its value.
+                // is also empty; the padding lets a trimmed last field keep its value.
                 if (geconverteerdeRegel.Length >= pointerGeconverteerdeRegel + (int)ForSure_txt.Kolombreedtes.AANTAL_KAR_GROOTBOEKNR)
                 {
                     col_1_grootboek = geconverteerdeRegel.Substring(pointerGeconverteerdeRegel, (int)ForSure_txt.Kolombreedtes.AANTAL_KAR_GROOTBOEKNR).Trim();
