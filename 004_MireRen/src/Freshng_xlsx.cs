@@ -101,7 +101,7 @@ namespace MireRen
                     // The column count is captured while the workbook is open, because Sql needs
                     // it afterwards.
                     this.laatsteKolom = excelWorksheet.UsedRange.Columns.Count;
-                    workbook.SaveAs((object)volledigPadTijdelijkBestand, (object)Excel.XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
+                    workbook.SaveAs((object)volledigPadTijdelijkBestand, (object)Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
                 }
                 catch (Exception ex)
                 {
