@@ -79,9 +79,9 @@ namespace MireRen
                 var schema = new StringBuilder();
 
                 schema.AppendLine("[IMPORT.TXT]");
-                // With True the first output line is taken as the header, so the file's first line
-                // is never read as data.
-                schema.AppendLine("ColNameHeader=True");
+                // With False the first output line is read as data; the column names come from
+                // the Col entries below.
+                schema.AppendLine("ColNameHeader=False");
                 schema.AppendLine("CharacterSet=1252");
                 // A comma is the decimal sign here, unlike the CSV converters.
                 schema.AppendLine("DecimalSymbol=,");
