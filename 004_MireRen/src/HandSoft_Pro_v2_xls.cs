@@ -22,7 +22,7 @@ namespace MireRen
         /// The @@ placeholder is filled in ConverteerExportBestand with the path of the import.xls
         /// workbook, not the original export.
         /// </summary>
-        private string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+        private string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
 
         #endregion // Fields
 
