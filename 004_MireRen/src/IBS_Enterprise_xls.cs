@@ -11,7 +11,7 @@ namespace MireRen
     /// </summary>
     public class IBS_Enterprise_xls : PreConverter
     {
-        string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public IBS_Enterprise_xls()
             : base()
