@@ -168,7 +168,7 @@ namespace MireRen
             StringBuilder nieuweInhoud = new StringBuilder();
             string trimedRegel = string.Empty;
 
-            string[] regels = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] regels = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             foreach (string regel in regels)
             {
                 // Tabs from the text export become semicolons, so the Format=DELIMITED(;) line in
@@ -180,13 +180,13 @@ namespace MireRen
                     // vul te weinig op naar verwachte aantal kolommen
                     trimedRegel = trimedRegel.Trim().PadRight(AANTAL_KOLOMMEN, KOLOM_SCHEIDER[0]);
                 }
-                // The file is read and written again with the default encoding of File, in place
-                // of the text Excel saved.
+                // The file is read and written again with code page 1252, the encoding of the
+                // text Excel saved.
                 nieuweInhoud.AppendLine(trimedRegel.Trim());
             }
 
             // Schrijf de schoongemaakte file content als tijdelijk bestand weg
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
         
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
