@@ -171,7 +171,7 @@ namespace MireRen
             var buffer = new StringBuilder();
             string line = string.Empty;
 
-            string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             foreach (var item in lines)
             {
                 // Tabs become semicolons so the line matches Format=DELIMITED(;) in the schema.
@@ -186,7 +186,7 @@ namespace MireRen
                 buffer.AppendLine(line.Trim());
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, buffer.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, buffer.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
