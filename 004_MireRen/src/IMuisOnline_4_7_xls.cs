@@ -135,7 +135,7 @@ namespace MireRen
 
             System.Text.StringBuilder _sb = new System.Text.StringBuilder();
             string _strRegel = string.Empty;
-            string[] _regels = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] _regels = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (string _lijn in _regels)
             {
@@ -153,7 +153,7 @@ namespace MireRen
                 _sb.AppendLine(_strRegel.Trim());
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, _sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, _sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
