@@ -143,7 +143,7 @@ namespace MireRen
                 if (fields.Length < AANTAL_KOLOMMEN)
                     // als er in het te converteren bestand korte regels zitten, dan vullen we deze aan met
                     // scheidingstekens in het nieuw te maken bestand.
-                    regel = regel.Trim().PadRight(AANTAL_KOLOMMEN, KOLOM_SCHEIDER[0]);
+                    regel = regel.Trim() + new string(KOLOM_SCHEIDER[0], AANTAL_KOLOMMEN - fields.Length);
                 // Leading and trailing whitespace is trimmed from every line before it is written.
                 sb.AppendLine(regel.Trim());
             }
