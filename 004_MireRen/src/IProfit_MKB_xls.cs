@@ -17,7 +17,7 @@ namespace MireRen
         /// "@@" is filled in with the temporary file path by ConverteerExportBestand before the
         /// connection is used.
         /// </summary>
-        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public IProfit_MKB_xls()
         {
