@@ -127,12 +127,11 @@ namespace MireRen
 
                     string value = regel.Substring(startPos, Math.Abs(kolom));
                     // An amount containing a comma is parsed to a decimal. It is then written back
-                    // with decimal.ToString(), so its separator follows the current thread
-                    // culture.
+                    // with the invariant culture, so its separator is a dot.
                     if (kolom < 0 && value.Contains(","))
                     {
                         decimal decValue = DataConverter.ConvertTextToAmount(value);
-                        value = decValue.ToString();
+                        value = decValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     }
                     sb.Append(value + KOLOM_SCHEIDER);
                     startPos += Math.Abs(kolom);
