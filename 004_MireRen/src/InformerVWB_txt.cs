@@ -85,13 +85,13 @@ namespace MireRen
             get
             {
                 // The result and balance amounts are added per side. For example, WVDebet 100.00
-                // plus BalansDebet 25.50 gives Debet 125.5. A NULL in either field makes the sum
-                // NULL.
+                // plus BalansDebet 25.50 gives Debet 125.5. An empty (NULL) field counts as no
+                // amount; only when both fields are NULL is the result NULL.
                 return "SELECT "+
                         "   Trim( GrootboekNr ) As GrootboekNr " +
                         " , Trim( Omschrijving ) As Omschrijving " +
-                        " , Trim( WVDebet + BalansDebet ) AS Debet " +
-                        " , Trim( WVCredit + BalansCredit ) AS Credit " +
+                        " , Trim( IIf( IsNull( WVDebet ), BalansDebet, IIf( IsNull( BalansDebet ), WVDebet, WVDebet + BalansDebet ) ) ) AS Debet " +
+                        " , Trim( IIf( IsNull( WVCredit ), BalansCredit, IIf( IsNull( BalansCredit ), WVCredit, WVCredit + BalansCredit ) ) ) AS Credit " +
                         " FROM [IMPORT#TXT] WHERE NOT GrootboekNr IS NULL ORDER BY GrootboekNr";
             }
         }
