@@ -74,7 +74,7 @@ namespace MireRen
             {
                 StringBuilder schema = new StringBuilder();
                 schema.AppendLine("[IMPORT.TXT]");
-                schema.AppendLine("ColNameHeader=False");
+                schema.AppendLine("ColNameHeader=True");
                 schema.AppendLine("CharacterSet=1252");
                 schema.AppendLine("DecimalSymbol=.");
                 schema.AppendLine("Format=Delimited(;)");
@@ -121,9 +121,9 @@ ORDER BY Rekening";
 
             string[] cols;
             var tmpFile = new StringBuilder();
-            // This header line is written although the schema sets ColNameHeader=False, so the
-            // driver reads it as a data row; its first column is the text "Nr" rather than a
-            // number.
+            // This header line is written because the schema sets ColNameHeader=True, so the
+            // driver treats it as the column-name row rather than a data row; its first column is
+            // the text "Nr" rather than a number.
             tmpFile.AppendLine("Nr;Omschrijving;Debet;Credit");
 
             foreach (var line in lines)
