@@ -17,7 +17,7 @@ namespace MireRen
         /// "@@" is replaced with the temporary workbook path the first time ConverteerExportBestand
         /// runs.
         /// </summary>
-        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public InfraOffice_xls()
         {
