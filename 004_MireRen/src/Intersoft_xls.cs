@@ -20,7 +20,7 @@ namespace MireRen
         /// hdr=No makes the first row data and names the columns F1, F2, …, which Sql relies on.
         /// IMEX=1 reads mixed columns as text. "@@" is filled in with the temporary file path.
         /// </summary>
-        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
         public override string ConnectionString
         {
             get { return connectieString; }
