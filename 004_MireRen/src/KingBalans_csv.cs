@@ -147,10 +147,10 @@ namespace MireRen
                 if (posPuntKomma > 0)
                 {
                     string grootboekNr = strLine.Substring(0, strLine.IndexOf(KOLOM_SCHEIDER));
-                    // Replace works on the whole line, so every other occurrence of the same text
-                    // is also stripped of dots. Example: "1.000" becomes "1000", and "1.000"
-                    // inside a later column changes the same way.
-                    strLine = strLine.Replace(grootboekNr, grootboekNr.Replace(".", ""));
+                    // Only the account number at the start of the line is stripped of dots.
+                    // Example: "1.000" becomes "1000", and "1.000" inside a later column stays as
+                    // it is.
+                    strLine = grootboekNr.Replace(".", "") + strLine.Substring(grootboekNr.Length);
                 }
                 // Quotes still left in the line become apostrophes, which the text driver reads as
                 // plain characters.
