@@ -46,8 +46,8 @@ namespace MireRen
 
             foreach (String regel in regels)
             {
-                // Splits on "," so that unquoted numeric fields stay joined to their neighbours,
-                // which gives 25 parts for the expected layout; the amount indexes below depend on
+                // Splits on "," (quote, comma, quote): only a line whose 25 fields are all quoted
+                // gives 25 parts, in the header's column order; the amount indexes below depend on
                 // this.
                 String[] velden = regel.Split(new String[] { "\",\"" }, StringSplitOptions.None);
 
@@ -93,22 +93,21 @@ namespace MireRen
                     if (iNummer != 0)
                     {
                         decimal debet = 0;
-                        // Index 21 holds the debit and 24 the credit in the split result, not in
-                        // the header's column order.
-                        String debetStr = velden[21];
+                        // Index 11 holds the debit and 12 the credit, as in the header's column
+                        // order.
+                        String debetStr = velden[11];
                         decimal.TryParse(debetStr, out debet);
                         debet = Math.Round(debet, 2);
 
                         decimal credit = 0;
-                        String creditStr = velden[24];
+                        String creditStr = velden[12];
                         decimal.TryParse(creditStr, out credit);
                         credit = Math.Round(credit, 2);
 
 
-                        // Debit and credit are added as one balance, so a credit must carry its
-                        // own sign in the export. A positive sum is debit, any other value is
-                        // credit; a zero sum still adds a row.
-                        decimal saldoStr = debet + credit;
+                        // Credit is subtracted from debit to give one balance. A positive sum is
+                        // debit, any other value is credit; a zero sum still adds a row.
+                        decimal saldoStr = debet - credit;
                         string debetStrf = saldoStr > 0 ? saldoStr.ToString() : "0";
                         string creditstrf = saldoStr > 0 ? "0" : (Math.Abs(saldoStr)).ToString();
 
