@@ -141,12 +141,11 @@ namespace MireRen
                 // Excel's text output is tab separated, while the schema expects semicolons.
                 sInAppen = s.Replace('\t', ';');
                 var kolommen = sInAppen.Split(new string[] { ";" }, StringSplitOptions.None);
-                // Excel drops trailing empty cells, so short rows are padded. PadRight pads to a
-                // total length of 9 characters, not 9 fields; for example "1000;Kas" (8
-                // characters) gets only one semicolon added.
+                // Excel drops trailing empty cells, so short rows are padded with semicolons up to
+                // 9 fields; for example "1000;Kas" (2 fields) gets seven semicolons added.
                 if (kolommen.Length < 9)
                 {
-                    sInAppen = sInAppen.Trim().PadRight(9, ';'); //minimaal 9 kolommen vereist -> strings aanvullen
+                    sInAppen = sInAppen.Trim() + new string(';', 9 - kolommen.Length); //minimaal 9 kolommen vereist -> strings aanvullen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }
