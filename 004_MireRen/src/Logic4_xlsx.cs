@@ -65,8 +65,8 @@ namespace MireRen
 		{
 			get
 			{
-				// Rows where F10 (Credit) contains a hyphen are left out; Jet treats the number
-				// from INSTR as a boolean, so 0 means the hyphen was not found.
+				// Rows where F10 (Credit) contains a hyphen are left out; the number from INSTR
+				// is compared with 0, which means the hyphen was not found.
 				return
 				  "(SELECT   " +
 				  "Trim( B.F1 ) AS GrootboekNr , " +
@@ -75,7 +75,7 @@ namespace MireRen
 				  "Trim( B.F10 ) AS Credit " +
 				  "FROM [LANLERIX$] B " +
 				  "WHERE NOT B.F1 IS NULL AND " +
-					  "( ISNULL( B.F10 ) OR NOT INSTR ( B.F10 , '-' ) ) " +
+					  "( ISNULL( B.F10 ) OR INSTR ( B.F10 , '-' ) = 0 ) " +
 				  "ORDER BY B.F1)";
 			}
 		}
