@@ -112,7 +112,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] regels = System.IO.File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = System.IO.File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             int totaleBreedte = 0;
             // The total width is 11 + 25 + 5×15 + 16 = 132 characters.
             foreach (object kolombreedte in Enum.GetValues(typeof(METPRO_lis.Kolombreedtes)))
@@ -143,7 +143,7 @@ namespace MireRen
                 startIndex = this.VoegKolomAanRegelToe(opgevuldeRegel, ref nieuweRegel, 16, startIndex);
                 stringBuilder.AppendLine(nieuweRegel);
             }
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, stringBuilder.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, stringBuilder.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(
