@@ -66,7 +66,7 @@ namespace MireRen
                     return "SELECT   Trim( Rekening ) As GrootboekNr "
                                + ", Trim( Naam ) As Omschrijving "
                                + ", IIF( Instr( UCASE( DebetCredit ), '-' ) > 0, 0, Trim(DebetCredit) ) AS Debet "
-                               + ", IIF( Instr( UCASE( DebetCredit ), '-' ) > 0, Trim(MID( DebetCredit, INSTR( DebetCredit, '-' ) + 1, LEN( DebetCredit ))), 0 ) AS Credit "
+                               + ", IIF( Instr( UCASE( DebetCredit ), '-' ) > 0, Trim(LEFT( DebetCredit, INSTR( DebetCredit, '-' ) - 1 )), 0 ) AS Credit "
                                + "FROM [IMPORT#TXT] WHERE NOT Rekening IS NULL ORDER BY Rekening";
                 }
         }
