@@ -13,7 +13,7 @@ namespace MireRen
     public class Metacom_xls : PreConverter
     {
         /// <summary>
-        /// "@@" is filled in with the temporary file path, whose extension follows the input.
+        /// "@@" is filled in with the temporary file path, which always has the .xlsx extension.
         /// </summary>
         private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
 
@@ -86,7 +86,7 @@ namespace MireRen
 
                 wbExcel.SaveAs(
                     volledigPadTijdelijkBestand,
-                    Excel.XlFileFormat.xlWorkbookNormal,
+                    Excel.XlFileFormat.xlOpenXMLWorkbook,
                     Type.Missing,
                     Type.Missing,
                     false,
@@ -140,9 +140,9 @@ namespace MireRen
                 throw new Exception("Bestand is niet van het correcte type");
             }
 
-            string volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
-            // The temporary path keeps the input's extension, so .xls and .xlsx inputs give
-            // different file names.
+            string volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import.xlsx";
+            // The temporary file is always saved as an .xlsx workbook, whatever the input's
+            // extension.
             connectionString = connectionString.Replace("@@", volledigPadTijdelijkBestand);
 
             Converteer(volledigPadExportbestand, volledigPadTijdelijkBestand);
