@@ -60,7 +60,9 @@ namespace MireRen
                 Microsoft.Office.Interop.Excel.Application objExcel;
                 objExcel = new Microsoft.Office.Interop.Excel.Application();
 
-                Excel.Workbook wrkbook;
+                Excel.Workbook wrkbook = null;
+                try
+                {
 
                 wrkbook = objExcel.Workbooks.Open(volledigpadTeConvBestand, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
@@ -180,19 +182,23 @@ namespace MireRen
                     });
                     }
                 }
+                }
+                finally
+                {
                 // The workbook is closed without saving and Excel is quit so that no Excel process
-                // is left running. This is skipped when an exception is thrown earlier.
+                // is left running. This also happens when an exception is thrown earlier.
                 if (wrkbook != null)
                 {
                     wrkbook.Close(false, Type.Missing, Type.Missing);
+                    ReleaseObject(wrkbook);
                 }
-                ReleaseObject(wrkbook);
 
                 if (objExcel != null)
                 {
                     objExcel.Quit();
                 }
                 ReleaseObject(objExcel);
+                }
             }
             catch (Exception ex)
             {
