@@ -155,7 +155,7 @@ namespace MireRen
 
 			var nieuweInhoudTekenbestand = new System.Text.StringBuilder();
 			string regel = string.Empty;
-			var regels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand);
+			var regels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand, System.Text.Encoding.GetEncoding(1252));
 			foreach (var item in regels)
 			{
 				// Tabs become semicolons to match Format=DELIMITED(;) in the schema.
@@ -167,7 +167,7 @@ namespace MireRen
 				if (kolommen.Length < AANTAL_KOLOMMEN) regel = regel.Trim().PadRight(AANTAL_KOLOMMEN, ';'.ToString()[0]);
 				nieuweInhoudTekenbestand.AppendLine(regel.Trim());
 			}
-			System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoudTekenbestand.ToString());
+			System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoudTekenbestand.ToString(), System.Text.Encoding.GetEncoding(1252));
 		}
 
 		/// <summary>
