@@ -118,7 +118,7 @@ namespace MireRen
                 // Sla op in compatible format.
                 excelWorkbook.SaveAs(volledigPadTijdelijkBestand,
 
-                            Excel.XlFileFormat.xlWorkbookNormal,
+                            Excel.XlFileFormat.xlOpenXMLWorkbook,
 
                             Type.Missing,
 
@@ -163,8 +163,8 @@ namespace MireRen
         }
 
         /// <summary>
-        /// Accepts .xls and .xlsx; the copy keeps the source extension while SaveAs writes the
-        /// older workbook format.
+        /// Accepts .xls and .xlsx; the copy is always written as an .xlsx workbook in the Open XML
+        /// format.
         /// </summary>
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
         {
@@ -175,7 +175,7 @@ namespace MireRen
                 throw new Exception("Bestand is niet van het correcte type");
 
             // Tijd. bestandsnaam
-            var tijdelijkBestandspad = tijdelijkeDirectory + Path.DirectorySeparatorChar + @"import" + Path.GetExtension(volledigPadExportbestand);
+            var tijdelijkBestandspad = tijdelijkeDirectory + Path.DirectorySeparatorChar + @"import" + ".xlsx";
 
             // Werk connection string aan
             connectionString = connectionString.Replace("@@", tijdelijkBestandspad);
