@@ -48,7 +48,7 @@ namespace MireRen
             {
                 StringBuilder schema = new StringBuilder();
                 schema.AppendLine("[IMPORT.TXT]");
-                schema.AppendLine("ColNameHeader=False");
+                schema.AppendLine("ColNameHeader=True");
                 schema.AppendLine("CharacterSet=1252");
                 schema.AppendLine("DecimalSymbol=.");
                 schema.AppendLine("Format=DELIMITED(;)");
@@ -86,8 +86,8 @@ namespace MireRen
             // and 4 the credit. The element at 2 is ignored, and ss:Index on cells is not read.
             var regels = from regel in document.Descendants("{urn:schemas-microsoft-com:office:spreadsheet}Row") where regel.Elements().Count() > AANTAL_KOLOMMEN
                          select new {
-                             // A cell without a Data child gives null here, and reading .Value in
-                             // the loop then throws.
+                             // A cell without a Data child gives null here, and the loop then
+                             // reads it as empty text.
                              GrootboekNr = regel.Elements().ElementAt(0).Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
                              Omschrijving = regel.Elements().ElementAt(1).Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
                              Debet = regel.Elements().ElementAt(3).Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
@@ -100,8 +100,8 @@ namespace MireRen
             string converteCredit;
             foreach (var regel in regels)
             {
-                converteDebet = regel.Debet.Value;
-                converteCredit = regel.Credit.Value;
+                converteDebet = (string)regel.Debet ?? string.Empty;
+                converteCredit = (string)regel.Credit ?? string.Empty;
                 // Swaps the dot for the current culture's separator so TryParse can read it. Under
                 // nl-NL, "1234.567" becomes "1234,567", then 1234.57 after rounding, written back
                 // as "1234,57".
@@ -124,7 +124,7 @@ namespace MireRen
                     converteCredit = converted.ToString();
                 }
 
-                value = regel.GrootboekNr.Value + KOLOM_SCHEIDER + regel.Omschrijving.Value + KOLOM_SCHEIDER + converteDebet + KOLOM_SCHEIDER + converteCredit;
+                value = (string)regel.GrootboekNr + KOLOM_SCHEIDER + (string)regel.Omschrijving + KOLOM_SCHEIDER + converteDebet + KOLOM_SCHEIDER + converteCredit;
                 tijdelijkeInhoud.AppendLine(value);
             }
 
