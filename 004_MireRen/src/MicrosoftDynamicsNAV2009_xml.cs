@@ -67,7 +67,7 @@ namespace MireRen
                 StringBuilder schema = new StringBuilder();
 
                 schema.AppendLine("[IMPORT.TXT]");
-                schema.AppendLine("ColNameHeader=False");
+                schema.AppendLine("ColNameHeader=True");
                 schema.AppendLine("CharacterSet=1252");
                 schema.AppendLine("DecimalSymbol=.");
                 schema.AppendLine("Format=DELIMITED(;)");
@@ -115,17 +115,15 @@ namespace MireRen
 
             StringBuilder nieuwBestand = new StringBuilder();
             string nieuweRegel = string.Empty;
-            // ColNameHeader=False means Jet reads this header line as a data row. Its GrootboekNr
-            // value is the text "GrootboekNr", which is not null, so the Sql filter does not
-            // remove it.
+            // ColNameHeader=True means Jet reads this header line as column names, so it is not
+            // returned as a data row.
             nieuwBestand.AppendLine("GrootboekNr;Omschrijving;Saldo");
 
             foreach (var regel in regels)
             {
 
-                // If the first, second or fifth cell has no Data element, this line throws a
-                // NullReferenceException.
-                string saldo = regel.Saldo.Value;
+                // If the first, second or fifth cell has no Data element, an empty value is used.
+                string saldo = regel.Saldo != null ? regel.Saldo.Value : string.Empty;
                 // The file stores '.' as the decimal separator. It is replaced with the local
                 // separator so that TryParse reads it in the current culture.
                 saldo = saldo.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
@@ -139,7 +137,7 @@ namespace MireRen
                     saldo = afgerondResult.ToString();
                 }
                 
-                nieuweRegel = regel.GrootboekNr.Value + KOLOM_SCHEIDER + regel.Omschrijving.Value + KOLOM_SCHEIDER + saldo;
+                nieuweRegel = (regel.GrootboekNr != null ? regel.GrootboekNr.Value : string.Empty) + KOLOM_SCHEIDER + (regel.Omschrijving != null ? regel.Omschrijving.Value : string.Empty) + KOLOM_SCHEIDER + saldo;
 
                 nieuwBestand.AppendLine(nieuweRegel);
             }
