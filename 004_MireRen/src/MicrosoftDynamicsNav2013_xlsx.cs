@@ -98,7 +98,7 @@ namespace MireRen
                 shtTaak.Name = "LANLERIX";
 
                 // het bronbestand opslaan naar het locatie bestand
-                wkk.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                wkk.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
             catch (Exception exception)
             {
@@ -133,7 +133,7 @@ namespace MireRen
             if (!Path.GetExtension(volledigPadExportbestand).Equals(".xls", StringComparison.CurrentCultureIgnoreCase) && !Path.GetExtension(volledigPadExportbestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase))
                 throw new Exception("Bestand is niet van het correcte type");
 
-            string toPath = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            string toPath = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + ".xlsx";
             // The placeholder is replaced in the stored field, so a second call on the same
             // instance finds no "@@" and keeps the first path.
             connectionString = connectionString.Replace("@@", toPath);
