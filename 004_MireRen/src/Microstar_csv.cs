@@ -123,7 +123,7 @@ ORDER BY Rekening";
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             var tmpFile = new StringBuilder();
-            var lines = File.ReadAllLines(volledigpadTeConvBestand);
+            var lines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             foreach (var line in lines)
             {
                 // The export quotes its fields and separates them with commas, so each closing
@@ -156,10 +156,8 @@ ORDER BY Rekening";
                 tmpFile.AppendLine(grootboekNr + ";" + omschrijving + ";" + debet + ";" + credit);
             }
 
-            // The file is written in the default UTF-8 encoding while the schema declares
-            // CharacterSet=1252, so characters outside ASCII may be read differently by the text
-            // driver.
-            File.WriteAllText(volledigPadTijdelijkBestand, tmpFile.ToString());
+            // The file is written in codepage 1252, which matches CharacterSet=1252 in the schema.
+            File.WriteAllText(volledigPadTijdelijkBestand, tmpFile.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
