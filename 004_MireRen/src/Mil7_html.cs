@@ -154,9 +154,10 @@ namespace MireRen
             result = result.Trim().Replace( @"&nbsp;", " " );
             // Wraps the fragment in a single root element so that XDocument.Parse accepts it.
             result = String.Format( "<thead>{0}</thead>", result );
-            // Escaping runs after &nbsp; has been replaced, so that entity is not double-escaped;
-            // every other & is escaped so the XML parser accepts it.
-            result = result.Replace( @"&", @"&amp;" );
+            // Escaping runs after &nbsp; has been replaced and &amp; has been reduced to a plain
+            // &, so those entities are not double-escaped; every other & is escaped so the XML
+            // parser accepts it.
+            result = result.Replace( @"&amp;", @"&" ).Replace( @"&", @"&amp;" );
 
             return result;
         }
@@ -237,7 +238,7 @@ namespace MireRen
                 sb.AppendLine( sbR.ToString() );
             }
             // Sla het resultaat op in een tijdelijk bestand
-            File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString() );
+            File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding( 1252 ) );
         }
         #endregion
 
