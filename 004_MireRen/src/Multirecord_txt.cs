@@ -49,7 +49,7 @@ namespace MireRen {
             get {
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("[IMPORT.TXT]");
-                sb.AppendLine("ColNameHeader=False");
+                sb.AppendLine("ColNameHeader=True");
                 sb.AppendLine("CharacterSet=1252");
                 sb.AppendLine("DecimalSymbol=.");
                 sb.AppendLine("Format=Delimited(;)");
@@ -152,14 +152,15 @@ namespace MireRen {
             string strOmschrijving = regel.Substring(8, 25).Trim();
             
             // Must run before the amount is cut out, so a header line resets the position before
-            // any data row that follows it. Lines shorter than the new start plus 11 will throw.
+            // any data row that follows it. Lines shorter than the new start plus 11 are padded
+            // with spaces.
             saldoStartIndex = GeefSaldoStartIndex(regel, saldoStartIndex);
 
             if (geldigeRij) {
                 // Debit and credit come from the same balance field; its sign decides which of the
                 // two gets the value.
-                string strDebet = GetDebetAmount(regel.Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim());
-                string strCredit = GetCreditAmount(regel.Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim());
+                string strDebet = GetDebetAmount(regel.PadRight(saldoStartIndex + SALDOKOLOMBREEDTE).Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim());
+                string strCredit = GetCreditAmount(regel.PadRight(saldoStartIndex + SALDOKOLOMBREEDTE).Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim());
                 // The trailing separator gives each row a fifth, empty field beyond the four
                 // columns in the schema.
                 string resultaat = strReknr + KOLOM_SCHEIDER + strOmschrijving + KOLOM_SCHEIDER + strDebet + KOLOM_SCHEIDER + strCredit + KOLOM_SCHEIDER;
