@@ -94,7 +94,7 @@ namespace MireRen
         {
 
             // Laad het bestand in.
-            var lijnen = File.ReadAllLines(volledigpadTeConvBestand);
+            var lijnen = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             // Bepaal de totale breedte van de kolommen.
             var totaleBreedteKoloommen = 0;
@@ -128,7 +128,7 @@ namespace MireRen
             }
 
             // Bewerkt bestand wegschrijven.
-            File.WriteAllText(volledigPadTijdelijkBestand, sbMulti.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sbMulti.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
