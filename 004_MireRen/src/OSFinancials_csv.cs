@@ -82,7 +82,7 @@ namespace MireRen {
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand) {
             StringBuilder nieuweInhoud = new StringBuilder();
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             foreach (string regel in regels) {
                 string[] delen = regel.Split('\t');
@@ -103,11 +103,11 @@ namespace MireRen {
                         string omschrijving = delen[2];
                         string debet = delen[4];
                         string credit = delen[5];
-                        nieuweInhoud.AppendLine(grootboeknummerTekst + ";" + omschrijving + ";" + debet + ";" + credit);
+                        nieuweInhoud.AppendLine(grootboeknummerTekst + ";\"" + omschrijving.Replace("\"", "\"\"") + "\";" + debet + ";" + credit);
                     }
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion
         #region Methods
