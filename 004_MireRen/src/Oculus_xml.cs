@@ -95,9 +95,8 @@ namespace MireRen
 				StringBuilder schema = new StringBuilder();
 
 				schema.AppendLine("[IMPORT.TXT]");
-				// The header line written by Converteer is treated as data, but its GrootboekNr is
-				// not NULL, so it is not filtered out by the query.
-				schema.AppendLine("ColNameHeader=False");
+				// The header line written by Converteer is read as the column header.
+				schema.AppendLine("ColNameHeader=True");
 				schema.AppendLine("CharacterSet=1252");
 				schema.AppendLine("DecimalSymbol=.");
 				schema.AppendLine("Format=DELIMITED(;)");
@@ -158,10 +157,10 @@ namespace MireRen
 			{
 				var grootboek = 0;
 				// A non-integer account number, or account 0, skips the row.
-				int.TryParse(zever.GrootboekNr.Value, out grootboek);
+				int.TryParse((string)zever.GrootboekNr, out grootboek);
 				if (grootboek != 0)
 				{
-					var saldo = zever.Saldo.Value;
+					var saldo = (string)zever.Saldo ?? string.Empty;
 					// The dot is replaced so that parsing under the current culture reads it as
 					// the decimal point. The output then carries the current culture's separator,
 					// while the schema declares a point.
@@ -171,13 +170,13 @@ namespace MireRen
 					{
 						// Any DC value other than "D" counts as credit and negates the amount. For
 						// example 80.456 with "C" gives -80.46.
-						saldoConverted *= zever.DC.Value == "D" ? 1 : -1;
+						saldoConverted *= (string)zever.DC == "D" ? 1 : -1;
 						saldoConverted = Math.Round(saldoConverted, 2);
 
 						saldo = saldoConverted.ToString();
 					}
 
-					regelTekst = zever.GrootboekNr.Value + ";" + zever.Omschrijving.Value + ";" + saldo;
+					regelTekst = (string)zever.GrootboekNr + ";" + (string)zever.Omschrijving + ";" + saldo;
 					sb.AppendLine(regelTekst);
 				}
 			}
