@@ -134,10 +134,14 @@ namespace MireRen
             // .. en vervang de tabs door ;
             foreach(string Regel in Regels)
             {
-                // Tabs become ';' because the schema declares Delimited(;). A ';' already inside a
-                // cell becomes a column break too.
-                s = Regel.Replace('\t', ';');
-                string[] kols = s.Split(new string[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
+                // Tabs become ';' because the schema declares Delimited(;). A cell that already
+                // holds a ';' is put in quotes so it stays one column.
+                string[] kols = Regel.Split('\t');
+                for (int i = 0; i < kols.Length; i++)
+                {
+                    if (kols[i].Contains(KOLOM_SCHEIDER) && !kols[i].StartsWith("\""))
+                        kols[i] = "\"" + kols[i] + "\"";
+                }
                 // Split always returns at least one element, so kols[0] exists even for an empty
                 // line.
                 kols[0] = ControleerGrootboekNummer(kols[0], ref iVolgnummer);
