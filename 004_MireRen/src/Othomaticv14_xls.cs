@@ -17,7 +17,7 @@ namespace MireRen
         /// The @@ placeholder is replaced with the temp workbook path in ConverteerExportBestand. A
         /// second call on the same instance keeps the first path.
         /// </summary>
-        private string connectieString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+        private string connectieString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
 
         /// <summary>
         /// Initializes a new instance of the Othomaticv14_xls class.
