@@ -75,7 +75,7 @@ namespace MireRen
 		#region methodes
 		private void Converteer( string volledigpadTeConvBestand, string volledigPadTijdelijkBestand )
 		{			
-			string te_converteren = File.ReadAllText( volledigpadTeConvBestand, System.Text.Encoding.ASCII);		
+			string te_converteren = File.ReadAllText( volledigpadTeConvBestand, System.Text.Encoding.GetEncoding( 1252 ));		
 			
 			StringBuilder sb = new StringBuilder();
 			
@@ -117,7 +117,7 @@ namespace MireRen
 					sb.AppendLine( kolom1 + KOLOM_SCHEIDER + kolom2 + KOLOM_SCHEIDER + kolom3 + KOLOM_SCHEIDER + kolom4 );
 				}
 			}
-			File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString() );
+			File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString(), System.Text.Encoding.GetEncoding( 1252 ) );
 		}
 		
 		public override void ConverteerExportBestand( string volledigPadExportbestand, string tijdelijkeDirectory )
