@@ -149,10 +149,10 @@ namespace MireRen {
             string credit = "";
             int iGrootboek;
             // Leading zeros are lost because the parsed integer is written back, so "0400" becomes
-            // "400". A number without a description throws at grootboekDelen[1].
+            // "400". A number without a description gets an empty description.
             if (Int32.TryParse(grootboekDelen[0], out iGrootboek)) {
                 grootboeknummer = iGrootboek.ToString();
-                grootboekOmschrijving = grootboekDelen[1];
+                grootboekOmschrijving = grootboekDelen.Length > 1 ? grootboekDelen[1] : "";
                 // Columns 15 and 16 take precedence; columns 11 and 12 are used only when those
                 // are empty. Each row needs at least 16 cells.
                 debet = string.IsNullOrEmpty(regelbestanddelen[14]) ? regelbestanddelen[10] : regelbestanddelen[14];
