@@ -53,9 +53,8 @@ namespace MireRen
 		
 		private void Converteer( string volledigpadTeConvBestand, string volledigPadTijdelijkBestand )
 		{  
-			// Read with the system ANSI code page, matching CharacterSet=1252 in the schema on a
-			// Western code page system.
-			var regels = File.ReadAllLines( volledigpadTeConvBestand, Encoding.Default);
+			// Read with code page 1252, matching CharacterSet=1252 in the schema.
+			var regels = File.ReadAllLines( volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 		
 			var sb = new StringBuilder();
 			var regelbewerkt = string.Empty;
@@ -79,7 +78,7 @@ namespace MireRen
 				
 			}
 		
-			File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString() );
+			File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252) );
 			
 		}
 		
