@@ -122,7 +122,7 @@ namespace MireRen
             // vullen van de lege kolommen opnieuw inlezen, omdat dit in Excel niet voldoet vanwege "trailing nulls"
             StringBuilder sb = new StringBuilder();
             string sInAppen = string.Empty;
-            var tekstInhoud = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand);
+            var tekstInhoud = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             string[] kolommen;
             // Matches account numbers that are digits with optional letters before or after them,
             // such as "A100" or "100B"; letters in the middle do not match.
@@ -164,7 +164,7 @@ namespace MireRen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
 
         }
 
