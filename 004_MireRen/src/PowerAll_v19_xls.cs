@@ -163,12 +163,12 @@ namespace MireRen
                         // string instead of an index exception.
                         var grootboek = reader.FieldCount > 0 ? reader[0].ToString() : "";
                         var omschrijving = reader.FieldCount > 2 ? reader[2].ToString() : "";
-                        // Quotes, currency signs and minus signs are trimmed from both ends, so a
-                        // negative amount loses its sign. For example "-€ 12.50" becomes "12.50".
-                        var debetDezeReeks = reader.FieldCount > 5 ? reader[5].ToString().Trim('\"', '$', '€', '-').Trim() : "";
-                        var debetEindeReeks = reader.FieldCount > 6 ? reader[6].ToString().Trim('\"', '$', '€', '-').Trim() : "";
-                        var creditDezeReeks = reader.FieldCount > 7 ? reader[7].ToString().Trim('\"', '$', '€', '-').Trim() : "";
-                        var creditEindeReeks = reader.FieldCount > 8 ? reader[8].ToString().Trim('\"', '$', '€', '-').Trim() : "";
+                        // Quotes and currency signs are trimmed from both ends; a minus sign is
+                        // kept, so a negative amount keeps its sign.
+                        var debetDezeReeks = reader.FieldCount > 5 ? reader[5].ToString().Trim('\"', '$', '€').Trim() : "";
+                        var debetEindeReeks = reader.FieldCount > 6 ? reader[6].ToString().Trim('\"', '$', '€').Trim() : "";
+                        var creditDezeReeks = reader.FieldCount > 7 ? reader[7].ToString().Trim('\"', '$', '€').Trim() : "";
+                        var creditEindeReeks = reader.FieldCount > 8 ? reader[8].ToString().Trim('\"', '$', '€').Trim() : "";
                         // By default columns 7 and 8 are used; the columns 5 and 6 pair is used
                         // instead as soon as either of them is non-empty.
                         var debet = creditDezeReeks;
@@ -191,9 +191,8 @@ namespace MireRen
                         }
                     }
 
-                    // Written with the WriteAllText default encoding, UTF-8, even though the
-                    // schema declares CharacterSet=1252.
-                    File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+                    // Written with code page 1252, matching the CharacterSet=1252 in the schema.
+                    File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
                 }
             }
             catch
