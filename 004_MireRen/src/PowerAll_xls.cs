@@ -125,17 +125,26 @@ namespace MireRen
             foreach (var regel in regels)
             {
                 var kolommen = regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell");
-
-                // Rows with fewer than five cells, such as titles or blank rows, are skipped.
-                // Cells are taken by position, so a cell left out of the XML shifts the columns
-                // that follow it.
-                if (kolommen != null && kolommen.Count() >= 5)
+                var cellen = new Dictionary<int, XElement>();
+                int positie = 0;
+                foreach (var cel in kolommen)
                 {
-                    var grootboeknr = kolommen.ElementAt(0);
+                    var indexAttribuut = cel.Attribute("{urn:schemas-microsoft-com:office:spreadsheet}Index");
+                    if (indexAttribuut != null)
+                        positie = int.Parse(indexAttribuut.Value) - 1;
+                    cellen[positie++] = cel;
+                }
+
+                // Rows that do not reach the fifth column, such as titles or blank rows, are skipped.
+                // Cells are placed by their position, using the Index attribute when cells
+                // before them were left out of the XML.
+                if (kolommen != null && positie >= 5)
+                {
+                    var grootboeknr = cellen.ContainsKey(0) ? cellen[0] : null;
                     // Cell index 1 is skipped: the description comes from the third cell.
-                    var omschrijving = kolommen.ElementAt(2);
-                    var debetKolom = kolommen.ElementAt(3);
-                    var creditKolom = kolommen.ElementAt(4);
+                    var omschrijving = cellen.ContainsKey(2) ? cellen[2] : null;
+                    var debetKolom = cellen.ContainsKey(3) ? cellen[3] : null;
+                    var creditKolom = cellen.ContainsKey(4) ? cellen[4] : null;
 
                     var grootboeknrDataKolom = grootboeknr == null ? null : grootboeknr.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data");
                     var omschrijvingDataKolom = omschrijving == null ? null : omschrijving.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data");
@@ -160,9 +169,8 @@ namespace MireRen
                 }
             }
 
-            // File.WriteAllText writes UTF-8, while the schema declares CharacterSet=1252, so
-            // non-ASCII characters can be read differently.
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            // The file is written in code page 1252, matching CharacterSet=1252 in the schema.
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
