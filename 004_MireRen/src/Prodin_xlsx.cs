@@ -60,9 +60,9 @@ namespace MireRen
                         "MID( Trim( B.F3 ), (INSTR( Trim( B.F3 ), ' ' ) + 1),  " +
                         "  " +
                         "(  " +
-                        "  INSTR ((INSTR( Trim( B.F3 ), ' ' ) + 1), Trim( B.F3 ), ' ') - (INSTR( Trim( B.F3 ), ' ' ) + 1))) " +
+                        "  INSTR ((INSTR( Trim( B.F3 ), ' ' ) + 1), Trim( B.F3 ) & ' ', ' ') - (INSTR( Trim( B.F3 ), ' ' ) + 1))) " +
                         "&  " +
-                        "MID( Trim( B.F3 ), INSTR ((INSTR( Trim( B.F3 ), ' ' ) + 1), Trim( B.F3 ), ' ') + 1 ) " +
+                        "MID( Trim( B.F3 ), INSTR ((INSTR( Trim( B.F3 ), ' ' ) + 1), Trim( B.F3 ) & ' ', ' ') + 1 ) " +
                         ", '') " +
                         ") AS GrootboekNr " +
                       ", Trim( B.F4 ) As Omschrijving " +
@@ -120,7 +120,7 @@ namespace MireRen
                 // The renamed workbook is saved to the temporary path, so the export file itself
                 // stays unchanged.
                 xlWorkBook.SaveAs(volledigPadTijdelijkBestand,
-                    Excel.XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, false, false,
+                    Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false,
                     Excel.XlSaveAsAccessMode.xlNoChange,
                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
