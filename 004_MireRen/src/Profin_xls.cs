@@ -14,7 +14,7 @@ namespace MireRen
         /// @@ becomes the temporary copy's path. hdr=No gives the F1..Fn column names the query
         /// uses.
         /// </summary>
-        private string connectieString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+        private string connectieString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
 
         public override string ConnectionString
         {
