@@ -128,6 +128,7 @@ namespace MireRen
 			foreach (string s in rijen)
 			{
 				int j = 0;
+				noggetjeTotHetEnd = string.Empty;
 				System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
 				// Tabs inside quoted cells would shift the columns. Splitting on the quote
 				// character puts quoted text at the odd positions, and only there are tabs
@@ -140,8 +141,7 @@ namespace MireRen
 				}
 				string txtGecorrigeerd = string.Join( "\"", l );
 				string[] xlsSplitted = txtGecorrigeerd.Split( new string[] { "\t" }, System.StringSplitOptions.None );
-				// Rows with fewer than 15 cells keep the previous row's value, so a short row
-				// repeats the last account line; before any long row it gives an empty line.
+				// Rows with fewer than 15 cells give an empty line.
 				if ( xlsSplitted.Length >= 15 )
 				{
 					string kolomRek = xlsSplitted[1];
@@ -170,6 +170,7 @@ namespace MireRen
 		{
 			try 
 			{
+				if ( obj == null ) { return; }
 				int intRel = 0;
 				do 
 				{
