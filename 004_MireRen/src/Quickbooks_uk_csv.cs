@@ -119,20 +119,27 @@ namespace MireRen
             for (int i = 2; i < regels.Length - 1; i++)
             {
                 regel = regels[i];
-                // All quotes are removed before the split on commas, so an amount like "1,250.00"
-                // is split into two fields.
+                // Thousands separators in quoted amounts like "1,250.00" are removed first, then all
+                // quotes are removed before the split on commas.
+                regel = Regex.Replace(regel, "\"-?\\d{1,3}(,\\d{3})+(\\.\\d+)?\"", m => m.Value.Replace(",", ""));
                 regel = regel.Replace("\"", "");
                 string[] arrRegel = Regex.Split(regel, ",");
+                if (arrRegel.Length < 3)
+                {
+                    continue;
+                }
                 // The first field holds the ledger number and description separated by spaces. The
                 // number is the first word.
                 string[] arrGrbNrOmschr = arrRegel[0].Split(new char[] { ' ' });
                 string grbNr = arrGrbNrOmschr[0];
                 arrGrbNrOmschr[0] = "";
-                // This assumes at least two words; a field without a space throws
-                // IndexOutOfRangeException. The words are joined without spaces, so "4000 Sales
-                // Income" gives description "SalesIncome".
-                arrGrbNrOmschr[1] = "";
-                string omschr = String.Join("", arrGrbNrOmschr);
+                // The second word is cleared when present. The remaining words are joined with
+                // spaces.
+                if (arrGrbNrOmschr.Length > 1)
+                {
+                    arrGrbNrOmschr[1] = "";
+                }
+                string omschr = String.Join(" ", arrGrbNrOmschr).Trim();
                 // Empty amounts become 0.00, so the schema's dot decimal symbol always gets a
                 // number.
                 string debet = "0.00";
