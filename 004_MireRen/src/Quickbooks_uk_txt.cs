@@ -109,12 +109,12 @@ namespace MireRen
                 string[] velden = Regex.Split(regel, ";" );
                 // The first field starts with the account number followed by a space; elements 0
                 // and 1 are blanked and the rest joined without spaces, e.g. "4000 x Sales Income"
-                // gives "SalesIncome". A first field without a space throws IndexOutOfRange on
-                // elementen[1].
+                // gives "SalesIncome". A first field without a space gives an empty description.
                 string[] elementen = velden[0].Split(' ');
                 string subvelden1 = elementen[0];
                 elementen[0] = "";
-                elementen[1] = "";
+                if (elementen.Length > 1)
+                    elementen[1] = "";
                 string GRB_velden = string.Join("", elementen);
 
                 // Empty debit or credit fields become "0,00"; velden[2] requires at least three
