@@ -30,8 +30,8 @@ namespace MireRen
     public override string Sql => "(SELECT "
       + "  Trim( B.F1 ) AS GrootboekNr "
       + ", Trim( B.F2 ) As Omschrijving "
-      + ", IIF (Format (B.F11, \"0.00\") = \"0,00\" OR Format (B.F11, \"0.00\") = \"0,00\", B.F13, B.F11) AS Debet "
-      + ", IIF (Format (B.F12, \"0.00\") = \"0,00\" OR Format (B.F12, \"0.00\") = \"0,00\", B.F14, B.F12) AS Credit "
+      + ", IIF (Format (B.F11, \"0.00\") = \"0,00\" OR Format (B.F11, \"0.00\") = \"0.00\", B.F13, B.F11) AS Debet "
+      + ", IIF (Format (B.F12, \"0.00\") = \"0,00\" OR Format (B.F12, \"0.00\") = \"0.00\", B.F14, B.F12) AS Credit "
       + "FROM [LANLERIX$] B "
       + "WHERE NOT B.F1 IS NULL "
       + "ORDER BY B.F1)";
@@ -81,7 +81,7 @@ namespace MireRen
       if( !Path.GetExtension( volledigPadExportbestand ).Equals( ".xml", StringComparison.CurrentCultureIgnoreCase ) )
         throw new Exception( "Bestand is niet van het correcte type" );
 
-      string volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import.xls";
+      string volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import.xlsx";
       // Replaced before the workbook exists; the query reads the saved copy, not the XML export.
       connectionstring = connectionstring.Replace( "@@", volledigPadTijdelijkBestand );
       Converteer( volledigPadExportbestand, volledigPadTijdelijkBestand );
