@@ -20,7 +20,7 @@ namespace MireRen
         /// The @@ placeholder is replaced with the temp workbook path in ConverteerExportBestand.
         /// Because of that, a second call on the same instance keeps the first path.
         /// </summary>
-        private string connectionstring = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+        private string connectionstring = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
 
         /// <summary>
         /// Initializes a new instance of the Reeleezeev2_xml class.
@@ -81,13 +81,13 @@ namespace MireRen
         public override string Sql
         {
             // [LANLERIX$] only exists because Converteer renames the first sheet. A formatted value
-            // of "0,00" in F10/F11 means that column is empty of amount, so F12/F13 is used
+            // of "0,00" or "0.00" in F10/F11 means that column is empty of amount, so F12/F13 is used
             // instead.
             get { return @"(SELECT " +
                                     " Trim( B.F1 ) AS GrootboekNr " +
                                     ", Trim( B.F2 ) As Omschrijving " +
-                                    ", IIF (Format (B.F10, \"0.00\") = \"0,00\" OR Format (B.F10, \"0.00\") = \"0,00\", B.F12, B.F10) AS Debet " +
-                                    ", IIF (Format (B.F11, \"0.00\") = \"0,00\" OR Format (B.F11, \"0.00\") = \"0,00\", B.F13, B.F11) AS Credit " +
+                                    ", IIF (Format (B.F10, \"0.00\") = \"0,00\" OR Format (B.F10, \"0.00\") = \"0.00\", B.F12, B.F10) AS Debet " +
+                                    ", IIF (Format (B.F11, \"0.00\") = \"0,00\" OR Format (B.F11, \"0.00\") = \"0.00\", B.F13, B.F11) AS Credit " +
                                     "FROM [LANLERIX$] B WHERE NOT B.F1 IS NULL " +
                                     "ORDER BY B.F1)"; }
         }
