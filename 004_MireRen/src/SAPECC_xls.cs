@@ -78,7 +78,7 @@ namespace MireRen
                 wrkWorksheet = (Worksheet)wrkWorkbook.Worksheets[1];
                 // The query reads [LANLERIX$], so the first sheet must carry this name.
                 wrkWorksheet.Name = "LANLERIX";
-                wrkWorkbook.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlWorkbookNormal, ReadOnlyRecommended: false, CreateBackup: false);
+                wrkWorkbook.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlOpenXMLWorkbook, ReadOnlyRecommended: false, CreateBackup: false);
             }
             catch (Exception ex)
             {
@@ -111,7 +111,7 @@ namespace MireRen
             if (!Path.GetExtension(volledigPadExportbestand).Equals(".xls", StringComparison.CurrentCultureIgnoreCase) && !Path.GetExtension(volledigPadExportbestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase))
                 throw new Exception("Bestand is niet van het correcte type");
 
-            string tijdelijkbestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            string tijdelijkbestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import.xlsx";
             // This only changes the field the first time. After that, @@ is gone.
             connectieString = connectieString.Replace("@@", tijdelijkbestand);
             this.Converteer(volledigPadExportbestand, tijdelijkbestand);
