@@ -68,9 +68,9 @@ namespace MireRen
             {
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("[IMPORT.TXT]");
-                // ColNameHeader=True makes Jet treat the first data line as a header. Converteer
-                // writes no header, so the first account is taken as the header.
-                sb.AppendLine("ColNameHeader=True");
+                // ColNameHeader=False because Converteer writes no header, so the first line
+                // is already an account.
+                sb.AppendLine("ColNameHeader=False");
                 sb.AppendLine("CharacterSet=1252");
                 sb.AppendLine("DecimalSymbol=,");
                 sb.AppendLine("Format=Delimited(;)");
@@ -105,9 +105,9 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand">Het gesconverteerde bestand</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            // Read with the default UTF-8 encoding. Lines pair up as account line then amount
-            // line; an odd final line is never written.
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            // Read with code page 1252 to match CharacterSet in Schema. Lines pair up as account
+            // line then amount line; an odd final line is never written.
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             StringBuilder sb = new StringBuilder();
 
@@ -146,7 +146,7 @@ namespace MireRen
                 }
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
