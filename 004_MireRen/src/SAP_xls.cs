@@ -88,7 +88,7 @@ namespace MireRen {
                 // The name must match [LANLERIX$] in Sql, or the query finds no table.
                 sourceExcel.Name = "LANLERIX";
 
-                excelWorkbook.SaveAs( volledigPadTijdelijkBestand, Excel.XlFileFormat.xlWorkbookNormal,
+                excelWorkbook.SaveAs( volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook,
                  System.Type.Missing, System.Type.Missing,
                  false, false,
                  Excel.XlSaveAsAccessMode.xlNoChange, System.Type.Missing, System.Type.Missing,
@@ -129,7 +129,7 @@ namespace MireRen {
             }
 
             string tijdelijkExportbestand = tijdelijkeDirectory + Path.DirectorySeparatorChar +
-              @"import" + Path.GetExtension( volledigPadExportbestand );
+              @"import.xlsx";
             // Replace only acts while @@ is still present, so a second call on the same instance
             // keeps the first path.
             connectieString = connectieString.Replace( "@@", tijdelijkExportbestand );
