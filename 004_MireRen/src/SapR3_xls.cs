@@ -31,7 +31,7 @@ namespace MireRen
         /// hdr=No the columns are named F1, F2 and so on, and IMEX=1 reads columns of mixed type as
         /// text.
         /// </summary>
-        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public override string ConnectionString
         {
