@@ -108,7 +108,7 @@ namespace MireRen
                 // example, "10,5" plus "2" gives "12.50".
                 string _debet = (_kolom3 + _kolom5) .ToString("0.00", new System.Globalization.CultureInfo("en-US"));
                 string _credit = (_kolom4 + _kolom6).ToString("0.00", new System.Globalization.CultureInfo("en-US"));
-                _sb.AppendLine(_kolom1 + "," + _kolom2 + "," + _debet + "," + _credit);
+                _sb.AppendLine(_kolom1 + ",\"" + _kolom2 + "\"," + _debet + "," + _credit);
             }
 
             File.WriteAllText(volledigPadTijdelijkBestand, _sb.ToString());
