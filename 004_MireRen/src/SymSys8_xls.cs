@@ -16,7 +16,7 @@ namespace MireRen
             {
                 // With hdr=No the ACE driver names the sheet columns F1, F2 and so on. IMEX=1
                 // makes mixed columns read as text.
-                return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+                return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
             }
         }
         #endregion ConnectionString
