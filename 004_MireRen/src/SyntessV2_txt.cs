@@ -112,14 +112,14 @@ namespace MireRen {
                 return;
             }
             nummerKandidaat = gbm.Vertaal(nummerKandidaat);
-            // Description is at positions 7 to 36. The balance at 75 to 86 needs lines of at least
-            // 87 characters; the length check above 80 does not cover that, so shorter lines
-            // throw.
+            // Description is at positions 7 to 36. The balance is at 75 to 86; on lines shorter
+            // than 87 characters the part of it that is present is used.
             string strOmschrijving = regel.Substring(7, 30).Trim();
+            string strBedrag = regel.Substring(75, Math.Min(12, regel.Length - 75)).Trim();
             // As in GetDebetAmount and GetCreditAmount, the sign decides whether the single
             // balance field goes to debit or to credit.
-            string strDebet = GetDebetAmount(regel.Substring(75, 12).Trim());
-            string strCredit = GetCreditAmount(regel.Substring(75, 12).Trim());
+            string strDebet = GetDebetAmount(strBedrag);
+            string strCredit = GetCreditAmount(strBedrag);
             string resultaat = nummerKandidaat + KOLOM_SCHEIDER + strOmschrijving + KOLOM_SCHEIDER + strDebet + KOLOM_SCHEIDER + strCredit + KOLOM_SCHEIDER;
             nieuweInhoud.AppendLine(resultaat);
         }
