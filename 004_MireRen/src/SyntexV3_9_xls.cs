@@ -123,7 +123,9 @@ namespace MireRen
                                 // catch then skips that row, along with any other error in this
                                 // cell.
                                 string val = ((string)xlWorkSheet.Cells[d, 1].Value2.ToString());
-                                xlWorkSheet.Cells[d, 1].Value2 = ControleerGrootboekNummer(ref val);
+                                int komma = val.IndexOf(',');
+                                string nummer = komma >= 0 ? val.Substring(0, komma) : val;
+                                xlWorkSheet.Cells[d, 1].Value2 = ControleerGrootboekNummer(ref nummer) + (komma >= 0 ? val.Substring(komma) : string.Empty);
                             }
                             catch
                             {
