@@ -105,7 +105,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand">Het tijdelijke txt bestand</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string fileContent = File.ReadAllText(volledigpadTeConvBestand);
+            string fileContent = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             // The lazy pattern matches each quoted span separately. "." does not match a newline,
             // so a quoted value spanning lines is left unchanged.
             Regex regex = new Regex("\"(.*?)\"", RegexOptions.IgnorePatternWhitespace | RegexOptions.Multiline);
@@ -119,7 +119,7 @@ namespace MireRen
 
             // Apart from the quoted values, the file is copied unchanged, so the source must
             // already be ';'-delimited.
-            File.WriteAllText(volledigPadTijdelijkBestand, fileResult);
+            File.WriteAllText(volledigPadTijdelijkBestand, fileResult, Encoding.GetEncoding(1252));
         }
 
         /// <summary>
