@@ -99,7 +99,7 @@ namespace MireRen
         /// </summary>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            var regels = System.IO.File.ReadAllLines(volledigpadTeConvBestand);
+            var regels = System.IO.File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             string[] aKolom;
             string sRegel;
             StringBuilder builder = new StringBuilder();
@@ -134,10 +134,10 @@ namespace MireRen
                 sKolomNaarNul = sKolomNaarNul.Replace(".", "");
 
                 // Vervang de oude tekststring door de nieuwe met de aangepaste grootboekrekening.
-                builder.AppendLine(sRegel.Replace(aKolom[0], sKolomNaarNul));
+                builder.AppendLine(sKolomNaarNul + sRegel.Substring(aKolom[0].Length));
             }
 
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, builder.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, builder.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
