@@ -89,8 +89,8 @@ namespace MireRen {
             if ( regel.Length < startIndex + kolomBreedte ) {
                 nieuweRegel += KOLOM_SCHEIDER;
             } else {
-                nieuweRegel += regel.Substring( startIndex, kolomBreedte
-                  ).Trim().Replace( "\"", "'" ) + KOLOM_SCHEIDER;
+                nieuweRegel += "\"" + regel.Substring( startIndex, kolomBreedte
+                  ).Trim().Replace( "\"", "'" ) + "\"" + KOLOM_SCHEIDER;
                 startIndex += kolomBreedte;
             }
             return startIndex;
