@@ -94,9 +94,9 @@ namespace MireRen
                 // called its first sheet.
                 sheet.Name = "LANLERIX";
 
-                // The temporary file keeps the extension of the source, while the save format is
-                // the classic workbook format.
-                workbook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, Missing.Value, Missing.Value, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                // The temporary file is saved in the XML workbook format that the connection
+                // string declares.
+                workbook.SaveAs(volledigPadTijdelijkBestand, Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook, Missing.Value, Missing.Value, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
             }
             catch (Exception ex)
             {
@@ -144,9 +144,9 @@ namespace MireRen
             }
 
 
-            // The temporary file is always named "import" plus the source extension, so a second
+            // The temporary file is always named "import.xlsx", so a second
             // conversion in the same directory overwrites the first.
-            string volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            string volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + ".xlsx";
 
             // The placeholder is replaced in the field itself, so only the first call on an
             // instance sets the path; later calls find no "@@" and keep the old path.
