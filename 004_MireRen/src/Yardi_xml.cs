@@ -172,6 +172,7 @@ namespace MireRen
             }
             catch 
             {
+                throw;
             }
         }
 
