@@ -75,7 +75,7 @@ namespace MireRen
                     else
                         credit = Math.Abs(benadrag).ToString();
                     // Rows without a ledger number are skipped; any exception ends reading and
-                    // returns the rows gathered so far.
+                    // is passed on to the caller.
                     if(!string.IsNullOrEmpty(grootboeknr))
                         dt.Rows.Add(grootboeknr,accountnaam,kostenplaats, "", debet,credit);
                 }
@@ -84,6 +84,7 @@ namespace MireRen
             }
             catch
             {
+                throw;
             }
                 return dt;
         }
