@@ -514,8 +514,8 @@ namespace TorroNia
 
                             // Filters only the last column, the one holding the hasChildned flag;
                             // rows start at 3 because rows 1 and 2 are header and date. With 9
-                            // columns and 40 rows this gives "I3:I40".
-                            openXmlWriter.WriteStartElement(new AutoFilter { Reference = string.Format("{0}3:{0}{1}", OXMLHelper.GetExcelKolomLetter(dataTable.Columns.Count), dataTable.Rows.Count) });
+                            // columns and 40 rows this gives "J3:J42".
+                            openXmlWriter.WriteStartElement(new AutoFilter { Reference = string.Format("{0}3:{0}{1}", OXMLHelper.GetExcelKolomLetter(dataTable.Columns.Count), dataTable.Rows.Count + 2) });
                             openXmlWriter.WriteEndElement();
                             // The original SheetData is skipped whole, so any rows the template
                             // had there are replaced entirely by the generated ones.
