@@ -528,7 +528,7 @@ namespace TorroNia
                     for (var i = 1; i <= Consolidatie.AantalPeriodes; i++)
                     {
                         var periode = string.Empty;
-                        if (Consolidatie.AantalPeriodes == 12)
+                        if (Consolidatie.AantalPeriodes == 12 || Consolidatie.AantalPeriodes == 4)
                         {
                             var periodeNr = i + Consolidatie.StartPeriode;
                             var jaarNr = jaarErVoor;
@@ -778,6 +778,7 @@ namespace TorroNia
             this.Consolidatie = this.cmbConsolidaties.SelectedItem as Consolidatie;
 
             cmbRapportages.Items.Clear();
+            this._lijstMetMogelijkeRapportages = null;
             this.cmbRapportages.Items.AddRange(this.LijstMetMogelijkeRapportages.Keys.ToArray());
 
             // When the rights are empty, the PDF checkbox keeps its current visibility.
