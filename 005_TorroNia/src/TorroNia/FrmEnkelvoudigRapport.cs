@@ -289,8 +289,9 @@ namespace TorroNia
 		}
 
 		/// <summary>
-		/// Opens the chosen template with write access, so a locked or read-only file makes Open
-		/// throw. A workbook with no "Bron" sheet but with a "JaarBron" sheet is a year overview.
+		/// Opens the chosen template for reading only, sharing it with other programs, so a
+		/// read-only file or one open elsewhere can still be read. A workbook with no "Bron" sheet
+		/// but with a "JaarBron" sheet is a year overview.
 		/// Otherwise "MO_" anywhere in the name, in any case, decides it.
 		/// </summary>
 		private void SchakelTussenMaandOvzEnMaandVersch()
@@ -298,7 +299,8 @@ namespace TorroNia
 			bool flag = string.IsNullOrEmpty(this.cmbRapportages.Text);
 			if (!flag)
 			{
-				using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Open(this.GekozenExcelTemplate, true))
+				using (FileStream fileStream = new FileStream(this.GekozenExcelTemplate, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Open(fileStream, false))
 				{
 					WorkbookPart workbookPart = spreadsheetDocument.WorkbookPart;
 					bool flag2 = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "Bron") == null;
