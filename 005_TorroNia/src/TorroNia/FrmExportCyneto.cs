@@ -45,6 +45,10 @@ namespace TorroNia
             set
             {
                 _consolidatie = value;
+                if (value != null)
+                {
+                    rdbGeconsolideerd.Checked = true;
+                }
                 // Every assignment rebuilds both period lists and clears the chosen periods.
                 ToonBeschikbarePeriodes();
             }
@@ -105,7 +109,7 @@ namespace TorroNia
                 }
                 else
                 {
-                    if (consolidatiebestandPadLijst.LijstMetBeschikbarePeriodes.ContainsKey(cmbPeriode1.Text))
+                    if (consolidatiebestandPadLijst != null && consolidatiebestandPadLijst.LijstMetBeschikbarePeriodes.ContainsKey(cmbPeriode1.Text))
                     {
                         return consolidatiebestandPadLijst.LijstMetBeschikbarePeriodes[cmbPeriode1.Text];
                     }
@@ -140,7 +144,7 @@ namespace TorroNia
                 }
                 else
                 {
-                    if (consolidatiebestandPadLijst.LijstMetBeschikbarePeriodes.ContainsKey(cmbPeriode2.Text))
+                    if (consolidatiebestandPadLijst != null && consolidatiebestandPadLijst.LijstMetBeschikbarePeriodes.ContainsKey(cmbPeriode2.Text))
                     {
                         return consolidatiebestandPadLijst.LijstMetBeschikbarePeriodes[cmbPeriode2.Text];
                     }
@@ -434,6 +438,7 @@ namespace TorroNia
                 lblKlantrelatie.Visible = true;
                 lblConsolidatie.Visible = false;
             }
+            ToonBeschikbarePeriodes();
         }
 
         private void FrmExportCyneto_Shown(object sender, EventArgs e)
