@@ -37,17 +37,17 @@ namespace TorroNia
             set
             {
                 _Klantrelatie = value;
-                // Runs before the scenarios are reloaded. LaadBudgetScenarios can change the
-                // selected scenario, which raises its SelectedIndexChanged and reloads the periods
-                // again with the new scenario.
-                ToonBeschikbarePeriodes();
+                // Runs after the scenarios are reloaded, so the periods are read with a scenario
+                // of this client. LaadBudgetScenarios can change the selected scenario, which
+                // raises its SelectedIndexChanged and reloads the periods as well.
                 LaadBudgetScenarios();
+                ToonBeschikbarePeriodes();
 
                 // FindStringExact picks the first item with this name, or -1 when none matches.
-                // When this setter is reached from the combo's own event, the index is usually
-                // unchanged and no second event is raised.
+                // When this setter is reached from the combo's own event, the selected item is
+                // already this client, so the index is kept and no second event is raised.
                 if (_Klantrelatie == null) { cmbKlantrelaties.SelectedIndex = -1; }
-                else { cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage); }
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie) { cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage); }
             }
         }
         public string GekozenExcelTemplate
@@ -103,9 +103,11 @@ namespace TorroNia
         {
             if (string.IsNullOrEmpty(cmbRapportages.Text)) { return; }
 
-            // Reads the chosen template's sheet names to pick the mode. The file is opened with
-            // write access, so it must not be read-only or opened elsewhere.
-            using (DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(this.GekozenExcelTemplate, true))
+            // Reads the chosen template's sheet names to pick the mode. The file is opened
+            // read-only and shared with other programs, so a read-only file or one open elsewhere
+            // can still be read.
+            using (FileStream fileStream = new FileStream(this.GekozenExcelTemplate, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(fileStream, false))
             {
                 DocumentFormat.OpenXml.Packaging.WorkbookPart wbPart = document.WorkbookPart;
                 DocumentFormat.OpenXml.Spreadsheet.Sheet theSheet = wbPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().FirstOrDefault(s => s.Name == "Bron");
