@@ -308,6 +308,7 @@ namespace TorroNia
             else
             {
                 Properties.Settings.Default.ManagementdashUsername = "";
+                Properties.Settings.Default.Save();
             }
         }
 
