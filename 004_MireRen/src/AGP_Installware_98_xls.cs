@@ -23,7 +23,7 @@ namespace MireRen
         /// </summary>
         string connectionString = (@"Provider=Microsoft.ACE.OLEDB.12.0;" +
             "Data Source=@@;" +
-            "Extended Properties=\"Excel 12.0 Xml;" +
+            "Extended Properties=\"Excel 8.0;" +
             "hdr=No;" +
             "IMEX=1\";" +
             "Persist Security Info=False");
