@@ -51,7 +51,7 @@ namespace MireRen
         /// <summary>
         /// This field is rewritten once @@ is replaced in ConverteerExportBestand.
         /// </summary>
-        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
