@@ -80,14 +80,15 @@ namespace MireRen
 
         /// <summary>
         /// Appends one trimmed field plus ';' and returns the next start position. A field that
-        /// does not fit becomes empty and leaves the start unchanged, so the next width is measured
-        /// from the same position.
+        /// does not fit gets the text that remains (possibly empty), and the start still advances
+        /// by the field width.
         /// </summary>
         private int VoegKolomAanRegelToe(string regel, ref string nieuweRegel, int kolomBreedte, int startIndex)
         {
             if (regel.Length < startIndex + kolomBreedte)
             {
-                nieuweRegel = nieuweRegel + KOLOM_SCHEIDER;
+                nieuweRegel = nieuweRegel + (startIndex < regel.Length ? regel.Substring(startIndex).Trim() : string.Empty) + KOLOM_SCHEIDER;
+                startIndex = startIndex + kolomBreedte;
             }
             else
             {
@@ -110,8 +111,8 @@ namespace MireRen
             string NieuweRegel = string.Empty;
             string[] Inhoud = Invoer.Split(new string[] { "\r\n" }, StringSplitOptions.None);
             int StartIndex = 0;
-            // Lines are not padded. For example, a 20-character line yields only the account
-            // number, followed by six empty fields.
+            // Lines are not padded. For example, a 20-character line yields the account number
+            // and the rest of the line as description, followed by five empty fields.
             foreach (string Regelinvoer in Inhoud)
             {
                 StartIndex = 0;
