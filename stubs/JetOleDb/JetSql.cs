@@ -2,7 +2,7 @@
 // (optionally aliased), WHERE, ORDER BY, and parenthesised SELECTs joined by UNION [ALL]. Expressions follow
 // Jet: NULL propagates, + joins two texts and adds otherwise, & joins, text compares ignore case, NOT of a
 // number is bitwise, LIKE takes * ? # [..] patterns. Functions: Trim, UCase, InStr, IIf, Mid, Len, Left,
-// Format, Chr, IsNull, Round, CDbl, Abs, String. Texts and numbers convert with the current culture, as Jet
+// Format, Chr, IsNull, IsNumeric, Round, CDbl, Abs, String. Texts and numbers convert with the current culture, as Jet
 // uses the regional settings.
 using System;
 using System.Collections.Generic;
@@ -398,6 +398,7 @@ namespace JetOleDb
                     // Jet lets the false part out; it is then NULL.
                     return r => Waar(a[0](r)) == true ? a[1](r) : a.Length > 2 ? a[2](r) : null;
                 case "ISNULL": return r => a[0](r) == null;
+                case "ISNUMERIC": return r => { object v = a[0](r); double getal; return v != null && (!(v is string) || double.TryParse((string)v, NumberStyles.Any, CultureInfo.CurrentCulture, out getal)); };
                 case "TRIM": return nietNull(w => Tekst(w[0]).Trim(' '));
                 case "UCASE": return nietNull(w => Tekst(w[0]).ToUpper());
                 case "LEN": return nietNull(w => (double)Tekst(w[0]).Length);
