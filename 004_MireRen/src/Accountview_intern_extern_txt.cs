@@ -118,7 +118,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder sb = new StringBuilder();
 
             // Starts at 1, so the first line of the export, a header, is always skipped.
@@ -187,7 +187,7 @@ namespace MireRen
             }
 
             // Schrijf nieuwe tekst in nieuw te converteren bestand.
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         override public void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
