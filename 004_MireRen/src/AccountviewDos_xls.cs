@@ -122,7 +122,7 @@ namespace MireRen
                 Thread.CurrentThread.CurrentCulture = ci;
             }
 
-            string[] txtInhoud = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] txtInhoud = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             StringBuilder sbFinaal = new StringBuilder();
             // Header names match Col1 to Col4 of the schema because ColNameHeader=True. The
             // trailing separator adds an empty fifth column.
@@ -148,7 +148,7 @@ namespace MireRen
                     sbFinaal.AppendLine(_grbNr + KOLOM_SCHEIDER + _omschr + KOLOM_SCHEIDER + _debet + KOLOM_SCHEIDER + _credit + KOLOM_SCHEIDER);
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sbFinaal.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sbFinaal.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
