@@ -159,7 +159,7 @@ namespace MireRen
             // description, the second sets the cost-centre code and its description.
             bool reg2 = true;
 
-            using (StreamReader sr = File.OpenText(bestandsnaam))
+            using (StreamReader sr = new StreamReader(bestandsnaam, System.Text.Encoding.GetEncoding(1252)))
             {
                 while (!sr.EndOfStream)
                 {
