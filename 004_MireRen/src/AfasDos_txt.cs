@@ -91,7 +91,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] Inhoud = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] Inhoud = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             int Aantalkar = 0;
             foreach (Kolombreedtes Kolom in Enum.GetValues(typeof(Kolombreedtes)))
             {
@@ -117,7 +117,7 @@ namespace MireRen
                 // Each output line ends with a trailing ';' after the fourth field.
                 Regel.AppendLine(NieuweRegel);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, Regel.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, Regel.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
