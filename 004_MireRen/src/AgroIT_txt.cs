@@ -87,7 +87,7 @@ namespace MireRen
 
         private void Converteer(String volledigpadTeConvBestand, String volledigPadTijdelijkBestand)
         {
-            String[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             Int32 totaleBreedte = 0;
             foreach (Kolombreedtes en in Enum.GetValues(typeof(Kolombreedtes)))
@@ -142,7 +142,7 @@ namespace MireRen
                 // driver reads the first converted line as column names.
                 tekstNieuwBestand.AppendLine(nieuweRegel);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, tekstNieuwBestand.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tekstNieuwBestand.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
