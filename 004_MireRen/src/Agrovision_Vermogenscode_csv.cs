@@ -127,7 +127,7 @@ namespace MireRen {
         private void Converteer( string volledigpadTeConvBestand , string volledigPadTijdelijkBestand ) {
             var sb = new StringBuilder();
 
-            var regels = File.ReadAllLines( volledigpadTeConvBestand );
+            var regels = File.ReadAllLines( volledigpadTeConvBestand , Encoding.GetEncoding( 1252 ) );
 
             //Schrijf de header van het geimporteerde bestand
             sb.AppendLine( "Nr;Omschrijving;Debet;Credit;" );
@@ -180,7 +180,7 @@ namespace MireRen {
                 }
             }
             //maak het bestand aan
-            File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() );
+            File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() , Encoding.GetEncoding( 1252 ) );
         }
 
         private string[] CleanUp( string[] p ) {
