@@ -49,7 +49,7 @@ namespace MireRen
 
 
 
-            String[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] regels = File.ReadAllLines(volledigpadTeConvBestand, System.Text.Encoding.GetEncoding(1252));
 
 
             int debetPos = 0;
