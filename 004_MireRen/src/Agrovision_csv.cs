@@ -75,7 +75,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             StringBuilder sb = new System.Text.StringBuilder();
-            string[] lines = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] lines = File.ReadAllLines(volledigpadTeConvBestand, System.Text.Encoding.GetEncoding(1252));
             // Header line for ColNameHeader=True; the names need not match Schema, because Jet
             // takes them from schema.ini.
             sb.AppendLine("Nr;Omschrijving;Debet;Credit;");
@@ -129,7 +129,7 @@ namespace MireRen
                     }
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), System.Text.Encoding.GetEncoding(1252));
         }
 
         private string[] CleanUp(string[] velden)
