@@ -137,7 +137,7 @@ namespace MireRen
                 StringBuilder sbResult = new System.Text.StringBuilder();
                 // This header line is consumed by ColNameHeader=True in Schema.
                 sbResult.AppendLine("Grootboeknr;Omschrijving;Debet;Credit;");
-                string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand);
+                string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand, System.Text.Encoding.GetEncoding(1252));
                 foreach (string regel in lines)
                 {
                     string[] brokken = regel.Split(new char[] { ',' });
@@ -175,7 +175,7 @@ namespace MireRen
                         }
                     }
                 }
-                File.WriteAllText(volledigPadTijdelijkBestand, sbResult.ToString());
+                File.WriteAllText(volledigPadTijdelijkBestand, sbResult.ToString(), System.Text.Encoding.GetEncoding(1252));
             }
             catch (Exception ex)
             {
