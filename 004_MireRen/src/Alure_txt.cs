@@ -167,7 +167,7 @@ namespace MireRen
 
         private void Converteer( string volledigpadTeConvBestand , string volledigPadTijdelijkBestand )
         {
-            var regels = File.ReadAllLines( volledigpadTeConvBestand );
+            var regels = File.ReadAllLines( volledigpadTeConvBestand , Encoding.GetEncoding( 1252 ) );
 
             var sb = new StringBuilder();
             var nieuweRegel = string.Empty;
@@ -201,7 +201,7 @@ namespace MireRen
                 sb.AppendLine( nieuweRegel );
             }
 
-            File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() );
+            File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() , Encoding.GetEncoding( 1252 ) );
         }
 
         /// <summary>
