@@ -130,7 +130,7 @@ namespace MireRen
 
             StringBuilder sb = new StringBuilder();
             string tempZin = string.Empty;
-            string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand, System.Text.Encoding.GetEncoding(1252));
             foreach (string s in lines)
             {
                 // Replace the \t with ';', scheidt de opmaak netjes van elkaar.
@@ -142,7 +142,7 @@ namespace MireRen
                 // The trailing Trim only removes whitespace, so the padding semicolons are kept.
                 sb.AppendLine(tempZin.Trim());
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), System.Text.Encoding.GetEncoding(1252));
         }
 
         #region Overrides
