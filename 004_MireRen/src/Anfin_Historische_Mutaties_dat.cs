@@ -151,7 +151,7 @@ namespace MireRen {
         private void Converteer( string volledigpadTeConvBestand , string volledigPadTijdelijkBestand ) {
             // The whole file is read at once so the form-feed replacement below can work across
             // line boundaries.
-            var regels = File.ReadAllText( volledigpadTeConvBestand );
+            var regels = File.ReadAllText( volledigpadTeConvBestand , Encoding.GetEncoding( 1252 ) );
 
             ///////////////////////////////////////////////////////////
             // Als ergens in het bestand de formfeed-kar voorkwomt dan gaat de inleeshandeling fout.
@@ -196,7 +196,7 @@ namespace MireRen {
                 sb.AppendLine( nieuweRegel );
             }
 
-            File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() );
+            File.WriteAllText( volledigPadTijdelijkBestand , sb.ToString() , Encoding.GetEncoding( 1252 ) );
         }
 
         /// <summary>
