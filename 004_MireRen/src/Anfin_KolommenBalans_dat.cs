@@ -142,7 +142,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
 
-            string content = File.ReadAllText(volledigpadTeConvBestand);
+            string content = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             // Turns CR plus form feed at page breaks into ordinary line breaks, so that each page
             // starts on a new line.
@@ -182,7 +182,7 @@ namespace MireRen
             }
 
             // Schrijf nieuwe tekst in nieuw te converteren bestand.
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         override public void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
