@@ -100,7 +100,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string Invoer = File.ReadAllText(volledigpadTeConvBestand);
+            string Invoer = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             // A "\r\f" line end (carriage return and form feed) is turned into "\r\n", so those
             // lines are split like ordinary ones.
             while (Invoer.IndexOf("\r\f") >= 0)
@@ -126,7 +126,7 @@ namespace MireRen
                 StartIndex = VoegKolomAanRegelToe(Regelinvoer, ref NieuweRegel, (Int32)Kolombreedtes.AANTAL_KAR_SALDIBALANSCREDIT, StartIndex);
                 Regel.AppendLine(NieuweRegel);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, Regel.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, Regel.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
