@@ -94,7 +94,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] bestandInRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] bestandInRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             var nieuweInhoud = new StringBuilder();
             nieuweInhoud.AppendLine("GrootboekNummer;Omschrijving;Debet;Credit");
             var regel = string.Empty;
@@ -109,7 +109,7 @@ namespace MireRen
                     HaalRij(r.PadRight(125), nieuweInhoud);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
         private void HaalRij(string regel, StringBuilder nieuweInhoud)
         {
