@@ -128,7 +128,7 @@ namespace MireRen
                 nieuweInhoud.AppendLine(nieuweRegel);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
