@@ -81,7 +81,7 @@ namespace MireRen
         {
             StringBuilder sbFinaal = new StringBuilder();
 
-            string[] csvInhoud = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] csvInhoud = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             sbFinaal.AppendLine("Nr" + KOLOM_SCHEIDER + "Omschrijving" + KOLOM_SCHEIDER + "Debet" + KOLOM_SCHEIDER + "Credit" + KOLOM_SCHEIDER);
             foreach (string csvRegel in csvInhoud)
             {
@@ -116,7 +116,7 @@ namespace MireRen
                     sbFinaal.AppendLine(_grbNrGetal + KOLOM_SCHEIDER + _omschr + KOLOM_SCHEIDER + _debet + KOLOM_SCHEIDER + _credit + KOLOM_SCHEIDER);
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sbFinaal.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sbFinaal.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
