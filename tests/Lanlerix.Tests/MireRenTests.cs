@@ -47,5 +47,26 @@ namespace Lanlerix.Tests
             var bron = Inlezen("KingDos (.dat)", pad, Klant("King Dos"), 2024, out fout);
             Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
+
+        [Fact]
+        public void Agrovision_CreditKomtUitDeCreditkolomAlleen()
+        {
+            string pad = Bestand("balans.csv", "\"Bedrijf\",\"Periode\",\"Nummer\",\"Omschrijving\",\"Debet\",\"Credit\",\"Begin\",\"Adjustments\",\"EndingBalance\",\"Ref\"\n"
+                + "\"A\",\"2024\",\"1000\",\"Kas\",\"125.50\",\"0.00\",\"100.00\",\"0.00\",\"125.50\",\"\"\n"
+                + "\"A\",\"2024\",\"8000\",\"Omzet\",\"0.00\",\"1250.00\",\"0.00\",\"0.00\",\"-1250.00\",\"W1\"\n\"Totaal\"\n");
+            string fout;
+            var bron = Inlezen("Agrovision (.csv)", pad, Klant("Agrovision"), 2024, out fout);
+            Assert.Equal(new[] { "1000|Kas|125.50|0.00", "8000|Omzet|0.00|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
+
+        [Fact]
+        public void Asperion_RegelZonderAfsluitendeSpatiesWordtIngelezen()
+        {
+            Func<string, string, string, string, string> regel = (nr, oms, debet, credit) => nr.PadRight(15) + oms.PadRight(50) + debet.PadRight(30) + credit + "\r\n";
+            string pad = Bestand("saldi.txt", regel("1000", "Kas", "125,50", "0,00".PadLeft(30)) + regel("8000", "Omzet", "0,00", "1.250,00"));
+            string fout;
+            var bron = Inlezen("Asperion (.txt)", pad, Klant("Asperion"), 2024, out fout);
+            Assert.Equal(new[] { "1000|Kas|125.50|0.00", "8000|Omzet|0.00|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
     }
 }
