@@ -1,7 +1,7 @@
 // Replacement for the Jet/ACE SQL engine, for the statements the converters send: one SELECT from one table
 // (optionally aliased), WHERE, ORDER BY, and parenthesised SELECTs joined by UNION [ALL]. Expressions follow
 // Jet: NULL propagates, + joins two texts and adds otherwise, & joins, text compares ignore case, NOT of a
-// number is bitwise, LIKE takes * ? # [..] patterns. Functions: Trim, UCase, InStr, IIf, Mid, Len, Left,
+// number is bitwise, LIKE takes * ? # [..] patterns. Functions: Trim, UCase, InStr, IIf, Mid, Len, Left, Right,
 // Format, Chr, IsNull, IsNumeric, Round, CDbl, Abs, String. Texts and numbers convert with the current culture, as Jet
 // uses the regional settings.
 using System;
@@ -403,6 +403,7 @@ namespace JetOleDb
                 case "UCASE": return nietNull(w => Tekst(w[0]).ToUpper());
                 case "LEN": return nietNull(w => (double)Tekst(w[0]).Length);
                 case "LEFT": return nietNull(w => Tekst(w[0]).Substring(0, Math.Min(Tekst(w[0]).Length, Positief(w[1], 0))));
+                case "RIGHT": return nietNull(w => Tekst(w[0]).Substring(Math.Max(0, Tekst(w[0]).Length - Positief(w[1], 0))));
                 case "MID":
                     return nietNull(w =>
                     {
