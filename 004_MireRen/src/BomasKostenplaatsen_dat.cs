@@ -123,7 +123,7 @@ namespace MireRen
              * - is only a debet-balance of a credit-balance?
              */
 
-            string result = File.ReadAllText(volledigpadTeConvBestand);
+            string result = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             StringBuilder sb = new StringBuilder();
             string nieuweRegel = string.Empty;
@@ -184,7 +184,7 @@ namespace MireRen
                     }
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
         #region Overrides
 
