@@ -67,7 +67,7 @@ namespace MireRen
                 new DataColumn("Credit", typeof(String))
             });
 
-            String regels = File.ReadAllText(volledigpadTeConvBestand);
+            String regels = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder nieuwImportbestand = new StringBuilder();
             // Splits only on CRLF; a file with bare LF line ends becomes one line.
             String[] lines = regels.Split(new String[] { "\r\n" }, StringSplitOptions.None);
