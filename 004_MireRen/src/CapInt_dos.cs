@@ -127,7 +127,7 @@ namespace MireRen
         }
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            String[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             int kolomLengte = 0;
             foreach (int intVal in Enum.GetValues(typeof(Kolombreedtes)))
             {
@@ -153,7 +153,7 @@ namespace MireRen
                 nieuweRegel = nieuweRegel.Replace("-", "");
                 two.AppendLine(nieuweRegel);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, two.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, two.ToString(), Encoding.GetEncoding(1252));
         }
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
         {
