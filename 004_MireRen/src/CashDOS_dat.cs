@@ -71,7 +71,7 @@ namespace MireRen
             StringBuilder sbFinaal = new StringBuilder();
             sbFinaal.AppendLine("GrootboekNr;Omschrijving;Debet;Credit");
 
-            string[] datInhoud = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] datInhoud = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             foreach (string datRegel in datInhoud)
             {
                 string[] velden = datRegel.Replace('"', ' ').Split(new char[] { ';' });
@@ -90,7 +90,7 @@ namespace MireRen
                     sbFinaal.AppendLine(grbNr + ";" + omschr + ";" + GetDebetAmount(velden[9]) + ";" + GetCreditAmount(velden[9]));
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sbFinaal.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sbFinaal.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
