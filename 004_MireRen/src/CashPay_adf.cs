@@ -121,9 +121,9 @@ namespace MireRen
                 {
                 File.Delete ( volledigPadTijdelijkBestand ) ;
                 }
-            using ( var myWriteStream = new StreamWriter ( volledigPadTijdelijkBestand ) )
+            using ( var myWriteStream = new StreamWriter ( volledigPadTijdelijkBestand , false , Encoding.GetEncoding ( 1252 ) ) )
                 {
-                using ( var myReadStream = new StreamReader ( volledigpadTeConvBestand ) )
+                using ( var myReadStream = new StreamReader ( volledigpadTeConvBestand , Encoding.GetEncoding ( 1252 ) ) )
                     {
                     // Peek returns -1 at end of file, so every line is processed, including blank
                     // ones, which become rows of empty fields.
