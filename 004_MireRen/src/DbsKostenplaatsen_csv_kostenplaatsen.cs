@@ -34,7 +34,7 @@ namespace MireRen
             new DataColumn("Credit", typeof(string))
             });
 
-            string[] data_series = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] data_series = File.ReadAllLines(volledigpadTeConvBestand, System.Text.Encoding.GetEncoding(1252));
             // These values carry over between lines, so every account row gets the most recent
             // cost centre above it. Rows before the first header get an empty code.
             string KostenplaatsCode = "";
