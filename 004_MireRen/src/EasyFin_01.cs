@@ -88,7 +88,7 @@ namespace MireRen
       // 5+119 = 124 as the padded length.
       const int OVERIGE_KOLOMMEN_TXT_SCHEIDER = 5;
 
-      string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+      string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
       int kolombreedte = OVERIGE_KOLOMMEN_TXT_SCHEIDER;
       foreach (int i in Enum.GetValues(typeof(Kolombreedtes)))
       {
@@ -183,7 +183,7 @@ namespace MireRen
         }
       }
       // Overwrites import.txt with one line per account.
-      File.WriteAllText(volledigpadTeConvBestand, textboek.ToString());
+      File.WriteAllText(volledigpadTeConvBestand, textboek.ToString(), Encoding.GetEncoding(1252));
 
     }
 
