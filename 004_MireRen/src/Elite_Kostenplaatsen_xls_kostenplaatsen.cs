@@ -66,11 +66,11 @@ namespace MireRen
                         string omschr = colD; // D = omschrijving
                         // B "100" and C "20" become "100_20".
                         string kostenplaatscodeExp = string.Concat(colB,"_",colC);// combinatie van B en C
-                        // Any minus sign in H makes the row a credit. The first character is
-                        // dropped on the assumption that it is the sign, so "-125.40" gives credit
-                        // "125.40" and an empty debit.
+                        // Any minus sign in H makes the row a credit. The minus is removed, leading
+                        // or trailing, so "-125.40" and "125.40-" give credit "125.40" and an
+                        // empty debit.
                         string bedrDebet = colH.Contains('-') ? "" : colH;
-                        string bedrCredit = colH.Contains('-') ? colH.Substring(1) : "";
+                        string bedrCredit = colH.Contains('-') ? colH.Replace("-", "") : "";
                         decimal debetGetal = 0;
                         // Text that fails to parse stays 0. Parsing uses the current culture, so
                         // the decimal separator depends on the machine.
