@@ -55,7 +55,7 @@ namespace MireRen
         /// ConverteerExportBestand, so a second conversion on the same instance keeps the first
         /// path.
         /// </summary>
-        private String connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private String connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public BaseNet_xls()
         {
