@@ -23,7 +23,7 @@ namespace MireRen
         /// hdr=No makes the columns come through as F1, F2 and so on, which the SQL depends on.
         /// IMEX=1 reads mixed-type columns as text.
         /// </summary>
-        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public override string ConnectionString
         {
