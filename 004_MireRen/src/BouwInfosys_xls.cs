@@ -10,7 +10,7 @@ namespace MireRen
 	/// </summary>
 	public class BouwInfosys_xls : PreConverter
 	{
-		private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+		private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
 		public override string ConnectionString { get { return connectieString; } }
 
