@@ -17,7 +17,7 @@ namespace MireRen
         /// hdr=No makes the provider name the columns F1, F2 and so on, which Sql uses. IMEX=1
         /// makes mixed-type columns come back as text.
         /// </summary>
-        private String connectieString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+        private String connectieString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
 
         public override string ConnectionString
         {
