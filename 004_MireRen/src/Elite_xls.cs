@@ -25,7 +25,7 @@ namespace MireRen
         /// "@@" becomes the path of the saved copy. hdr=No makes the first row data and names the
         /// columns F1, F2 and so on.
         /// </summary>
-        string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+        string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
 
         public override bool ExportbestandIsDataSource
         {
