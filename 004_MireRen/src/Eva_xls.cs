@@ -25,7 +25,7 @@ namespace MireRen
         /// </summary>
         private string connectionString =
             "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;"
-            + "Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";"
+            + "Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";"
             + "Persist Security Info=False";
 
         public Eva_xls()
