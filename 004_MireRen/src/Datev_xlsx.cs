@@ -57,8 +57,8 @@ namespace MireRen
         }
 
         /// <summary>
-        /// Re-saves the first sheet as LANLERIX; the copy is written in Excel workbook format even
-        /// though the path ends in .xlsx.
+        /// Re-saves the first sheet as LANLERIX; the copy is written as an XML workbook, matching
+        /// its .xlsx name and the connection string.
         /// </summary>
         private void Converteer( String volledigpadTeConvBestand, String volledigPadTijdelijkBestand )
         {
@@ -83,7 +83,7 @@ namespace MireRen
 
                 wbExcel.SaveAs(
                     volledigPadTijdelijkBestand,
-                    Excel.XlFileFormat.xlWorkbookNormal,
+                    Excel.XlFileFormat.xlOpenXMLWorkbook,
                     Type.Missing,
                     Type.Missing,
                     false,
