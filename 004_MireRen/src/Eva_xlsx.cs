@@ -101,9 +101,9 @@ namespace MireRen
                 throw new System.Exception("Bestand is niet van het correcte type");
             }   
 
-            // The temporary file keeps the source extension, e.g. "C:\tmp" and "x.xlsx" give
-            // "C:\tmp\import.xlsx".
-            string volledigPadTijdelijkBestand = string.Format("{0}{1}import{2}",tijdelijkeDirectory, Path.DirectorySeparatorChar, Path.GetExtension( volledigPadExportbestand ));
+            // The temporary file is always an XML workbook, e.g. "C:\tmp" gives "C:\tmp\import.xlsx",
+            // as the provider expects.
+            string volledigPadTijdelijkBestand = string.Format("{0}{1}import{2}",tijdelijkeDirectory, Path.DirectorySeparatorChar, ".xlsx");
 
             connectionString = connectionString.Replace( "@@", volledigPadTijdelijkBestand );
 
@@ -154,7 +154,7 @@ namespace MireRen
                     ws = wb.Worksheets[1];
                     ws.Name = "LANLERIX";
 
-                    wb.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    wb.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
             catch (Exception ex)
             {
