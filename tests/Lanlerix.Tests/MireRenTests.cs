@@ -68,5 +68,27 @@ namespace Lanlerix.Tests
             var bron = Inlezen("Asperion (.txt)", pad, Klant("Asperion"), 2024, out fout);
             Assert.Equal(new[] { "1000|Kas|125.50|0.00", "8000|Omzet|0.00|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
+
+        [Fact]
+        public void Bis_LeestOmschrijvingUitDeHoofdomschrijving()
+        {
+            Func<string, string, string, string> regel = (nr, oms, saldo) => nr.PadRight(15) + oms.PadRight(47) + "".PadRight(50) + saldo.PadLeft(18) + "\r\n";
+            string pad = Bestand("saldi.txt", regel("Rekening", "Omschrijving", "Saldo") + regel("1.20.4000", "Kas", "125,50") + regel("1.80.8000", "Omzet", "1.250,00 - C"));
+            string fout;
+            var bron = Inlezen("Bis (.txt)", pad, Klant("Bis"), 2024, out fout);
+            Assert.True(bron != null, fout);
+            Assert.Equal(new[] { "Kas|125.50|0", "Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.Omschrijving, r.Debet, r.Credit)));
+        }
+
+        [Fact]
+        public void Elite_BedragMetMinAchteraanIsCredit()
+        {
+            string werkmap = Werkmap("Export", new object[] { 4000, "Lonen", null, null, null, "830.25" }, new object[] { 8000, "Omzet", null, null, null, "1250.50-" });
+            string pad = System.IO.Path.ChangeExtension(werkmap, ".xls");
+            System.IO.File.Move(werkmap, pad);
+            string fout;
+            var bron = Inlezen("Elite (.xls)", pad, Klant("Elite"), 2024, out fout);
+            Assert.Equal(new[] { "4000|Lonen|830.25|0", "8000|Omzet|0|1250.50" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
     }
 }
