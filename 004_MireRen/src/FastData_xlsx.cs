@@ -201,7 +201,7 @@ namespace MireRen
                 }
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
