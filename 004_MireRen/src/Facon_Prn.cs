@@ -100,7 +100,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand"></param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string InhoudPrn = System.IO.File.ReadAllText(volledigpadTeConvBestand);
+            string InhoudPrn = System.IO.File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             // Lines are split only on CRLF; a file with LF-only line endings would come through as
             // one line.
             string[] RegelsPrn = InhoudPrn.Split(new string[] { "\r\n" }, StringSplitOptions.None);
