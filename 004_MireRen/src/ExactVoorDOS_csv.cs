@@ -84,8 +84,9 @@ namespace MireRen
                 {
                     // Quoted pieces lose their quotes and get a separator. Unquoted pieces only
                     // have their commas replaced.
-                    if (field.IndexOf('"') >= 0)
-                        regel += field.Trim('"') + KOLOM_SCHEIDER;
+                    int posQuote = field.IndexOf('"');
+                    if (posQuote >= 0)
+                        regel += field.Substring(0, posQuote).Replace(",", KOLOM_SCHEIDER) + field.Substring(posQuote).Trim('"') + KOLOM_SCHEIDER;
                     else
                         regel += field.Replace(",", KOLOM_SCHEIDER);
                 }
