@@ -120,6 +120,8 @@ namespace MireRen
             // This replaces the placeholder in the field, so it only has an effect on the first
             // call for an instance. Later calls keep the first temporary path.
             connectionString = connectionString.Replace("@@", tijdelijkbestand);
+            if (Path.GetExtension(volledigPadExportbestand).Equals(".xls", StringComparison.CurrentCultureIgnoreCase))
+                connectionString = connectionString.Replace("Excel 12.0 Xml", "Excel 8.0");
             this.Converteer(volledigPadExportbestand, tijdelijkbestand);
         }
     }
