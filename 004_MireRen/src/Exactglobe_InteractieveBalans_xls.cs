@@ -113,6 +113,8 @@ namespace MireRen
             // format. The connection string's "@@" gets this same path.
             string volledigPadTijdelijkBestand = string.Concat( tijdelijkeDirectory , System.IO.Path.DirectorySeparatorChar , "import" , System.IO.Path.GetExtension( volledigPadExportbestand ) );
             this.connectionString = this.connectionString.Replace( "@@" , volledigPadTijdelijkBestand );
+            if ( System.IO.Path.GetExtension( volledigPadExportbestand ).Equals( ".xls" , StringComparison.CurrentCultureIgnoreCase ) )
+                this.connectionString = this.connectionString.Replace( "Excel 12.0 Xml" , "Excel 8.0" );
 
             Converteer( volledigPadExportbestand , volledigPadTijdelijkBestand );
         }
