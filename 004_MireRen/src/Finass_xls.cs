@@ -134,6 +134,10 @@ namespace MireRen {
             string tijdelijkExportbestand = tijdelijkeDirectory + Path.DirectorySeparatorChar +
               @"import" + Path.GetExtension(volledigPadExportbestand);
             connectionString = connectionString.Replace("@@", tijdelijkExportbestand);
+            if ( Path.GetExtension(volledigPadExportbestand).Equals(".xls",
+              StringComparison.CurrentCultureIgnoreCase) ) {
+                connectionString = connectionString.Replace("Excel 12.0 Xml", "Excel 8.0");
+            }
 
             Converteer(volledigPadExportbestand, tijdelijkExportbestand);
         }
