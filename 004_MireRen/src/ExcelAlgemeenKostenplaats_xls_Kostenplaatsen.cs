@@ -19,7 +19,7 @@ namespace MireRen
         {
             // hdr=No keeps the first sheet row as data; IMEX=1 reads mixed-type columns as text.
             // "@@" is replaced by the path of the temporary copy.
-            get { return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False"; }
+            get { return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False"; }
         }
 
         public override string FinancieelPakketEnType
