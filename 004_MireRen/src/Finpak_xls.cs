@@ -12,7 +12,7 @@ namespace MireRen
         /// <summary>
         /// Connectiestring om het export.csv bestand te benaderen
         /// </summary>
-        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         /// <summary>
         /// Connectionstring om het geconverteerde excel bestand te benaderen
