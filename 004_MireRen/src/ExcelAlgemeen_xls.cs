@@ -128,7 +128,7 @@ namespace MireRen
 
             StringBuilder sb = new StringBuilder();
             string newLine = string.Empty;
-            string[] teconverterenLines = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] teconverterenLines = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (string teconverterenLine in teconverterenLines)
             {
@@ -142,7 +142,7 @@ namespace MireRen
                     newLine = newLine.Trim().PadRight(AANTAL_KOLOMMEN, KOLOM_SCHEIDER[0]);
                 sb.AppendLine(newLine.Trim());
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         private void ReleaseObject(object obj)
