@@ -146,7 +146,7 @@ namespace MireRen
             #region MAAK CORRECTE SCHEMA
             StringBuilder sb = new StringBuilder();
             string append = string.Empty;
-            string[] tempLines = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] tempLines = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             List<string[]> rows = new List<string[]>();
             string[] columns;
 
@@ -187,7 +187,7 @@ namespace MireRen
                 }
                 sb.AppendLine(append.Trim());
             }
-            File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString() );
+            File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding( 1252 ) );
             #endregion
         }
 
