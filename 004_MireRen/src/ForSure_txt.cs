@@ -101,7 +101,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] geconverteerdeRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] geconverteerdeRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             // The padded length is 5 plus the sum of the widths: 5 + 14 + 35 + 7×17 = 173. The
             // slicing reads the padded copy kol, so a trimmed line still fills every column.
@@ -253,7 +253,7 @@ namespace MireRen
 
                 sb.AppendLine(regel);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
