@@ -82,7 +82,7 @@ namespace MireRen
 
         private void Converteer( string volledigpadTeConvBestand , string volledigPadTijdelijkBestand )
         {
-            var lines = File.ReadAllLines( volledigpadTeConvBestand );
+            var lines = File.ReadAllLines( volledigpadTeConvBestand , Encoding.GetEncoding( 1252 ) );
             var mutLines = new List<string>();
 
             foreach ( var line in lines )
@@ -96,7 +96,7 @@ namespace MireRen
                 mutLines.Add( string.Join( ";" , arrLine ) );
             }
 
-            File.WriteAllLines( volledigPadTijdelijkBestand , mutLines.ToArray() );
+            File.WriteAllLines( volledigPadTijdelijkBestand , mutLines.ToArray() , Encoding.GetEncoding( 1252 ) );
         }
 
         public override void ConverteerExportBestand( string volledigPadExportbestand , string tijdelijkeDirectory )
