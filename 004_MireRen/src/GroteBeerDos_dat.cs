@@ -146,7 +146,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand"></param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             
             var sb = new StringBuilder(); 
 
@@ -189,7 +189,7 @@ namespace MireRen
             }
 
             // Overwrites any import.txt already in the temporary directory.
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
 
