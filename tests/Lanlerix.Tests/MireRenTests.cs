@@ -90,5 +90,24 @@ namespace Lanlerix.Tests
             var bron = Inlezen("Elite (.xls)", pad, Klant("Elite"), 2024, out fout);
             Assert.Equal(new[] { "4000|Lonen|830.25|0", "8000|Omzet|0|1250.50" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
+
+        [Fact]
+        public void ExactOnline_OmschrijvingMetAccentBlijftHeel()
+        {
+            string pad = Werkmap("Proefbalans", new object[] { "1000 - Café", 125, null }, new object[] { "8000 - Omzet", null, 1250 });
+            string fout;
+            var bron = Inlezen("Exact Online (.xls)", pad, Klant("Exact Online xls"), 2024, out fout);
+            Assert.Equal(new[] { "1000|Café|125|0", "8000|Omzet|0|1250" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
+
+        [Fact]
+        public void GroteBeerDos_EersteRegelIsEenGrootboekrekening()
+        {
+            Func<string, string, string, string, string> regel = (nr, oms, debet, credit) => nr.PadRight(7) + oms.PadRight(40) + "".PadRight(36) + debet.PadRight(18) + credit + "\r\n";
+            string pad = Bestand("saldi.dat", regel("1000", "Kas", "125,50", "") + regel("8000", "Omzet", "", "1.250,00"));
+            string fout;
+            var bron = Inlezen("Grote Beer DOS (.dat)", pad, Klant("Grote Beer Dos"), 2024, out fout);
+            Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
     }
 }
