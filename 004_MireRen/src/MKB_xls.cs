@@ -24,7 +24,7 @@ namespace MireRen
         /// <summary>
         /// variable to hold the value for the ConnectionString.
         /// </summary>
-        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         /// <summary>
         /// Gets the ConnectionString to be used.
