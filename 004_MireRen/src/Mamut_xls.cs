@@ -23,7 +23,7 @@ namespace MireRen
         /// <summary>
         /// Connectionstring om het geconverteerde excel bestand te benaderen
         /// </summary>
-        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         #region PreConverter overrides
         /// <summary>
