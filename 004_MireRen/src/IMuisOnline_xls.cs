@@ -133,7 +133,7 @@ namespace MireRen
             var regel = string.Empty;
             string[] fields;
             // Laad het bestand opnieuw in.
-            var lijnen = File.ReadAllLines(volledigPadTijdelijkBestand);
+            var lijnen = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (var lijn in lijnen)
             {
@@ -149,7 +149,7 @@ namespace MireRen
             }
 
             // Bewerkt bestand wegschrijven.
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
