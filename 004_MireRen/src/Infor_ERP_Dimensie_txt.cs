@@ -119,7 +119,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand">Het tijdelijke txt bestand</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder sb = new StringBuilder();
             string nieuweRegel = string.Empty;
             foreach (string regel in alleRegels)
@@ -146,7 +146,7 @@ namespace MireRen
                 sb.AppendLine(nieuweRegel);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
