@@ -110,7 +110,7 @@ namespace MireRen
         {
             // The input is fixed-width. kolommen gives each column's width in order, and a
             // negative width marks an amount column.
-            string[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] alleRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder sb = new StringBuilder();
 
             foreach (string regel in alleRegels)
@@ -142,7 +142,7 @@ namespace MireRen
                     sb.AppendLine();
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
