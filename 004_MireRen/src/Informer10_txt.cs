@@ -87,7 +87,7 @@ namespace MireRen
 
     private void Converteer( string volledigpadTeConvBestand, string volledigPadTijdelijkBestand )
     {
-      string[] regels = File.ReadAllLines( volledigpadTeConvBestand );
+      string[] regels = File.ReadAllLines( volledigpadTeConvBestand, Encoding.GetEncoding( 1252 ) );
       int kolombreedte = 0;
       // Sum of all widths, 13+30+12+12+12+12 = 91.
       foreach( int i in Enum.GetValues( typeof( Kolombreedtes ) ) )
@@ -118,7 +118,7 @@ namespace MireRen
         nieuweRegel = nieuweRegel.Replace( "-", "" );
         textboek.AppendLine( nieuweRegel );
       }
-      File.WriteAllText( volledigPadTijdelijkBestand, textboek.ToString() );
+      File.WriteAllText( volledigPadTijdelijkBestand, textboek.ToString(), Encoding.GetEncoding( 1252 ) );
     }
 
     public override void ConverteerExportBestand( string volledigPadExportbestand, string tijdelijkeDirectory )
