@@ -115,12 +115,12 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand">Pad waar het geconverteerde exportbestand naartoe geschreven moet worden.</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string lines = File.ReadAllText(volledigpadTeConvBestand);
+            string lines = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             // Every tab becomes ";", including tabs inside text fields. A ";" already in the
             // source text is left as it is and would create an extra column.
             string nwText = lines.Replace("\t", KOLOM_SCHEIDER);
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nwText);
+            File.WriteAllText(volledigPadTijdelijkBestand, nwText, Encoding.GetEncoding(1252));
         }
 
         /// <summary>
