@@ -117,7 +117,7 @@ ORDER BY Rekening";
         /// <param name="volledigPadTijdelijkBestand">the full path of the tmp file.</param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            var lines = File.ReadAllLines(volledigpadTeConvBestand);
+            var lines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             string[] cols;
             var tmpFile = new StringBuilder();
@@ -153,7 +153,7 @@ ORDER BY Rekening";
                 tmpFile.AppendLine(tmpLine);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, tmpFile.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tmpFile.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
