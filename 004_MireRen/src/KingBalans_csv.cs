@@ -120,7 +120,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] geconvbestand = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] geconvbestand = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             string[] arrLine;
             string strLine;
 
@@ -158,7 +158,7 @@ namespace MireRen
                 tekstuiobestand.AppendLine(strLine);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion
         
