@@ -100,7 +100,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] geconverteerdeRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] geconverteerdeRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             // Stapsgewijs de regels inlezen
             int aantalKarakters = 0;
@@ -143,7 +143,7 @@ namespace MireRen
 
                 sb.AppendLine(regel);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand( string volledigPadExportbestand, string tijdelijkeDirectory)
