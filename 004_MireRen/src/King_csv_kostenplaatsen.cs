@@ -42,7 +42,7 @@ namespace MireRen
                 new DataColumn("Credit", typeof(String))
             });
 
-            String[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] regels = File.ReadAllLines(volledigpadTeConvBestand, System.Text.Encoding.GetEncoding(1252));
 
             foreach (String regel in regels)
             {
