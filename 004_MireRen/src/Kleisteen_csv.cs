@@ -66,7 +66,7 @@ namespace MireRen
 
     private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
     {
-      string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+      string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
       StringBuilder textboek = new StringBuilder();
 
       foreach (string n in regels)
@@ -106,7 +106,7 @@ namespace MireRen
         }
       }
 
-      File.WriteAllText(volledigPadTijdelijkBestand, textboek.ToString());
+      File.WriteAllText(volledigPadTijdelijkBestand, textboek.ToString(), Encoding.GetEncoding(1252));
 
     }
 
