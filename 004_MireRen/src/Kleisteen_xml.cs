@@ -151,7 +151,7 @@ namespace MireRen
         exportRegels.AppendLine(nieuweExportRegel);
       }
 
-      File.WriteAllText(volledigPadTijdelijkBestand, exportRegels.ToString());
+      File.WriteAllText(volledigPadTijdelijkBestand, exportRegels.ToString(), Encoding.GetEncoding(1252));
     }
 
     public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
