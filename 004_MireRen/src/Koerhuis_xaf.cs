@@ -171,7 +171,7 @@ namespace MireRen
 				nieuweInhoudTekstbestand.AppendLine(regel);
 			}
 
-			System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoudTekstbestand.ToString());
+			System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoudTekstbestand.ToString(), System.Text.Encoding.GetEncoding(1252));
 		}
 
 		/// <summary>
