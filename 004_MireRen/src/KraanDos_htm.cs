@@ -197,14 +197,14 @@ namespace MireRen
             //aanname is dat een .txt heeft gemaakt en dat deze tab gescheiden is
             //verander voor ieder record de tabs in puntkomma's
             StringBuilder nieuwBestand = new StringBuilder();
-            string[] regels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] regels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             foreach (string regel in regels)
             {
                 // Tab is character 9. Trim also removes leading and trailing whitespace from the
                 // whole line, but the inner fields are left untouched.
                 nieuwBestand.AppendLine(regel.Replace((char)9, KOLOM_SCHEIDER[0]).Trim());
             }
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuwBestand.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuwBestand.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion Converteer
 
