@@ -79,7 +79,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             string[] regel;
             string inhoud;
             StringBuilder tijdelijkeInhoud = new StringBuilder();
@@ -99,7 +99,7 @@ namespace MireRen
                 }
                 tijdelijkeInhoud.AppendLine(inhoud);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, tijdelijkeInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, tijdelijkeInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
