@@ -113,7 +113,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand"></param>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            var regels = File.ReadAllLines(volledigpadTeConvBestand);
+            var regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             var sb = new StringBuilder();
 
             foreach (var regel in regels)
@@ -139,7 +139,7 @@ namespace MireRen
             }
 
             // Schrijf weg naar een nieuw bestand
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
 
