@@ -200,7 +200,7 @@ namespace MireRen
             StringBuilder sb = new StringBuilder();
             string tekstRegel = string.Empty;
             // This reads back the file Excel just wrote, then overwrites the same path at the end.
-            string[] convertbestand2 = File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] convertbestand2 = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             string[] lijn;
 
             string tempflag = string.Empty;
@@ -260,7 +260,7 @@ namespace MireRen
                 tempflag = tekstRegel.Trim();
             }
 
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
