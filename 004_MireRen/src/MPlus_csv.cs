@@ -102,7 +102,7 @@ namespace MireRen
             // Truncates or creates the target first, because the loop below only appends.
             File.WriteAllText(volledigPadTijdelijkBestand, "");
 
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             // When none of the first four lines contains "Totaal t/m", the balance is taken from
             // the last field; otherwise from the third-last. Files of four lines or fewer always
             // use the third-last field.
@@ -121,9 +121,9 @@ namespace MireRen
                     if (codeSBkolomWaardeZonderZero != 0)
                     {
                         if (!totaalOnderin)
-                            File.AppendAllText(volledigPadTijdelijkBestand, velden[1] + KOLOM_SCHEIDER + velden[2] + KOLOM_SCHEIDER + velden[velden.Count() - 3] + Environment.NewLine);
+                            File.AppendAllText(volledigPadTijdelijkBestand, velden[1] + KOLOM_SCHEIDER + velden[2] + KOLOM_SCHEIDER + velden[velden.Count() - 3] + Environment.NewLine, Encoding.GetEncoding(1252));
                         else
-                            File.AppendAllText(volledigPadTijdelijkBestand, velden[1] + KOLOM_SCHEIDER + velden[2] + KOLOM_SCHEIDER + velden[velden.Count() - 1] + Environment.NewLine);
+                            File.AppendAllText(volledigPadTijdelijkBestand, velden[1] + KOLOM_SCHEIDER + velden[2] + KOLOM_SCHEIDER + velden[velden.Count() - 1] + Environment.NewLine, Encoding.GetEncoding(1252));
                     }
                 }
             }
