@@ -178,7 +178,7 @@ namespace MireRen
                 if (kolommen.Length < AANTAL_KOLOMMEN)
                 {
                     // vul te weinig op naar verwachte aantal kolommen
-                    trimedRegel = trimedRegel.Trim().PadRight(AANTAL_KOLOMMEN, KOLOM_SCHEIDER[0]);
+                    trimedRegel = trimedRegel.Trim() + new string(KOLOM_SCHEIDER[0], AANTAL_KOLOMMEN - kolommen.Length);
                 }
                 // The file is read and written again with code page 1252, the encoding of the
                 // text Excel saved.
