@@ -179,9 +179,8 @@ namespace MireRen
 
                 var kolommen = line.Split(new string[] { ";" }, StringSplitOptions.None);
 
-                // PadRight pads the character length, not the field count: a 5-character line gets
-                // two semicolons to reach 17 characters, whatever its number of fields.
-                if (kolommen.Length < AANTAL_KOLOMMEN) line = line.Trim().PadRight(AANTAL_KOLOMMEN, ';');
+                // Short lines get semicolons up to 17 fields: "100;Kas" (2 fields) gets fifteen.
+                if (kolommen.Length < AANTAL_KOLOMMEN) line = line.Trim() + new string(';', AANTAL_KOLOMMEN - kolommen.Length);
 
                 buffer.AppendLine(line.Trim());
             }
