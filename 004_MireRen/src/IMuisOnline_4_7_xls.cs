@@ -142,11 +142,10 @@ namespace MireRen
                 // Tabs become ';' to match Format=DELIMITED(;) in Schema.
                 _strRegel = _lijn.Replace('\t', KOLOM_SCHEIDER[0]);
                 string[] _data = _strRegel.Split(new string[]{KOLOM_SCHEIDER}, StringSplitOptions.None);
-                // PadRight counts characters, not fields. "100;Kas" (7 characters) gets ten ';'
-                // appended to reach a length of 17.
+                // Short lines get ';' up to 17 fields: "100;Kas" (2 fields) gets fifteen.
                 if (_data.Length < AANTAL_KOLOMMEN)
                 {
-                    _strRegel = _strRegel.Trim().PadRight(AANTAL_KOLOMMEN, KOLOM_SCHEIDER[0]);
+                    _strRegel = _strRegel.Trim() + new string(KOLOM_SCHEIDER[0], AANTAL_KOLOMMEN - _data.Length);
                 }
 
                 // The trimmed line is written even when no padding was applied.
