@@ -161,10 +161,9 @@ namespace MireRen
 				// Tabs become semicolons to match Format=DELIMITED(;) in the schema.
 				regel = item.Replace('\t'.ToString()[0], ';'.ToString()[0]);
 				var kolommen = regel.Split(new string[] { KOLOM_SCHEIDER }, System.StringSplitOptions.None);
-				// PadRight pads out to a total length of 12 characters, not 12 fields. For example
-				// a line "1000;Kas" (8 characters, 2 fields) becomes "1000;Kas;;;;" with 12
-				// characters but only 6 fields.
-				if (kolommen.Length < AANTAL_KOLOMMEN) regel = regel.Trim().PadRight(AANTAL_KOLOMMEN, ';'.ToString()[0]);
+				// Short lines are padded with ';' up to 12 fields. For example a line "1000;Kas"
+				// (2 fields) becomes "1000;Kas;;;;;;;;;;" with 12 fields.
+				if (kolommen.Length < AANTAL_KOLOMMEN) regel = regel.Trim() + new string(';'.ToString()[0], AANTAL_KOLOMMEN - kolommen.Length);
 				nieuweInhoudTekenbestand.AppendLine(regel.Trim());
 			}
 			System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoudTekenbestand.ToString(), System.Text.Encoding.GetEncoding(1252));
