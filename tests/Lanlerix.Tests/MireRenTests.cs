@@ -109,5 +109,26 @@ namespace Lanlerix.Tests
             var bron = Inlezen("Grote Beer DOS (.dat)", pad, Klant("Grote Beer Dos"), 2024, out fout);
             Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
+
+        [Fact]
+        public void King_KostenplaatsregelLeestDebetEnCreditUitHunKolommen()
+        {
+            Func<string[], string> regel = velden => "\"" + string.Join("\",\"", velden) + "\"\n";
+            string pad = Bestand("kostenplaatsen.csv",
+                regel(new[] { "4400.50", "Verkoop eieren/Stal 50", "", "", "EIEREN", "291270", "29127", "0.10", "29127", "0", "0.01", "0.00", "29127.00", "01-01-1900", "", "1", "", "", "0914", "Verkoop eieren", "", "3", "Eieren", "3", "Stuks" })
+                + regel(new[] { "4000.10", "Lonen", "", "", "", "0", "0", "0", "0", "0", "0", "830.25", "0.00", "01-01-1900", "", "1", "", "", "4000", "Lonen", "", "", "", "", "" }));
+            DataTable dt = new King_csv_kostenplaatsen().ConverteerExportBestand(pad);
+            Assert.Equal(new[] { "4400|Verkoop eieren|50|Stal 50|0|29127.00", "4000|Lonen|10|Lonen|830.25|0" },
+                dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r[0], r[1], r[2], r[3], decimal.Parse((string)r[4]), decimal.Parse((string)r[5]))));
+        }
+
+        [Fact]
+        public void InformerVWB_RekeningMetAlleenResultaatOfAlleenBalansBehoudtZijnBedrag()
+        {
+            string pad = Bestand("saldi.txt", "1000\tKas\t\t\t125.50\t\n8000\tOmzet\t\t1250.00\t\t\n4000\tLonen\t800.00\t\t30.25\t\n");
+            string fout;
+            var bron = Inlezen("Informer W&V + Balans (.txt)", pad, Klant("Informer"), 2024, out fout);
+            Assert.Equal(new[] { "1000|125.5|0", "4000|830.25|0", "8000|0|1250" }, bron.ImportRecords.Values.OrderBy(r => r.GrootboekNr).Select(r => string.Join("|", r.GrootboekNr, r.Debet, r.Credit)));
+        }
     }
 }
