@@ -143,7 +143,7 @@ namespace MireRen
             }
 
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuwBestand.ToString()); // schrijf naar nieuw tekstbestand
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuwBestand.ToString(), Encoding.GetEncoding(1252)); // schrijf naar nieuw tekstbestand
         }
         #endregion Converteer
 
