@@ -181,7 +181,7 @@ namespace MireRen
 				}
 			}
 
-			System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+			System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
 		}
 
 		/// <summary>
