@@ -75,7 +75,7 @@ namespace MireRen {
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand) {
             var nieuweInhoud = new StringBuilder();
-            var regels = File.ReadAllLines(volledigpadTeConvBestand);
+            var regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             nieuweInhoud.AppendLine("GrootboekNummer;Omschrijving;Debet;Credit");
             // Lines of 80 characters or fewer are skipped, so the fixed-position substrings in
@@ -83,7 +83,7 @@ namespace MireRen {
             foreach (var regel in regels.Where(regel => regel.Length > 80)) {
                 HaalRij(regel, nieuweInhoud);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
