@@ -129,7 +129,7 @@ namespace MireRen
             //We read the tab delimited file..
             StringBuilder Sb = new StringBuilder();
             string s = string.Empty;
-            string[] Regels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] Regels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             int iVolgnummer = 0;
             // .. en vervang de tabs door ;
             foreach(string Regel in Regels)
@@ -150,7 +150,7 @@ namespace MireRen
             }
 
             // en schrijf het bestand weg
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, Sb.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, Sb.ToString(), Encoding.GetEncoding(1252));
         }
 
 
