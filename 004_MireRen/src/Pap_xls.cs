@@ -126,12 +126,12 @@ namespace MireRen {
 
             var nieuweInhoud = new StringBuilder();
 
-            var regels = File.ReadAllLines(volledigPadTijdelijkBestand);
+            var regels = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (var regel in regels) {
                 HaalRij(regel, nieuweInhoud);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         private void HaalRij(string regel, StringBuilder nieuweInhoud) {
