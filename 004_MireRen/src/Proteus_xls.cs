@@ -124,7 +124,7 @@ namespace MireRen
 			StringBuilder sb = new StringBuilder();
 			string noggetjeTotHetEnd = string.Empty;
 			
-			string[] rijen = File.ReadAllLines( volledigPadTijdelijkBestand );
+			string[] rijen = File.ReadAllLines( volledigPadTijdelijkBestand, Encoding.GetEncoding( 1252 ) );
 			foreach (string s in rijen)
 			{
 				int j = 0;
@@ -159,7 +159,7 @@ namespace MireRen
 				}	
 				sb.AppendLine( noggetjeTotHetEnd.Trim() );
 			}
-			File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString() );
+			File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding( 1252 ) );
 		}
 		
 		/// <summary>
