@@ -126,7 +126,7 @@ namespace MireRen
             // vullen van de lege kolommen opnieuw inlezen, omdat dit in Excel niet voldoet vanwege "trailing nulls"
             StringBuilder sb = new StringBuilder();
             string sInAppen = string.Empty;
-            var tekstInhoud = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand);
+            var tekstInhoud = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             string[] kolommen;
             foreach (var s in tekstInhoud)
             {
@@ -140,7 +140,7 @@ namespace MireRen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
 
         }
 
