@@ -154,9 +154,9 @@ namespace MireRen
             }
 
             StringBuilder tekstuiobestand = new StringBuilder();
-            // Reading and writing with Encoding.Default keeps the file in the ANSI code page that
+            // Reading and writing with code page 1252 keeps the file in the ANSI code page that
             // CharacterSet=1252 in schema.ini expects.
-            string[] arrLine = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.Default);
+            string[] arrLine = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
 
             foreach (string str in arrLine)
             {
@@ -165,7 +165,7 @@ namespace MireRen
                 tekstuiobestand.AppendLine(str.Replace('\t', KOLOM_SCHEIDER[0]).Trim());
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString(), Encoding.Default);
+            File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion
 
