@@ -109,7 +109,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             // Lees bestand in, skip eerste 2 header regels en laatste regel
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             
             // Bouw een schoongemaakte file content op
             string regel;
@@ -156,7 +156,7 @@ namespace MireRen
             }
             
             // Schrijf de schoongemaakte file content als tijdelijk bestand weg
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
