@@ -97,7 +97,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             string regel;
             StringBuilder sb = new StringBuilder();
             // Skips the first two lines and the last line; a file of three lines or fewer produces
@@ -129,7 +129,7 @@ namespace MireRen
 
                 sb.AppendLine(subvelden1 + KOLOM_SCHEIDER + GRB_velden + KOLOM_SCHEIDER + subvelden3 + KOLOM_SCHEIDER + subvelden4);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
