@@ -138,7 +138,7 @@ namespace MireRen
         /// </summary>
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            String[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            String[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             // Bepaal de totale record breedte
             int regelBreedte = 0;
             foreach (Kolombreedtes kolombreedte in Enum.GetValues(typeof(Kolombreedtes)))
@@ -171,7 +171,7 @@ namespace MireRen
                 startIndex = VoegKolomAanRegelToe(importRecordIn, ref importRecordUit, (int)Kolombreedtes.AANTAL_KAR_EINDBALANSCREDIT, startIndex);
                 nieuwImportbestand.AppendLine(importRecordUit);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuwImportbestand.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuwImportbestand.ToString(), Encoding.GetEncoding(1252));
         }
 
         #region PreConverter Members
