@@ -146,7 +146,7 @@ namespace MireRen
         #region Converteer
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] txTRegels = System.IO.File.ReadAllLines(volledigpadTeConvBestand);
+            string[] txTRegels = System.IO.File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             int kolomBreedteTotaal = 0;
             // kolombreedtes optellen
@@ -184,7 +184,7 @@ namespace MireRen
                 nieuwBestand.AppendLine(nieuweRegel);
             }
 
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuwBestand.ToString()); // schrijf naar nieuw tekstbestand
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuwBestand.ToString(), Encoding.GetEncoding(1252)); // schrijf naar nieuw tekstbestand
 
         }
         #endregion Converteer
