@@ -26,7 +26,7 @@ namespace MireRen
         /// The "@@" placeholder is replaced once, in ConverteerExportBestand. With hdr=No the
         /// columns are named F1, F2 and so on.
         /// </summary>
-        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
         public override string ConnectionString
         {
             get { return connectieString; }
