@@ -17,7 +17,7 @@ namespace MireRen
     /// </summary>
     public class ExcelAlgemeen_xls_Budget : PreConverterBudget
     {
-        public string ConnectionString { get { return @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False"; } }
+        public string ConnectionString { get { return @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False"; } }
         public override string FinancieelPakketEnType { get { return "Excel Algemeen (.xls)"; } }
         public override string IdFinancieelPakket { get { return "ExcelAlgemeen_xls"; } }
         public override BronSoort BronSoort { get { return BronSoort.Budget; } }
