@@ -108,14 +108,14 @@ namespace MireRen
                 regel = regel.Replace( "\"", "");
                 string[] velden = Regex.Split(regel, ";" );
                 // The first field starts with the account number followed by a space; elements 0
-                // and 1 are blanked and the rest joined without spaces, e.g. "4000 x Sales Income"
-                // gives "SalesIncome". A first field without a space gives an empty description.
+                // and 1 are blanked and the rest joined with spaces, e.g. "4000 x Sales Income"
+                // gives "Sales Income". A first field without a space gives an empty description.
                 string[] elementen = velden[0].Split(' ');
                 string subvelden1 = elementen[0];
                 elementen[0] = "";
                 if (elementen.Length > 1)
                     elementen[1] = "";
-                string GRB_velden = string.Join("", elementen);
+                string GRB_velden = string.Join(" ", elementen).Trim();
 
                 // Empty debit or credit fields become "0,00"; velden[2] requires at least three
                 // fields per line.
