@@ -130,5 +130,25 @@ namespace Lanlerix.Tests
             var bron = Inlezen("Informer W&V + Balans (.txt)", pad, Klant("Informer"), 2024, out fout);
             Assert.Equal(new[] { "1000|125.5|0", "4000|830.25|0", "8000|0|1250" }, bron.ImportRecords.Values.OrderBy(r => r.GrootboekNr).Select(r => string.Join("|", r.GrootboekNr, r.Debet, r.Credit)));
         }
+
+        [Fact]
+        public void QuickbooksUk_BedragMetDuizendtalscheidingBlijftEenVeld()
+        {
+            string pad = Bestand("proefbalans.csv", "\"Trial Balance\"\r\n\"\",\"Debit\",\"Credit\"\r\n\"1200 - Bank\",\"1,250.00\",\"\"\r\n"
+                + "\"4000 - Sales\",\"\",\"1,250.00\"\r\n\"TOTAL\",\"1,250.00\",\"1,250.00\"\r\n");
+            string fout;
+            var bron = Inlezen("Quickbooks UK (.csv)", pad, Klant("Quickbooks UK"), 2024, out fout);
+            Assert.Equal(new[] { "1200|Bank|1250.00|0.00", "4000|Sales|0.00|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
+
+        [Fact]
+        public void Prodin_GrootboekNrMetEenSpatieBreektDeQueryNietAf()
+        {
+            string pad = Werkmap("Proefbalans", new object[] { null, null, "Rekening", "Omschrijving", null, null, null, null, null, null, "Debet", "Credit" },
+                new object[] { null, null, "1200 10", "Bank", null, null, null, null, null, null, 830.25, null });
+            string fout;
+            var bron = Inlezen("Prodin (.xlsx)", pad, Klant("Prodin"), 2024, out fout);
+            Assert.Equal(new[] { "120010|Bank|830.25|0" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
     }
 }
