@@ -135,10 +135,8 @@ namespace MireRen {
         }
 
         private void HaalRij(string regel, StringBuilder nieuweInhoud) {
-            // Tabs become semicolons so that one split handles both separators. A semicolon inside
-            // a cell therefore also splits the cell.
-            string aangepasteRegel = regel.Replace('\t', KOLOM_SCHEIDER[0]);
-            string[] regelbestanddelen = aangepasteRegel.Split(new string[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
+            // The line is split on tabs only, so a semicolon inside a cell stays in that cell.
+            string[] regelbestanddelen = regel.Split('\t');
             // Cell 3 holds account number and description separated by a space. Every line must
             // have at least three cells, or indexing throws.
             string[] grootboekDelen = regelbestanddelen[2].Split(delimiters, 2, StringSplitOptions.None);
@@ -157,7 +155,7 @@ namespace MireRen {
                 // are empty. Each row needs at least 16 cells.
                 debet = string.IsNullOrEmpty(regelbestanddelen[14]) ? regelbestanddelen[10] : regelbestanddelen[14];
                 credit = string.IsNullOrEmpty(regelbestanddelen[15]) ? regelbestanddelen[11] : regelbestanddelen[15];
-                resultaat = grootboeknummer + KOLOM_SCHEIDER + grootboekOmschrijving + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit + KOLOM_SCHEIDER;
+                resultaat = grootboeknummer + KOLOM_SCHEIDER + "\"" + grootboekOmschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit + KOLOM_SCHEIDER;
                 nieuweInhoud.AppendLine(resultaat);
             }
         }
