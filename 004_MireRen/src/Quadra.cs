@@ -128,8 +128,12 @@ namespace MireRen
             foreach (var s in tekstInhoud)
             {
 
-                sInAppen = s.Replace('\t', ';');
-                var kolommen = sInAppen.Split(new string[] { ";" }, StringSplitOptions.None);
+                // A cell that already holds a ';' is put in quotes so it stays one column.
+                var kolommen = s.Split('\t');
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
+                sInAppen = string.Join(";", kolommen);
                 // As in the other converters, this pads to 7 characters, not to 7 fields.
                 if ( kolommen.Length < 7 )
                 {
