@@ -130,8 +130,12 @@ namespace MireRen
             string[] kolommen;
             foreach (var s in tekstInhoud)
             {
-                sInAppen = s.Replace('\t', ';');
-                kolommen = sInAppen.Split(new string[] { ";" }, StringSplitOptions.None);
+                // A cell that already holds a ';' is put in quotes so it stays one column.
+                kolommen = s.Split('\t');
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
+                sInAppen = string.Join(";", kolommen);
                 // Short lines are padded to a length of AANTAL_KOLOMMEN characters, so "1;A"
                 // becomes "1;A" followed by sixteen semicolons.
                 if (kolommen.Length < AANTAL_KOLOMMEN)
