@@ -155,7 +155,11 @@ namespace MireRen
                         });
                 }
                 // The split was made on tabs, so joining with ";" performs the separator switch
-                // that the other converters do with Replace.
+                // that the other converters do with Replace. A cell that already holds a ';' is
+                // put in quotes so it stays one column.
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
                 sInAppen = string.Join(";", kolommen);
                 if (kolommen.Length < 7)
                 {
