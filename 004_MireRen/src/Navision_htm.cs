@@ -161,8 +161,13 @@ namespace MireRen
             foreach (string str in arrLine)
             {
                 // Trim after the tab replacement only removes surrounding whitespace; empty cells
-                // at the end of a line stay as trailing separators.
-                tekstuiobestand.AppendLine(str.Replace('\t', KOLOM_SCHEIDER[0]).Trim());
+                // at the end of a line stay as trailing separators. A cell that already holds a
+                // ';' is put in quotes so it stays one column.
+                string[] kolommen = str.Split('\t');
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(KOLOM_SCHEIDER) && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
+                tekstuiobestand.AppendLine(string.Join(KOLOM_SCHEIDER, kolommen).Trim());
             }
 
             File.WriteAllText(volledigPadTijdelijkBestand, tekstuiobestand.ToString(), Encoding.GetEncoding(1252));
