@@ -146,6 +146,8 @@ namespace MireRen
 				{
 					string kolomRek = xlsSplitted[1];
 					string kolomOmschr = xlsSplitted[2];
+					// A description that holds a ';' is put in quotes so it stays one column.
+					if ( kolomOmschr.Contains( KOLOM_SCHEIDER ) && !kolomOmschr.StartsWith( "\"" ) ) { kolomOmschr = "\"" + kolomOmschr + "\""; }
 					// Debit and credit are taken from cells 13 and 14, counting from zero, of the
 					// export layout.
 					string kolomDebet = xlsSplitted[13];
