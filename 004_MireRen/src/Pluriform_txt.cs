@@ -70,9 +70,11 @@ namespace MireRen
 				for (int k = 0; k < kolommen.Length; k++)
 				{
 					kolommen[k] = kolommen[k].Trim();
+					// A field holding a semicolon is put in quotes so it stays one column.
+					if (kolommen[k].Contains(";"))
+						kolommen[k] = "\"" + kolommen[k].Replace("\"", "\"\"") + "\"";
 				}
 				
-				// A semicolon inside a field is not escaped and would shift the columns after it.
 				regelbewerkt = string.Join(";", kolommen);
 				sb.AppendLine( regelbewerkt );
 				
