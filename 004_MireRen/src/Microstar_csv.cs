@@ -126,14 +126,13 @@ ORDER BY Rekening";
             var lines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             foreach (var line in lines)
             {
-                // The export quotes its fields and separates them with commas, so each closing
-                // quote plus comma becomes the ";" separator before the remaining quotes are
+                // The export quotes its fields and separates them with commas, so the line is
+                // split at each comma plus opening quote before the remaining quotes are
                 // stripped; a comma inside an amount such as "0,00" is left alone because it is
-                // not preceded by a quote.
-                var replacedLine = line.Replace(",\"", KOLOM_SCHEIDER);
-               replacedLine = replacedLine.Replace("\"", string.Empty);
-
-                var columns = replacedLine.Split(Convert.ToChar(KOLOM_SCHEIDER));
+                // not followed by a quote, and a ';' in a description stays in its field.
+                var columns = line.Split(new string[] { ",\"" }, StringSplitOptions.None);
+                for (int i = 0; i < columns.Length; i++)
+                    columns[i] = columns[i].Replace("\"", string.Empty);
                 var dummy = 0;
               // Only lines whose first column parses as an int are kept, which drops headers,
               // totals and blank lines; a line that passes but has fewer than seven columns throws
@@ -153,7 +152,7 @@ ORDER BY Rekening";
                 var credit = GetAmount(columns, AmounTypes.Credit);
 
                 // The output has no header line, which matches ColNameHeader=False in the schema.
-                tmpFile.AppendLine(grootboekNr + ";" + omschrijving + ";" + debet + ";" + credit);
+                tmpFile.AppendLine(grootboekNr + ";\"" + omschrijving + "\";" + debet + ";" + credit);
             }
 
             // The file is written in codepage 1252, which matches CharacterSet=1252 in the schema.
