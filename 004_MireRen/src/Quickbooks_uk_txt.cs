@@ -104,9 +104,10 @@ namespace MireRen
             // an empty import.txt.
             for (int i = 2; i < regels.Length - 1; i++)
             {
-                regel = regels[i].Replace('\t', ';');
+                // Split on the tabs only, so a ';' in the description stays in its field.
+                regel = regels[i];
                 regel = regel.Replace( "\"", "");
-                string[] velden = Regex.Split(regel, ";" );
+                string[] velden = Regex.Split(regel, "\t" );
                 // The first field starts with the account number followed by a space; elements 0
                 // and 1 are blanked and the rest joined with spaces, e.g. "4000 x Sales Income"
                 // gives "Sales Income". A first field without a space gives an empty description.
@@ -127,7 +128,7 @@ namespace MireRen
                 if (velden[2].Length > 0)
                     subvelden4 = velden[2];
 
-                sb.AppendLine(subvelden1 + KOLOM_SCHEIDER + GRB_velden + KOLOM_SCHEIDER + subvelden3 + KOLOM_SCHEIDER + subvelden4);
+                sb.AppendLine(subvelden1 + KOLOM_SCHEIDER + "\"" + GRB_velden + "\"" + KOLOM_SCHEIDER + subvelden3 + KOLOM_SCHEIDER + subvelden4);
             }
             File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
         }
