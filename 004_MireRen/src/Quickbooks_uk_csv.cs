@@ -152,7 +152,8 @@ namespace MireRen
                 {
                     credit = arrRegel[2];
                 }
-                nieuweInhoud.AppendLine(grbNr + ";" + omschr + ";" + debet + ";" + credit);
+                // The description is quoted, so a ';' in it does not start a new column.
+                nieuweInhoud.AppendLine(grbNr + ";\"" + omschr + "\";" + debet + ";" + credit);
             }
             
             // Schrijf de schoongemaakte file content als tijdelijk bestand weg
