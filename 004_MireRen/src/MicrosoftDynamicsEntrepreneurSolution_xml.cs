@@ -124,7 +124,8 @@ namespace MireRen
                     converteCredit = converted.ToString();
                 }
 
-                value = (string)regel.GrootboekNr + KOLOM_SCHEIDER + (string)regel.Omschrijving + KOLOM_SCHEIDER + converteDebet + KOLOM_SCHEIDER + converteCredit;
+                // The description is quoted, so a ';' in it does not start a new column.
+                value = (string)regel.GrootboekNr + KOLOM_SCHEIDER + "\"" + ((string)regel.Omschrijving ?? string.Empty).Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + converteDebet + KOLOM_SCHEIDER + converteCredit;
                 tijdelijkeInhoud.AppendLine(value);
             }
 
