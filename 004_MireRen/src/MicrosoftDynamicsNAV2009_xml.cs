@@ -137,7 +137,8 @@ namespace MireRen
                     saldo = afgerondResult.ToString();
                 }
                 
-                nieuweRegel = (regel.GrootboekNr != null ? regel.GrootboekNr.Value : string.Empty) + KOLOM_SCHEIDER + (regel.Omschrijving != null ? regel.Omschrijving.Value : string.Empty) + KOLOM_SCHEIDER + saldo;
+                // The description is quoted, so a ';' in it does not start a new column.
+                nieuweRegel = (regel.GrootboekNr != null ? regel.GrootboekNr.Value : string.Empty) + KOLOM_SCHEIDER + "\"" + (regel.Omschrijving != null ? regel.Omschrijving.Value : string.Empty).Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + saldo;
 
                 nieuwBestand.AppendLine(nieuweRegel);
             }
