@@ -176,7 +176,8 @@ namespace MireRen
 						saldo = saldoConverted.ToString();
 					}
 
-					regelTekst = (string)zever.GrootboekNr + ";" + (string)zever.Omschrijving + ";" + saldo;
+					// The description is quoted, so a ';' in it does not start a new column.
+					regelTekst = (string)zever.GrootboekNr + ";\"" + ((string)zever.Omschrijving ?? string.Empty).Replace("\"", "\"\"") + "\";" + saldo;
 					sb.AppendLine(regelTekst);
 				}
 			}
