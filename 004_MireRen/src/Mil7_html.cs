@@ -213,8 +213,8 @@ namespace MireRen
                             sbR.Append( waarde + KOLOM_SCHEIDER );
                             break;
                         case 2:
-                            // Omschrijving
-                            sbR.Append( waarde + KOLOM_SCHEIDER );
+                            // Omschrijving, quoted so a ';' in it does not start a new column
+                            sbR.Append( "\"" + waarde.Replace( "\"", "\"\"" ) + "\"" + KOLOM_SCHEIDER );
                             break;
                         // Only cells 1, 2 and 6 are used. A negative balance moves to Credit
                         // without its sign: for example, "-12.50" becomes "0;12.50" and "8.00"
