@@ -160,10 +160,10 @@ namespace MireRen
                     var debetWaarde = debetDataKolom == null ? "0" : debetDataKolom.Value;
                     var creditWaarde = creditDataKolom == null ? "0" : creditDataKolom.Value;
 
-                    // Values are not quoted, so a ";" inside a description would add an extra
-                    // column to that line.
-                    string regel2 = string.Format("{1}{0}{2}{0}{3}{0}{4}", KOLOM_SCHEIDER, grootboeknrWaarde.Trim(), 
-                            omschrijvingWaarde.Trim(), debetWaarde.Trim(), creditWaarde.Trim());
+                    // The description is quoted, so a ";" inside it does not add an extra column
+                    // to that line.
+                    string regel2 = string.Format("{1}{0}\"{2}\"{0}{3}{0}{4}", KOLOM_SCHEIDER, grootboeknrWaarde.Trim(), 
+                            omschrijvingWaarde.Trim().Replace("\"", "\"\""), debetWaarde.Trim(), creditWaarde.Trim());
 
                     sb.AppendLine(regel2);
                 }
