@@ -186,7 +186,8 @@ namespace MireRen
                         int.TryParse(grootboek, out test);
                         if (test != 0)
                         {
-                            string s = grootboek + KOLOM_SCHEIDER + omschrijving + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit;
+                            // The description is quoted, so a ';' in it does not start a new column.
+                            string s = grootboek + KOLOM_SCHEIDER + "\"" + omschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit;
                             sb.AppendLine(s.Trim());
                         }
                     }
