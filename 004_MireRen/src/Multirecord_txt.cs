@@ -163,7 +163,8 @@ namespace MireRen {
                 string strCredit = GetCreditAmount(regel.PadRight(saldoStartIndex + SALDOKOLOMBREEDTE).Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim());
                 // The trailing separator gives each row a fifth, empty field beyond the four
                 // columns in the schema.
-                string resultaat = strReknr + KOLOM_SCHEIDER + strOmschrijving + KOLOM_SCHEIDER + strDebet + KOLOM_SCHEIDER + strCredit + KOLOM_SCHEIDER;
+                // The description is quoted, so a ';' in it does not start a new column.
+                string resultaat = strReknr + KOLOM_SCHEIDER + "\"" + strOmschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + strDebet + KOLOM_SCHEIDER + strCredit + KOLOM_SCHEIDER;
                 nieuweInhoud.AppendLine(resultaat);
             }
         }
