@@ -114,7 +114,8 @@ namespace MireRen
 					// 100,00 + 25,50 gives 125,50. The credit is worked out the same way.
 					decimal kolom3 = beginBalDeb + bookedDeb;
 					decimal kolom4 = beginBalCre + bookedCre;
-					sb.AppendLine( kolom1 + KOLOM_SCHEIDER + kolom2 + KOLOM_SCHEIDER + kolom3 + KOLOM_SCHEIDER + kolom4 );
+					// The description is quoted, so a ';' in it does not start a new column.
+					sb.AppendLine( kolom1 + KOLOM_SCHEIDER + "\"" + kolom2.Replace( "\"", "\"\"" ) + "\"" + KOLOM_SCHEIDER + kolom3 + KOLOM_SCHEIDER + kolom4 );
 				}
 			}
 			File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString(), System.Text.Encoding.GetEncoding( 1252 ) );
