@@ -130,8 +130,10 @@ namespace MireRen
             }
             else
             {
-                // Controle niet gefaald. Voeg kolominhoud toe 
-                nieuweRegel = nieuweRegel + regel.Substring(startIndex, kolomBreedte).Trim() + KOLOM_SCHEIDER;
+                // Controle niet gefaald. Voeg kolominhoud toe; a field that holds a ';' is put in
+                // quotes so it stays one column.
+                string kolom = regel.Substring(startIndex, kolomBreedte).Trim();
+                nieuweRegel = nieuweRegel + (kolom.Contains(KOLOM_SCHEIDER) ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom) + KOLOM_SCHEIDER;
 
                 // eerstvolgende kolom begint na kolomBreedte karakters (startIndex)
                 startIndex = startIndex + kolomBreedte;
