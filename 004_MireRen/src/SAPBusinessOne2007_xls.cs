@@ -17,7 +17,7 @@ namespace MireRen
         /// The "@@" marker is replaced once by the temporary file path in ConverteerExportBestand;
         /// until then this string has no usable data source.
         /// </summary>
-        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        private string connectieString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public SAPBusinessOne2007_xls()
         {
