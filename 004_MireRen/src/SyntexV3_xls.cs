@@ -13,7 +13,7 @@ namespace MireRen
     {
         private const string KOLOM_SCHEIDER = ";";
         private const int AANTAL_KOLOMMEN = 10;
-        string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public SyntexV3_xls()
             :base()
