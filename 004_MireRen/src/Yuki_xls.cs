@@ -16,7 +16,7 @@ namespace MireRen
         /// columns are read as F1, F2 and so on, and IMEX=1 makes mixed-type columns come back as
         /// text.
         /// </summary>
-        string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
 
         public Yuki_xls()
             :base()
