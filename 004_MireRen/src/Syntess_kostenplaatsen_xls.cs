@@ -21,7 +21,7 @@ namespace MireRen
         private const Int32 AANTAL_KOLOMMEN = 10;
 
         //De connection string voor de ODBC verbinding.
-        private string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False";
+        private string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False";
 
         #endregion
         /// <summary>
