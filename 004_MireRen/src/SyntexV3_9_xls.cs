@@ -16,7 +16,7 @@ namespace MireRen
         /// As in the other Excel converters, @@ in this field is replaced only once, in
         /// ConverteerExportBestand.
         /// </summary>
-        string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False";
+        string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False";
         /// <summary>
         /// Connectiestring voor uitlezen van het geconverteerde exportbestand.
         /// In deze string moet @@ zit staan dat vervangen kan worden door het volledigePadGeconverteerdeExportbestand.
