@@ -16,7 +16,7 @@ namespace MireRen
             {
                 // Here @@ stands for the temporary directory, not a file, because import.xlsb is
                 // appended to it. That file name must match the one SaveAs writes.
-                return string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;hdr=No;\";Persist Security Info=False", (object)System.IO.Path.Combine("@@", "import.xlsb"));
+                return string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0;hdr=No;\";Persist Security Info=False", (object)System.IO.Path.Combine("@@", "import.xlsb"));
             }
         }
 
