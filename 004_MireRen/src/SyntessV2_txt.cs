@@ -73,13 +73,13 @@ namespace MireRen {
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand) {
             var nieuweInhoud = new StringBuilder();
-            var regels = File.ReadAllLines(volledigpadTeConvBestand);
+            var regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             nieuweInhoud.AppendLine("GrootboekNummer;Omschrijving;Debet;Credit");
             foreach (var regel in regels.Where(regel => regel.Length > 80)) {
                 HaalRij(regel, nieuweInhoud);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         private static string GetDebetAmount(string bedrag) {
@@ -120,7 +120,7 @@ namespace MireRen {
             // balance field goes to debit or to credit.
             string strDebet = GetDebetAmount(strBedrag);
             string strCredit = GetCreditAmount(strBedrag);
-            string resultaat = nummerKandidaat + KOLOM_SCHEIDER + strOmschrijving + KOLOM_SCHEIDER + strDebet + KOLOM_SCHEIDER + strCredit + KOLOM_SCHEIDER;
+            string resultaat = nummerKandidaat + KOLOM_SCHEIDER + "\"" + strOmschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + strDebet + KOLOM_SCHEIDER + strCredit + KOLOM_SCHEIDER;
             nieuweInhoud.AppendLine(resultaat);
         }
         #endregion
