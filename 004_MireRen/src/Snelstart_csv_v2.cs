@@ -82,7 +82,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] _regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] _regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             System.Text.StringBuilder _sb = new System.Text.StringBuilder();
 
             foreach (string regel in _regels)
@@ -111,7 +111,7 @@ namespace MireRen
                 _sb.AppendLine(_kolom1 + ",\"" + _kolom2 + "\"," + _debet + "," + _credit);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, _sb.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, _sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
