@@ -99,7 +99,7 @@ namespace MireRen {
         private void Converteer ( string volledigpadTeConvBestand,
           string volledigPadTijdelijkBestand) {
 
-            string[] arrailenTeConv = File.ReadAllLines( volledigpadTeConvBestand);
+            string[] arrailenTeConv = File.ReadAllLines( volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             int opTeVullenLengte = 0;
             foreach ( Unit4Accounting_txt.Kolombreedtes kb in Enum.GetValues( typeof(
@@ -141,7 +141,7 @@ namespace MireRen {
                 sbNieuweBestand.AppendLine( newRegel);
             }
 
-            File.WriteAllText( volledigPadTijdelijkBestand, sbNieuweBestand.ToString());
+            File.WriteAllText( volledigPadTijdelijkBestand, sbNieuweBestand.ToString(), Encoding.GetEncoding(1252));
 
         }
 
