@@ -164,11 +164,11 @@ namespace MireRen
                         credit = creditBedrag.ToString();
                     }
 
-                    var regel = grootboek + KOLOM_SCHEIDER + omschrijving + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit;
+                    var regel = grootboek + KOLOM_SCHEIDER + "\"" + omschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit;
                     sb.AppendLine(regel.Trim());
                 }
 
-                System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+                System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
             }
             catch 
             {
