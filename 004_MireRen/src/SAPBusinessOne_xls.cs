@@ -125,7 +125,7 @@ namespace MireRen
     private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
     {
       string newConnectionString =
-            "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 12.0 Xml;hdr=No;IMEX=1\";Persist Security Info=False".Replace("@@",
+            "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\";Persist Security Info=False".Replace("@@",
                                                                                                                                volledigpadTeConvBestand);
 
       using (OleDbConnection connection = new OleDbConnection(newConnectionString))
@@ -158,12 +158,12 @@ namespace MireRen
             resCredit = inlezing[SALDO - 1].ToString().Trim(new char[] { '"', '$', '€', '-' }).Trim();
           }
 
-          string regel = grbnr + KOLOM_SCHEIDER + omschr + KOLOM_SCHEIDER + resDebet +
+          string regel = grbnr + KOLOM_SCHEIDER + "\"" + omschr.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + resDebet +
                        KOLOM_SCHEIDER + resCredit;
           resultaat.AppendLine(regel.Trim());
         }
 
-        File.WriteAllText(volledigPadTijdelijkBestand, resultaat.ToString());
+        File.WriteAllText(volledigPadTijdelijkBestand, resultaat.ToString(), Encoding.GetEncoding(1252));
       }
     }
 
