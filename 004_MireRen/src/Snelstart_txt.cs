@@ -141,7 +141,7 @@ namespace MireRen
       }
       else
       {
-        nieuweRegel = nieuweRegel + regel.Substring(startIndex, kolomBreedte).Trim() + KOLOM_SCHEIDER;
+        nieuweRegel = nieuweRegel + "\"" + regel.Substring(startIndex, kolomBreedte).Trim().Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER;
         startIndex = startIndex + kolomBreedte;
       }
 
@@ -154,7 +154,7 @@ namespace MireRen
     /// </summary>
     private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
     {
-      string[] exportRegels = File.ReadAllLines(volledigpadTeConvBestand);
+      string[] exportRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
       // Bereken de totale lengte van alle kolommen.
       int breedteTotaal = 0;
@@ -217,7 +217,7 @@ namespace MireRen
         tijdelijkNieuw.AppendLine(resultaat);
       }
 
-      File.WriteAllText(volledigPadTijdelijkBestand, tijdelijkNieuw.ToString());
+      File.WriteAllText(volledigPadTijdelijkBestand, tijdelijkNieuw.ToString(), Encoding.GetEncoding(1252));
     }
 
     public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
