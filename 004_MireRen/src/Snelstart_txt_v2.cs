@@ -126,7 +126,7 @@ namespace MireRen
                 nieuweRegel += KOLOM_SCHEIDER;
             else
             {
-                nieuweRegel += regel.Substring(startIndex, kolomBreedte).Trim() + KOLOM_SCHEIDER;
+                nieuweRegel += "\"" + regel.Substring(startIndex, kolomBreedte).Trim().Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER;
                 startIndex += kolomBreedte;
             }
             return startIndex;
@@ -134,7 +134,7 @@ namespace MireRen
 
         private void Converteer( string volledigpadTeConvBestand, string volledigPadTijdelijkBestand )
         {
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             int recordLengte = 0;
             foreach (Kolombreedtes kb in Enum.GetValues(typeof(Kolombreedtes)))
                 recordLengte += (int)kb;
@@ -178,7 +178,7 @@ namespace MireRen
 
                     sb.AppendLine(nieuweRegel);
                 }
-                File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString());
+                File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
             }
         }
 
