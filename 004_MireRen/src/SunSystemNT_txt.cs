@@ -95,7 +95,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
 
-            string[] teconverterenLines = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] teconverterenLines = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             StringBuilder nieuweImport = new StringBuilder();
 
@@ -120,12 +120,12 @@ namespace MireRen
                     {
                         // The D or C marker decides which column gets the amount. Any other marker
                         // writes 0 in both.
-                        nieuweRegel = tmp1 + KOLOM_SCHEIDER + tmp2 + KOLOM_SCHEIDER + ((tmp4 == "D") ? tmp3 : "0") + KOLOM_SCHEIDER + ((tmp4 == "C") ? tmp3 : "0");
+                        nieuweRegel = tmp1 + KOLOM_SCHEIDER + "\"" + tmp2 + "\"" + KOLOM_SCHEIDER + ((tmp4 == "D") ? tmp3 : "0") + KOLOM_SCHEIDER + ((tmp4 == "C") ? tmp3 : "0");
                         nieuweImport.AppendLine(nieuweRegel);
                     }
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweImport.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweImport.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
