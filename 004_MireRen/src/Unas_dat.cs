@@ -152,7 +152,7 @@ namespace MireRen
         /// <param name="volledigPadTijdelijkBestand">TXT die uit bovenstaande gehaald moet worden deze is alleen met de nodige bestanden.</param>
         private void Converteer(String volledigpadTeConvBestand, String volledigPadTijdelijkBestand)
         {
-            var RegelsInBestand = File.ReadAllLines(volledigpadTeConvBestand);
+            var RegelsInBestand = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
 
             // The widths add up to 9+30+16+16+16+13+16+16 = 132; every line is padded to this so
@@ -212,7 +212,7 @@ namespace MireRen
                     //1104 Uitgaande BC                                 0,00
 
                     grootboeknr = HaalKolom(Extregel, 30,ref KolomStart); // 30 karakters voor omschrijving
-                    regel = regel + grootboeknr + KOLOM_SCHEIDER;
+                    regel = regel + "\"" + grootboeknr.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER;
                     
                     // Seven more columns are read here in the order of the enum except that 13
                     // comes before 16, giving eight fields with the first; this matches the eight
@@ -233,7 +233,7 @@ namespace MireRen
                     }
                 }
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, Nieuweinhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, Nieuweinhoud.ToString(), Encoding.GetEncoding(1252));
         }
         #endregion
 
