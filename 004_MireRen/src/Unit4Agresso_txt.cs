@@ -173,7 +173,7 @@ namespace MireRen
         /// </summary>
        void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder nieuweBestandStr = new StringBuilder();
             string nieuweRegel = string.Empty;
             // Omschrijving is leeg: vul met omschrijving uit vorige record
@@ -250,7 +250,7 @@ namespace MireRen
 
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweBestandStr.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweBestandStr.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
