@@ -158,7 +158,7 @@ namespace MireRen
             StringBuilder builder = new StringBuilder();
             string[] aRegel;
             string sRegel = string.Empty;
-            string[] teConverterenRegels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand);
+            string[] teConverterenRegels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             foreach (var brontext in teConverterenRegels)
             {
                 // Tabs from Excel's text output become the same separator the schema declares.
@@ -174,7 +174,7 @@ namespace MireRen
             }
 
             // The converted content replaces Excel's text output in the same file.
-            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, builder.ToString());
+            System.IO.File.WriteAllText(volledigPadTijdelijkBestand, builder.ToString(), Encoding.GetEncoding(1252));
         }
 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
