@@ -71,7 +71,7 @@ namespace MireRen
 			
 		private void Converteer( string volledigpadTeConvBestand, string volledigPadTijdelijkBestand )
 		{  
-			var regels = File.ReadAllLines( volledigpadTeConvBestand);
+			var regels = File.ReadAllLines( volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 			
 			var sb = new StringBuilder();
 			var regelbewerkt = string.Empty;
@@ -99,7 +99,7 @@ namespace MireRen
 				
 			}
 		
-			File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString() );
+			File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252) );
 			
 		}
 		
