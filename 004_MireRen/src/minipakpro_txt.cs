@@ -111,7 +111,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] txtRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] txtRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             int aantalOmrekenKolommen = 0;
 
             foreach (Kolombreedtes dezeBreedte in Enum.GetValues(typeof(Kolombreedtes)))
@@ -145,12 +145,12 @@ namespace MireRen
                         // The original text is written rather than the parsed int, so leading
                         // zeros are kept.
                         string grootboekNrAsText = regel.Substring(0, 6).Trim();
-                        nieuweInhoud.AppendLine(grootboekNrAsText + ";" + omschrijving + ";" + debet + ";" + credit + ";");
+                        nieuweInhoud.AppendLine(grootboekNrAsText + ";\"" + omschrijving.Replace("\"", "\"\"") + "\";" + debet + ";" + credit + ";");
                     }
                 }
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
                 
         public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
