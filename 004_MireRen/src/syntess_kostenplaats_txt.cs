@@ -86,7 +86,7 @@ namespace MireRen
 
         private void Converteer(String volledigpadTeConvBestand, String volledigPadTijdelijkBestand)
         {
-            var RegelsInBestand = File.ReadAllLines(volledigpadTeConvBestand);
+            var RegelsInBestand = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder Nieuweinhoud = new StringBuilder();
             // This header is the line skipped by ColNameHeader=True; the driver takes column names
             // from schema.ini.
@@ -101,7 +101,7 @@ namespace MireRen
                 if (Regel.Length > 35)
                     HaalRij(Regel, Nieuweinhoud);
             }
-            File.WriteAllText(volledigPadTijdelijkBestand, Nieuweinhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, Nieuweinhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace MireRen
                 // The trailing separator gives a fifth empty field; schema.ini defines seven
                 // columns, so absent ones read as empty.
                 regelSter = grootboek + KOLOM_SCHEIDER
-                         + omschrijving + KOLOM_SCHEIDER
+                         + "\"" + omschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER
                          + debet + KOLOM_SCHEIDER
                          + credit + KOLOM_SCHEIDER;
                 nieuweInhoud.AppendLine(regelSter);
