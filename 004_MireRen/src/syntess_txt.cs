@@ -93,7 +93,7 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            string[] txtRegels = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] txtRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
             StringBuilder nieuweInhoud = new StringBuilder();
             // ColNameHeader=True makes Jet skip this first line; the column names used are those
             // in schema.ini.
@@ -109,7 +109,7 @@ namespace MireRen
                     HaalRij(Regel, nieuweInhoud);
             }
 
-            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString());
+            File.WriteAllText(volledigPadTijdelijkBestand, nieuweInhoud.ToString(), Encoding.GetEncoding(1252));
         }
 
         private string GetDebetAmount(string bedrag)
@@ -164,7 +164,7 @@ namespace MireRen
             string Debet        = GetDebetAmount(regel.Substring(69, 12).Trim());
             string Credit       = GetCreditAmount(regel.Substring(69, 12).Trim());
 
-            string nieuweRegel = grootboekNr + ";" + omschrijving + ";" + Debet + ";" + Credit + ";";
+            string nieuweRegel = grootboekNr + ";\"" + omschrijving.Replace("\"", "\"\"") + "\";" + Debet + ";" + Credit + ";";
             nieuweInhoud.AppendLine(nieuweRegel);
         }
         
