@@ -34,7 +34,7 @@ namespace MireRen
             new DataColumn("Credit", typeof(string))
             });
 
-            string[] data_series = File.ReadAllLines(volledigpadTeConvBestand);
+            string[] data_series = File.ReadAllLines(volledigpadTeConvBestand, System.Text.Encoding.GetEncoding(1252));
             foreach (string line in data_series)
             {
                 string[] data_values = line.Split(';');
