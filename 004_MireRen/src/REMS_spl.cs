@@ -151,7 +151,7 @@ namespace MireRen
                     {
                         // The trailing semicolon yields an empty fifth field, which Jet maps to
                         // ResultRekCredit.
-                        string tekstRegel = GrootboekNr + ";" + Omschrijving.Trim() + ";" + Debet + ";" + Credit + ";";
+                        string tekstRegel = GrootboekNr + ";\"" + Omschrijving.Trim().Replace("\"", "\"\"") + "\";" + Debet + ";" + Credit + ";";
 
                         sb.AppendLine(tekstRegel);
                     }
