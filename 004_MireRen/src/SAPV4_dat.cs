@@ -138,7 +138,7 @@ namespace MireRen
                     debet = regel.PadRight(150).Substring(99, 16).Trim().Replace(",", "").Replace('.', ',');
                     credit = regel.PadRight(150).Substring(115, 16).Trim().Replace(",", "").Replace('.', ',');
 
-                    string tekstRegel = grootboekNr + ";" + omschrijving + ";" + debet + ";" + credit;
+                    string tekstRegel = grootboekNr + ";\"" + omschrijving.Replace("\"", "\"\"") + "\";" + debet + ";" + credit;
                     sb.AppendLine(tekstRegel);
                     // This resets to expect an account line, so an extra or missing line shifts
                     // the pairing for the rest of the file.
