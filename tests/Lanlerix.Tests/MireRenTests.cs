@@ -107,6 +107,16 @@ namespace Lanlerix.Tests
             string pad = Bestand("saldi.dat", regel("1000", "Kas", "125,50", "") + regel("8000", "Omzet", "", "1.250,00"));
             string fout;
             var bron = Inlezen("Grote Beer DOS (.dat)", pad, Klant("Grote Beer Dos"), 2024, out fout);
+        }
+
+        [Fact]
+        public void SapV4_LeestOokDeEersteRekening()
+        {
+            Func<string, string, string> rekening = (nr, oms) => " " + nr.PadRight(12) + oms + "\r\n";
+            Func<string, string, string> bedragen = (debet, credit) => "".PadRight(99) + debet.PadLeft(16) + credit.PadLeft(16) + "\r\n";
+            string pad = Bestand("saldi.dat", rekening("1000", "Kas") + bedragen("125.50", "") + rekening("8000", "Omzet") + bedragen("", "1,250.00"));
+            string fout;
+            var bron = Inlezen("SAP v4.0 (.dat)", pad, Klant("SAP Vier"), 2024, out fout);
             Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
 
@@ -149,6 +159,16 @@ namespace Lanlerix.Tests
             string fout;
             var bron = Inlezen("Prodin (.xlsx)", pad, Klant("Prodin"), 2024, out fout);
             Assert.Equal(new[] { "120010|Bank|830.25|0" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
+
+        [Fact]
+        public void Unit4AccountingTxt_PuntkommaInDeOmschrijvingVerschuiftDeBedragenNiet()
+        {
+            Func<string, string, string, string, string> regel = (nr, oms, debet, credit) => nr.PadRight(55) + oms.PadRight(130) + "".PadRight(61) + debet.PadRight(31) + credit.PadRight(30) + "\r\n";
+            string pad = Bestand("saldi.txt", regel("4000", "Huur; pand", "830.25", "") + regel("8000", "Omzet", "", "1250.00"));
+            string fout;
+            var bron = Inlezen("Unit4Accounting (.txt)", pad, Klant("Unit4 Puntkomma"), 2024, out fout);
+            Assert.Equal(new[] { "4000|Huur; pand|830.25|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
     }
 }
