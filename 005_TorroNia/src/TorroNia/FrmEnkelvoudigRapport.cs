@@ -135,14 +135,14 @@ namespace TorroNia
 				// raises cmbKlantrelaties_SelectedIndexChanged, which assigns this property again
 				// from the selected item.
 				_Klantrelatie = value;
-				this.ToonBeschikbarePeriodes();
 				this.LaadBudgetScenarios();
+				this.ToonBeschikbarePeriodes();
 				bool flag = _Klantrelatie == null;
 				if (flag)
 				{
 					cmbKlantrelaties.SelectedIndex = -1;
 				}
-				else
+				else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
 				{
 					// This matches on Handelsnaam_Rapportage, the DisplayMember set in
 					// VullenFormulier. A client that is not in the list gives -1 and clears the
