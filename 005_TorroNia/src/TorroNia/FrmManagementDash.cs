@@ -65,8 +65,8 @@ namespace TorroNia
             set
             {
                 _Klantrelatie = value;
-                ToonBeschikbarePeriodes();
                 LaadBudgetScenarios();
+                ToonBeschikbarePeriodes();
 
                 // Clearing the client only forces single mode when no consolidation is set either,
                 // so an active consolidation choice is kept.
@@ -77,7 +77,7 @@ namespace TorroNia
                         rdbEnkelvoudig.Checked = true; 
                     cmbKlantrelaties.SelectedIndex = -1;
                 }
-                else
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
                     cmbKlantrelaties.SelectedIndex =
                         cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
             }
