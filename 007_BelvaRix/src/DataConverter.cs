@@ -177,11 +177,11 @@ namespace BelvaRix
             switch (conversionType)
             {
                 case ConversionType.ctTryParse:
-                    if (!Double.TryParse(toConvert.ToString(), numberStyles, provider, out returnVal)) return false;
+                    if (!Double.TryParse(Convert.ToString(toConvert, provider), numberStyles, provider, out returnVal)) return false;
                     break;
 
                 case ConversionType.ctParse:
-                    returnVal = Double.Parse(toConvert.ToString(), numberStyles, provider);
+                    returnVal = Double.Parse(Convert.ToString(toConvert, provider), numberStyles, provider);
                     break;
 
                 case ConversionType.ctConvert:
@@ -499,7 +499,10 @@ namespace BelvaRix
             }
             else if (result is Boolean)
             {
-                returnVal = ParseToBool(toConvert, ConversionType.ctTryParse, provider);
+                bool boolRes;
+                if (!bool.TryParse(Convert.ToString(toConvert, provider), out boolRes)) return false;
+                result = (T)(object)boolRes;
+                return true;
             }
             else if (result is Char)
             {
