@@ -96,12 +96,12 @@ namespace TorroNia
             set
             {
                 _Klantrelatie = value;
-                // Periods are read before the scenarios are reloaded, so this pass uses whatever
-                // scenario is still selected. When LaadBudgetScenarios selects a default scenario,
-                // cmbBudgetScenario_SelectedIndexChanged reads the periods again.
-                ToonBeschikbarePeriodes();
-
+                // Periods are read after the scenarios are reloaded, so this pass uses a scenario
+                // of this client. When LaadBudgetScenarios selects a default scenario,
+                // cmbBudgetScenario_SelectedIndexChanged reads the periods as well.
                 LaadBudgetScenarios();
+
+                ToonBeschikbarePeriodes();
 
                 if (_Klantrelatie == null)
                 {
@@ -110,10 +110,11 @@ namespace TorroNia
                 }
 
                 // When this changes the selected index, cmbKlantrelaties_SelectedIndexChanged
-                // assigns the list's own item back through this setter. Setting the same index
-                // again raises no event, which ends the round trip. A name not in the list gives
-                // -1 and clears the selection.
-                cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
+                // assigns the list's own item back through this setter. When the selected item is
+                // already this client, the index is kept and no event is raised. A name not in the
+                // list gives -1 and clears the selection.
+                if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
+                    cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
             }
         }
 
@@ -244,8 +245,11 @@ namespace TorroNia
             #region Als het template een brontabblad bevat dan is er opties voor budget en het juist instellen van de beschikbare periodes
 
             SuspendLayout();
-            // The using block closes the package before the layout and periods are updated.
-            using (var document = SpreadsheetDocument.Open(GekozenExcelTemplate, true))
+            // The using block closes the package before the layout and periods are updated. The
+            // template is opened read-only and shared, so a read-only file or one open elsewhere
+            // can still be read.
+            using (var stream = new FileStream(GekozenExcelTemplate, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var document = SpreadsheetDocument.Open(stream, false))
             {
                 WorkbookPart workbookPart = document.WorkbookPart;
                 Sheet bronblad = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault(s => s.Name == "Bron");
