@@ -32,14 +32,14 @@ namespace TorroNia
             set
             {
                 _Klantrelatie = value;
-                ToonBeschikbarePeriodes();
                 LaadBudgetScenarios();
+                ToonBeschikbarePeriodes();
 
                 if (_Klantrelatie == null)
                 {
                     cmbKlantrelaties.SelectedIndex = -1;
                 }
-                else
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
                 {
                     cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
                 }
@@ -143,7 +143,8 @@ namespace TorroNia
                 return;
             }
 
-            using (var document = SpreadsheetDocument.Open(GekozenExcelTemplate, true))
+            using (var stream = new FileStream(GekozenExcelTemplate, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var document = SpreadsheetDocument.Open(stream, false))
             {
                 var workbookPart = document.WorkbookPart;
                 var maandOverzicht = workbookPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().FirstOrDefault(s => s.Name == "Bron");
