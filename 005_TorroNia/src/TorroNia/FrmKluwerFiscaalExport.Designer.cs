@@ -43,7 +43,8 @@ namespace TorroNia {
 					cmbKlantrelaties.SelectedIndex = -1;
 					return;
 				}
-				cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
+				if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
+					cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
 			}
 		}
 
