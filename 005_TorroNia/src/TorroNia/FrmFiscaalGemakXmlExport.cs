@@ -27,10 +27,10 @@ namespace TorroNia {
                 ToonBeschikbarePeriodes();
 
                 // Setting SelectedIndex raises SelectedIndexChanged when the index changes, which
-                // sets this property again; it stops once the index already matches.
+                // sets this property again; it stops once the selected item is this client.
                 if (_Klantrelatie == null) {
                     cmbKlantrelaties.SelectedIndex = -1;
-                } else {
+                } else if (cmbKlantrelaties.SelectedItem != _Klantrelatie) {
                     // If the name is not in the list, FindStringExact gives -1 and the selection
                     // is cleared.
                     cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
