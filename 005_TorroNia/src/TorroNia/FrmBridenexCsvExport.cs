@@ -41,7 +41,7 @@ namespace TorroNia
 				_Klantrelatie = value;
 				this.ToonBeschikbarePeriodes();
 				if (_Klantrelatie == null) { cmbKlantrelaties.SelectedIndex = -1; }
-				else
+				else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
 				{ cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage); }
 			}
 		}
