@@ -32,7 +32,7 @@ namespace TorroNia
 				ToonBeschikbarePeriodes();
 				if (_Klantrelatie == null)
 					cmbKlantrelaties.SelectedIndex = -1;
-				else
+				else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
 					cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
 			}
 		}
