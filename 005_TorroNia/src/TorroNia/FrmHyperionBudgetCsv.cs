@@ -51,7 +51,7 @@ namespace TorroNia
                 // the same client.
                 if (_Klantrelatie == null)
                     cmbKlantrelaties.SelectedIndex = -1;
-                else
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
                     cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
             }
         }
