@@ -37,7 +37,8 @@ namespace TorroNia
                 // FindStringExact gives -1 when no display name matches, which clears the
                 // selection. A changed index raises SelectedIndexChanged, which sets Klantrelatie
                 // again from the list item.
-                this.cmbKlantrelaties.SelectedIndex = this.cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
+                if (this.cmbKlantrelaties.SelectedItem != _Klantrelatie)
+                    this.cmbKlantrelaties.SelectedIndex = this.cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
             }
         }
 
