@@ -25,13 +25,13 @@ namespace TorroNia
 			{
 				_Klantrelatie = value;
 				ToonBeschikbarePeriodes();
-                // SelectedIndexChanged fires only when the index actually changes, so setting it
-                // here does not loop back when the handler itself set this property.
+                // When the handler itself set this property, the selected item is already this
+                // client, so the index is not set again and nothing loops back.
                 if (_Klantrelatie == null)
                 { 
                     cmbKlantrelaties.SelectedIndex = -1;
                 }
-                else
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
                 {
                     // FindStringExact returns -1 when the name is not listed, which leaves the
                     // combo empty.
