@@ -46,9 +46,10 @@ namespace TorroNia
                 }
                 // FindStringExact gives -1 when the name is not listed, which clears the
                 // selection. A changed index raises cmbKlantrelaties_SelectedIndexChanged, which
-                // passes the item back through this setter; that second pass sets the same index
-                // and raises nothing more.
-                cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
+                // passes the item back through this setter; that second pass finds the item
+                // already selected and leaves the index as it is.
+                if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
+                    cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
             }
         }
 
