@@ -179,7 +179,7 @@ namespace TorroNia
                     if (this.Consolidatie == null) this.rdbEnkelvoudig.Checked = true;
                     cmbKlantrelaties.SelectedIndex = -1;
                 }
-                else
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
                 {
                     cmbKlantrelaties.SelectedIndex = this.cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
                 }
