@@ -32,11 +32,11 @@ namespace TorroNia
                 {
                     cmbKlantrelaties.SelectedIndex = -1;
                 }
-                else
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
                 {
                     // Matching is by display text. A client not in the list gives -1 and clears
                     // the selection. Selecting a different row re-enters this setter through the
-                    // handler, which stops once the index no longer changes.
+                    // handler, which stops once the selected item is this client.
                     cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
                 }
             }
