@@ -42,11 +42,12 @@ namespace TorroNia
                 // list.
                 this._Klantrelatie = value;
                 this.ToonBeschikbarePeriodes();
-                // FindStringExact matches on the display name and returns the first match, so
-                // relations with equal names resolve to the first one.
+                // FindStringExact matches on the display name and returns the first match. The
+                // index is therefore only set when the selected item is not already this
+                // relation, so of relations with equal names the chosen one stays.
                 if (this._Klantrelatie == (Klantrelatie)null)
                     this.cmbKlantrelaties.SelectedIndex = -1;
-                else
+                else if (this.cmbKlantrelaties.SelectedItem != this._Klantrelatie)
                     this.cmbKlantrelaties.SelectedIndex = this.cmbKlantrelaties.FindStringExact(this._Klantrelatie.Handelsnaam_Rapportage);
             }
         }
