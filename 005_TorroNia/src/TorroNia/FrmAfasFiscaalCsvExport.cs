@@ -44,7 +44,7 @@ namespace TorroNia
                 {
                     cmbKlantrelaties.SelectedIndex = -1;
                 }
-                else
+                else if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
                 {
                     // FindStringExact returns -1 when the name is not listed, which clears the
                     // selection.
