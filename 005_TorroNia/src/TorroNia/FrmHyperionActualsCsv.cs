@@ -24,7 +24,7 @@ namespace TorroNia
         /// <summary>
         /// Setting the relation refills the periods and selects the matching entry. That selection
         /// raises SelectedIndexChanged, which sets this property again. The recursion stops because
-        /// the index is then unchanged.
+        /// the selected item is then this relation, so the index is left as it is.
         /// </summary>
         public Klantrelatie Klantrelatie
         {
@@ -42,7 +42,8 @@ namespace TorroNia
                 }
 
                 // If no entry matches, FindStringExact gives -1 and the selection is cleared.
-                cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
+                if (cmbKlantrelaties.SelectedItem != _Klantrelatie)
+                    cmbKlantrelaties.SelectedIndex = cmbKlantrelaties.FindStringExact(_Klantrelatie.Handelsnaam_Rapportage);
             }
         }
 
