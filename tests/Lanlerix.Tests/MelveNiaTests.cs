@@ -475,5 +475,23 @@ namespace Lanlerix.Tests
             var lijst = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmConsolidatieGegevens, true);
             Assert.Equal(new[] { "Cons Noord", "Cons Zuid" }, Veld<DataGridView>(lijst, "grdvwItemsInConsolidatie").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
         }
+
+        /// <summary>
+        /// A tree combo with nodes, drawn by PCSchermLayout.TekenVelden on a screen, stays hidden when code hides it.
+        /// </summary>
+        [Fact]
+        public void TekenVelden_BoomkeuzeMetKnopen_BlijftVerborgenAlsDeCodeHemVerbergt()
+        {
+            var scherm = new Form();
+            var keuze = new ComboTreeBox { Name = "cbRubriek", Parent = scherm };
+            keuze.Nodes.Add(new ComboTreeNode("0.0", "Activa"));
+            MelveVik.PCSchermLayout.TekenVelden(scherm);
+            scherm.Show();
+
+            keuze.Visible = false;
+
+            Assert.False(keuze.Visible);
+            scherm.Close();
+        }
     }
 }

@@ -396,6 +396,21 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void FinancieleAnalyse_TweedeVanTweeRelatiesMetDezelfdeRapportagenaam_BlijftGekozen()
+        {
+            Testhulp.Klant("Tweeling Noord B.V.", k => k.Handelsnaam_Rapportage = "Tweeling");
+            Testhulp.Klant("Tweeling Zuid B.V.", k => k.Handelsnaam_Rapportage = "Tweeling");
+            DataUtilities.KlantrelatiesGebruikerBasis = null;
+            var formulier = new FrmFinancieleAnalyse();
+            formulier.Show();
+            var keuze = Veld<ComboBox>(formulier, "cmbKlantrelaties");
+
+            keuze.SelectedIndex = keuze.Items.Cast<Klantrelatie>().ToList().FindIndex(k => k.Handelsnaam == "Tweeling Zuid B.V.");
+
+            Assert.Equal("Tweeling Zuid B.V.", formulier.Klantrelatie.Handelsnaam);
+        }
+
+        [Fact]
         public void FinanKeuzes_ToontDeNamenVanDeLijsten()
         {
             var scherm = new FrmFinanKeuzes
