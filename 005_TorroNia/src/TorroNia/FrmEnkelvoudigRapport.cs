@@ -888,7 +888,7 @@ namespace TorroNia
 		}
 
 		/// <summary>
-		/// The template list is refilled from the cached dictionary, not read again from disk. The
+		/// The template list is read again, so the client's language picks the templates. The
 		/// PDF checkbox is hidden when the client's rights allow PDF output only. With no client
 		/// its visibility is left as it is.
 		/// </summary>
@@ -896,6 +896,7 @@ namespace TorroNia
 		{
 			this.Klantrelatie = (this.cmbKlantrelaties.SelectedItem as Klantrelatie);
 			this.cmbRapportages.Items.Clear();
+			this._lijstMetMogelijkeRapportages = null;
 			this.cmbRapportages.Items.AddRange(this.LijstMetMogelijkeRapportages.Keys.ToArray<string>());
 			bool flag = this.Klantrelatie != null;
 			if (flag)
