@@ -789,6 +789,7 @@ namespace TorroNia
             // change.
             Klantrelatie = cmbKlantrelaties.SelectedItem as Klantrelatie;
             cmbRapportages.Items.Clear();
+            _lijstMetMogelijkeRapportages = null;
             cmbRapportages.Items.AddRange(LijstMetMogelijkeRapportages.Keys.ToArray());
         }
 
