@@ -659,6 +659,7 @@ namespace TorroNia
         {
             Klantrelatie = cmbKlantrelaties.SelectedItem as Klantrelatie;
             cmbRapportages.Items.Clear();
+            _lijstMetMogelijkeRapportages = null;
             cmbRapportages.Items.AddRange(LijstMetMogelijkeRapportages.Keys.ToArray<string>());
 
             if (Klantrelatie != null)
