@@ -545,7 +545,7 @@ namespace TorroNia
                     {
                         string maandtekst = string.Empty;
 
-                        if (Klantrelatie.AantalPeriodes.Key == 12)
+                        if (Klantrelatie.AantalPeriodes.Key == 12 || Klantrelatie.AantalPeriodes.Key == 4)
                         {
                             int intNieuwePeriode = i + Klantrelatie.StartPeriode;
                             int intNieuwJaar = verwerkVoorgaandJaar;
