@@ -57,8 +57,8 @@ namespace MireRen
             {
                 string newLine = string.Empty;
                 // Splitting on quotes makes even-indexed parts lie outside quotes, so only those
-                // get their commas replaced; the quotes are dropped, e.g. a,"1,5",b becomes
-                // a;1,5;b.
+                // get their commas replaced; the quoted parts keep their quotes, so a ';' in them
+                // stays in one field, e.g. a,"1,5",b becomes a;"1,5";b.
                 string[] parts = line.Split(new string[] {"\""}, StringSplitOptions.None);
 
                 for (int i = 0; i < parts.Length; i++)
@@ -69,7 +69,7 @@ namespace MireRen
                     }
                     else
                     {
-                        newLine += parts[i];
+                        newLine += "\"" + parts[i] + "\"";
                     }
                 }
 
