@@ -79,8 +79,8 @@ namespace MireRen
 			{
 				// Ledger numbers are padded with leading zeros to the longest one, so with a
 				// longest of 4, "12" becomes "0012" and the text sort in the SQL matches numeric
-				// order.
-				sbRegel = ledgeraccount.GrootboekNr.Value.PadLeft( maxlengthgrootboeknr , '0' ) + KOLOM_SCHEIDER + ledgeraccount.Omschrijving.Value;
+				// order. The description is quoted, so a ';' in it does not start a new column.
+				sbRegel = ledgeraccount.GrootboekNr.Value.PadLeft( maxlengthgrootboeknr , '0' ) + KOLOM_SCHEIDER + "\"" + ledgeraccount.Omschrijving.Value.Replace( "\"" , "\"\"" ) + "\"";
 
 				// Every journal line is searched again for each account, so the work grows with
 				// accounts times lines.
