@@ -241,8 +241,9 @@ namespace MireRen
                                 credit = _getal.ToString();
                             }
 
-                            // The field order must match Col1-Col4 in Schema.
-                            string nieuwregel = regels[i].GrootboekNr + KOLOM_SCHEIDER + regels[i].Omschrijving + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit;
+                            // The field order must match Col1-Col4 in Schema. The description is
+                            // quoted, so a ';' in it does not start a new column.
+                            string nieuwregel = regels[i].GrootboekNr + KOLOM_SCHEIDER + "\"" + regels[i].Omschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit;
                             nieuweinhoud.AppendLine(nieuwregel);
                         }
                     }
