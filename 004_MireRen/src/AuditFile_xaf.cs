@@ -111,8 +111,9 @@ namespace MireRen
             {
                 // Pads with zeros to the longest account number so that the text sort in Sql is
                 // also numeric, for example "45" with maximum length 4 becomes "0045". An account
-                // without accountID or accountDesc throws NullReferenceException.
-                nieuweRegel = ledgerAccount.GrootboekNr.Value.PadLeft(maxLengthGrootboekNr, '0') + KOLOM_SCHEIDER + ledgerAccount.Omschrijving.Value;
+                // without accountID or accountDesc throws NullReferenceException. The description
+                // is quoted, so a ';' in it does not start a new column.
+                nieuweRegel = ledgerAccount.GrootboekNr.Value.PadLeft(maxLengthGrootboekNr, '0') + KOLOM_SCHEIDER + "\"" + ledgerAccount.Omschrijving.Value.Replace("\"", "\"\"") + "\"";
 
                 // Scans all journal lines again for every account, so the time grows with accounts
                 // times lines. A line without accountID throws.
