@@ -109,8 +109,9 @@ namespace MireRen
             foreach (var ledgerAccount in ledgerAccounts)
             {
                 // Zero padding makes the text sort in Sql numeric, for example "45" becomes "0045"
-                // when the maximum is 4.
-                nieuweRegel = ledgerAccount.GrootboekNr.Value.PadLeft(maxLengthGrootboekNr, '0') + KOLOM_SCHEIDER + ledgerAccount.Omschrijving.Value;
+                // when the maximum is 4. The description is quoted, so a ';' in it does not start a
+                // new column.
+                nieuweRegel = ledgerAccount.GrootboekNr.Value.PadLeft(maxLengthGrootboekNr, '0') + KOLOM_SCHEIDER + "\"" + ledgerAccount.Omschrijving.Value.Replace("\"", "\"\"") + "\"";
 
                 var posts = from journaalregelNode in auditfileBestand.Descendants(nsSys + "journal").Descendants(nsSys + "transaction").Descendants(nsSys + "trLine")
                             where journaalregelNode.Element(nsSys + "accID").Value == ledgerAccount.GrootboekNr.Value
