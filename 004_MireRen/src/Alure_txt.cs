@@ -156,8 +156,10 @@ namespace MireRen
             else
             {
                 // Vertical bars and tabs are trimmed as well, so the column borders of the report
-                // do not end up in the values.
-                nieuweRegel += regel.Substring( startIndex , kolomBreedte ).Trim( '|' , '\t' , ' ' )
+                // do not end up in the values. A field that holds a ';' is put in quotes so it
+                // stays one column.
+                string kolom = regel.Substring( startIndex , kolomBreedte ).Trim( '|' , '\t' , ' ' );
+                nieuweRegel += ( kolom.Contains( KOLOM_SCHEIDER ) ? "\"" + kolom.Replace( "\"" , "\"\"" ) + "\"" : kolom )
                                + KOLOM_SCHEIDER;
                 startIndex += kolomBreedte;
             }
