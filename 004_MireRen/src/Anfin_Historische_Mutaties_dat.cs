@@ -140,7 +140,9 @@ namespace MireRen {
             if ( regel.Length < startIndex + kolomBreedte ) {
                 nieuweRegel = nieuweRegel + KOLOM_SCHEIDER;
             } else {
-                nieuweRegel += regel.Substring( startIndex , kolomBreedte ).Trim()
+                // A field that holds a ';' is put in quotes so it stays one column.
+                string kolom = regel.Substring( startIndex , kolomBreedte ).Trim();
+                nieuweRegel += ( kolom.Contains( KOLOM_SCHEIDER ) ? "\"" + kolom.Replace( "\"" , "\"\"" ) + "\"" : kolom )
                                + KOLOM_SCHEIDER;
                 startIndex += kolomBreedte;
             }
