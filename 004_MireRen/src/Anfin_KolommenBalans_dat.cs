@@ -124,15 +124,18 @@ namespace MireRen
             if (regel.Length < startIndex + kolomBreedte)
             {
                 // De regel eindigt binnen of voor dit veld; neem de resterende tekst over
+                string rest = startIndex < regel.Length ? regel.Substring(startIndex).Trim() : string.Empty;
                 nieuweRegel = nieuweRegel
-                    + (startIndex < regel.Length ? regel.Substring(startIndex).Trim() : string.Empty)
+                    + (rest.Contains(KOLOM_SCHEIDER) ? "\"" + rest.Replace("\"", "\"\"") + "\"" : rest)
                     + KOLOM_SCHEIDER;
                 startIndex = startIndex + kolomBreedte;
             }
             else
             {
+                // A field that holds a ';' is put in quotes so it stays one column.
+                string kolom = regel.Substring(startIndex, kolomBreedte).Trim();
                 nieuweRegel = nieuweRegel
-                    + regel.Substring(startIndex, kolomBreedte).Trim()
+                    + (kolom.Contains(KOLOM_SCHEIDER) ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom)
                     + KOLOM_SCHEIDER;
                 startIndex = startIndex + kolomBreedte;
             }
