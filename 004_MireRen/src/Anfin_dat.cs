@@ -87,12 +87,15 @@ namespace MireRen
         {
             if (regel.Length < startIndex + kolomBreedte)
             {
-                nieuweRegel = nieuweRegel + (startIndex < regel.Length ? regel.Substring(startIndex).Trim() : string.Empty) + KOLOM_SCHEIDER;
+                string rest = startIndex < regel.Length ? regel.Substring(startIndex).Trim() : string.Empty;
+                nieuweRegel = nieuweRegel + (rest.Contains(KOLOM_SCHEIDER) ? "\"" + rest.Replace("\"", "\"\"") + "\"" : rest) + KOLOM_SCHEIDER;
                 startIndex = startIndex + kolomBreedte;
             }
             else
             {
-                nieuweRegel = nieuweRegel + regel.Substring(startIndex, kolomBreedte).Trim() + KOLOM_SCHEIDER;
+                // A field that holds a ';' is put in quotes so it stays one column.
+                string kolom = regel.Substring(startIndex, kolomBreedte).Trim();
+                nieuweRegel = nieuweRegel + (kolom.Contains(KOLOM_SCHEIDER) ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom) + KOLOM_SCHEIDER;
                 startIndex = startIndex + kolomBreedte;
             }
             return startIndex;
