@@ -40,7 +40,8 @@ namespace MireRen
             {
                 StringBuilder tekst = new StringBuilder();
                 tekst.AppendLine("[IMPORT.TXT]");
-                tekst.AppendLine("ColNameHeader=True");
+                // False, because Converteer writes no header line; the first output line is data.
+                tekst.AppendLine("ColNameHeader=False");
                 tekst.AppendLine("CharacterSet=1252");
                 tekst.AppendLine("DecimalSymbol=.");
                 tekst.AppendLine("Format=Delimited(;)");
@@ -138,8 +139,7 @@ namespace MireRen
                 kolommen[7] = kolommen[7].Replace(" ", "");
 
                 nieuweRegel = String.Join(KOLOM_SCHEIDER, kolommen);
-                // No header line is written, although the schema says ColNameHeader=True, so the
-                // driver reads the first converted line as column names.
+                // No header line is written, so the schema says ColNameHeader=False.
                 tekstNieuwBestand.AppendLine(nieuweRegel);
             }
             File.WriteAllText(volledigPadTijdelijkBestand, tekstNieuwBestand.ToString(), Encoding.GetEncoding(1252));
