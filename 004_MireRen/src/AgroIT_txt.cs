@@ -79,8 +79,10 @@ namespace MireRen
             else
             {
                 // Only a complete column of the enum width is cut out. Each column's start is the
-                // sum of the widths before it, so the second column starts at offset 7.
-                nieuweRegel = nieuweRegel + regel.Substring(startIndex, (Int32)kolomBreedte).Trim() + KOLOM_SCHEIDER;
+                // sum of the widths before it, so the second column starts at offset 7. A field
+                // that holds a ';' or a quote is put in quotes so it stays one column.
+                String kolom = regel.Substring(startIndex, (Int32)kolomBreedte).Trim();
+                nieuweRegel = nieuweRegel + (kolom.Contains(KOLOM_SCHEIDER) || kolom.Contains("\"") ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom) + KOLOM_SCHEIDER;
                 startIndex = startIndex + (Int32)kolomBreedte;
             }
             return startIndex;
@@ -127,8 +129,8 @@ namespace MireRen
 
                 // Eight columns, each ending in a separator, give nine pieces, the last one empty.
                 // Indexes 0 to 7 therefore always exist, and the empty piece keeps a trailing ';'
-                // after the join.
-                kolommen = nieuweRegel.Split(Convert.ToChar(KOLOM_SCHEIDER[0]));
+                // after the join. A ';' inside a quoted field does not split it.
+                kolommen = System.Text.RegularExpressions.Regex.Split(nieuweRegel, KOLOM_SCHEIDER + "(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
                 // The six amount columns lose every space, including spaces inside the value.
                 // Account number and description keep their inner spaces.
                 kolommen[2] = kolommen[2].Replace(" ", "");
