@@ -125,7 +125,8 @@ namespace MireRen
                             }
                             credit = foutZin[amountCountPositieCredit];
                         }
-                        sb.AppendLine(nr + ";" + omsch + ";" + debet + ";" + credit + ";");
+                        // The description is quoted, so a ';' in it does not start a new column.
+                        sb.AppendLine(nr + ";\"" + omsch + "\";" + debet + ";" + credit + ";");
                     }
                 }
             }
