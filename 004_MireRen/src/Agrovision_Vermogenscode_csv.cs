@@ -174,7 +174,8 @@ namespace MireRen {
                             credit += strLine[ ii ];
                         }
                     }
-                    sb.AppendLine( nr + KOLOM_SCHEIDER + omschrijving + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit
+                    // The description is quoted, so a ';' in it does not start a new column.
+                    sb.AppendLine( nr + KOLOM_SCHEIDER + "\"" + omschrijving + "\"" + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit
                                    +
                                    KOLOM_SCHEIDER );
                 }
