@@ -130,8 +130,9 @@ namespace MireRen
                 debet = regel.Substring(65, 30).Trim();
                 credit = regel.Substring(95, 30).Trim();
                 // Amounts are copied as text unchanged; DecimalSymbol in the schema tells Jet how
-                // to read them.
-                nieuweRegel = grootboekNr + KOLOM_SCHEIDER + omschrijving + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit + KOLOM_SCHEIDER;
+                // to read them. The description is quoted, so a ';' in it does not start a new
+                // column.
+                nieuweRegel = grootboekNr + KOLOM_SCHEIDER + "\"" + omschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit + KOLOM_SCHEIDER;
                 nieuweInhoud.AppendLine(nieuweRegel);
             }
         }
