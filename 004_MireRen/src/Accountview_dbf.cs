@@ -171,8 +171,9 @@ namespace MireRen
 								sb.AppendFormat( "{0}{1}" , tmp , KOLOM_SCHEIDER );
 							break;
 						default:
-							var tmp1 = Encoding.ASCII.GetString( rb.ReadBytes( Convert.ToInt32( field.fieldLen ) ) );
-							sb.AppendFormat( "{0}{1}" , tmp1.Trim() , KOLOM_SCHEIDER );
+							// A field that holds a ';' is put in quotes so it stays one column.
+							var tmp1 = Encoding.ASCII.GetString( rb.ReadBytes( Convert.ToInt32( field.fieldLen ) ) ).Trim();
+							sb.AppendFormat( "{0}{1}" , tmp1.Contains( KOLOM_SCHEIDER ) ? "\"" + tmp1.Replace( "\"" , "\"\"" ) + "\"" : tmp1 , KOLOM_SCHEIDER );
 							break;
 					}
 				}
