@@ -124,6 +124,9 @@ namespace MireRen
             foreach (string Kolom in Inhoud)
             {
                 string[] Kolomnamen = Kolom.Split(new string[] { "\t" }, StringSplitOptions.None);
+                // A cell that holds a ';' is put in quotes so it stays one column; Excel has
+                // already quoted a cell that holds a quote.
+                Kolomnamen = Array.ConvertAll(Kolomnamen, k => k.Contains(KOLOM_SCHEIDER) && !k.StartsWith("\"") ? "\"" + k + "\"" : k);
                 // Letters in the account number become two-digit numbers and dots are removed. For
                 // example, "A1.2" becomes "00" + "1" + "2" = "0012".
                 Kolomnamen[0] = ConvertLettersToNumbers(Kolomnamen[0]).Replace(".", string.Empty);
