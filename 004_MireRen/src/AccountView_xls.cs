@@ -133,9 +133,8 @@ namespace MireRen
                 NieuweRegel = string.Join(KOLOM_SCHEIDER, Kolomnamen);
                 if (Kolomnamen.Length < AANTAL_KOLOMMEN)
                 {
-                    // PadRight counts characters, not fields. It only adds ';' while the whole
-                    // line is shorter than 10 characters.
-                    NieuweRegel = NieuweRegel.Trim().PadRight(AANTAL_KOLOMMEN, char.Parse(KOLOM_SCHEIDER));
+                    // One ';' is added for every missing field, so the line has 10 fields.
+                    NieuweRegel = NieuweRegel.Trim() + new string(char.Parse(KOLOM_SCHEIDER), AANTAL_KOLOMMEN - Kolomnamen.Length);
                 }
                 Regel.AppendLine(NieuweRegel.Trim());
             }
