@@ -133,9 +133,11 @@ namespace MireRen
             string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand, System.Text.Encoding.GetEncoding(1252));
             foreach (string s in lines)
             {
-                // Replace the \t with ';', scheidt de opmaak netjes van elkaar.
-                tempZin = s.Replace('\t', ';');
-                string[] temp = tempZin.Split(new string[] { ";" }, StringSplitOptions.None);
+                // Replace the \t with ';', scheidt de opmaak netjes van elkaar. A cell that holds a
+                // ';' is put in quotes so it stays one column; Excel has already quoted a cell that
+                // holds a quote.
+                string[] temp = s.Split('\t');
+                tempZin = string.Join(";", Array.ConvertAll(temp, k => k.Contains(";") && !k.StartsWith("\"") ? "\"" + k + "\"" : k));
                 // Als er minder dan 7 velden aanwezig zijn moeten er ";" worden toegevoegd.
                 if (temp.Length < AANTAL_KOLOMMEN)
                     tempZin = tempZin.Trim().PadRight(AANTAL_KOLOMMEN, ';');
