@@ -138,9 +138,10 @@ namespace MireRen
                 // holds a quote.
                 string[] temp = s.Split('\t');
                 tempZin = string.Join(";", Array.ConvertAll(temp, k => k.Contains(";") && !k.StartsWith("\"") ? "\"" + k + "\"" : k));
-                // Als er minder dan 7 velden aanwezig zijn moeten er ";" worden toegevoegd.
+                // Als er minder dan 7 velden aanwezig zijn moeten er ";" worden toegevoegd: one
+                // for every missing field.
                 if (temp.Length < AANTAL_KOLOMMEN)
-                    tempZin = tempZin.Trim().PadRight(AANTAL_KOLOMMEN, ';');
+                    tempZin = tempZin.Trim() + new string(';', AANTAL_KOLOMMEN - temp.Length);
                 // The trailing Trim only removes whitespace, so the padding semicolons are kept.
                 sb.AppendLine(tempZin.Trim());
             }
