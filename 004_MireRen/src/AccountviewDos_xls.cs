@@ -140,6 +140,8 @@ namespace MireRen
                 if (int.TryParse(_grbNr, out _grbNrGetal))
                 {
                     string _omschr = velden[1];
+                    // A description that holds a ';' is put in quotes so it stays one column.
+                    if (_omschr.Contains(KOLOM_SCHEIDER) && !_omschr.StartsWith("\"")) { _omschr = "\"" + _omschr + "\""; }
                     string _debet = velden[3];
                     // A minus sign becomes a space and is then trimmed, so a credit keeps only the
                     // positive amount, for example "250.00-" becomes "250.00".
