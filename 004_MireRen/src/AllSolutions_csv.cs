@@ -156,6 +156,9 @@ namespace MireRen
                         if (Int32.TryParse(strGrootboeknummer, out grootboeknummer) == true)
                         {
                             string omschrijving = brokken[2];
+                            // A description that holds a ';' is put in quotes so it stays one
+                            // column.
+                            if (omschrijving.Contains(";") && !omschrijving.StartsWith("\"")) { omschrijving = "\"" + omschrijving + "\""; }
                             string debet = "";
                             string credit = "";
                             // Prefix "00" takes debit and credit from fields 9 and 10; prefix "10"
