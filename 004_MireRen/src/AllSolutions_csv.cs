@@ -140,7 +140,9 @@ namespace MireRen
                 string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand, System.Text.Encoding.GetEncoding(1252));
                 foreach (string regel in lines)
                 {
-                    string[] brokken = regel.Split(new char[] { ',' });
+                    // Thousands separators in quoted amounts like "1,250.00" are removed first, so
+                    // the split on commas keeps such an amount in one field.
+                    string[] brokken = System.Text.RegularExpressions.Regex.Replace(regel, "\"-?\\d{1,3}(,\\d{3})+(\\.\\d+)?\"", m => m.Value.Replace(",", "")).Split(new char[] { ',' });
                     // A row needs at least 11 fields because credit can come from index 10.
                     // Shorter rows, such as titles and empty lines, are skipped.
                     if (brokken.Length > 10)
