@@ -32,8 +32,8 @@ namespace MireRen
                 new DataColumn("Credit", typeof(String))
             });
 
-            // Read with the system ANSI code page.
-            String[] regels = File.ReadAllLines(volledigpadTeConvBestand, System.Text.Encoding.Default);
+            // Read with code page 1252, the ANSI code page the export is written in.
+            String[] regels = File.ReadAllLines(volledigpadTeConvBestand, System.Text.Encoding.GetEncoding(1252));
 
             foreach (String regel in regels)
             {
