@@ -125,6 +125,11 @@ namespace MireRen
             for (int i = 1; i < alleRegels.Length; i++)
             {
                 string regel = alleRegels[i];
+                // A blank line, such as an empty last line, holds no account and is skipped.
+                if (regel.Trim().Length == 0)
+                {
+                    continue;
+                }
 
                 string nieuweregel = string.Empty;
                 int idx = 0;
@@ -148,8 +153,8 @@ namespace MireRen
   
                 string[] kolommen = nieuweregel.Split(new string[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
 
-                // Every line must have exactly seven fields, so a blank or trailing line also
-                // stops the whole conversion with this exception.
+                // Every other line must have exactly seven fields; one that has not stops the
+                // whole conversion with this exception.
                 if (kolommen.Length != 7)
                 {
                     throw new Exception(string.Format("Ongeldig aantal kolommen. Verwacht: {0}, Gevonden:{1}\r\nTekstregel: {2}", 7, kolommen.Length, regel));
