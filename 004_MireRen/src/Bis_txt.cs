@@ -97,7 +97,11 @@ namespace MireRen
             }
             else
             {
-                nieuweRegel = nieuweRegel + regel.Substring(startIndex, kolomBreedte) + KOLOM_SCHEIDER;
+                string veld = regel.Substring(startIndex, kolomBreedte);
+                // A field holding a semicolon is put in quotes so it stays one column.
+                if (veld.Contains(KOLOM_SCHEIDER))
+                    veld = "\"" + veld.Replace("\"", "\"\"") + "\"";
+                nieuweRegel = nieuweRegel + veld + KOLOM_SCHEIDER;
                 startIndex = startIndex + kolomBreedte;
             }
             return startIndex;
