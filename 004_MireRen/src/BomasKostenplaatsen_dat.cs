@@ -169,11 +169,13 @@ namespace MireRen
                     if (Int32.TryParse(nieuweRegel.Remove(nieuweRegel.Length - 1), out kostenplaatsNr))
                     {
                         // The cost centre is prefixed to the ledger number and to the description.
-                        // With cost centre "500" and ledger "8000" the line starts "5008000;500-".
+                        // With cost centre "500" and ledger "8000" the line starts "5008000;"500-".
                         // Lines before the first heading get an empty prefix.
                         nieuweRegel = kostenplaats + nieuweRegel;
-                        nieuweRegel = nieuweRegel + kostenplaats + "-";
-                        startIndex = VoegKolomAanRegelToe(line, ref nieuweRegel, (int)Kolombreedtes.AANTAL_KAR_OMSCHRIJVING, startIndex);
+                        string omschrijving = kostenplaats + "-";
+                        startIndex = VoegKolomAanRegelToe(line, ref omschrijving, (int)Kolombreedtes.AANTAL_KAR_OMSCHRIJVING, startIndex);
+                        // The description is put in quotes so a semicolon in it stays one column.
+                        nieuweRegel = nieuweRegel + "\"" + omschrijving.Remove(omschrijving.Length - 1).Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER;
 
                         startIndex = VoegKolomAanRegelToe(line, ref nieuweRegel, (int)Kolombreedtes.AANTAL_KAR_SALDOBEGIN, startIndex);
 
