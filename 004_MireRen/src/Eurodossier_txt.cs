@@ -83,7 +83,11 @@ namespace MireRen
                 nieuweRegel = nieuweRegel + KOLOM_SCHEIDER;
             else
             {
-                nieuweRegel = nieuweRegel + regel.Substring(startIndex, kolomBreedte).Trim() + KOLOM_SCHEIDER;
+                string veld = regel.Substring(startIndex, kolomBreedte).Trim();
+                // A field holding a semicolon is put in quotes so it stays one column.
+                if (veld.Contains(KOLOM_SCHEIDER))
+                    veld = "\"" + veld.Replace("\"", "\"\"") + "\"";
+                nieuweRegel = nieuweRegel + veld + KOLOM_SCHEIDER;
                 startIndex += kolomBreedte;
             }
             return startIndex;
