@@ -123,6 +123,9 @@ namespace MireRen
                 bedragString = String.Empty;
                 omschrijving = regel.Substring(startIndexOmschrijving, 29).Trim();
             }
+            // A description holding a semicolon is put in quotes so it stays one column.
+            if (omschrijving.Contains(KOLOM_SCHEIDER))
+                omschrijving = "\"" + omschrijving.Replace("\"", "\"\"") + "\"";
             nieuweRegel = nieuweRegel + omschrijving + KOLOM_SCHEIDER + bedragString + KOLOM_SCHEIDER ;
         }
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
