@@ -129,7 +129,10 @@ namespace MireRen
                 {
                 huidigKolIndex = 0 ;
                 // The account number and description come straight from the first two tab fields,
-                // so they are not trimmed and must not contain a semicolon.
+                // so they are not trimmed. A description holding a semicolon is put in quotes so it
+                // stays one column.
+                if ( kolommen[ 1 ].Contains ( KOLOM_SCHEIDER ) )
+                    kolommen[ 1 ] = "\"" + kolommen[ 1 ].Replace ( "\"" , "\"\"" ) + "\"" ;
                 nieuweRegel = kolommen[ 0 ] + ";" + kolommen[ 1 ] + ";" ;
 
                 afterCopy = kolommen[ 2 ] ;
