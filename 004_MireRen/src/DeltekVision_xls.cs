@@ -143,6 +143,9 @@ namespace MireRen
                     // of the field is the description.
                     string tmp1 = cols[0].Substring(0, 17).Trim().Replace(".", "");
                     string tmp2 = cols[0].Substring(17).Trim();
+                    // A description holding a semicolon is put in quotes so it stays one column.
+                    if (tmp2.Contains(KOLOM_SCHEIDER))
+                        tmp2 = "\"" + tmp2.Replace("\"", "\"\"") + "\"";
                     // Thousands commas are removed and the decimal point becomes a comma, so
                     // "1,234.50" becomes 1234,50.
                     string tmp3 = cols[1].Replace("\"", "").Replace(",", "").Replace(".", ",");
