@@ -140,10 +140,11 @@ namespace MireRen
 
             foreach (string geconverteerdeRegel in geconverteerdeRegels)
             {
-                regel = geconverteerdeRegel.Replace('\t', KOLOM_SCHEIDER[0]);
+                // Split on the tabs only, so a ';' in a cell stays in its field.
+                regel = geconverteerdeRegel;
 
                 // Puzzel stukken
-                regelArray = regel.Split(new string[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
+                regelArray = regel.Split(new string[] { "\t" }, StringSplitOptions.None);
 
                 // The first cell holds an account number and a description separated by the first
                 // space. A limit of 2 splits only there, so "8000 Omzet hoog" gives "8000" and
@@ -159,7 +160,10 @@ namespace MireRen
 
                 // A first cell with no space yields only one part, so index 1 still holds the
                 // original combined cell. A row with fewer than three cells throws
-                // IndexOutOfRangeException.
+                // IndexOutOfRangeException. A description holding a ';' is put in quotes so it
+                // stays one column.
+                if (regelArrayRechts[1].Contains(KOLOM_SCHEIDER))
+                    regelArrayRechts[1] = "\"" + regelArrayRechts[1].Replace("\"", "\"\"") + "\"";
                 sb.AppendLine(regelArrayRechts[0] + ";" + regelArrayRechts[1] + ";" + regelArrayRechts[2] + ";" + regelArrayRechts[3] );
             }
             File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
