@@ -95,7 +95,11 @@ namespace MireRen
                     if (kolomTrim.IndexOf('"') >= 0)
                     {
                         int quotePositie = kolomTrim.IndexOf('"');
-                        gereageerdeRegel += kolomTrim.Substring(0, quotePositie).Replace(",", KOLOM_SCHEIDER) + kolomTrim.Substring(quotePositie).Trim(new char[] { '"' }) + KOLOM_SCHEIDER;
+                        string waarde = kolomTrim.Substring(quotePositie).Trim(new char[] { '"' });
+                        // A quoted value holding a semicolon keeps its quotes so it stays one column.
+                        if (waarde.Contains(KOLOM_SCHEIDER))
+                            waarde = "\"" + waarde.Replace("\"", "\"\"") + "\"";
+                        gereageerdeRegel += kolomTrim.Substring(0, quotePositie).Replace(",", KOLOM_SCHEIDER) + waarde + KOLOM_SCHEIDER;
                     }
                     else
                     {
