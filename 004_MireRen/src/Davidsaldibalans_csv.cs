@@ -163,9 +163,10 @@ namespace MireRen
                     }
                     else
                     {
-                        // The quote characters are dropped. An unbalanced quote shifts the parity
-                        // for the rest of the line.
-                        element = element + elementen[k];
+                        // The quote characters are dropped, except around a value holding a ';', so
+                        // it stays one column. An unbalanced quote shifts the parity for the rest of
+                        // the line.
+                        element = element + (elementen[k].Contains(KOLOM_SCHEIDER) ? "\"" + elementen[k] + "\"" : elementen[k]);
                     }
                 }
 
