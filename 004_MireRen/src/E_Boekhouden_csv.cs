@@ -130,8 +130,13 @@ namespace MireRen
                     if (kolom.IndexOf(@"""") >= 0)
                     {
                         // The field still holds quotes, so quote-comma pairs become separators and
-                        // the leftover quotes are removed. The field then ends with a semicolon.
-                        convertedLine += (kolom.Replace(",\"", ";").Trim('"').Replace("\"", "") + ";");
+                        // the leftover quotes are removed. The field then ends with a semicolon. A
+                        // single quoted field holding a semicolon is put in quotes so it stays one
+                        // column.
+                        string veld = kolom.Replace(",\"", ";").Trim('"').Replace("\"", "");
+                        if (kolom.IndexOf(";") >= 0 && kolom.IndexOf(",\"") < 0)
+                            veld = "\"" + veld + "\"";
+                        convertedLine += (veld + ";");
                         continue;
                     }
 
