@@ -112,7 +112,7 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             // Lees bestand in
-            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.Default);
+            string[] regels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
 
             // Bouw een schoongemaakte file content op
             string[] verdeeldeRegel;
