@@ -151,16 +151,16 @@ namespace MireRen
                 // "Omzet hoog".
                 regelArray1 = regelArray[0].Split(new string[] { " " }, 2, StringSplitOptions.None);
 
-                // The array is one longer than the split row. The whole row is copied from index
-                // 1, and then the number and description overwrite indexes 0 and 1. The result is
-                // number, description, then the next two columns of the sheet.
-                regelArrayRechts = new string[regelArray.Length + 2 - 1];
+                // The array is one longer than the split row, and at least four long, so a row
+                // with fewer than three cells gives empty amounts. The whole row is copied from
+                // index 1, and then the number and description overwrite indexes 0 and 1. The
+                // result is number, description, then the next two columns of the sheet.
+                regelArrayRechts = new string[Math.Max(regelArray.Length + 2 - 1, 4)];
                 regelArray.CopyTo(regelArrayRechts, 1);
                 regelArray1.CopyTo(regelArrayRechts, 0);
 
                 // A first cell with no space yields only one part, so index 1 still holds the
-                // original combined cell. A row with fewer than three cells throws
-                // IndexOutOfRangeException. A description holding a ';' is put in quotes so it
+                // original combined cell. A description holding a ';' is put in quotes so it
                 // stays one column.
                 if (regelArrayRechts[1].Contains(KOLOM_SCHEIDER))
                     regelArrayRechts[1] = "\"" + regelArrayRechts[1].Replace("\"", "\"\"") + "\"";
