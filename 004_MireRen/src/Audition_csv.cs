@@ -84,6 +84,11 @@ namespace MireRen
                 // field still splits that field.
                 String zonderAanhalingsteken = eenRegel.Replace("\"", "");
                 String[] verdeeldOpKolom = zonderAanhalingsteken.Split(Convert.ToChar(";"));
+                // A blank or short line, with no account and description, is skipped.
+                if (verdeeldOpKolom.Length < 4)
+                {
+                    continue;
+                }
 
                 // The running number is formatted to five digits, so the third row gets "00003".
                 // Account and description are joined with '|' into a single field because the
