@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using BelvaRix;
 using System.Reflection;
@@ -51,7 +52,9 @@ namespace MireRen
                     string colE = ((worksheet1.Cells[ii, "E"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "").ToString();
                     string colF = ((worksheet1.Cells[ii, "F"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "").ToString();
                     string colG = ((worksheet1.Cells[ii, "G"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "").ToString();
-                    string colH = ((worksheet1.Cells[ii, "H"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "").ToString();
+                    // The amount is read as invariant text, so a number cell and a text cell such
+                    // as "10000.0000-" both have a decimal point.
+                    string colH = Convert.ToString((worksheet1.Cells[ii, "H"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "", CultureInfo.InvariantCulture);
                     string colI = ((worksheet1.Cells[ii, "I"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "").ToString();
                     string colJ = ((worksheet1.Cells[ii, "J"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "").ToString();
                     string colK = ((worksheet1.Cells[ii, "K"] as Microsoft.Office.Interop.Excel.Range).get_Value(Type.Missing) ?? "").ToString();
@@ -72,11 +75,11 @@ namespace MireRen
                         string bedrDebet = colH.Contains('-') ? "" : colH;
                         string bedrCredit = colH.Contains('-') ? colH.Replace("-", "") : "";
                         decimal debetGetal = 0;
-                        // Text that fails to parse stays 0. Parsing uses the current culture, so
-                        // the decimal separator depends on the machine.
-                        decimal.TryParse(bedrDebet, out debetGetal);
+                        // Text that fails to parse stays 0. Parsing uses the invariant culture, as
+                        // the amount has a decimal point.
+                        decimal.TryParse(bedrDebet, NumberStyles.Number, CultureInfo.InvariantCulture, out debetGetal);
                         decimal creditGetal = 0;
-                        decimal.TryParse(bedrCredit, out creditGetal);
+                        decimal.TryParse(bedrCredit, NumberStyles.Number, CultureInfo.InvariantCulture, out creditGetal);
                         debetGetal = Math.Round(debetGetal, 2);
                         creditGetal = Math.Round(creditGetal, 2);
                         bedrDebet = debetGetal.ToString();
