@@ -8,7 +8,7 @@ namespace MireRen
     {
         public override string ConnectionString
         {
-            get { return @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 12.0 Xml;hdr=No;IMEX=1"";Persist Security Info=False"; }
+            get { return @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=@@;Extended Properties=""Excel 8.0;hdr=No;IMEX=1"";Persist Security Info=False"; }
         }
 
         public override bool ExportbestandIsDataSource
