@@ -16,8 +16,7 @@ namespace MireRen
     {
         private const string KOLOM_SCHEIDER = ";";
         /// <summary>
-        /// This is a minimum number of characters, not of columns: PadRight fills a short line with
-        /// separators up to 7 characters.
+        /// The minimum number of columns: a short line is filled with separators up to 7 fields.
         /// </summary>
         private const int AANTAL_KOLOMMEN = 7;
 
@@ -180,9 +179,9 @@ namespace MireRen
                     strLine = string.Join(KOLOM_SCHEIDER, arrColumn);
                     if (arrColumn.Length < AANTAL_KOLOMMEN)
                     {
-                        // Example: "1000;Kas" (8 characters) is already longer than 7 and is left
-                        // as is, while an empty line becomes ";;;;;;;".
-                        strLine = strLine.Trim().PadRight(AANTAL_KOLOMMEN, KOLOM_SCHEIDER[0]);
+                        // Example: "1000;Kas" (2 fields) gets five semicolons added, while an
+                        // empty line becomes ";;;;;;".
+                        strLine = strLine.Trim() + new string(KOLOM_SCHEIDER[0], AANTAL_KOLOMMEN - arrColumn.Length);
                     }
 
                     tekstuiobestand.AppendLine(strLine.Trim());
