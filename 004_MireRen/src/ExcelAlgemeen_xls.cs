@@ -136,10 +136,10 @@ namespace MireRen
                 // extra columns.
                 newLine = teconverterenLine.Replace('\t', KOLOM_SCHEIDER[0]);
                 string [] cols = newLine.Split(new string[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
-                // Short lines are padded with semicolons to a total length of 7 characters, not to
-                // 7 columns. For example, "1000;Kas" is already longer and stays as it is.
+                // Short lines are padded with semicolons up to 7 columns. For example, "1000;Kas"
+                // gets five semicolons added.
                 if (cols.Length < AANTAL_KOLOMMEN)
-                    newLine = newLine.Trim().PadRight(AANTAL_KOLOMMEN, KOLOM_SCHEIDER[0]);
+                    newLine = newLine.Trim() + new string(KOLOM_SCHEIDER[0], AANTAL_KOLOMMEN - cols.Length);
                 sb.AppendLine(newLine.Trim());
             }
             File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
