@@ -132,10 +132,13 @@ namespace MireRen
 
             foreach (string teconverterenLine in teconverterenLines)
             {
-                // Tabs become semicolons, so a semicolon inside a cell would split that cell into
-                // extra columns.
-                newLine = teconverterenLine.Replace('\t', KOLOM_SCHEIDER[0]);
-                string [] cols = newLine.Split(new string[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
+                // Tabs become semicolons. A cell that already holds a semicolon is put in quotes,
+                // so it stays one column.
+                string [] cols = teconverterenLine.Split('\t');
+                for (int i = 0; i < cols.Length; i++)
+                    if (cols[i].Contains(KOLOM_SCHEIDER) && !cols[i].StartsWith("\""))
+                        cols[i] = "\"" + cols[i] + "\"";
+                newLine = string.Join(KOLOM_SCHEIDER, cols);
                 // Short lines are padded with semicolons up to 7 columns. For example, "1000;Kas"
                 // gets five semicolons added.
                 if (cols.Length < AANTAL_KOLOMMEN)
