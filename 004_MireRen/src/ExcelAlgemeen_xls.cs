@@ -71,8 +71,8 @@ namespace MireRen
             get
             {
                 // When credit is empty, a minus in debit moves the amount to Credit without the
-                // sign, for example -12,5 gives Debet 0 and Credit 12,5.
-                return @"SELECT    Trim( Rekening ) As GrootboekNr ,  Trim( Omschrijving ) As Omschrijving ,  Trim( RGSCode ) As RGSCode ,  IIF( ProefCredit IS NULL,      IIF( Instr( UCASE( ProefDebet ), '-' ) > 0, 0, Trim(ProefDebet) ),      Trim(ProefDebet) ) AS Debet ,  IIF( ProefCredit IS NULL AND Instr( UCASE( ProefDebet ), '-' ) > 0, MID( ProefDebet, INSTR( ProefDebet, '-' ) + 1, LEN( ProefDebet )), Trim(ProefCredit) ) AS Credit FROM [IMPORT#TXT] ORDER BY Rekening";
+                // sign, for example -12,5 and 12,5- give Debet 0 and Credit 12,5.
+                return @"SELECT    Trim( Rekening ) As GrootboekNr ,  Trim( Omschrijving ) As Omschrijving ,  Trim( RGSCode ) As RGSCode ,  IIF( ProefCredit IS NULL,      IIF( Instr( UCASE( ProefDebet ), '-' ) > 0, 0, Trim(ProefDebet) ),      Trim(ProefDebet) ) AS Debet ,  IIF( ProefCredit IS NULL AND Instr( UCASE( ProefDebet ), '-' ) > 0, LEFT( ProefDebet, INSTR( ProefDebet, '-' ) - 1 ) & MID( ProefDebet, INSTR( ProefDebet, '-' ) + 1, LEN( ProefDebet )), Trim(ProefCredit) ) AS Credit FROM [IMPORT#TXT] ORDER BY Rekening";
             }
         }
 
