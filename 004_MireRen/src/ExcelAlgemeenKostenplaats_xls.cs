@@ -165,6 +165,9 @@ namespace MireRen
             }
             foreach(string[] row in rows)
             {
+                // A description that holds a ';' is put in quotes so it stays one column.
+                if (row.Length > 1 && row[1].Contains(KOLOM_SCHEIDER) && !row[1].StartsWith("\""))
+                    row[1] = "\"" + row[1].Trim() + "\"";
                 switch (row.Length)
                 {
                     // Rows with fewer than four fields are written as an empty line.
