@@ -191,6 +191,7 @@ namespace MireRen
         {
             try
             {
+                if (obj == null) return;
                 int releaseCount = 0;
 
                 do
