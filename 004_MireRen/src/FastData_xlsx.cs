@@ -192,9 +192,9 @@ namespace MireRen
 
                     if (velden.Length < AANTAL_KOLOMMEN)
                     {
-                        // PadRight(8) pads the whole line to 8 characters, not to 8 fields. An
-                        // empty line becomes ";;;;;;;;", and "12;Kas" becomes "12;Kas;;".
-                        regel = regel.Trim().PadRight(8, KOLOM_SCHEIDER.ToCharArray()[0]);
+                        // Short lines are padded up to 8 fields. An empty line becomes
+                        // ";;;;;;;", and "12;Kas" becomes "12;Kas;;;;;;".
+                        regel = regel.Trim() + new string(KOLOM_SCHEIDER.ToCharArray()[0], AANTAL_KOLOMMEN - velden.Length);
                     }
 
                     sb.AppendLine(regel.Trim());
