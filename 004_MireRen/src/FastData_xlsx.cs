@@ -168,8 +168,10 @@ namespace MireRen
 
             foreach (string dataRegel in regels)
             {
-                // Tabs from the Excel text export become ';', the delimiter the schema expects.
-                regel = dataRegel.Replace('\t', KOLOM_SCHEIDER.ToCharArray()[0]);
+                // Semicolons already in the text are removed first, so the only semicolons left
+                // are the ones that mark column boundaries. Tabs from the Excel text export become
+                // ';', the delimiter the schema expects.
+                regel = dataRegel.Replace(KOLOM_SCHEIDER, "").Replace('\t', KOLOM_SCHEIDER.ToCharArray()[0]);
                 // The first " - " not at the start of the line splits one cell into two columns.
                 // "1000 - Kas" becomes "1000;Kas".
                 int start = regel.IndexOf(" - ");
