@@ -134,7 +134,9 @@ namespace MireRen
                                 credit = match[6].Replace(".", "");
                             }
                             string sAsNum = match[2];
-                            nieuweInhoud.AppendLine(sAsNum + ";" + omschrijving + ";" + debet + ";" + credit + ";");
+                            // The description is quoted, so a ';' in it (also the one of an HTML
+                            // entity such as &amp;) does not start a new column.
+                            nieuweInhoud.AppendLine(sAsNum + ";\"" + omschrijving.Replace("\"", "\"\"") + "\";" + debet + ";" + credit + ";");
                         }
                     }
                 }
