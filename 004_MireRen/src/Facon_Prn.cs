@@ -148,7 +148,8 @@ namespace MireRen
                 nextOk = int.TryParse(GrootboekRekNr, out nGrootboekRekNr);
                 if ( nextOk )
                 {
-                    RegelBuilder.AppendLine(GrootboekRekNr + ";" + Omschrijving + ";" + BeginSaldo + ";" + EindSaldo);
+                    // The description is quoted, so a ';' in it does not start a new column.
+                    RegelBuilder.AppendLine(GrootboekRekNr + ";\"" + Omschrijving.Replace("\"", "\"\"") + "\";" + BeginSaldo + ";" + EindSaldo);
                 }
 
                 // The "resultaat lopend boekjaar" line has a different layout: number at column
