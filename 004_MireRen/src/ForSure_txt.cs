@@ -246,8 +246,9 @@ namespace MireRen
                 double credit = totaal + totaalDebet;
 
                 // double.ToString uses the current culture, so the schema's decimal comma only
-                // matches on comma-decimal cultures.
-                regel = col_1_grootboek + KOLOM_SCHEIDER + col_2_omschr + KOLOM_SCHEIDER + debet.ToString() 
+                // matches on comma-decimal cultures. The description is quoted, so a ';' in it
+                // does not start a new column.
+                regel = col_1_grootboek + KOLOM_SCHEIDER + "\"" + col_2_omschr.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + debet.ToString() 
                     + KOLOM_SCHEIDER + 
                     credit.ToString();
 
