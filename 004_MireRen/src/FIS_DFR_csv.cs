@@ -132,9 +132,10 @@ namespace MireRen
                         credit = arrRegel[19].Replace('"', ' ').Trim().Replace(',', '.');
                     }
 
-                    // Fields 5 and 6 hold the ledger number and the description.
+                    // Fields 5 and 6 hold the ledger number and the description. The description
+                    // is quoted, so a ';' in it does not start a new column.
                     nieuweInhoud.Append(arrRegel[5].Trim() + ";");
-                    nieuweInhoud.Append(arrRegel[6].Trim() + ";");
+                    nieuweInhoud.Append("\"" + arrRegel[6].Trim().Replace("\"", "\"\"") + "\";");
                     nieuweInhoud.Append(debet + ";");
                     nieuweInhoud.Append(credit);
                     nieuweInhoud.Append("\r\n");
