@@ -129,9 +129,10 @@ namespace MireRen
             }
             else
             {
-                // Fields are trimmed because the columns are space-padded. Every column, the last
-                // included, ends in a separator.
-                nieuweRegel += regel.Substring(startIndex, kolomBreedte).Trim() + KOLOM_SCHEIDER;
+                // Fields are trimmed because the columns are space-padded, and quoted, so a ';' in
+                // a description does not start a new column. Every column, the last included,
+                // ends in a separator.
+                nieuweRegel += "\"" + regel.Substring(startIndex, kolomBreedte).Trim().Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER;
                 startIndex += kolomBreedte;
             }
 
