@@ -77,16 +77,17 @@ namespace MireRen
                 regel = string.Empty;
                 // Splitting on quote-comma keeps commas inside quoted text intact. For example,
                 // "100","Kas, bank",0,0,-50.00 splits into "100 / "Kas, bank / 0,0,-50.00, and the
-                // loop below turns that into 100;Kas, bank;0;0;-50.00, so column 5 holds
+                // loop below turns that into "100";"Kas, bank";0;0;-50.00, so column 5 holds
                 // DebetCredit.
                 fields = lijn.Split(new[] { "\"," }, StringSplitOptions.None);
                 foreach (var field in fields)
                 {
-                    // Quoted pieces lose their quotes and get a separator. Unquoted pieces only
-                    // have their commas replaced.
+                    // Quoted pieces stay quoted, so a ';' in the text does not start a new
+                    // column, and get a separator. Unquoted pieces only have their commas
+                    // replaced.
                     int posQuote = field.IndexOf('"');
                     if (posQuote >= 0)
-                        regel += field.Substring(0, posQuote).Replace(",", KOLOM_SCHEIDER) + field.Substring(posQuote).Trim('"') + KOLOM_SCHEIDER;
+                        regel += field.Substring(0, posQuote).Replace(",", KOLOM_SCHEIDER) + "\"" + field.Substring(posQuote).Trim('"') + "\"" + KOLOM_SCHEIDER;
                     else
                         regel += field.Replace(",", KOLOM_SCHEIDER);
                 }
