@@ -121,8 +121,9 @@ namespace MireRen
                     if (posQuote >= 0)
                     {
                         // A quoted part is closed with a separator here because the split removed
-                        // the comma that followed it.
-                        strLine = strLine + str2.Substring(0, posQuote).Replace(",", KOLOM_SCHEIDER) + str2.Substring(posQuote).Trim('"') + KOLOM_SCHEIDER;
+                        // the comma that followed it. It stays quoted, so a ';' in the text does
+                        // not start a new column.
+                        strLine = strLine + str2.Substring(0, posQuote).Replace(",", KOLOM_SCHEIDER) + "\"" + str2.Substring(posQuote).Trim('"') + "\"" + KOLOM_SCHEIDER;
                     }
                     else
                     { 
