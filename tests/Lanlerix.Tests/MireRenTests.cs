@@ -107,6 +107,7 @@ namespace Lanlerix.Tests
             string pad = Bestand("saldi.dat", regel("1000", "Kas", "125,50", "") + regel("8000", "Omzet", "", "1.250,00"));
             string fout;
             var bron = Inlezen("Grote Beer DOS (.dat)", pad, Klant("Grote Beer Dos"), 2024, out fout);
+            Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
 
         [Fact]
