@@ -172,9 +172,13 @@ namespace MireRen
             foreach (string regel in regels)
             {
                 // Tabs from the text export become semicolons, so the Format=DELIMITED(;) line in
-                // the schema applies.
-                trimedRegel = regel.Replace('\t', KOLOM_SCHEIDER[0]);
-                string[] kolommen = trimedRegel.Split(new string[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
+                // the schema applies. A cell that already holds a semicolon is put in quotes so it
+                // stays one column.
+                string[] kolommen = regel.Split('\t');
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(KOLOM_SCHEIDER) && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
+                trimedRegel = string.Join(KOLOM_SCHEIDER, kolommen);
                 if (kolommen.Length < AANTAL_KOLOMMEN)
                 {
                     // vul te weinig op naar verwachte aantal kolommen
