@@ -174,10 +174,13 @@ namespace MireRen
             string[] lines = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             foreach (var item in lines)
             {
-                // Tabs become semicolons so the line matches Format=DELIMITED(;) in the schema.
-                line = item.Replace('\t', ';');
-
-                var kolommen = line.Split(new string[] { ";" }, StringSplitOptions.None);
+                // Tabs become semicolons so the line matches Format=DELIMITED(;) in the schema. A
+                // cell that already holds a semicolon is put in quotes so it stays one column.
+                var kolommen = item.Split('\t');
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
+                line = string.Join(";", kolommen);
 
                 // Short lines get semicolons up to 17 fields: "100;Kas" (2 fields) gets fifteen.
                 if (kolommen.Length < AANTAL_KOLOMMEN) line = line.Trim() + new string(';', AANTAL_KOLOMMEN - kolommen.Length);
