@@ -139,9 +139,13 @@ namespace MireRen
 
             foreach (string _lijn in _regels)
             {
-                // Tabs become ';' to match Format=DELIMITED(;) in Schema.
-                _strRegel = _lijn.Replace('\t', KOLOM_SCHEIDER[0]);
-                string[] _data = _strRegel.Split(new string[]{KOLOM_SCHEIDER}, StringSplitOptions.None);
+                // Tabs become ';' to match Format=DELIMITED(;) in Schema. A cell that already
+                // holds a ';' is put in quotes so it stays one column.
+                string[] _data = _lijn.Split('\t');
+                for (int i = 0; i < _data.Length; i++)
+                    if (_data[i].Contains(KOLOM_SCHEIDER) && !_data[i].StartsWith("\""))
+                        _data[i] = "\"" + _data[i] + "\"";
+                _strRegel = string.Join(KOLOM_SCHEIDER, _data);
                 // Short lines get ';' up to 17 fields: "100;Kas" (2 fields) gets fifteen.
                 if (_data.Length < AANTAL_KOLOMMEN)
                 {
