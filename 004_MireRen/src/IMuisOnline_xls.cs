@@ -137,9 +137,13 @@ namespace MireRen
 
             foreach (var lijn in lijnen)
             {
-                // Tabs become semicolons because the schema declares Format=DELIMITED(;).
-                regel = lijn.Replace('\t', Char.Parse(KOLOM_SCHEIDER));
-                fields = regel.Split(new[] { KOLOM_SCHEIDER }, StringSplitOptions.None);
+                // Tabs become semicolons because the schema declares Format=DELIMITED(;). A cell
+                // that already holds a semicolon is put in quotes so it stays one column.
+                fields = lijn.Split('\t');
+                for (int i = 0; i < fields.Length; i++)
+                    if (fields[i].Contains(KOLOM_SCHEIDER) && !fields[i].StartsWith("\""))
+                        fields[i] = "\"" + fields[i] + "\"";
+                regel = string.Join(KOLOM_SCHEIDER, fields);
                 if (fields.Length < AANTAL_KOLOMMEN)
                     // als er in het te converteren bestand korte regels zitten, dan vullen we deze aan met
                     // scheidingstekens in het nieuw te maken bestand.
