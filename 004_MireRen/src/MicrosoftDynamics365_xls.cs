@@ -158,9 +158,13 @@ namespace MireRen
 			var regels = System.IO.File.ReadAllLines(volledigPadTijdelijkBestand, System.Text.Encoding.GetEncoding(1252));
 			foreach (var item in regels)
 			{
-				// Tabs become semicolons to match Format=DELIMITED(;) in the schema.
-				regel = item.Replace('\t'.ToString()[0], ';'.ToString()[0]);
-				var kolommen = regel.Split(new string[] { KOLOM_SCHEIDER }, System.StringSplitOptions.None);
+				// Tabs become semicolons to match Format=DELIMITED(;) in the schema. A cell that
+				// already holds a semicolon is put in quotes so it stays one column.
+				var kolommen = item.Split('\t');
+				for (int i = 0; i < kolommen.Length; i++)
+					if (kolommen[i].Contains(KOLOM_SCHEIDER) && !kolommen[i].StartsWith("\""))
+						kolommen[i] = "\"" + kolommen[i] + "\"";
+				regel = string.Join(KOLOM_SCHEIDER, kolommen);
 				// Short lines are padded with ';' up to 12 fields. For example a line "1000;Kas"
 				// (2 fields) becomes "1000;Kas;;;;;;;;;;" with 12 fields.
 				if (kolommen.Length < AANTAL_KOLOMMEN) regel = regel.Trim() + new string(';'.ToString()[0], AANTAL_KOLOMMEN - kolommen.Length);
