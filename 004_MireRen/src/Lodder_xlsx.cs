@@ -138,9 +138,13 @@ namespace MireRen
             foreach (var s in tekstInhoud)
             {
 
-                // Excel's text output is tab separated, while the schema expects semicolons.
-                sInAppen = s.Replace('\t', ';');
-                var kolommen = sInAppen.Split(new string[] { ";" }, StringSplitOptions.None);
+                // Excel's text output is tab separated, while the schema expects semicolons. A
+                // cell that already holds a ';' is put in quotes so it stays one column.
+                var kolommen = s.Split('\t');
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
+                sInAppen = string.Join(";", kolommen);
                 // Excel drops trailing empty cells, so short rows are padded with semicolons up to
                 // 9 fields; for example "1000;Kas" (2 fields) gets seven semicolons added.
                 if (kolommen.Length < 9)
