@@ -201,8 +201,13 @@ namespace MireRen
             foreach (string regel in regels)
             {
                 // Tab is character 9. Trim also removes leading and trailing whitespace from the
-                // whole line, but the inner fields are left untouched.
-                nieuwBestand.AppendLine(regel.Replace((char)9, KOLOM_SCHEIDER[0]).Trim());
+                // whole line, but the inner fields are left untouched. A cell that already holds a
+                // semicolon is put in quotes so it stays one column.
+                string[] kolommen = regel.Split((char)9);
+                for (int i = 0; i < kolommen.Length; i++)
+                    if (kolommen[i].Contains(KOLOM_SCHEIDER) && !kolommen[i].StartsWith("\""))
+                        kolommen[i] = "\"" + kolommen[i] + "\"";
+                nieuwBestand.AppendLine(string.Join(KOLOM_SCHEIDER, kolommen).Trim());
             }
             System.IO.File.WriteAllText(volledigPadTijdelijkBestand, nieuwBestand.ToString(), Encoding.GetEncoding(1252));
         }
