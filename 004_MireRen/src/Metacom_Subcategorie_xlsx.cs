@@ -211,10 +211,12 @@ namespace MireRen
             bool OverrideTekst = false;
             foreach (string regel in convertbestand2)
             {
-                // Tabs from the Excel text export become semicolons, so a cell containing a
-                // semicolon gains an extra field.
-                tekstRegel = regel.Replace('\x9', ';');
-                lijn = tekstRegel.Split(new string[] { ";" }, StringSplitOptions.None);
+                // Tabs from the Excel text export become semicolons (the Join below). A cell that
+                // already holds a semicolon is put in quotes so it stays one column.
+                lijn = regel.Split('\x9');
+                for (int i = 0; i < lijn.Length; i++)
+                    if (lijn[i].Contains(";") && !lijn[i].StartsWith("\""))
+                        lijn[i] = "\"" + lijn[i] + "\"";
 
                 // Lines with fewer than three fields are only padded and copied, with no
                 // carry-over.
