@@ -267,10 +267,13 @@ namespace MireRen
 
         /// <summary>
         /// Calls ReleaseComObject until the reference count reaches zero, then forces a collection
-        /// so the Excel process can exit. Setting obj to null only clears the local copy.
+        /// so the Excel process can exit. Setting obj to null only clears the local copy. A null
+        /// object, left by a failed Open, is skipped.
         /// </summary>
         private void ReleaseObject(object obj)
         {
+            if (obj == null)
+                return;
             try
             {
                 int i;
