@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace MireRen
 {
@@ -116,8 +117,9 @@ namespace MireRen
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
             string lines = File.ReadAllText(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
-            // Every tab becomes ";", including tabs inside text fields. A ";" already in the
-            // source text is left as it is and would create an extra column.
+            // Every tab becomes ";", including tabs inside text fields. A field that already
+            // holds a ";" is put in quotes first, so it stays one column.
+            lines = Regex.Replace(lines, "[^\t\r\n]*;[^\t\r\n]*", m => m.Value.StartsWith("\"") ? m.Value : "\"" + m.Value.Replace("\"", "\"\"") + "\"");
             string nwText = lines.Replace("\t", KOLOM_SCHEIDER);
 
             File.WriteAllText(volledigPadTijdelijkBestand, nwText, Encoding.GetEncoding(1252));
