@@ -133,9 +133,9 @@ ORDER BY Rekening";
                 // Format=Delimited(;).
                 cols = Regex.Split(line, "\t");
                 var dummy = 0;
-                // Only lines whose first column parses as an int are kept; a kept line needs at
-                // least six tab-separated columns or the indexing below throws.
-                if (!int.TryParse(cols[0], out dummy))
+                // Only lines with at least six tab-separated columns whose first column parses as
+                // an int are kept, so the indexing below stays inside the line.
+                if (cols.Length < 6 || !int.TryParse(cols[0], out dummy))
                 {
                     continue;
                 }
