@@ -141,7 +141,8 @@ ORDER BY Rekening";
                 }
 
                 var grootboekNr = cols[0];
-                var omschrijving = cols[1];
+                // A description that holds a ';' is put in quotes so it stays one column.
+                var omschrijving = cols[1].Contains(KOLOM_SCHEIDER) && !cols[1].StartsWith("\"") ? "\"" + cols[1].Replace("\"", "\"\"") + "\"" : cols[1];
                 // Debit and credit come from the fifth and sixth input columns, skipping columns 2
                 // and 3.
                 var debet = cols[4];
