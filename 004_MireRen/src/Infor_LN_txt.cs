@@ -75,6 +75,9 @@ namespace MireRen
 				for (int k = 0; k < kolommen.Length; k++)
 				{
 					kolommen[k] = kolommen[k].Trim();
+					// A field holding a semicolon is put in quotes so it stays one column.
+					if (kolommen[k].Contains(";"))
+						kolommen[k] = "\"" + kolommen[k].Replace("\"", "\"\"") + "\"";
 				}
 				
 				regelbewerkt = string.Join(";", kolommen);
