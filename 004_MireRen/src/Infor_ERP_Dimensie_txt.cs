@@ -139,8 +139,9 @@ namespace MireRen
                     else
                     {
                         // Only non-empty fields are trimmed. Each field, including the last, is
-                        // followed by a separator.
-                        nieuweRegel += veld.Trim() + KOLOM_SCHEIDER;
+                        // followed by a separator. A field holding a ';' is put in quotes so it
+                        // stays one column.
+                        nieuweRegel += (veld.Contains(KOLOM_SCHEIDER) ? "\"" + veld.Trim().Replace("\"", "\"\"") + "\"" : veld.Trim()) + KOLOM_SCHEIDER;
                     }
                 }
                 sb.AppendLine(nieuweRegel);
