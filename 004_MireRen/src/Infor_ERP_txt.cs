@@ -133,6 +133,9 @@ namespace MireRen
                         decimal decValue = DataConverter.ConvertTextToAmount(value);
                         value = decValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     }
+                    // A field holding a ';' is put in quotes so it stays one column.
+                    if (value.Contains(KOLOM_SCHEIDER))
+                        value = "\"" + value.Replace("\"", "\"\"") + "\"";
                     sb.Append(value + KOLOM_SCHEIDER);
                     startPos += Math.Abs(kolom);
                 }
