@@ -91,7 +91,9 @@ namespace MireRen
             }
             else
             {
-                nieuweRegel +=  regel.Substring(startIndex, kolomBreedte).Trim() + KOLOM_SCHEIDER;
+                // A field that holds a ';' is put in quotes so it stays one column.
+                string kolom = regel.Substring(startIndex, kolomBreedte).Trim();
+                nieuweRegel += (kolom.Contains(KOLOM_SCHEIDER) ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom) + KOLOM_SCHEIDER;
                 startIndex = startIndex + kolomBreedte;
             }
 
