@@ -104,7 +104,9 @@ namespace MireRen
             }
             else
             {
-                nieuweRegel = nieuweRegel + regel.Substring(startIndex, kolomBreedte).Trim() + ";";
+                // A field that holds a ';' is put in quotes so it stays one column.
+                string kolom = regel.Substring(startIndex, kolomBreedte).Trim();
+                nieuweRegel = nieuweRegel + (kolom.Contains(";") ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom) + ";";
                 startIndex += kolomBreedte;
             }
             return startIndex;
