@@ -111,13 +111,13 @@ namespace MireRen
         regel = n + "".PadRight( extraSpatie > 0 ? extraSpatie : 0 );
         startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 13, startIndex );
         startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 30, startIndex );
-        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
-        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
-        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
-        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
-        // Strips every minus sign, including any inside the description, so negative amounts are
-        // imported as positive.
+        // Strips every minus sign from the account number and the description only, so negative
+        // amounts keep their sign.
         nieuweRegel = nieuweRegel.Replace( "-", "" );
+        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
+        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
+        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
+        startIndex = VoegKolomAanRegelToe( regel, ref nieuweRegel, 12, startIndex );
         textboek.AppendLine( nieuweRegel );
       }
       File.WriteAllText( volledigPadTijdelijkBestand, textboek.ToString(), Encoding.GetEncoding( 1252 ) );
