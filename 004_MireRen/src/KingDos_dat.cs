@@ -133,15 +133,15 @@ namespace MireRen
                 // Omschrijving toevoegen
                 startBedragBalans = VoegKolomAanRegelToe(kol, ref regel, (int)Kolombreedtes.AANTAL_KAR_OMSCHRIJVING, startBedragBalans);
 
+                // Hyphens are stripped from the account number and the description only, so
+                // negative amounts keep their sign.
+                regel = regel.Replace("-", "");
+
                 // DEBET s 
                 startBedragBalans = VoegKolomAanRegelToe(kol, ref regel, (int)Kolombreedtes.AANTAL_KAR_DEBET, startBedragBalans);
 
                 // ... credit
                 startBedragBalans = VoegKolomAanRegelToe(kol, ref regel, (int)Kolombreedtes.AANTAL_KAR_CREDIT, startBedragBalans);
-
-                // Removing every '-' makes negative amounts positive and also strips hyphens from
-                // the description and the account number.
-                regel = regel.Replace("-", "");
 
                 sb.AppendLine(regel);
             }
