@@ -133,7 +133,11 @@ namespace MireRen
                 {
                     if (str2.IndexOf('"') >= 0)
                     {
-                        strLine = strLine + str2.Trim('"') + KOLOM_SCHEIDER;
+                        // Quotes left inside the field become apostrophes, which the text driver
+                        // reads as plain characters. A field holding a ';' is put in quotes so it
+                        // stays one column.
+                        string veld = str2.Trim('"').Replace("\"", "'");
+                        strLine = strLine + (veld.Contains(KOLOM_SCHEIDER) ? "\"" + veld + "\"" : veld) + KOLOM_SCHEIDER;
                     }
                     else
                     {
@@ -152,9 +156,6 @@ namespace MireRen
                     // it is.
                     strLine = grootboekNr.Replace(".", "") + strLine.Substring(grootboekNr.Length);
                 }
-                // Quotes still left in the line become apostrophes, which the text driver reads as
-                // plain characters.
-                strLine = strLine.Replace("\"", "'");
                 tekstuiobestand.AppendLine(strLine);
             }
 
