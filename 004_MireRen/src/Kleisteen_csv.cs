@@ -82,8 +82,9 @@ namespace MireRen
           textboek.Append(n.Substring(pLast + 1, p - pLast - 1).Replace(",", KOLOM_SCHEIDER));
           pLast = n.IndexOf("\"", p + 1);
           // Quoted text is copied without its quotes and with its commas intact, e.g. a,"1,5",b
-          // becomes a;1,5;b.
-          textboek.Append(n.Substring(p + 1, pLast - p - 1));
+          // becomes a;1,5;b. Quoted text holding a ';' keeps its quotes so it stays one column.
+          string tekst = n.Substring(p + 1, pLast - p - 1);
+          textboek.Append(tekst.Contains(KOLOM_SCHEIDER) ? "\"" + tekst + "\"" : tekst);
           if (n.Length > pLast + 1)
           {
             p = n.IndexOf("\"", pLast + 1);
