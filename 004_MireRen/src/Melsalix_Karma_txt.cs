@@ -95,7 +95,8 @@ namespace MireRen
                     if (y % 2 == 0)
                         inhoud += regel[y].Replace(",", ";");
                     else
-                        inhoud += regel[y]; 
+                        // Quoted text holding a ';' keeps its quotes so it stays one column.
+                        inhoud += regel[y].Contains(";") ? "\"" + regel[y] + "\"" : regel[y]; 
                 }
                 tijdelijkeInhoud.AppendLine(inhoud);
             }
