@@ -131,7 +131,8 @@ namespace MireRen
                     }
                     else
                     {
-                        element = element + elementen[k];
+                        // Quoted text holding a ';' keeps its quotes so it stays one column.
+                        element = element + (elementen[k].Contains(";") ? "\"" + elementen[k] + "\"" : elementen[k]);
                     }
                 }
 
