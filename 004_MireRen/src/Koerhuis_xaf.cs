@@ -152,7 +152,7 @@ namespace MireRen
 			foreach (var ledgerAccount in ledgerAccounts)
 			{
 				// An account without accID or accDesc causes a NullReferenceException here.
-				regel = ledgerAccount.GrootboekNr.Value.PadLeft(lengte, '0') + KOLOM_SCHEIDER + ledgerAccount.Omschrijving.Value;
+				regel = ledgerAccount.GrootboekNr.Value.PadLeft(lengte, '0') + KOLOM_SCHEIDER + "\"" + ledgerAccount.Omschrijving.Value.Replace("\"", "\"\"") + "\"";
 				// Every account searches all trLine elements again, so the time taken grows with
 				// accounts times journal lines. The accID lookup on each line is not checked for
 				// null.
