@@ -146,7 +146,7 @@ namespace MireRen
       foreach (var exportRegel in result)
       {
         nieuweExportRegel = exportRegel.GrootboekNr + KOLOM_SCHEIDER +
-                         exportRegel.Omschrijving + KOLOM_SCHEIDER +
+                         "\"" + (exportRegel.Omschrijving ?? "").Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER +
                          (string.IsNullOrEmpty(exportRegel.EindSaldoDebet) ? "0" : exportRegel.EindSaldoDebet.Trim()) + KOLOM_SCHEIDER +
                          (string.IsNullOrEmpty(exportRegel.EindSaldoCredit) ? "0" : exportRegel.EindSaldoCredit.Trim());
         exportRegels.AppendLine(nieuweExportRegel);
