@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -94,14 +95,15 @@ namespace MireRen
                     {
                         decimal debet = 0;
                         // Index 11 holds the debit and 12 the credit, as in the header's column
-                        // order.
+                        // order. The export writes a decimal point ("  29127.00"), so the amounts
+                        // are parsed with the invariant culture.
                         String debetStr = velden[11];
-                        decimal.TryParse(debetStr, out debet);
+                        decimal.TryParse(debetStr, NumberStyles.Number, CultureInfo.InvariantCulture, out debet);
                         debet = Math.Round(debet, 2);
 
                         decimal credit = 0;
                         String creditStr = velden[12];
-                        decimal.TryParse(creditStr, out credit);
+                        decimal.TryParse(creditStr, NumberStyles.Number, CultureInfo.InvariantCulture, out credit);
                         credit = Math.Round(credit, 2);
 
 
