@@ -171,5 +171,18 @@ namespace Lanlerix.Tests
             var bron = Inlezen("Unit4Accounting (.txt)", pad, Klant("Unit4 Puntkomma"), 2024, out fout);
             Assert.Equal(new[] { "4000|Huur; pand|830.25|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
         }
+
+        [Fact]
+        public void KleisteenXml_RijMetLegeCelBreektDeConversieNietAf()
+        {
+            const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            Func<string[], string> rij = cellen => "<Row>" + string.Concat(cellen.Select(c => c == null ? "<Cell/>" : "<Cell><Data ss:Type=\"String\">" + c + "</Data></Cell>")) + "</Row>";
+            string pad = Bestand("saldi.xml", "<?xml version=\"1.0\"?><Workbook xmlns=\"" + ss + "\" xmlns:ss=\"" + ss + "\"><Worksheet ss:Name=\"Saldi\"><Table>"
+                + rij(new[] { "1000", "Kas", "125.50", null }) + rij(new[] { "8000", "Omzet", null, "1250.00" }) + "</Table></Worksheet></Workbook>");
+            string fout;
+            var bron = Inlezen("Kleisteen (.xml)", pad, Klant("Kleisteen Xml"), 2024, out fout);
+            Assert.True(bron != null, fout);
+            Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
     }
 }
