@@ -182,7 +182,9 @@ namespace MireRen
                             // An empty cell makes Value2 null, so ToString throws. The empty catch
                             // then skips that row.
                             grootboeknummer = ((Excel.Range)werkblad.Cells[i, 1]).Value2.ToString();
-                            ((Excel.Range)werkblad.Cells[i, 1]).Value2 = ControleerGrootboekNummer(ref grootboeknummer);
+                            int komma = grootboeknummer.IndexOf(',');
+                            string nummer = komma >= 0 ? grootboeknummer.Substring(0, komma) : grootboeknummer;
+                            ((Excel.Range)werkblad.Cells[i, 1]).Value2 = ControleerGrootboekNummer(ref nummer) + (komma >= 0 ? grootboeknummer.Substring(komma) : string.Empty);
                         }
                         catch
                         {
