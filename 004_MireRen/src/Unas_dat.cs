@@ -187,11 +187,10 @@ namespace MireRen
 
                     //1200 25 kpl 942.485,47-   3                          823.984,92-      118.500,55         120.125,80-        0                  1.625,25       0,00
                     
-                    if (somrij.Count() > 0)
+                    if (somrij.Count() > 1)
                     {
-                        // The second field separated by spaces is used as the prefix. Count() > 0
-                        // still throws when only one field exists, so the check only covers an
-                        // empty line.
+                        // The second field separated by spaces is used as the prefix. A line with
+                        // only one field keeps the previous prefix.
                         TotaalSaldo = somrij[1].Trim();
                     }
                 }
