@@ -165,12 +165,13 @@ namespace MireRen
 
         /// <summary>
         /// Calls ReleaseComObject until the count reaches zero, then forces a collection so Excel
-        /// can exit. Setting obj to null only clears the local copy.
+        /// can exit. Setting obj to null only clears the local copy. A null argument does nothing.
         /// </summary>
         private void ReleaseObject(object obj)
         {
             try
             {
+                if (obj == null) return;
                 int i;
                 do
                 {
