@@ -198,11 +198,12 @@ namespace MireRen
             }
             catch
             {
-                // Any failure removes a partial import.txt and is not passed on to the caller.
+                // Any failure removes a partial import.txt and is passed on to the caller.
                 if (File.Exists(volledigPadTijdelijkBestand))
                 {
                     File.Delete(volledigPadTijdelijkBestand);
                 }
+                throw;
             }
         }
 
@@ -232,7 +233,7 @@ namespace MireRen
 
             this.Converteer(volledigPadExportbestand, volledigPadTijdelijkBestand);
 
-            // schema.ini is written after the data file, even when the conversion failed.
+            // schema.ini is written after the data file; a failed conversion throws before it.
             File.WriteAllText(System.IO.Path.Combine(tijdelijkeDirectory, "schema.ini"), this.Schema);
         }
 
