@@ -16,7 +16,7 @@ namespace MireRen
     {
         private const string KOLOM_SCHEIDER = ";";
         /// <summary>
-        /// This is a character length used for padding short lines, not a count of fields.
+        /// The number of fields that short lines are padded to.
         /// </summary>
         private const int AANTAL_KOLOMMEN = 19;
 
@@ -136,11 +136,11 @@ namespace MireRen
                     if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
                         kolommen[i] = "\"" + kolommen[i] + "\"";
                 sInAppen = string.Join(";", kolommen);
-                // Short lines are padded to a length of AANTAL_KOLOMMEN characters, so "1;A"
-                // becomes "1;A" followed by sixteen semicolons.
+                // Short lines are padded to AANTAL_KOLOMMEN fields, so "1;A" (2 fields)
+                // becomes "1;A" followed by seventeen semicolons.
                 if (kolommen.Length < AANTAL_KOLOMMEN)
                 {
-                    sInAppen = sInAppen.Trim().PadRight(AANTAL_KOLOMMEN, ';'); //minimaal AANTAL_KOLOMMEN kolommen vereist -> strings aanvullen
+                    sInAppen = sInAppen.Trim() + new string(';', AANTAL_KOLOMMEN - kolommen.Length); //minimaal AANTAL_KOLOMMEN kolommen vereist -> strings aanvullen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }
