@@ -134,10 +134,10 @@ namespace MireRen
                     if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
                         kolommen[i] = "\"" + kolommen[i] + "\"";
                 sInAppen = string.Join(";", kolommen);
-                // As in the other converters, this pads to 7 characters, not to 7 fields.
+                // Short rows are padded with semicolons up to 7 fields.
                 if ( kolommen.Length < 7 )
                 {
-                    sInAppen = sInAppen.Trim().PadRight(7, ';'); //minimaal 7 kolommen vereist -> strings aanvullen
+                    sInAppen = sInAppen.Trim() + new string(';', 7 - kolommen.Length); //minimaal 7 kolommen vereist -> strings aanvullen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }
