@@ -163,8 +163,8 @@ namespace MireRen
                 sInAppen = string.Join(";", kolommen);
                 if (kolommen.Length < 7)
                 {
-                    // As in the other converters, PadRight counts characters, not fields.
-                    sInAppen = sInAppen.Trim().PadRight(7, ';'); //minimaal 7 kolommen vereist -> strings aanvullen
+                    // Short rows are padded with semicolons up to 7 fields.
+                    sInAppen = sInAppen.Trim() + new string(';', 7 - kolommen.Length); //minimaal 7 kolommen vereist -> strings aanvullen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }
