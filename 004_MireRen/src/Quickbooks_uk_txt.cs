@@ -108,6 +108,10 @@ namespace MireRen
                 regel = regels[i];
                 regel = regel.Replace( "\"", "");
                 string[] velden = Regex.Split(regel, "\t" );
+                if (velden.Length < 3)
+                {
+                    continue;
+                }
                 // The first field starts with the account number followed by a space; elements 0
                 // and 1 are blanked and the rest joined with spaces, e.g. "4000 x Sales Income"
                 // gives "Sales Income". A first field without a space gives an empty description.
@@ -118,8 +122,8 @@ namespace MireRen
                     elementen[1] = "";
                 string GRB_velden = string.Join(" ", elementen).Trim();
 
-                // Empty debit or credit fields become "0,00"; velden[2] requires at least three
-                // fields per line.
+                // Empty debit or credit fields become "0,00"; lines with fewer than three fields,
+                // such as blank lines, are skipped above.
                 string subvelden3 = "0,00";
                 if (velden[1].Length > 0)
                     subvelden3 = velden[1];
