@@ -136,9 +136,10 @@ namespace MireRen {
 
         private void HaalRij(string regel, StringBuilder nieuweInhoud) {
             // The line is split on tabs only, so a semicolon inside a cell stays in that cell.
-            string[] regelbestanddelen = regel.Split('\t');
-            // Cell 3 holds account number and description separated by a space. Every line must
-            // have at least three cells, or indexing throws.
+            // Excel leaves out trailing empty cells, so tabs are added first and every line has
+            // at least sixteen cells.
+            string[] regelbestanddelen = (regel + new string('\t', 15)).Split('\t');
+            // Cell 3 holds account number and description separated by a space.
             string[] grootboekDelen = regelbestanddelen[2].Split(delimiters, 2, StringSplitOptions.None);
             string resultaat = "";
             string grootboeknummer = "";
@@ -152,7 +153,7 @@ namespace MireRen {
                 grootboeknummer = iGrootboek.ToString();
                 grootboekOmschrijving = grootboekDelen.Length > 1 ? grootboekDelen[1] : "";
                 // Columns 15 and 16 take precedence; columns 11 and 12 are used only when those
-                // are empty. Each row needs at least 16 cells.
+                // are empty.
                 debet = string.IsNullOrEmpty(regelbestanddelen[14]) ? regelbestanddelen[10] : regelbestanddelen[14];
                 credit = string.IsNullOrEmpty(regelbestanddelen[15]) ? regelbestanddelen[11] : regelbestanddelen[15];
                 resultaat = grootboeknummer + KOLOM_SCHEIDER + "\"" + grootboekOmschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER + debet + KOLOM_SCHEIDER + credit + KOLOM_SCHEIDER;
