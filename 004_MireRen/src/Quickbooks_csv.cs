@@ -16,10 +16,10 @@ namespace MireRen
     private const int AANTAL_KOLOMMEN = 7;
 
     /// <summary>
-    /// Code point 65533 is U+FFFD, the replacement character; it shows up when the export's
-    /// separator between account number and description could not be decoded.
+    /// Code point 183 is the middle dot '·' (byte 0xB7 in code page 1252) that the export puts
+    /// between account number and description.
     /// </summary>
-    private const int SCHEIDINGSKAR_GRBNR_OMSCHR = 65533;
+    private const int SCHEIDINGSKAR_GRBNR_OMSCHR = 183;
 
     #endregion [ statics ]
     #region [ Constructors ]
@@ -113,7 +113,7 @@ namespace MireRen
     /// </summary>
     private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
     {
-      string[] exportRegels = File.ReadAllLines(volledigpadTeConvBestand);
+      string[] exportRegels = File.ReadAllLines(volledigpadTeConvBestand, Encoding.GetEncoding(1252));
       string[] herschreven;
       string nieuweExportRegel;
       var nieuweExportRegels = new StringBuilder();
@@ -158,7 +158,7 @@ namespace MireRen
       }
 
       // Schrijf alles ineens.
-      File.WriteAllText(volledigPadTijdelijkBestand, nieuweExportRegels.ToString());
+      File.WriteAllText(volledigPadTijdelijkBestand, nieuweExportRegels.ToString(), Encoding.GetEncoding(1252));
     }
 
     public override void ConverteerExportBestand(string volledigPadExportbestand, string tijdelijkeDirectory)
