@@ -63,11 +63,9 @@ namespace MireRen
             && !Path.GetExtension(volledigPadExportbestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase))
                 throw new Exception("Bestand is niet van het correcte type");
 
-            // The original extension is kept in the name of the copy.
-            var volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            // The copy is always import.xlsx, in the XML format that the connection string reads.
+            var volledigPadTijdelijkBestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import.xlsx";
             connectionString = connectionString.Replace("@@", volledigPadTijdelijkBestand);
-            if (Path.GetExtension(volledigPadExportbestand).Equals(".xls", StringComparison.CurrentCultureIgnoreCase))
-                connectionString = connectionString.Replace("Excel 12.0 Xml", "Excel 8.0");
             Converteer(volledigPadExportbestand, volledigPadTijdelijkBestand);
         }
 
@@ -99,10 +97,8 @@ namespace MireRen
                     worksheet.Name = blad[i];
                 }
 
-                // The copy is saved under the temporary path in the format matching its extension.
-                var formaat = Path.GetExtension(volledigPadTijdelijkBestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase)
-                    ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal;
-                exportXlsx.SaveAs(volledigPadTijdelijkBestand, formaat, Type.Missing, Type.Missing,
+                // The copy is saved under the temporary path in the Open XML format.
+                exportXlsx.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing,
                    false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                    Type.Missing);
             }

@@ -82,7 +82,7 @@ namespace MireRen
                 // The sheet is renamed so the query can address it as [LANLERIX$] whatever the
                 // sheet was called in the export.
                 wrkWorksheet.Name = "LANLERIX";
-                wrkWorkbook.SaveAs(volledigPadTijdelijkBestand, Path.GetExtension(volledigPadTijdelijkBestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, ReadOnlyRecommended: false, CreateBackup: false);
+                wrkWorkbook.SaveAs(volledigPadTijdelijkBestand, XlFileFormat.xlOpenXMLWorkbook, ReadOnlyRecommended: false, CreateBackup: false);
             }
             catch (Exception ex)
             {
@@ -116,12 +116,10 @@ namespace MireRen
             if (!Path.GetExtension(volledigPadExportbestand).Equals(".xls", StringComparison.CurrentCultureIgnoreCase) && !Path.GetExtension(volledigPadExportbestand).Equals(".xlsx", StringComparison.CurrentCultureIgnoreCase))
                 throw new Exception("Bestand is niet van het correcte type");
 
-            string tijdelijkbestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import" + Path.GetExtension(volledigPadExportbestand);
+            string tijdelijkbestand = tijdelijkeDirectory + Path.DirectorySeparatorChar + "import.xlsx";
             // This replaces the placeholder in the field, so it only has an effect on the first
             // call for an instance. Later calls keep the first temporary path.
             connectionString = connectionString.Replace("@@", tijdelijkbestand);
-            if (Path.GetExtension(volledigPadExportbestand).Equals(".xls", StringComparison.CurrentCultureIgnoreCase))
-                connectionString = connectionString.Replace("Excel 12.0 Xml", "Excel 8.0");
             this.Converteer(volledigPadExportbestand, tijdelijkbestand);
         }
     }

@@ -76,9 +76,8 @@ namespace MireRen
                 worksheet = workbook.Worksheets[ 1 ];
                 worksheet.Name = "LANLERIX";
                 
-                // The workbook is saved in the format that matches the extension of the
-                // temporary file.
-                workbook.SaveAs( volledigPadTijdelijkBestand , System.IO.Path.GetExtension( volledigPadTijdelijkBestand ).Equals( ".xlsx" , StringComparison.CurrentCultureIgnoreCase ) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal , Type.Missing , Type.Missing , false , false , XlSaveAsAccessMode.xlNoChange , Type.Missing , Type.Missing , Type.Missing , Type.Missing , Type.Missing );
+                // The workbook is saved in the Open XML format of the temporary file import.xlsx.
+                workbook.SaveAs( volledigPadTijdelijkBestand , XlFileFormat.xlOpenXMLWorkbook , Type.Missing , Type.Missing , false , false , XlSaveAsAccessMode.xlNoChange , Type.Missing , Type.Missing , Type.Missing , Type.Missing , Type.Missing );
             }
             catch ( Exception ex )
             {
@@ -109,12 +108,10 @@ namespace MireRen
                 !System.IO.Path.GetExtension( volledigPadExportbestand ).Equals( ".xlsx" , StringComparison.CurrentCultureIgnoreCase ) )
                 throw new Exception( "Bestand is niet van het correcte type" );
 
-            // With an .xlsx input the file is named import.xlsx and its content is xlsx
-            // format. The connection string's "@@" gets this same path.
-            string volledigPadTijdelijkBestand = string.Concat( tijdelijkeDirectory , System.IO.Path.DirectorySeparatorChar , "import" , System.IO.Path.GetExtension( volledigPadExportbestand ) );
+            // The file is always named import.xlsx and its content is xlsx format. The
+            // connection string's "@@" gets this same path.
+            string volledigPadTijdelijkBestand = string.Concat( tijdelijkeDirectory , System.IO.Path.DirectorySeparatorChar , "import.xlsx" );
             this.connectionString = this.connectionString.Replace( "@@" , volledigPadTijdelijkBestand );
-            if ( System.IO.Path.GetExtension( volledigPadExportbestand ).Equals( ".xls" , StringComparison.CurrentCultureIgnoreCase ) )
-                this.connectionString = this.connectionString.Replace( "Excel 12.0 Xml" , "Excel 8.0" );
 
             Converteer( volledigPadExportbestand , volledigPadTijdelijkBestand );
         }

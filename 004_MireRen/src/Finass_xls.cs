@@ -86,10 +86,7 @@ namespace MireRen {
                 // Must match [LANLERIX$] in Sql.
                 sourceExcel.Name = "LANLERIX";
 
-                excelWorkbook.SaveAs( volledigPadTijdelijkBestand,
-                 Path.GetExtension(volledigPadTijdelijkBestand).Equals(".xlsx",
-                 StringComparison.CurrentCultureIgnoreCase) ?
-                 Excel.XlFileFormat.xlOpenXMLWorkbook : Excel.XlFileFormat.xlWorkbookNormal,
+                excelWorkbook.SaveAs( volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook,
                  System.Type.Missing, System.Type.Missing,
                  false, false,
                  Excel.XlSaveAsAccessMode.xlNoChange, System.Type.Missing,
@@ -130,14 +127,10 @@ namespace MireRen {
                 throw new Exception(@"Bestand is niet van het correcte type");
             }
 
-            // The temporary file keeps the extension of the export, import.xls or import.xlsx.
+            // The temporary file is always import.xlsx, in the XML format the connection reads.
             string tijdelijkExportbestand = tijdelijkeDirectory + Path.DirectorySeparatorChar +
-              @"import" + Path.GetExtension(volledigPadExportbestand);
+              @"import.xlsx";
             connectionString = connectionString.Replace("@@", tijdelijkExportbestand);
-            if ( Path.GetExtension(volledigPadExportbestand).Equals(".xls",
-              StringComparison.CurrentCultureIgnoreCase) ) {
-                connectionString = connectionString.Replace("Excel 12.0 Xml", "Excel 8.0");
-            }
 
             Converteer(volledigPadExportbestand, tijdelijkExportbestand);
         }
