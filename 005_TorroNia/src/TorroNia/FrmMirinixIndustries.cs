@@ -63,8 +63,8 @@ namespace TorroNia
                     foreach (string s in lijstMetMogelijkeConsolidaties)
                     {
                         // The key drops the extension, so two templates differing only in
-                        // extension make Add throw.
-                        _lijstMetMogelijkeRapportages.Add(Path.GetFileNameWithoutExtension(s), s);
+                        // extension share one entry; the last one listed is kept.
+                        _lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(s)] = s;
                     }
                 }
                 return _lijstMetMogelijkeRapportages;
