@@ -693,17 +693,17 @@ namespace TorroNia
                 }
             }
 
-            berichtgegevens.Kenmerk = "";
-            berichtgegevens.Aanleverdatum = null;
-            berichtgegevens.StatusCode = "";
-            berichtgegevens.BerichtStatussen = new List<BerichtStatus>();
-            SBR_Routines.Opslaan_Berichtgegevens(rdbEnkelvoudig.Checked, Klantrelatie, Consolidatie, cmbDataMap.Text, cmbRapportagejaar.Text, berichtgegevens);
-
             DialogResult result = MessageBox.Show(Taalmodule.GetInstance().Foutmelding("SBR", "WeetUZekerDatUWiltDeponeren"), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == DialogResult.No)
             {
                 return;
             }
+
+            berichtgegevens.Kenmerk = "";
+            berichtgegevens.Aanleverdatum = null;
+            berichtgegevens.StatusCode = "";
+            berichtgegevens.BerichtStatussen = new List<BerichtStatus>();
+            SBR_Routines.Opslaan_Berichtgegevens(rdbEnkelvoudig.Checked, Klantrelatie, Consolidatie, cmbDataMap.Text, cmbRapportagejaar.Text, berichtgegevens);
 
             Cursor.Current = Cursors.WaitCursor;
             string[] depResult = SBR_Routines.DeponerenBericht(rdbEnkelvoudig.Checked, Klantrelatie, Consolidatie, cmbRapportagejaar.Text, SBRInloggegevens);
@@ -788,6 +788,13 @@ namespace TorroNia
             }
 
             Registratie Registratie = SBR_Routines.Opvragen_Registratie(rdbEnkelvoudig.Checked, Klantrelatie, Consolidatie);
+            if(Registratie == null && klantrelatieVoorHetVullenVanDeRegistratie == null)
+            {
+                Registratie = new Registratie
+                {
+                    EMail = txtEMail.Text
+                };
+            }
             if(Registratie == null)
             {
                 // Prefilled only when no registration is stored, so stored address data is kept.
@@ -1091,8 +1098,8 @@ namespace TorroNia
 
         /// <summary>
         /// Also raised by assigning SelectedIndex in code, as in the constructor and
-        /// VullenFormulier. An empty choice in single mode clears the dependent lists, including
-        /// the [Alles] entry.
+        /// VullenFormulier. An empty choice in single mode clears the dependent lists and the
+        /// data map selection.
         /// </summary>
         private void cmbKlantrelatie_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1100,7 +1107,7 @@ namespace TorroNia
             {
                 cmbRapportagejaar.Items.Clear();
                 cmbGegevensperiode.Items.Clear();
-                cmbDataMap.Items.Clear();
+                cmbDataMap.SelectedIndex = -1;
                 cmbTaxonomie.SelectedIndex = -1;
                 VerwijderHoofdpanel();
             }
