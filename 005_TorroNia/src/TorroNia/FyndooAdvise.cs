@@ -43,6 +43,8 @@ namespace TorroNia
 
         TorroNia.FinConnect.New.Customer customer;
 
+        private string vorigeKolomId;
+
 
         public override IEnumerable<ConfigMgr.LicentieType> BeschikbaarBijModule
         {
@@ -130,10 +132,10 @@ namespace TorroNia
 
         private string CreateCollumn(DateTime currentDateTime, DateTime? dateTimePrevFile, TimeLine tl)
         {
-            // With no start date, or when the current month directly follows it, the column covers
-            // one calendar month; otherwise it spans from the start date to the end of the current
-            // month.
-            if (!dateTimePrevFile.HasValue || MonthsAreSubsequent(dateTimePrevFile.Value, currentDateTime))
+            // With no start date, or when the current month is the start month itself, the column
+            // covers one calendar month; otherwise it spans from the start date to the end of the
+            // current month.
+            if (!dateTimePrevFile.HasValue || (dateTimePrevFile.Value.Year == currentDateTime.Year && dateTimePrevFile.Value.Month == currentDateTime.Month))
             {
                 return CreateCollumForSingleMonth(currentDateTime, tl);
             }
@@ -169,10 +171,10 @@ namespace TorroNia
         private decimal BerekenEnkelvoudigBedrag(List<Cell> cellen, decimal nieuwBedrag, string currentColumnId, DateTime currentDateTime)
         {
             // The cumulative year-to-date amount becomes a monthly amount by subtracting the
-            // previous column's year-to-date amount, e.g. 300 in March minus 200 in February gives
-            // 100. Without a cell for the previous month, the full amount stays.
+            // previous file's column year-to-date amount, e.g. 300 in March minus 200 in February
+            // gives 100. Without a cell for the previous file, the full amount stays.
             decimal teBerekenenBedrag = nieuwBedrag;
-            string previousColumnId = ComputePreviousColumnId(currentDateTime);
+            string previousColumnId = vorigeKolomId;
             var matchingCelInPreviousPeriod = cellen.Where(c => c.Column.Equals(previousColumnId)).FirstOrDefault();
             if (matchingCelInPreviousPeriod != null)
             {
@@ -191,11 +193,11 @@ namespace TorroNia
             string[] bestandsNaamOnderdelen = System.IO.Path.GetFileNameWithoutExtension(bestandsNaam).Split(FyndooAdvise.SCHEIDINGSTEKEN);
             int iAantalPeriodes = formulier.ExportConsolidatie ? base.Consolidatie.AantalPeriodes : base.Klantrelatie.AantalPeriodes.Key;
             // With 12 or 4 periods per year the label is a month name; otherwise it reads as a
-            // week when 54 periods are set for the client relation, else as a period. That 54
-            // check always reads the client relation, even when a consolidation is exported.
+            // week when 54 periods are set, else as a period. That 54 check uses the same period
+            // count as above.
             string periodelabel = (iAantalPeriodes == 12 || iAantalPeriodes == 4)
                 ? Taalmodule.GetInstance().NaamMaand(Convert.ToInt32(bestandsNaamOnderdelen[MAAND_INDEX]))
-                : String.Format("{0} {1:D2} -", Taalmodule.GetInstance().Algemeen((Klantrelatie.AantalPeriodes.Key == 54 ? "cap_week" : "cap_periode")), Convert.ToInt32(bestandsNaamOnderdelen[MAAND_INDEX]));
+                : String.Format("{0} {1:D2} -", Taalmodule.GetInstance().Algemeen((iAantalPeriodes == 54 ? "cap_week" : "cap_periode")), Convert.ToInt32(bestandsNaamOnderdelen[MAAND_INDEX]));
             string progressMessage = string.Format("{0} {1}", periodelabel, bestandsNaamOnderdelen[JAAR_INDEX]);
             if (updateItemProgressStatus != null)
                 updateItemProgressStatus(this, new ProgressArgs(0, progressMessage));
@@ -907,6 +909,7 @@ namespace TorroNia
             timeline.Columns = new List<Column> { };
             var periodes = formulier.GetRelevantFilesAndDates();
             var accounts = new List<Account>();
+            vorigeKolomId = null;
             DateTime? dateTimePrevFile = null;
             bool isLastMonthOfFinancialYear = false;
             int progressCounter = 0;
@@ -925,6 +928,12 @@ namespace TorroNia
                 // Bij het eerste bestand, of wanneer binnen hetzelfde jaar de grens van het boekjaar
                 // wordt overschreden, begint een nieuw boekjaar
                 int boekjaarEindeMaand = formulier.ExportConsolidatie ? Consolidatie.StartPeriode : Klantrelatie.StartPeriode;
+                // A previous file in an earlier financial year, also across skipped months, starts
+                // the column at the start of this file's financial year.
+                if (dateTimePrevFile.HasValue && dateTimePrevFile.Value.AddMonths(-1 - boekjaarEindeMaand).Year != periode.Key.AddMonths(-boekjaarEindeMaand).Year)
+                {
+                    dateTimePrevFile = new DateTime(periode.Key.AddMonths(-boekjaarEindeMaand).Year, boekjaarEindeMaand + 1, 1);
+                }
                 // A new financial year starts at the first file, or when the previous file lies in
                 // the same calendar year at or before the configured month and the current file
                 // lies after it; the start date is then reset to the month after that configured
@@ -943,9 +952,10 @@ namespace TorroNia
                     isLastMonthOfFinancialYear = true;
                 string columnId = CreateCollumn(periode.Key, dateTimePrevFile, timeline);
                 AddAccounts(columnId, filename, ref accounts, isLastMonthOfFinancialYear, periode.Key, updateItemProgressStatus);
+                vorigeKolomId = columnId;
 
-                // After each file the start date moves one month past the file's month, so the
-                // next file is seen as subsequent and gets a single-month column; a gap of skipped
+                // After each file the start date moves one month past the file's month, so a next
+                // file in that month gets a single-month column; a gap of skipped
                 // months widens the next column back to this date.
                 dateTimePrevFile = periode.Key;
                 dateTimePrevFile = dateTimePrevFile.Value.AddMonths(1);
