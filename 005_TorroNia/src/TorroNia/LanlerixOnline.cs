@@ -614,9 +614,14 @@ namespace TorroNia
                                 {
                                     ldc = ldc.SubContainers.Values.FirstOrDefault();
                                 }
-                                // Can be null when the leaf has no online class, and
-                                // BijwerkenLedgerAccount reads xclass.OfflineId without a check.
+                                // Can be null when the leaf has no online class. The container is
+                                // then skipped, because BijwerkenLedgerAccount reads
+                                // xclass.OfflineId without a check.
                                 Class xclass = rubrieken.FirstOrDefault(x => x.OfflineId == ldc.Id);
+                                if (xclass == null)
+                                {
+                                    continue;
+                                }
                                 foreach (var ir in dc.Rubricering.Values)
                                 {
                                     var code = ir.GrootboekNr;
@@ -1229,8 +1234,8 @@ namespace TorroNia
                 {
                     // For Quarters the offline month is the quarter's last month, which is the
                     // only one BepaalPeriodeOnline lets through. Month 6 gives 1 April to 30 June.
-                    // A value below 3 here would throw in the DateTime constructor.
-                    ledgerperiod.StartDate = new DateTime(jaar, periode - 2, 1);
+                    // A quarter ending in January or February starts in the previous year.
+                    ledgerperiod.StartDate = new DateTime(jaar, periode, 1).AddMonths(-2);
                 }
                 if (ledgerperiod.EndDate == null)
                 {
