@@ -708,12 +708,12 @@ namespace TorroNia
 
                                         // saldoaanmaken
                                         FileInfo fi = new FileInfo(dataBestand.VolledigPad);
-                                        // This reads the consolidation name, so this.Consolidatie
-                                        // must be set here even for a client export. A file that
+                                        // This reads the consolidation name when a consolidation
+                                        // is selected. A file that
                                         // lies in the budget consolidation directory is booked as
                                         // Budget, everything else as Actuals.
-                                        DirectoryInfo di = new DirectoryInfo(DirectoryMgr.VolledigPadDirectorymetBudgetConsolidatieBestanden(this.Consolidatie.ConsolidatieNaam));
-                                        bool allesInDezelfdeDirectory = fi.DirectoryName.Equals(di.FullName);
+                                        DirectoryInfo di = this.Consolidatie != null ? new DirectoryInfo(DirectoryMgr.VolledigPadDirectorymetBudgetConsolidatieBestanden(this.Consolidatie.ConsolidatieNaam)) : null;
+                                        bool allesInDezelfdeDirectory = di != null && fi.DirectoryName.Equals(di.FullName);
                                         UploadService.Models.Periodesaldo saldo = new UploadService.Models.Periodesaldo
                                         {
                                             Scenario = allesInDezelfdeDirectory ? Lanlerix.SQLData.Models.Scenario.Budget : Lanlerix.SQLData.Models.Scenario.Actuals,
