@@ -109,6 +109,8 @@ namespace TorroNia
 				string melding = ValbeVel.Taalmodule.GetInstance().Melding(this.NaamKlasse, String.Format("Genereren_{0}", this.Id));
 				if (updateProgressStatus != null) { updateProgressStatus(this, new ProgressArgs(0.00, melding)); };
 				if (updateItemProgressStatus != null) { updateItemProgressStatus(this, new ProgressArgs(0.00, "")); }
+				if (updateProgressStatus == null) { updateProgressStatus = delegate { }; }
+				if (updateItemProgressStatus == null) { updateItemProgressStatus = delegate { }; }
 
 				#region Lege torronia directory
 				// Every file in the folder is deleted, not only XML, so the later check counts
@@ -242,7 +244,7 @@ namespace TorroNia
 						Process.Start(new ProcessStartInfo(startExe) { WorkingDirectory = exportLocatie });
 					}
 				}
-				else
+				else if (di.GetFiles("*.xml").Length == 0)
 				{
 					throw new ExportException(this.Id, "GeenBestanden");
 				}
