@@ -282,14 +282,14 @@ namespace TorroNia
                 element.Consolidatie = element.Dimensies.Any(x => x.Keuzes.Any(y => y.Omschrijving.Contains("Geconsolideerd")));
                 element.TypedDimensie = element.Dimensies.Any(x => x.Typed);
 
-                // Either flag marks every ancestor up to the root. A later sibling without the
-                // flag resets the ancestors to false, so the last flagged descendant seen decides.
+                // Either flag marks every ancestor up to the root. A flag once set on an ancestor
+                // stays set, so any flagged descendant marks it.
                 if (element.Consolidatie || element.TypedDimensie)
                 {
                     for (Element parel = element.Parent; parel != null; parel = parel.Parent)
                     {
-                        parel.Consolidatie = element.Consolidatie;
-                        parel.TypedDimensie = element.TypedDimensie;
+                        parel.Consolidatie = parel.Consolidatie || element.Consolidatie;
+                        parel.TypedDimensie = parel.TypedDimensie || element.TypedDimensie;
                     }
                 }
                 if (element.Elementen != null && element.Elementen.Count() > 0)
