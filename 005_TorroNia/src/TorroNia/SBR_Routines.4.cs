@@ -76,9 +76,8 @@ namespace TorroNia
 
                     // Budget and forecast account codes get their own copy of the element with the
                     // account code as Id, so several codes can map to one taxonomy element without
-                    // sharing it. CloneElement is called before the null check, so it may receive
-                    // null.
-                    if (accountcode.Contains("#budget#") || accountcode.Contains("#prognose#"))
+                    // sharing it. CloneElement is called only when an element was found.
+                    if (taxonomie_element != null && (accountcode.Contains("#budget#") || accountcode.Contains("#prognose#")))
                     {
                         taxonomie_element = SBR_Definities.CloneElement(taxonomie_element);
                         taxonomie_element.Id = accountcode;
