@@ -73,10 +73,10 @@ namespace TorroNia
                 Dictionary<string, List<Gegeven>> dTemp = new Dictionary<string, List<Gegeven>>();
                 foreach (Gegeven gegeven in w.Gegevens)
                 {
-                    // Only runs for DatabridgeHuidigJaar and DatabridgeVorigJaar, and assumes
-                    // every Gegeven has an Element here; an entry whose AccountCode had no match
-                    // in PlatteLijst throws a NullReferenceException on this line.
-                    if (!gegeven.Element.Id.Contains("#budget#")
+                    // Only runs for DatabridgeHuidigJaar and DatabridgeVorigJaar; an entry whose
+                    // AccountCode had no match in PlatteLijst has no Element and is skipped here.
+                    if (gegeven.Element != null
+                        && !gegeven.Element.Id.Contains("#budget#")
                         && !gegeven.Element.Id.Contains("#prognose#"))
                     {
                         var elid = Bepaal_ElementIdentifierMetPrefix(gegeven.Element);
@@ -268,7 +268,7 @@ namespace TorroNia
                     // whether escaping changes it. If the text would change (for example "a&b"
                     // becomes "a&amp;b"), it is written as CDATA instead, so the stored characters
                     // stay readable.
-                    if (new System.Xml.Linq.XElement("t", AccountValue).LastNode.ToString() == AccountValue)
+                    if (string.IsNullOrEmpty(AccountValue) || new System.Xml.Linq.XElement("t", AccountValue).LastNode.ToString() == AccountValue)
                     {
                         writer.WriteString(AccountValue);
                     }
@@ -387,10 +387,9 @@ namespace TorroNia
 
                         // Year n lies n+1 years after the current period. For example, a start of
                         // 2015-01-01 gives 2016-01-01 for year 0 and 2018-01-01 for year 2. A
-                        // period that starts or ends on 29 February makes the DateTime constructor
-                        // throw in a non-leap year.
-                        string prognoseJaarStart = new DateTime(actueelbegin.Year + 1 + iJaar, actueelbegin.Month, actueelbegin.Day).ToString("yyyy-MM-dd");
-                        string prognoseJaarEnd = new DateTime(actueeleind.Year + 1 + iJaar, actueeleind.Month, actueeleind.Day).ToString("yyyy-MM-dd");
+                        // date of 29 February becomes 28 February in a non-leap year.
+                        string prognoseJaarStart = actueelbegin.AddYears(1 + iJaar).ToString("yyyy-MM-dd");
+                        string prognoseJaarEnd = actueeleind.AddYears(1 + iJaar).ToString("yyyy-MM-dd");
                         writer.WriteStartElement("sdbx", "DataGroup", dataXmlNS);
 
                         writer.WriteElementString("common", "PeriodStart", common, prognoseJaarStart);
