@@ -55,7 +55,7 @@ namespace TorroNia.SBR_TableRender {
         private System.Threading.SendOrPostCallback DoUniformInstanceDocumentOperationCompleted;
         
         public SemansysTableRenderWebService() {
-            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "http://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "TableRender.asmx";
+            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "https://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "TableRender.asmx";
         }
         
         public event TryRenderDocumentCompletedEventHandler TryRenderDocumentCompleted;
