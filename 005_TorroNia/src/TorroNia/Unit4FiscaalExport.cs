@@ -126,8 +126,8 @@ namespace TorroNia
             new VertaalRecord { LanlerixId = "1.9.0", Omschrijving = "Opbrengsten van overige vorderingen", Unit4CodeComercieel = "[TN357]", Unit4CodeFiscaal = "[TN359]", Unit4CodeFiscaalVorigJaar = "[TN360]", AangifteType = TypeAangifte.IB },
             new VertaalRecord { LanlerixId = "1.9.0.3", Omschrijving = "-Opbrengsten van overige vorderingen", Unit4CodeComercieel = "[TN357]", Unit4CodeFiscaal = "[TN359]", Unit4CodeFiscaalVorigJaar = "[TN360]", AangifteType = TypeAangifte.IB },
             new VertaalRecord { LanlerixId = "1.9.0.3", Omschrijving = "Opbrengsten van rente op banktegoeden", Unit4CodeComercieel = "[TN353]", Unit4CodeFiscaal = "[TN355]", Unit4CodeFiscaalVorigJaar = "[TN356]", AangifteType = TypeAangifte.IB }, 
-            new VertaalRecord { LanlerixId = "1.10.0", Omschrijving = "Waardeverandering van vorderingen", Unit4CodeComercieel = "[TN497]", Unit4CodeFiscaal = "[TN897]", Unit4CodeFiscaalVorigJaar = "[TN500]", AangifteType = TypeAangifte.IB },
-            new VertaalRecord { LanlerixId = "1.10.1", Omschrijving = "Waardeverandering van vorderingen", Unit4CodeComercieel = "[TN497]", Unit4CodeFiscaal = "[TN897]", Unit4CodeFiscaalVorigJaar = "[TN500]", AangifteType = TypeAangifte.IB },
+            new VertaalRecord { LanlerixId = "1.10.0", Omschrijving = "Waardeverandering van vorderingen", Unit4CodeComercieel = "[TN497]", Unit4CodeFiscaal = "[TN499]", Unit4CodeFiscaalVorigJaar = "[TN500]", AangifteType = TypeAangifte.IB },
+            new VertaalRecord { LanlerixId = "1.10.1", Omschrijving = "Waardeverandering van vorderingen", Unit4CodeComercieel = "[TN497]", Unit4CodeFiscaal = "[TN499]", Unit4CodeFiscaalVorigJaar = "[TN500]", AangifteType = TypeAangifte.IB },
             new VertaalRecord { LanlerixId = "1.10.2", Omschrijving = "Waardeverandering van effecten", Unit4CodeComercieel = "[TN895]", Unit4CodeFiscaal = "[TN897]", Unit4CodeFiscaalVorigJaar = "[TN898]", AangifteType = TypeAangifte.IB },
             new VertaalRecord { LanlerixId = "1.10.3", Omschrijving = "Waardeverandering van effecten", Unit4CodeComercieel = "[TN895]", Unit4CodeFiscaal = "[TN897]", Unit4CodeFiscaalVorigJaar = "[TN898]", AangifteType = TypeAangifte.IB },
             new VertaalRecord { LanlerixId = "1.9.1", Omschrijving = "Kosten van schulden, rentelasten,soortgelijke kst", Unit4CodeComercieel = "[TN493]", Unit4CodeFiscaal = "[TN495]", Unit4CodeFiscaalVorigJaar = "[TN496]", AangifteType = TypeAangifte.IB },
@@ -458,8 +458,10 @@ namespace TorroNia
 				MessageBox.Show(Taalmodule.GetInstance().Melding(formulier.Name, "Genereren_ExportVoltooid"), "",
 								MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
-			catch
-			{ }
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
     }
 }
