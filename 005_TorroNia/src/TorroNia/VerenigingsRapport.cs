@@ -415,16 +415,16 @@ namespace TorroNia
                                     var pceriodeInterval = this.Klantrelatie.AantalPeriodes.Key;
                                     var voorgaandeInterval = periode - 1;
                                     var isEindekwartaal = (periode % pceriodeInterval == 0);
-                                    // A value of 4 here is handled on a monthly grid: only every
-                                    // third entry, the quarter-end at positions 2, 14 and so on,
-                                    // takes its value directly, and the others subtract the entry
+                                    // A value of 4 here is handled on a monthly grid: positions 0
+                                    // and 1 and the quarter-ends at positions 2, 14 and so on
+                                    // take their value directly, and the others subtract the entry
                                     // three positions back. With monthly periods (12) only
                                     // position 0 takes its value directly. For example, position 3
                                     // stores Na[3] minus Na[2].
                                     if (pceriodeInterval == 4)
                                     {
                                         pceriodeInterval = 12;
-                                        isEindekwartaal = (periode % pceriodeInterval == 2);
+                                        isEindekwartaal = (periode % pceriodeInterval == 2 || periode < 3);
                                         voorgaandeInterval = periode - 3; // ga terug naar het eindekwartaal
                                     }
 
