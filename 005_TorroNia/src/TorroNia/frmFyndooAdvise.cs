@@ -217,7 +217,13 @@ namespace TorroNia
             if (Klantrelatie == null)
                 this.cmbKlantrelaties.SelectedIndex = -1;
             else
-                this.cmbKlantrelaties.SelectedIndex = this.cmbKlantrelaties.FindStringExact(Klantrelatie.Handelsnaam_Rapportage);
+            {
+                var index = this.cmbKlantrelaties.FindStringExact(Klantrelatie.Handelsnaam_Rapportage);
+                if (index >= 0 && index == this.cmbKlantrelaties.SelectedIndex)
+                    ToonBeschikbarePeriodes();
+                else
+                    this.cmbKlantrelaties.SelectedIndex = index;
+            }
         }
         /// <summary>
         /// Laadt alle Consolidaties in die gekoppeld zijn aan de gebruiker.
@@ -234,7 +240,13 @@ namespace TorroNia
             if (Consolidatie == null)
                 this.cmbKlantrelaties.SelectedIndex = -1;
             else
-                this.cmbKlantrelaties.SelectedIndex = this.cmbKlantrelaties.FindStringExact(Consolidatie.ConsolidatieNaam);
+            {
+                var index = this.cmbKlantrelaties.FindStringExact(Consolidatie.ConsolidatieNaam);
+                if (index >= 0 && index == this.cmbKlantrelaties.SelectedIndex)
+                    ToonBeschikbarePeriodes();
+                else
+                    this.cmbKlantrelaties.SelectedIndex = index;
+            }
         }
         private Dictionary<Label, Control> KoppelLabelsAanControls()
         {
