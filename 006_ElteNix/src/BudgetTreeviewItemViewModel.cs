@@ -95,14 +95,15 @@ namespace ElteNix
 				{
 					if ( Children.Any( c => c.PeriodeBedragen != null && c.PeriodeBedragen.Any( pb=>pb.HasValue ) ) )
 					{
+						Decimal?[][] kindBedragen = Children.Select( c => c.PeriodeBedragen ).ToArray();
 						for ( int i = 0; i < periodeBedragen.Length; i++ )
 						{
 							periodeBedragen[i] = 0.0m;
-							foreach ( BudgetTreeviewItemViewModel child in Children )
+							for ( int k = 0; k < kindBedragen.Length; k++ )
 							{
-								// Reads the child's field directly, so grandchildren totals count
-								// only if the child was already computed.
-								periodeBedragen[i] += child.periodeBedragen[i] ?? 0.0m;
+								// Each child's amounts are read once through its property, so
+								// grandchildren totals are current.
+								periodeBedragen[i] += kindBedragen[k][i] ?? 0.0m;
 							}
 						}
 
