@@ -254,7 +254,7 @@ namespace ElteNix
 			this.IsSelected = true;
 			e.Handled = true;
 
-			if (DataUtilities.ExpandDataContainer == 2)
+			if (DataUtilities.ExpandDataContainer == 2 && this.DataContainerItem != null)
 			{
 				this.DataContainerItem.IsExpanded = true;
 			}
@@ -275,7 +275,10 @@ namespace ElteNix
 		void ConsolidatieTreeViewItem_Collapsed(object sender, RoutedEventArgs e)
 		{
 
-			this.DataContainerItem.IsExpanded = false;
+			if (this.DataContainerItem != null)
+			{
+				this.DataContainerItem.IsExpanded = false;
+			}
 			this.IsSelected = true;
 
 			e.Handled = true;
