@@ -310,8 +310,11 @@ namespace ElteNix
             this.InstellenSorteringHeader();
 
             // Instellen geselecteerde rij
-            Grid.SelectedValuePath = Kolommenverbergen.First();
-            Grid.SelectedValue = LaatstGeselecteerd;
+            if (Kolommenverbergen.Count > 0)
+            {
+                Grid.SelectedValuePath = Kolommenverbergen.First();
+                Grid.SelectedValue = LaatstGeselecteerd;
+            }
         }
 
         // Custom Dataview
@@ -464,8 +467,11 @@ namespace ElteNix
                     }
                 }
             }
-            Grid.SelectedValuePath = Kolommenverbergen.First();
-            Grid.SelectedValue = LaatstGeselecteerd;
+            if (Kolommenverbergen.Count > 0)
+            {
+                Grid.SelectedValuePath = Kolommenverbergen.First();
+                Grid.SelectedValue = LaatstGeselecteerd;
+            }
         }
 
         #region "Instellen grid en kolommen"
@@ -1052,9 +1058,10 @@ namespace ElteNix
             try
             {
                 XmlSerializer reader = new XmlSerializer(typeof(Settings));
-                StreamReader file = new StreamReader(BestandsnaamSettingsXML);
-                settings = (Settings)reader.Deserialize(file);
-                file.Close();
+                using (StreamReader file = new StreamReader(BestandsnaamSettingsXML))
+                {
+                    settings = (Settings)reader.Deserialize(file);
+                }
             }
             catch
             {
@@ -1116,9 +1123,17 @@ namespace ElteNix
             else
             {
                 writer = new XmlSerializer(typeof(Settings));
-                StreamReader file = new StreamReader(BestandsnaamSettingsXML);
-                settings = (Settings)writer.Deserialize(file);
-                file.Close();
+                using (StreamReader file = new StreamReader(BestandsnaamSettingsXML))
+                {
+                    try
+                    {
+                        settings = (Settings)writer.Deserialize(file);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        settings = new Settings();
+                    }
+                }
             }
 
             // Bijwerken settings
