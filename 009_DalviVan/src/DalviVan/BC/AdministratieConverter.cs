@@ -851,10 +851,10 @@ namespace DalviVan.BC
             var lijstKeys = dtInput.AsEnumerable()
                 .GroupBy(tabel => new
                 {
-                    kostenplaatscode = klantrelatie.Kostenplaatsadministratie ? tabel.Field<String>("Kostenplaatscode").Trim() : "",
-                    kostenplaatsomschrijving = klantrelatie.Kostenplaatsadministratie ? tabel.Field<String>("kostenplaatsomschrijving").Trim() : "",
+                    kostenplaatscode = klantrelatie.Kostenplaatsadministratie ? (tabel.Field<String>("Kostenplaatscode") ?? "").Trim() : "",
+                    kostenplaatsomschrijving = klantrelatie.Kostenplaatsadministratie ? (tabel.Field<String>("kostenplaatsomschrijving") ?? "").Trim() : "",
                     grootboeknr = tabel.Field<String>("GrootboekNr").Trim(),
-                    omschrijving = tabel.Field<String>("Omschrijving").Trim()
+                    omschrijving = (tabel.Field<String>("Omschrijving") ?? "").Trim()
                 })
             .OrderBy(g => g.Key.kostenplaatscode)
             .ThenBy(g => g.Key.grootboeknr)
