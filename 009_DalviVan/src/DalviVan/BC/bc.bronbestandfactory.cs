@@ -757,9 +757,8 @@ namespace DalviVan.BC
                 }
 
                 BronSoort bronsoort = BronSoort.Basisbestand;
-                // A read failure is caught and logged here, leaving exportRecords null. The
-                // deletions below still run, and the method ends with
-                // "GeenBudgetgegevensGevonden".
+                // A read failure is caught and logged here, and the method returns null before
+                // anything is deleted.
                 try
                 {
                     if (koppeling != null)
@@ -777,6 +776,7 @@ namespace DalviVan.BC
                 {
                     Logger.Write(ex);
                     foutmelding = Taalmodule.GetInstance().Foutmelding(NaamKlasse, "Aanmaken_FoutBijInlezen");
+                    return null;
                 }
 
                 // The existing budget for this period and scenario is removed before conversion,
@@ -859,8 +859,7 @@ namespace DalviVan.BC
             }
             else
             {
-                // This is a message key, not display text. It is also set when the reading failed
-                // earlier.
+                // This is a message key, not display text.
                 foutmelding = "GeenBudgetgegevensGevonden";
             }
 
@@ -938,7 +937,7 @@ namespace DalviVan.BC
                 // never appears twice, even when source and target container are the same.
                 currentDc.Rubricering.Remove(dcKey);
                 DataContainer dc = bijwerken.ZoekDataContainer(record.Value.Id);
-                if (index >= 0)
+                if ((index >= 0) && (dc.Rubricering.Count > index))
                 {
                     dc.Rubricering.Insert(index, new KeyValueComb<string, ImportRecord>(dcKey, importrecord));
                 }
