@@ -677,7 +677,7 @@ namespace DalviVan
             if (export != null && (export.Id == "EnkelvoudigRapport" || export.Id == "GeconsolideerdRapport"))
             {
                 //controleer template op locatie in startfolder
-                if (!Path.GetDirectoryName(exporttemplate).ToLower().StartsWith(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates().ToLower()))
+                if (!string.IsNullOrEmpty(exporttemplate) && !Path.GetDirectoryName(exporttemplate).ToLower().StartsWith(DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates().ToLower()))
                 {
                     logbestand(taak, "De template moet in de 'Rapportagetemplates' map staan binnen de 'Start directory'. Zie instellingen.");
                     paramfout = true;
@@ -1089,7 +1089,7 @@ namespace DalviVan
                         {
                             if (exportklantrelatietype.ToUpper() == "ENK")
                             {
-                                Klantrelatie klantrelatie = DataUtilities.Klantrelatielijst.Where(x => x.Handelsnaam_Rapportage == selecte).First();
+                                Klantrelatie klantrelatie = DataUtilities.Klantrelatielijst.Where(x => x.Handelsnaam == selecte).First();
 
                                 //Eerste periode bepalen
                                 status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantrelatie, corr1, ref r01per01, ref r01jaar01);
@@ -1180,14 +1180,17 @@ namespace DalviVan
 
                     if (klantr != null)
                     {
-                        //Eerste periode bepalen
-                        status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantr, corr1, ref r01per01, ref r01jaar01);
-                        if (r01jaar01 != 0) logbestand(taak, "Selectie periode 1: " + r01per01.ToString() + "/" + r01jaar01.ToString() + (!string.IsNullOrEmpty(status) ? " - Foutmelding: " + status : ""));
+                        if (autop.ToUpper() == "J")
+                        {
+                            //Eerste periode bepalen
+                            status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantr, corr1, ref r01per01, ref r01jaar01);
+                            if (r01jaar01 != 0) logbestand(taak, "Selectie periode 1: " + r01per01.ToString() + "/" + r01jaar01.ToString() + (!string.IsNullOrEmpty(status) ? " - Foutmelding: " + status : ""));
 
 
-                        //Tweede periode bepalen
-                        status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantr, corr2, ref r01per02, ref r01jaar02);
-                        if (r01jaar02 != 0) logbestand(taak, "Selectie periode 2: " + r01per02.ToString() + "/" + r01jaar02.ToString() + (!string.IsNullOrEmpty(status) ? " - Foutmelding: " + status : ""));
+                            //Tweede periode bepalen
+                            status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantr, corr2, ref r01per02, ref r01jaar02);
+                            if (r01jaar02 != 0) logbestand(taak, "Selectie periode 2: " + r01per02.ToString() + "/" + r01jaar02.ToString() + (!string.IsNullOrEmpty(status) ? " - Foutmelding: " + status : ""));
+                        }
 
 
                         exportSb.KlantIds = klantids;
