@@ -613,6 +613,7 @@ namespace ValbeVel
         public void Inlezen_SQL()
         {
             KostenplaatsBestand kpbronbestand = null;
+            string origineelPad = this.VolledigPad;
             if (Path.GetFileName(this.VolledigPad).Contains("Kostenplaats"))
             {
                 kpbronbestand = new KostenplaatsBestand(this.VolledigPad);
@@ -625,6 +626,7 @@ namespace ValbeVel
             // administratie en periode de rubrieken zonder eigen namen en saldi.
             bool template = this.VolledigPad == DirectoryMgr.VolledigPadBronbestandContainerTemplate();
             Administratie administratie = template ? new Administratie() : this.VullenVanuitVolledigpad(sbcontext);
+            this.VolledigPad = origineelPad;
             if (administratie == null)
             {
                 return;
@@ -840,6 +842,7 @@ namespace ValbeVel
             bool bestaatPadkostenplaatsbestand = false;
             KostenplaatsBestand kpbronbestand = null;
             string filename = Path.GetFileName(this.VolledigPad);
+            string origineelPad = this.VolledigPad;
             if (Path.GetFileName(this.VolledigPad).Contains("Kostenplaats"))
             {
                 bestaatPadkostenplaatsbestand = true;
@@ -857,6 +860,10 @@ namespace ValbeVel
                 this.VolledigPad = DirectoryMgr.VolledigPadVanBronbestand(kpbronbestand.Moederbedrijf_ID, maand, jaar);
             }
             base.Inlezen();
+            if (bestaatPadkostenplaatsbestand)
+            {
+                this.VolledigPad = origineelPad;
+            }
             Bronbestand bronbestand = ObjectSerializer.DeserializeObject<Bronbestand>(this.Inhoud.ToString());
             // For a cost-centre file the import records are left as they were. Only the container
             // tree is taken from the parent file, and its amounts are replaced further on.
@@ -935,6 +942,11 @@ namespace ValbeVel
 
         public override void Opslaan()
         {
+            // A cost-centre file is read on its parent's tree; it is not written back as a source file.
+            if (Path.GetFileName(this.VolledigPad).Contains("Kostenplaats"))
+            {
+                return;
+            }
             if (!this.XML && ConfigMgr.LanlerixSQL)
             {
                 this.Opslaan_SQL();

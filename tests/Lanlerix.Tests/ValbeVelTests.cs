@@ -201,6 +201,34 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void Kostenplaatsbestand_GelezenEnOpgeslagen_LaatBronbestandVanMoederbedrijfStaan()
+        {
+            Klantrelatie moeder = Klant("Moeder Kostenplaatsen");
+            Klantrelatie kostenplaats = Klant("Moeder Kostenplaatsen_100", k => { k.Moederbedrijf_ID = moeder.Handelsnaam; k.Kostenplaatscode = "100"; });
+            var bron = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(moeder.Handelsnaam, 3, 2024)) { Klantrelatie = moeder, Maand = 3, Jaar = 2024 };
+            var groep = new DataContainer(bron) { Id = "0", Naam = "Kosten" };
+            groep.Rubricering.Add("4000", new ImportRecord { GrootboekNr = "4000", Omschrijving = "Huur", Debet = 100 });
+            bron.Datacontainers.Add(groep.Id, groep);
+            bron.Opslaan();
+            var kpl = new KostenplaatsBestand(DirectoryMgr.VolledigPadVanKostenplaatsenbestand(kostenplaats, 3, 2024)) { Moederbedrijf_ID = moeder.Handelsnaam, Maand = 3, Jaar = 2024 };
+            kpl.KostenplaatsRecords.Add("4000", new KostenplaatsRecord { Debet = 40 });
+            kpl.Opslaan(BronSoort.Kostenplaatsadministratie);
+
+            // The cost centre is read on the parent's tree with its own amounts, and saving it writes neither file.
+            var gelezen = new Bronbestand(kpl.VolledigPad);
+            gelezen.Inlezen();
+            Assert.Equal(40m, gelezen.Datacontainers["0"].Rubricering["4000"].Debet);
+            gelezen.Opslaan();
+
+            var moederbron = new Bronbestand(bron.VolledigPad);
+            moederbron.Inlezen();
+            Assert.Equal(100m, moederbron.Datacontainers["0"].Rubricering["4000"].Debet);
+            var opnieuw = new Bronbestand(kpl.VolledigPad);
+            opnieuw.Inlezen();
+            Assert.Equal(40m, opnieuw.Datacontainers["0"].Rubricering["4000"].Debet);
+        }
+
+        [Fact]
         public void Consolidatie_OpgeslagenInConsolidatieLijst_WordtOpNaamGevonden()
         {
             Klantrelatie dochter = Klant("Dochter A");
