@@ -104,7 +104,7 @@ namespace ValbeVel
             bool resultaat = true;
             Dictionary<string, string> lijstMetBeschikbarePeriodes = new Dictionary<string, string>();
 
-            if (string.IsNullOrEmpty(naamKlantrelatie))
+            if (string.IsNullOrEmpty(naamKlantrelatie) || Klantrelatie == null)
             {
                 return resultaat;
             }
@@ -159,7 +159,7 @@ namespace ValbeVel
                     int kwartaal = periode - Klantrelatie.StartPeriode;
                     if (kwartaal == 0)
                     {
-                        kwartaal = Klantrelatie.AantalPeriodes.Key; // bij het laatste kwartaal tel je terug naar [0] in plaats van [4], dus pas [4] toe
+                        kwartaal = DataUtilities.MAANDEN_PER_JAAR; // bij het laatste kwartaal tel je terug naar [0] in plaats van [12], dus pas [12] toe
                     }
 
                     if (kwartaal % 3 != 0)
@@ -267,7 +267,7 @@ namespace ValbeVel
 
             Dictionary<string, string> lijstMetBeschikbarePeriodes = new Dictionary<string, string>();
 
-            if (string.IsNullOrEmpty(naamKlantrelatie))
+            if (string.IsNullOrEmpty(naamKlantrelatie) || Klantrelatie == null)
             {
                 return resultaat;
             }
