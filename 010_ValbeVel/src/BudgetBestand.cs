@@ -453,15 +453,19 @@ namespace ValbeVel
                                             where x.Key == rubriek_item.RubriekId
                                             select x)
               {
+              int laatstejaar = rubriceringitem.Any() ? rubriceringitem.Max(y => y.Jaar) : 0;
+              int laatsteperiode = rubriceringitem.Where(x => x.Jaar == laatstejaar).Any() ? rubriceringitem.Where(x => x.Jaar == laatstejaar).Max(y => y.Periode) : 0;
+
               // Het bedrag vast stellen op basis van de gevonden periodemutaties
               foreach (var rubricering_item in rubriceringitem.OrderBy(x => x.Jaar).ThenBy(x => x.Periode))
                 {
                 // For top-level containers every row is applied in chronological order, so Bedrag
-                // ends up as the last row's Debet minus Credit. Adding a cost centre code that is
-                // already present to KostenplaatsBudget throws.
+                // ends up as the last row's Debet minus Credit. Cost centre amounts are taken from
+                // the last period only.
                 if (kostenplaatsadministratie && rubricering_item.Kostenplaats != null)
                   {
-                  bc.KostenplaatsBudget.Add(rubricering_item.Kostenplaats, rubricering_item.Debet - rubricering_item.Credit);
+                  if (rubricering_item.Jaar == laatstejaar && rubricering_item.Periode == laatsteperiode)
+                    bc.KostenplaatsBudget.Add(rubricering_item.Kostenplaats, rubricering_item.Debet - rubricering_item.Credit);
                   }
                 else
                   {
@@ -607,12 +611,12 @@ namespace ValbeVel
       }
 
       this.Naam = inhoudCopy.Naam;
-      // The month is read from characters 12 and 13 of the file name and the year from characters
-      // 7 to 10, so the name must follow that fixed layout. For example, "Budget_2016_07.xml"
-      // gives Jaar 2016 and Maand 7. A shorter name makes Substring throw, and non-digits at those
-      // positions make int.Parse throw.
-      this.Maand = int.Parse(Path.GetFileName(this.VolledigPad).Substring(12, 2));
-      this.Jaar = int.Parse(Path.GetFileName(this.VolledigPad).Substring(7, 4));
+      // The file name without extension is split on '_', and the last two parts are taken as year
+      // and month. For example, "Budget_2016_07.xml" gives Jaar 2016 and Maand 7. Non-digits in
+      // those parts make int.Parse throw.
+      var jaarperiode = Path.GetFileNameWithoutExtension(this.VolledigPad).Split('_');
+      this.Maand = int.Parse(jaarperiode[jaarperiode.Length - 1]);
+      this.Jaar = int.Parse(jaarperiode[jaarperiode.Length - 2]);
       this.PerPeriode = inhoudCopy.PerPeriode;
       this.FinancieelPakket = inhoudCopy.FinancieelPakket;
       this.VolledigPadExportbestand = inhoudCopy.volledigPadExportbestand;
