@@ -71,13 +71,15 @@ namespace ValbeVel
 			
 		}
         /// <summary>
-        /// Only the path is taken from maand and jaar. The Maand and Jaar properties are left at 0.
+        /// The path is built from maand and jaar, which are also stored in the Maand and Jaar properties.
         /// </summary>
         public BudgetBronbestand(ValbeVel.Klantrelatie klantrelatie, int maand, int jaar, ScenarioItem scenarioitem)
             : this()
         {
             this.BudgetRecords = new System.Collections.Generic.List<BudgetRecord>();
             this.Klantrelatie = klantrelatie;
+            this.Maand = maand;
+            this.Jaar = jaar;
             this.VolledigPad = DirectoryMgr.VolledigPadVanBudgetBronbestand(klantrelatie.Handelsnaam, maand, jaar, scenarioitem);
         }
 
