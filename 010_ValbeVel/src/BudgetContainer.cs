@@ -304,7 +304,7 @@ namespace ValbeVel
         { // een container die geen leden (subcontainers) bevat, betekent dat hij als record moet worden gezien en dus
           // dant ze rubrieken toegekend krijgt (niet de subcontainers, deze zijn namelijk leeg)
 
-          return new LDictionary<string, ImportRecord> { { "BUDG_" + this.Id, new ImportRecord { GrootboekNr = "BUDG_" + this.Id, Omschrijving = "Budget " + this.Id, Debet = this.Bedrag, Credit = 0 } } };
+          return new LDictionary<string, ImportRecord> { { "BUDG_" + this.Id, new ImportRecord { GrootboekNr = "BUDG_" + this.Id, Omschrijving = "Budget " + this.Id, Debet = this.TotaalBedrag, Credit = 0 } } };
         }
         // Parent lines get no record of their own.
         return new LDictionary<string, ImportRecord>();
