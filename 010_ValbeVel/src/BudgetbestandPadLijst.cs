@@ -169,7 +169,8 @@ namespace ValbeVel
 
         /// <summary>
         /// Returns true when no client name is set, so an empty list does not count as a failure.
-        /// Returns false only when a period name turns up twice.
+        /// Returns false when the client or its administration is not found, or when a period name
+        /// turns up twice.
         /// </summary>
         public bool Inlezen_SQL(ScenarioItem scenarioitem)
         {
@@ -186,10 +187,18 @@ namespace ValbeVel
             string periodeBenaming = string.Empty;
             List<string> beschikbareJaren = new List<string>();
             Klantrelatie kpklantrelatie = _klantrelatielijst.ZoekKlantrelatieOpNaam(naamKlantrelatie);
+            if (kpklantrelatie == null)
+            {
+                return false;
+            }
 
             // A subsidiary is read through its parent company, so the files listed are those of
             // the parent's administration.
             Lanlerix.SQLData.Models.Administratie administratie = adb.Db_Administraties.Where(x => x.Handelsnaam == kpklantrelatie.Handelsnaam).Include("Moederbedrijf").Include("Consolidaties").Include("Moederbedrijf.Moederbedrijf").Include("Moederbedrijf.Consolidaties").FirstOrDefault();
+            if (administratie == null)
+            {
+                return false;
+            }
             if (administratie.Moederbedrijf != null)
             {
                 administratie = administratie.Moederbedrijf;
@@ -215,13 +224,13 @@ namespace ValbeVel
                 DataUtilities.BepaalJaarEnMaandUitPeriode(budgetbestand.Periode, out jaar, out periode);
                 // In quarter mode only every third month counted from the start period is kept.
                 // For example, with start period 3, months 6, 9, 12 and 3 are kept. Month 3 gives
-                // 0, which is set to 4 so that it also passes the modulo test.
+                // 0, which is set to 12 so that it also passes the modulo test.
                 if (kpklantrelatie.AantalPeriodes.Key == 4)
                 {
                     int periodeNrBijBoekjaarStarttijd = periode - kpklantrelatie.StartPeriode;
                     if (periodeNrBijBoekjaarStarttijd == 0)
                     {
-                        periodeNrBijBoekjaarStarttijd = kpklantrelatie.AantalPeriodes.Key;
+                        periodeNrBijBoekjaarStarttijd = 12;
                     }
                     if (periodeNrBijBoekjaarStarttijd % 3 != 0)
                     {
@@ -371,16 +380,16 @@ namespace ValbeVel
         
                     int minst10karakters = Convert.ToInt32(bestandsnaamOnderdelen[2]);
                     int boekjaar = Convert.ToInt32(bestandsnaamOnderdelen[1]);
+                    // The fiscal year moves back one year when the raw period in the file name
+                    // is at or below the start period, the same rule as in the SQL load.
+                    if (_klantrelatie != null && minst10karakters <= _klantrelatie.StartPeriode)
+                    {
+                        boekjaar--;
+                    }
                     // Only files within the period count are listed. The year is still added to
                     // the available years even for files that are skipped.
                     if (usedYearOrMonthNr <= AantalPeriodes)
                     {
-                        // The fiscal year moves back one year when the raw period in the file name
-                        // is at or below the start period, the same rule as in the SQL load.
-                        if (minst10karakters <= _klantrelatie.StartPeriode)
-                        {
-                            boekjaar--;
-                        }
                         if (bestandenBijBoekjaar.ContainsKey(boekjaar))
                         {
                             List<string> bestanden = bestandenBijBoekjaar[boekjaar];
@@ -412,9 +421,9 @@ namespace ValbeVel
                         }
                     }
 
-                    if (!beschikbareJaren.Exists(j => j == bestandsnaamOnderdelen[1]))
+                    if (!beschikbareJaren.Exists(j => j == boekjaar.ToString()))
                     {
-                        beschikbareJaren.Add(bestandsnaamOnderdelen[1]);
+                        beschikbareJaren.Add(boekjaar.ToString());
                     }
 
                 }
