@@ -636,7 +636,7 @@ namespace ValbeVel
 
                 var scenariolijstSQL = DataUtilities.Opvragen_Scenariogegevens(klantrelatie_hulp);
                 // No scenario means no budget file, and null is returned. The caller then passes
-                // null to BijwerkenEliminaties_SQL, which reads its Containers.
+                // null to BijwerkenEliminaties_SQL, which then adds nothing for this subsidiary.
                 if (scenariolijstSQL.Count == 0)
                 {
                     return null;
@@ -655,6 +655,10 @@ namespace ValbeVel
         public void BijwerkenEliminaties_SQL(Dochter dochtersql, List<DochterKoers> dochterkoersensql, IDataBestand bronbestand, ConsolidatieBestand consolidatiebestand)
         {
             EliminatieContainer eliminatie;
+            if (bronbestand == null)
+            {
+                return;
+            }
             foreach (var tussencontainer in bronbestand.Containers.Values)
             {
                 eliminatie = null;
@@ -687,6 +691,7 @@ namespace ValbeVel
                 eliminatie = consolidatiebestand.Eliminaties[tussencontainer.Id];
                 BijwerkenSubeliminaties_SQL(dochtersql, dochterkoersensql, tussencontainer, eliminatie, consolidatiebestand);
             }
+            consolidatiebestand._plattelijst = null;
             //De onderverdeling van de data in de controlecontainers
             string admin = dochtersql.Administratie.Handelsnaam;
             decimal verschil = 0;
@@ -1311,6 +1316,10 @@ namespace ValbeVel
                 {
                     eliminatieContainer = EliminatieContainersAlsPlatteLijst.Values.FirstOrDefault(x => x.Id == koppeling.Value);
                 }
+                if (eliminatieContainer == null)
+                {
+                    continue;
+                }
                 eliminatieContainer.Debet = 0;
                 eliminatieContainer.Credit = 0;
             }
@@ -1327,6 +1336,10 @@ namespace ValbeVel
                 else
                 {
                     eliminatieContainerVan = EliminatieContainersAlsPlatteLijst.Values.FirstOrDefault(x => x.Id == koppeling.Key);
+                }
+                if (eliminatieContainerVan == null)
+                {
+                    continue;
                 }
                 decimal nieuwBedrag = 0;
 
@@ -1363,6 +1376,10 @@ namespace ValbeVel
                         nieuwBedrag = eliminatieContainerVan.Debet - eliminatieContainerVan.Credit;
                     }
                     eliminatieContainerNaar = EliminatieContainersAlsPlatteLijst.Values.FirstOrDefault(x => x.Id == koppeling.Value);
+                    if (eliminatieContainerNaar == null)
+                    {
+                        continue;
+                    }
                     nieuwBedrag = nieuwBedrag - eliminatieContainerNaar.Debet + eliminatieContainerNaar.Credit;
                 }
 
