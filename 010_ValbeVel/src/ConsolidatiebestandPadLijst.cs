@@ -316,12 +316,12 @@ namespace ValbeVel
                         {
                             // Quarterly consolidations keep only months whose distance from
                             // StartPeriode is a multiple of 3. For example, StartPeriode 0 keeps
-                            // months 3, 6, 9 and 12. A distance of 0 is replaced by 4, which is
-                            // not a multiple of 3, so that month is skipped.
+                            // months 3, 6, 9 and 12. A distance of 0 is replaced by 12, so that
+                            // month is kept as the last quarter.
                             int kwartaalMaandNr = maand - consolidatie.StartPeriode;
                             if (kwartaalMaandNr == 0)
                             {
-                                kwartaalMaandNr = consolidatie.AantalPeriodes; //kwartaal
+                                kwartaalMaandNr = 12; //kwartaal
                             }
 
                             if (kwartaalMaandNr % 3 != 0)
