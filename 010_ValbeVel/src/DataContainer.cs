@@ -75,14 +75,14 @@ namespace ValbeVel
                         // children, then caches it. For example, the third child of a node with id
                         // "0" gets "0.2". Because of the cache, reordering siblings after the
                         // first read does not change an id already built.
-                        int i = Parent.SubContainers.Values.IndexOf(this);
+                        int i = Parent.SubContainers.Values.FindIndex(v => object.ReferenceEquals(v, this));
                         id = string.Format("{0}.{1}", Parent.Id, i);
                     }
                     else
                     {
                         // A root node takes its index in the Bronbestand's top-level containers,
                         // so Bronbestand must be set before a root's Id is first read.
-                        int i = Bronbestand.Datacontainers.Values.IndexOf(this);
+                        int i = Bronbestand.Datacontainers.Values.FindIndex(v => object.ReferenceEquals(v, this));
                         id = i.ToString();
                     }
                 }
@@ -483,7 +483,7 @@ namespace ValbeVel
 
             // Only the corrections and copies of the import records are taken over. Children,
             // parent, names and flags start at their defaults.
-            bedragJournaliseringDebet = origineel.BedragJournaliseringDebet;
+            bedragJournaliseringDebet = origineel.bedragJournaliseringDebet;
             bedragJournaliseringCredit = origineel.bedragJournaliseringCredit;
             foreach (var it in origineel.Rubricering)
             {
