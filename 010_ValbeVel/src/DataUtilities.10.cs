@@ -466,10 +466,9 @@ namespace ValbeVel
                 }
 
                 var doelbudget = budgetbestand.BudgetContainersAlsPlatteLijst.FirstOrDefault(x => x.Value.Id == broncontainer.Id);
-                // A source container with no counterpart in the budget file ends the whole method,
-                // so every later container of this source file is left unfilled, not just the
-                // missing one.
-                if (doelbudget.Value == null) return;
+                // A source container with no counterpart in the budget file is skipped; later
+                // containers of this source file are still filled.
+                if (doelbudget.Value == null) continue;
                 doelbudget.Value.Bedrag = nieuwbedrag;
 
                 // Every ancestor gets the new amount added, so a parent ends up holding the sum of
@@ -485,9 +484,9 @@ namespace ValbeVel
                 if (budgetbestandmb != null)
                 {
                     var moederbudget = budgetbestandmb.BudgetContainersAlsPlatteLijst.FirstOrDefault(x => x.Value.Id == broncontainer.Id);
-                    // As above, a missing container in the parent company file ends the method for
-                    // the rest of this source file.
-                    if (moederbudget.Value == null) return;
+                    // As above, a missing container in the parent company file is skipped for
+                    // this container only.
+                    if (moederbudget.Value == null) continue;
                     moederbudget.Value.Bedrag = moederbudget.Value.Bedrag + nieuwbedrag;
                     parent = moederbudget.Value.Parent;
                     while (parent != null)
