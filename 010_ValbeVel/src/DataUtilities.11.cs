@@ -109,11 +109,18 @@ namespace ValbeVel
                         TM = DateTime.ParseExact(dr[3].ToString(), "d-M-yyyy", CultureInfo.CurrentCulture),
                     });
                 }
-                catch { }
+                catch
+                {
+                    if (!string.IsNullOrEmpty(dr[0].ToString()) && !string.IsNullOrEmpty(dr[1].ToString()) && !string.IsNullOrEmpty(dr[2].ToString()) && !string.IsNullOrEmpty(dr[3].ToString()))
+                    {
+                        MessageBox.Show(string.Format(message_line2, dr[0], dr[1], message), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
+                }
             }
 
-            // Any repeated year and period pair fails the check. Rows that failed to parse were
-            // already dropped silently above, so they are never compared.
+            // Any repeated year and period pair fails the check. Rows with an empty cell were
+            // skipped above, as they are not saved, so they are never compared.
             foreach (var g in periodetabel.GroupBy(x => new { x.Jaar, x.Periode }).Select(g => new { g.Key.Jaar, g.Key.Periode, Aantal = g.Count() }))
             {
                 if(g.Aantal > 1)
@@ -207,8 +214,8 @@ namespace ValbeVel
 
             List<PeriodeItem> periodes = new List<PeriodeItem>();
 
-            // Same padded ordering as Opvragen_Periodetabel. Unlike Controle_Periodetabel, a value
-            // that does not parse throws here instead of being skipped.
+            // Same padded ordering as Opvragen_Periodetabel. A value that does not parse throws
+            // here; Controle_Periodetabel refuses such a row before it is saved.
             foreach (var pi in opgeslagenPeriodes.OrderBy(x => x.Jaar.PadLeft(4, '0')).ThenBy(x => x.Periode.PadLeft(4, '0')))
             {
                 periodes.Add(new PeriodeItem()
@@ -414,6 +421,7 @@ namespace ValbeVel
         /// </summary>
         public static void RubricerenAlsRGS(Klantrelatie opBasisVanKlant, Bronbestand bronbestand)
         {
+            List<string> keysToRemove = new List<string>();
             try
             {
                 // Only runs for the client whose Handelsnaam equals RGS_Handelsnaam; every other
@@ -431,7 +439,6 @@ namespace ValbeVel
                         DBrgscodes = (List<RGSCode>)xs.Deserialize(sr);
                     }
                 }
-                List<string> keysToRemove = new List<string>();
                 string dataContainerMappingKey;
                 foreach (KeyValueComb<string, ImportRecord> importrecord in ((List<KeyValueComb<string, ImportRecord>>)bronbestand.ImportRecords))
                 {
@@ -500,6 +507,7 @@ namespace ValbeVel
                 }
                 foreach (string key in keysToRemove)
                     bronbestand.ImportRecords.Remove(key);
+                keysToRemove.Clear();
 
                 // The file is written only when there is at least one entry, so an empty list
                 // never replaces an existing file.
@@ -518,6 +526,8 @@ namespace ValbeVel
             }
             catch (Exception exc)
             {
+                foreach (string key in keysToRemove)
+                    bronbestand.ImportRecords.Remove(key);
                 Logger.Write(exc);
             }
         }
