@@ -225,9 +225,9 @@ namespace ValbeVel
                 soi.BronJaar = bo.BronJaar;
                 soi.BronScenarioCode = bo.BronScenario == null ? "" : bo.BronScenario.Code;
                 soi.MutatiePercentages = new List<BudgetPercentage>();
-                // Percentages are stored as "id;value" pairs joined by '|'. Text with no '|' at
-                // all, such as a single pair, gives an empty percentage list.
-                if (bo.MutatiePercentages.Contains('|'))
+                // Percentages are stored as "id;value" pairs joined by '|'. Empty text gives an
+                // empty percentage list.
+                if (!string.IsNullOrEmpty(bo.MutatiePercentages))
                 {
                     string[] percentages = bo.MutatiePercentages.Split('|');
 
