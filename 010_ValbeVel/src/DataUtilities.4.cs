@@ -137,7 +137,7 @@ namespace ValbeVel
                     if (dic.ContainsKey(prop.Name))
                     {
                         PropertyInfo pi = dic[prop.Name];
-                        if (pi.PropertyType == prop.PropertyType)
+                        if (pi.PropertyType == prop.PropertyType && pi.CanWrite)
                         {
                             var val = prop.GetValue(from, null);
                             pi.SetValue(to, val, null);
@@ -212,6 +212,10 @@ namespace ValbeVel
                     handelsnaam = klantrelatie.Moederbedrijf_ID;
                 }
                 var administratie = sbcontext.Db_Administraties.Include(x => x.Moederbedrijf).FirstOrDefault(x => x.Handelsnaam == handelsnaam);
+                if (administratie == null)
+                {
+                    return false;
+                }
                 if (String.IsNullOrEmpty(klantrelatie.Moederbedrijf_ID))
                 {
                     return sbcontext.Db_Periodesaldi.Any(x => x.Periode.AdministratieId == administratie.AdministratieId && x.BudgetScenario.Code == scenario.Code && x.Periode.Jaar == jaar);
