@@ -523,7 +523,7 @@ namespace ValbeVel
                         double percent = n / m;
                         vOutput.ToonProgressie(percent, string.Format("{0}%", (int)(percent * 100)), txt);
 
-                        string sql = "DELETE rubriceringen FROM rubriceringen t1 JOIN grootboekrekeningen t2 ON t1.grootboekrekening_grootboekrekeningid = t1.grootboekrekening_grootboekrekeningid WHERE t1.administratie_administratieid = {0} AND t2.rekeningtype > 1 AND t2.rekeningtype < 5 AND t1.rubriceringid NOT IN (SELECT MAX(rubriceringid) FROM rubriceringen WHERE administratie_administratieid = {0} GROUP BY grootboekrekening_grootboekrekeningid)";
+                        string sql = "DELETE rubriceringen FROM rubriceringen t1 JOIN grootboekrekeningen t2 ON t1.grootboekrekening_grootboekrekeningid = t2.grootboekrekeningid WHERE t1.administratie_administratieid = {0} AND t2.rekeningtype > 1 AND t2.rekeningtype < 5 AND t1.rubriceringid NOT IN (SELECT MAX(rubriceringid) FROM rubriceringen WHERE administratie_administratieid = {0} GROUP BY grootboekrekening_grootboekrekeningid)";
                         // Runs once per administration and is passed the id as the {0} parameter
                         // of ExecuteSqlCommand.
                         dataContext.Database.ExecuteSqlCommand(sql, dbAdm.AdministratieId);
