@@ -120,6 +120,9 @@ namespace ValbeVel
                                         .Include("Datacontainerkoppelingen.TegenRubriek")
                                         .Include("Rubrieknamen.Rubriek")
                                         .FirstOrDefault(x => x.OfflineId == new Guid(klantrelatie.Id));
+            // Without a local administration for this client nothing can be copied; the export reports that.
+            if (sbadministratie == null)
+                throw new InvalidOperationException("Geen administratie gevonden voor " + klantrelatie.Handelsnaam);
 
 
 
