@@ -351,10 +351,10 @@ namespace ValbeVel
         }
 
         /// <summary>
-        /// This overload does not create the dictionaries. Reading Debet, Credit or the amounts on
-        /// an instance built this way throws until ChildEliminaties and DochterBedrag are assigned.
+        /// This overload creates the dictionaries through the parameterless constructor, then
+        /// stores the given debit and credit.
         /// </summary>
-        public EliminatieContainer(decimal debet, decimal credit)
+        public EliminatieContainer(decimal debet, decimal credit) : this()
         {
             // At this point the values only take effect if MagKoppelen is later set true, since
             // magKoppelen is still false here.
