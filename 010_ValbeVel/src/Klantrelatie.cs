@@ -860,6 +860,7 @@ namespace ValbeVel {
       opmaakkostenplaatsomschrijving = string.Empty;
       sbr = false;
       taalrubricering = string.Empty;
+      dataverversenperiodes = string.Empty;
 
       omschr_vrije_tekst = new List<string>();
       vrije_tekst = new List<string>();
