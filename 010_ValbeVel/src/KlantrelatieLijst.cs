@@ -158,8 +158,11 @@ namespace ValbeVel
             {
                 Administratie = LkAdministraties.Where(x => x.Key == km.Id).SelectMany(x => x).FirstOrDefault();
                 var administratie_moederbedrijf = LkAdministratiesAdministratieId.Where(x => x.Key == km.Moederbedrijf_ID).SelectMany(x => x).FirstOrDefault();
-                // If no row has that name, administratie_moederbedrijf is null, the parent link is
-                // cleared, and the Kostenplaatsen lookup below throws.
+                // If no row has that name, the parent link and the kostenplaats are left as they are.
+                if (administratie_moederbedrijf == null)
+                {
+                    continue;
+                }
                 if (Administratie.Moederbedrijf != administratie_moederbedrijf)
                 {
                     Administratie.Moederbedrijf = administratie_moederbedrijf;
