@@ -63,13 +63,13 @@ namespace ValbeVel
                         voorgaandePeriode = dateVorigePeriode.Year + "_" + dateVorigePeriode.Month.ToString().PadLeft(2, '0');
                     }
                     break;
-                // Custom counts expect a key of four space-separated words, "label period label
-                // year"; fewer words throw an index exception here.
+                // Custom counts expect the period as the second word and the year as the last word,
+                // e.g. "label period year"; fewer words throw an index exception here.
                 default:
                     var splits = sleutel.Split(' ');
                     int newJaar = 0;
                     int newPeriode = 0;
-                    if (int.TryParse(splits[1], out newPeriode) && int.TryParse(splits[3], out newJaar))
+                    if (int.TryParse(splits[1], out newPeriode) && int.TryParse(splits[splits.Length - 1], out newJaar))
                     {
                         newPeriode--;
                         // Period 1 of 13 in 2023 wraps to period 13 of 2022, giving "2022_13".
