@@ -99,7 +99,7 @@ namespace MelveNia
             this.txtPoort.Name = "txtPoort";
             this.txtPoort.Size = new System.Drawing.Size(57, 22);
             this.txtPoort.TabIndex = 19;
-            validationRule3.DataType = Noogen.Validation.ValidationDataType.Date;
+            validationRule3.DataType = Noogen.Validation.ValidationDataType.Integer;
             this.validationProvider.SetValidationRule(this.txtPoort, validationRule3);
             // 
             // txtGebruikersnaam
