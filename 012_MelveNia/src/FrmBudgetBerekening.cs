@@ -191,9 +191,9 @@ namespace MelveNia
                     BudgetBerekeningen.Add(budget);
                 }
                 budget.BerekenPercentage = chkPercentage.Checked;
-                // SelectedNode must not be null here; on load it is always set to the stored node
-                // or to the root.
-                budget.RekenRubriekId = cmbRekenrubriek.SelectedNode.Name;
+                // SelectedNode is null when the stored node was not found on load; an empty id is
+                // written then, as for the root.
+                budget.RekenRubriekId = cmbRekenrubriek.SelectedNode != null ? cmbRekenrubriek.SelectedNode.Name : "";
                 p = 0;
                 // The comma is swapped for a dot and parsed as en-US to match the nl-NL "0.00"
                 // text written on load, so "12,50" becomes 12.50. If parsing fails, the previous
