@@ -566,7 +566,7 @@ namespace MelveNia
         {
             // The text is stored before the placeholder comes back, so an emptied box keeps the
             // stored filter empty.
-            Hoofdscherm.ConsolidatieFilter = txtFilter.Text;
+            Hoofdscherm.ConsolidatieFilter = txtFilter.Text == Taalmodule.GetInstance().ControlTekst("Lanlerix", "ZoekenInConsolidaties", "") ? "" : txtFilter.Text;
             ToonConsolidaties();
             if (string.IsNullOrEmpty(txtFilter.Text)) { txtFilter.Text = Taalmodule.GetInstance().ControlTekst("Lanlerix", "ZoekenInConsolidaties", ""); }
         }
