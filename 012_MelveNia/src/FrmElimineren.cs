@@ -1018,6 +1018,8 @@ namespace MelveNia
                     }
 
                     id += arr[i];
+                    var ouderItem = GevondenItem;
+                    GevondenItem = null;
 
                     // toon de gezochte container
                     if (i == 0)
@@ -1035,7 +1037,7 @@ namespace MelveNia
                     }
                     else
                     {
-                        foreach (var item in GevondenItem.Items)
+                        foreach (var item in ouderItem.Items)
                         {
                             DataContainerTreeViewItem tvi = item as DataContainerTreeViewItem;
 
@@ -1047,6 +1049,11 @@ namespace MelveNia
                         }
                     }
 
+                    if (GevondenItem == null)
+                    {
+                        break;
+                    }
+
                     // Every level above the hit is expanded so the next level's items are shown.
                     if (i < arr.Count() - 1)
                     {
@@ -1054,6 +1061,11 @@ namespace MelveNia
                     }
 
 
+                }
+
+                if (GevondenItem == null)
+                {
+                    return;
                 }
 
                 GevondenItem.IsSelected = true;
