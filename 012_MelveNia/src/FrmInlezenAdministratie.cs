@@ -795,10 +795,10 @@ namespace MelveNia
                     else
                     {
                         // 28-day blocks. Periods 3 to 5 give a start of 1 January + 56 days and an
-                        // end of 1 January + 139 days. Both dates count from 1 January of
-                        // jaarStart.
+                        // end of 1 January + 139 days. The start counts from 1 January of
+                        // jaarStart, the end from 1 January of jaarTM.
                         start = new DateTime(jaarStart, 1, 1).AddDays(28 * (maandStart - 1));
-                        eind = new DateTime(jaarStart, 1, 1).AddDays(28 * maandTM - 1);
+                        eind = new DateTime(jaarTM, 1, 1).AddDays(28 * maandTM - 1);
                     }
 
                     // Stops before anything is read or any login is saved when the range runs
