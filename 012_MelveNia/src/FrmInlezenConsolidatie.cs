@@ -222,13 +222,20 @@ namespace MelveNia
                         // Vul deze vanuit de mutaties
                         BestandsControle = ConsolidatiebestandFactory.GetInstance().Aanmaken( Hoofdscherm.Consolidatie, _maand, _jaar, out Foutmelding, rdbBudget.Checked );
 
-                        // Aanmaken can return null. Then nothing is saved, and null is stored on
-                        // the main screen below.
+                        // Aanmaken can return null. Then nothing is saved, and its message is
+                        // shown below.
                         if (BestandsControle != null)
                         {
                             BestandsControle.Opslaan();
                         }
                     }
+                }
+
+                if (!string.IsNullOrEmpty( Foutmelding ) || BestandsControle == null)
+                {
+                    Cursor.Current = CursorTemp;
+                    MessageBox.Show( string.IsNullOrEmpty( Foutmelding ) ? Taalmodule.GetInstance().Foutmelding( NaamFormulier, "Inlezen_Exception" ) : Foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, 0 );
+                    return;
                 }
 
                 // Whichever file was read, changed or created here is what FrmElimineren works on.
@@ -494,10 +501,10 @@ namespace MelveNia
                                 klantrelatie.BalansKoers = Dochter.Balanskoers;
                                 klantrelatie.ResultaatKoers = Dochter.Resultaatkoers;
                             }
-                        }
 
-                        dochter.Key.AantalPeriodes = klantrelatie.AantalPeriodes;
-                        dochter.Key.StartPeriode = klantrelatie.StartPeriode;
+                            dochter.Key.AantalPeriodes = klantrelatie.AantalPeriodes;
+                            dochter.Key.StartPeriode = klantrelatie.StartPeriode;
+                        }
                     }
                 }
             }
