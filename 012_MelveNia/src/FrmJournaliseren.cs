@@ -108,6 +108,7 @@ namespace MelveNia
             // With no details, the panel stays empty, with no header, rows or totals footer.
             if (journaalpostgegevens.Count == 0)
             {
+                ResumeLayout(true);
                 return;
             }
             // The header goes into its own panel above the scrolling list, so it stays in place
@@ -119,11 +120,12 @@ namespace MelveNia
             int posYCtrl = 0;
             UctrlJournalisering uctrlRij;
             DataContainer dataContainerBovenliggendeZegel;
+            HashSet<string> toegevoegdeIds = new HashSet<string>();
             // Rows follow the sort key, with Id breaking ties. Details whose Id has no matching
             // entry get no row and do not advance the row position.
             foreach (Journaalpostgegeven journaalpostgegeven in journaalpostgegevens.OrderBy(x => x.Sortering).ThenBy(x => x.Id))
             {
-                if (journaalposten.ContainsKey(journaalpostgegeven.Id))
+                if (journaalposten.ContainsKey(journaalpostgegeven.Id) && toegevoegdeIds.Add(journaalpostgegeven.Id))
                 {
                     DataContainer dataContainer = journaalposten[journaalpostgegeven.Id];
                     uctrlRij = new UctrlJournalisering(uctrlType.Rij, posYCtrl);
@@ -179,6 +181,10 @@ namespace MelveNia
             string foutMelding = string.Empty;
             // Saving requires the totals to balance exactly. Debit 100.00 against credit 99.99
             // leaves 0.01, and the save is refused.
+            if (uctrlJournaliseringsTotalen == null)
+            {
+                return foutMelding;
+            }
             decimal balans = uctrlJournaliseringsTotalen.TotaalbedragDebet - uctrlJournaliseringsTotalen.TotaalbedragCredit;
             if (balans != 0 )
             {
@@ -211,7 +217,7 @@ namespace MelveNia
                     {
                         // A detail is stored only when it has a sort key or a remark. Rows with
                         // both empty add nothing.
-                        if (!string.IsNullOrEmpty(uctrlJournalisering.Journaalpostgegeven.Sortering) || !string.IsNullOrEmpty(uctrlJournalisering.Journaalpostgegeven.Opmerking))
+                        if (uctrlJournalisering.Journaalpostgegeven != null && (!string.IsNullOrEmpty(uctrlJournalisering.Journaalpostgegeven.Sortering) || !string.IsNullOrEmpty(uctrlJournalisering.Journaalpostgegeven.Opmerking)))
                         {
                             Journaalpostgegeven journaalpostgegeven = new Journaalpostgegeven();
                             journaalpostgegevens.Add(journaalpostgegeven);
