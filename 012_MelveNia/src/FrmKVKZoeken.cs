@@ -346,9 +346,17 @@ namespace MelveNia
             else
             {
                 serializer = new XmlSerializer(typeof(Settings));
-                TextReader reader = new StreamReader(BestandsnaamSettingsXML);
-                settings = (Settings)serializer.Deserialize(reader);
-                reader.Close();
+                try
+                {
+                    using (TextReader reader = new StreamReader(BestandsnaamSettingsXML))
+                    {
+                        settings = (Settings)serializer.Deserialize(reader);
+                    }
+                }
+                catch
+                {
+                    settings = new Settings();
+                }
             }
 
             // Grid specifieke settings
@@ -413,9 +421,10 @@ namespace MelveNia
             try
             {
                 var serializer = new XmlSerializer(typeof(Settings));
-                TextReader reader = new StreamReader(BestandsnaamSettingsXML);
-                settings = (Settings)serializer.Deserialize(reader);
-                reader.Close();
+                using (TextReader reader = new StreamReader(BestandsnaamSettingsXML))
+                {
+                    settings = (Settings)serializer.Deserialize(reader);
+                }
             }
             catch
             {
@@ -525,7 +534,11 @@ namespace MelveNia
 
                 // The search is run again on the trade name, and the result with the chosen branch
                 // number is picked. If none matches, FirstOrDefault leaves the result null.
-                Hoofdscherm.KVKSearchResultaat = DataUtilities.KVKSearch(handelsnaam).Resultaten.Where(x => x.Vestigingsnummer == vestigingsnummer).FirstOrDefault();
+                KVKSearch kvkSearch = DataUtilities.KVKSearch(handelsnaam);
+                if (kvkSearch != null && kvkSearch.Resultaten != null)
+                {
+                    Hoofdscherm.KVKSearchResultaat = kvkSearch.Resultaten.Where(x => x.Vestigingsnummer == vestigingsnummer).FirstOrDefault();
+                }
                 Hoofdscherm.KVKAdres = DataUtilities.KVKGetAddress(vestigingsnummer);
             }
 
@@ -565,7 +578,7 @@ namespace MelveNia
         {
             OpslaanSettings();
 
-            Hoofdscherm.KVKZoekterm = txtFilter.Text;
+            Hoofdscherm.KVKZoekterm = txtFilter.Text == Taalmodule.GetInstance().ControlTekst("Lanlerix", "ZoekenInKVK", "") ? "" : txtFilter.Text;
             ToonZoekResultaat();
 
             if (string.IsNullOrEmpty(this.txtFilter.Text))
