@@ -223,13 +223,17 @@ namespace MelveNia {
                 return;
             }
 
+            List<Journaalpostgegeven> eerdereGegevens = Hoofdscherm.Journaalpostgegevens == null
+                ? new List<Journaalpostgegeven>()
+                : new List<Journaalpostgegeven>(Hoofdscherm.Journaalpostgegevens);
+
             // This fills Journaalposten; the Journaalpostgegevens it fills are thrown away on the
-            // next step and rebuilt from the previous file.
+            // next step: the earlier picks' details are kept and the previous file's are added.
             Hoofdscherm.Bronbestand.VulLijstMetDataContainersMetJournalisering(Hoofdscherm.Journaalposten, Hoofdscherm.Journaalpostgegevens);
 
             // voor correcte koppeling journaalposten met balansposten en resultaatsboekingen nodig:
             // journaalpostbestanden toevoegen aan lijst
-            Hoofdscherm.Journaalpostgegevens = new List<Journaalpostgegeven>();
+            Hoofdscherm.Journaalpostgegevens = eerdereGegevens;
             Hoofdscherm.Bronbestand.JournaalpostgegevensOvernemen(bestandsPad, Hoofdscherm.Journaalpostgegevens);
 
             // The journal screen opens only when something was actually copied.
@@ -282,17 +286,21 @@ namespace MelveNia {
 
         private void trvRubricering_SelectionsChanged(object sender, EventArgs e) {
             if (trvRubricering != null) {
+                List<TreeNode> nietToegestaan = new List<TreeNode>();
                 foreach (TreeNode node in trvRubricering.SelectedNodes) {
                     PCDatacontainerTreeNode trnode = node as PCDatacontainerTreeNode;
                     if (trnode != null) {
                         // Containers that do not allow corrections are dropped from the selection
                         // so they never reach NeemKeuzesOver.
                         if (!trnode.DataContainer.CorrectiesToestaan) {
-                            try {
-                                trvRubricering.SelectedNodes.Remove(node);
-                            } catch (Exception) {
-                            }
+                            nietToegestaan.Add(node);
                         }
+                    }
+                }
+                foreach (TreeNode node in nietToegestaan) {
+                    try {
+                        trvRubricering.SelectedNodes.Remove(node);
+                    } catch (Exception) {
                     }
                 }
             }
