@@ -337,6 +337,9 @@ namespace MelveNia
                             Hoofdscherm.Bronbestand = new Bronbestand(pad);
                             Hoofdscherm.Bronbestand.Inlezen();
                         }
+
+                        SelecteerKnop("2");
+                        Hoofdscherm.OpenSubscherm(Lanlerix.MdiSubSchermen.FrmRubriceren, true);
                     }
                 }
             }
