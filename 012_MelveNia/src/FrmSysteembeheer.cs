@@ -688,9 +688,12 @@ namespace MelveNia
             WerkTaxonomie werktaxonomie = werktaxonomies.Where(x => x.Naam == naam).FirstOrDefault();
 
             // The new name is the old one plus "_" and the count plus one. Example: with 3
-            // definitions, copying "Jaar" gives "Jaar_4". If that file already exists, File.Copy
-            // below throws because it does not overwrite.
-            string newNaam = werktaxonomie.Naam + "_" + (werktaxonomies.Count() + 1).ToString();
+            // definitions, copying "Jaar" gives "Jaar_4". If that name or file is already taken,
+            // the number is raised until both are free.
+            int volgnummer = werktaxonomies.Count() + 1;
+            while (werktaxonomies.Any(x => x.Naam == werktaxonomie.Naam + "_" + volgnummer.ToString()) || File.Exists(DirectoryMgr.VolledigPadTaxonomieBestand(werktaxonomie.Naam + "_" + volgnummer.ToString())))
+                volgnummer++;
+            string newNaam = werktaxonomie.Naam + "_" + volgnummer.ToString();
             string oldBestand = DirectoryMgr.VolledigPadTaxonomieBestand(werktaxonomie.Naam);
             string newBestand = DirectoryMgr.VolledigPadTaxonomieBestand(newNaam);
 
@@ -823,10 +826,10 @@ namespace MelveNia
         private void LaadSQLSettingsScherm()
         {
             //Eerste sluiten.
-            if (tabSysteem.Controls.Count > 0)
+            if (pnlSysteem.Controls.Count > 0)
             {
 
-                foreach (Control control in tabSysteem.Controls)
+                foreach (Control control in pnlSysteem.Controls.Cast<Control>().ToList())
                 {
                     if (control is Form)
                     {
@@ -882,6 +885,8 @@ namespace MelveNia
         #region pctbVerwijderen_Click
         private void pctbVerwijderen_Click(object sender, EventArgs e)
         {
+            if (this.cmbAdministratie.Visible && this.cmbAdministratie.SelectedItem == null || this.cmbConsolidatie.Visible && this.cmbConsolidatie.SelectedItem == null)
+                return;
             // The same SQL switch decides how the grid is filled, so listing and deleting use the
             // same storage.
             if (ConfigMgr.LanlerixSQL)
