@@ -531,7 +531,8 @@ namespace MelveNia
                 try
                 {
                     // Het opgegeven bestand moet bestaan
-                    using (var document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(txtRapporterenTemplate.Text, true))
+                    using (var stream = new System.IO.FileStream(txtRapporterenTemplate.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+                    using (var document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(stream, false))
                     {
                         var wbPart = document.WorkbookPart;
                         var shOBron = wbPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().FirstOrDefault(s => s.Name == "Bron");
