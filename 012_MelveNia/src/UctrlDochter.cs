@@ -100,11 +100,11 @@ namespace MelveNia
                 Hoofdscherm.Consolidatie.Dochters.Remove(KR);
             }
 
-            // The row is hidden rather than removed, so it keeps its place among the panel's
-            // children.
+            // The row is removed from the panel, so the panel's children keep matching the
+            // order of Dochters.
             int i = pnldochters.Controls.GetChildIndex(this);
 
-            pnldochters.Controls[i].Visible = false;
+            pnldochters.Controls.RemoveAt(i);
         }
 
         public UctrlDochter()
