@@ -198,7 +198,7 @@ namespace ObriZa {
                     cbmaster.ConnectTimeout = this.SQLTimeout;
                     cb.ConnectTimeout = this.SQLTimeout;
 
-                    SqlConnection ms = new SqlConnection(cbmaster.ConnectionString);
+                    using (SqlConnection ms = new SqlConnection(cbmaster.ConnectionString)) {
                     ms.Open();
                     // Every database except the four system ones is treated as a candidate
                     // administration, connected to one at a time.
@@ -216,7 +216,7 @@ namespace ObriZa {
                                 string bedrijfsnaam = string.Empty;
                                 cb.InitialCatalog = database;
 
-                                SqlConnection connection = new SqlConnection(cb.ConnectionString);
+                                using (SqlConnection connection = new SqlConnection(cb.ConnectionString)) {
                                 if (connection.State == ConnectionState.Closed) {
                                     connection.Open();
                                 }
@@ -229,11 +229,13 @@ namespace ObriZa {
                                 while (readerBrd.Read()) {
                                     bedrijfsnaam = readerBrd[0].ToString().Trim();
                                 }
+                                }
                                 administraties.Add(database, string.Format("{0} ({1})", bedrijfsnaam, database));
                             } catch (Exception ex) {
                                 Logger.Write(ex);
                             }
                         }
+                    }
                     }
                 }
             } catch (Exception e) {
