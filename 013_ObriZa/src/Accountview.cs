@@ -130,7 +130,7 @@ namespace ObriZa
                     {
                         // A year of 1900 or less, as in a blank or zero date, leaves the column
                         // DBNull instead of failing.
-                        if (int.Parse(year) > 1900)
+                        if (year.Trim().Length > 0 && int.Parse(year) > 1900)
                         {
                             newRow[field.fieldName] = new DateTime(int.Parse(year), int.Parse(month), int.Parse(day));
                         }
@@ -473,7 +473,7 @@ namespace ObriZa
                     // default; First throws on an empty list, which the catch below logs.
                     if (string.IsNullOrEmpty(this.Administratie))
                     {
-                        this.Administratie = this.Administraties.First();
+                        this.Administratie = this.administraties.OrderBy(admin => admin.Value.AdministratieCode).ThenBy(admin => admin.Value.AdministratieNaam).Select(admin => admin.Value.AdministratieKey).First();
                     }
                 }
             }
