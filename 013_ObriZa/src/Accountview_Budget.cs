@@ -187,7 +187,7 @@ namespace ObriZa
                     try
                     {
                         //Datums van 1900 en eerder slaan we niet op
-                        if (int.Parse(jaar) > 1900) newRow[field.fieldName] = new DateTime(int.Parse(jaar), int.Parse(maand), int.Parse(dag));
+                        if (!String.IsNullOrWhiteSpace(jaar) && int.Parse(jaar) > 1900) newRow[field.fieldName] = new DateTime(int.Parse(jaar), int.Parse(maand), int.Parse(dag));
                     }
                     catch (Exception ex) { throw new Exception("Accountview dbconnectie: kan Datum niet parsen!", ex); }
                     break;
@@ -619,8 +619,8 @@ namespace ObriZa
                     }
                     #endregion
                     // The first administration becomes the default selection. If none were found,
-                    // First() throws, and the outer catch logs it.
-                    if (string.IsNullOrEmpty(this.Administratie))
+                    // no selection is made.
+                    if (string.IsNullOrEmpty(this.Administratie) && this.administraties.Count > 0)
                     {
                         this.Administratie = this.Administraties.First();
                     }
