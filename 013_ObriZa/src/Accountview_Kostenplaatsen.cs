@@ -143,7 +143,7 @@ namespace ObriZa
                     {
                         // Years of 1900 or lower, including blank dates, leave the column unset
                         // (DBNull) instead of producing a date.
-                        if (int.Parse(year) > 1900)
+                        if (!string.IsNullOrWhiteSpace(year) && int.Parse(year) > 1900)
                             newRow[field.fieldName] = new DateTime(int.Parse(year), int.Parse(month), int.Parse(day));
                     }
                     catch (Exception ex)
@@ -572,7 +572,7 @@ namespace ObriZa
                     {
                         // Defaults to the first administration in sorted order. This throws when
                         // the list is empty, and the catch then logs it.
-                        Administratie = Administraties.First();
+                        Administratie = administraties.OrderBy(admin => admin.Value.AdministratieCode).ThenBy(admin => admin.Value.AdministratieNaam).Select(admin => admin.Value.AdministratieKey).First();
                     }
                 }
             }
