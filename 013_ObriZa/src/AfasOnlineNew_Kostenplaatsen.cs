@@ -129,7 +129,7 @@ namespace ObriZa
             string filter;
 
             filter = $"<Filters><Filter FilterId=\"Filter1\"><Field FieldId=\"Verbijzonderingsas\" OperatorType=\"1\">{formulier.VerbijzonderingKP}</Field></Filter></Filters>";
-            xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", null, -1, -1);
+            xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", filter, -1, -1);
             xd = new XmlDocument();
             xd.LoadXml(xml);
             nodes = xd.SelectNodes("/AfasGetConnector/Lanlerix_Verbijzonderingscodes");
@@ -141,7 +141,7 @@ namespace ObriZa
             if (formulier.VerbijzonderingKD != 0)
             {
                 filter = $"<Filters><Filter FilterId=\"Filter1\"><Field FieldId=\"Verbijzonderingsas\" OperatorType=\"1\">{formulier.VerbijzonderingKD}</Field></Filter></Filters>";
-                xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", null, -1, -1);
+                xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", filter, -1, -1);
                 xd = new XmlDocument();
                 xd.LoadXml(xml);
                 nodes = xd.SelectNodes("/AfasGetConnector/Lanlerix_Verbijzonderingscodes");
@@ -350,8 +350,9 @@ namespace ObriZa
             }
             catch (Exception exc)
             {
-                // Errors are only logged; the user then sees no administrations.
+                // Errors are logged and shown to the user.
                 Logger.Write(exc);
+                MessageBox.Show(exc.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
