@@ -21,8 +21,7 @@ namespace ObriZa
 
         /// <summary>
         /// Matches on both display string and database, since the same company text can occur in
-        /// several databases. Returns null when nothing matches, and callers dereference it without
-        /// a check.
+        /// several databases. Returns null when nothing matches, which callers check before use.
         /// </summary>
         private Microsoft_Dynamics_Nav.MS_Dyn_Nav_Administatie AdministratieID
         {
@@ -97,12 +96,12 @@ namespace ObriZa
 
         private string Server
         {
-            get { return formulier.SQLServer; }
+            get { return ((FrmMs_Dyn_365_bc_OP)Formulier).SQLServer; }
         }
 
         private string Database
         {
-            get { return formulier.Database; }
+            get { return ((FrmMs_Dyn_365_bc_OP)Formulier).Database; }
         }
 
         public override bool Beschikbaar
@@ -165,6 +164,8 @@ namespace ObriZa
                                  + "ORDER BY [Starting Date] ";
             // The query spans jaar-1 to jaar+1 so a fiscal year starting in the prior year, and
             // the fallback past year end, can both be found.
+            if (AdministratieID == null)
+                throw new Exception("Selecteer eerst een administratie");
             string sqlperiode = string.Format(scriptperiode, AdministratieID.BedrijfsnaamDB, AdministratieID.ExtensionId, jaar - 1, jaar + 1);
             DateTime? beginperiode = null;
             DateTime? begincyclus = null;
@@ -231,7 +232,7 @@ namespace ObriZa
                                 beginperiode = lastDate.AddDays(28);
                                 break;
                             default:
-                                // Niet gedefinieerd. Ergens in het verleden zetten, zodat er al transacties gevonden kunnen worden. 
+                                // Niet gedefinieerd. Er worden dan geen saldi geselecteerd.
                                 beginperiode = DateTime.MinValue;
                                 break;
                         }
@@ -254,6 +255,11 @@ namespace ObriZa
                 throw new DBException(ex, "Bepalen_Periode");
             }
             #endregion Periode periodebeginscript
+
+            if (beginperiode.Value == DateTime.MinValue)
+            {
+                return tabel;
+            }
 
             string sql = "SELECT [{0}$G_L Account{1}].[No_] AS [GrootboekNr]        ,[{0}$G_L Account{1}].[Name] AS [Omschrijving]        ,SUM([{0}$G_L Entry{1}].[Amount]) AS [Saldo] "
                        + "FROM   [{0}$G_L Entry{1}] "
@@ -306,7 +312,8 @@ namespace ObriZa
                 // only its companies are read below.
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
-                    SqlConnection masterConnection = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
+                    using (SqlConnection masterConnection = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
+                    {
                     masterConnection.Open();
                     SqlCommand selSaldi = new SqlCommand("sp_databases", masterConnection)
                     {
@@ -329,7 +336,8 @@ namespace ObriZa
                         try
                         {
                             string bedrijfsnaam = string.Empty, weergavenaam = string.Empty, administratienummer = string.Empty;
-                            SqlConnection con = new SqlConnection(GetConnectionString(Server, name, Username, Password));
+                            using (SqlConnection con = new SqlConnection(GetConnectionString(Server, name, Username, Password)))
+                            {
                             if (con.State == ConnectionState.Closed)
                                 con.Open();
                             string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
@@ -383,6 +391,7 @@ namespace ObriZa
                                 administraties.Add(adm, adm.ToString());
                             }
                             readerBedrijfsnaam.Close();
+                            }
                         }
                         catch (Exception e)
                         {
@@ -390,11 +399,13 @@ namespace ObriZa
                         }
                     }
                     formulier.Databases = databases;
+                    }
                 }
                 if (!string.IsNullOrEmpty(Database))
                 {
                     string bedrijfsnaam = string.Empty, weergavenaam = string.Empty, administratienummer = string.Empty;
-                    SqlConnection con = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
+                    using (SqlConnection con = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
+                    {
                     if (con.State == ConnectionState.Closed)
                         con.Open();
                     string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
@@ -438,6 +449,7 @@ namespace ObriZa
                         administraties.Add(adm, adm.ToString());
                     }
                     readerBedrijfsnaam.Close();
+                    }
                 }
             }
             catch (Exception e)
