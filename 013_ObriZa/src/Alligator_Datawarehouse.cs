@@ -277,7 +277,8 @@ namespace ObriZa
                     mastercb.ConnectTimeout = SQLTimeout;
                     cb.ConnectTimeout = SQLTimeout;
 
-                    var cn = new SqlConnection(mastercb.ConnectionString);
+                    using (var cn = new SqlConnection(mastercb.ConnectionString))
+                    {
                     cn.Open();
                     var cmd = new SqlCommand("sp_databases", cn) { CommandTimeout = SQLTimeout };
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -303,7 +304,8 @@ namespace ObriZa
                                 cb.InitialCatalog = database;
                                 // Every user database gets its own connection, built from the same
                                 // credentials as the master connection.
-                                var cn2 = new SqlConnection(cb.ConnectionString);
+                                using (var cn2 = new SqlConnection(cb.ConnectionString))
+                                {
                                 if (cn2.State == ConnectionState.Closed)
                                 {
                                     cn2.Open();
@@ -321,12 +323,14 @@ namespace ObriZa
                                     // loop.
                                     administraties.Add(administratieid, string.Format("{0} ({1})", companyname, administratieid));
                                 }
+                                }
                             }
                             catch (Exception ex)
                             {
                                 Logger.Write(ex);
                             }
                         }
+                    }
                     }
                 }
             }
