@@ -146,6 +146,7 @@ namespace ObriZa
         {
             var dt = new DataTable();
             dt.Columns.AddRange(new DataColumn[] { new DataColumn("GrootboekNr", typeof(string)), new DataColumn("Omschrijving", typeof(string)), new DataColumn("Debet", typeof(string)), new DataColumn("Credit", typeof(string)) });
+            if (AdministratieID == null) throw (new Exception("Selecteer eerst een administratie"));
 
             DateTime? periodeVan = null;
             DateTime? periodeTm = null;
@@ -234,6 +235,8 @@ namespace ObriZa
                 }
             }
 
+            if (periodeTm.Value == DateTime.MinValue) return dt;
+
             //Bepalen saldi a.d.h.v. Saldibalans
             var queryS = string.Format("SELECT [{0}$G_L Account].[No_] AS [GrootboekNr]        ,[{0}$G_L Account].[Name] AS [Omschrijving]        ,SUM([{0}$G_L Entry].[Amount]) AS [Saldo] FROM   [{0}$G_L Entry] JOIN   [{0}$G_L Account] ON [{0}$G_L Entry].[G_L Account No_] = [{0}$G_L Account].[No_] WHERE  [{0}$G_L Entry].[Posting Date] >= CASE [{0}$G_L Account].[Income_Balance] WHEN 1 THEN [{0}$G_L Entry].[Posting Date] ELSE	CONVERT(Datetime, '{2:yyyy-MM-dd}', 121) END        AND [{0}$G_L Entry].[Posting Date] < CONVERT(Datetime, '{1:yyyy-MM-dd} 23:59:59', 121) GROUP BY [{0}$G_L Account].[No_], [{0}$G_L Account].[Name] ORDER BY [{0}$G_L Account].[No_]", AdministratieID.BedrijfsnaamDB, periodeTm.Value.AddDays(-1), periodeVan.Value);
 
@@ -315,31 +318,35 @@ namespace ObriZa
                                     string companyName = string.Empty;
                                     string relationNr = string.Empty;
 
-                                    SqlConnection sqlconn2 = new SqlConnection(GetConnectionString(Server, DbName, Username, Password));
-                                    if (sqlconn2.State == ConnectionState.Closed) sqlconn2.Open();
-                                    SqlCommand sqlcmd2 = new SqlCommand("SELECT * FROM Company", sqlconn2) { CommandTimeout = SQLTimeout };
-                                    SqlDataReader sqlreader2 = sqlcmd2.ExecuteReader();
-                                    // A database is listed for the form only after its Company
-                                    // query succeeds.
-                                    l_databases.Add(DbName);
-
-                                    while (sqlreader2.Read())
+                                    using (SqlConnection sqlconn2 = new SqlConnection(GetConnectionString(Server, DbName, Username, Password)))
                                     {
-                                        companyName = sqlreader2["Name"].ToString();
-                                        try
+                                        if (sqlconn2.State == ConnectionState.Closed) sqlconn2.Open();
+                                        SqlCommand sqlcmd2 = new SqlCommand("SELECT * FROM Company", sqlconn2) { CommandTimeout = SQLTimeout };
+                                        using (SqlDataReader sqlreader2 = sqlcmd2.ExecuteReader())
                                         {
-                                            // The Relatienr_ column may not exist; in that case
-                                            // the number of the previous company row, or an empty
-                                            // string, is kept.
-                                            relationNr = sqlreader2["Relatienr_"].ToString().Trim();
-                                        }
-                                        catch { }
+                                            // A database is listed for the form only after its Company
+                                            // query succeeds.
+                                            l_databases.Add(DbName);
 
-                                        var admin = new MS_Dyn_Nav_Administatie(){ AdministratieNummer = relationNr, Bedrijfsnaam = companyName, Database = DbName};
-                                        // A duplicate key or display name throws and ends the
-                                        // reading of that database, after which the error is
-                                        // logged.
-                                        administraties.Add(admin, admin.ToString());
+                                            while (sqlreader2.Read())
+                                            {
+                                                companyName = sqlreader2["Name"].ToString();
+                                                try
+                                                {
+                                                    // The Relatienr_ column may not exist; in that case
+                                                    // the number of the previous company row, or an empty
+                                                    // string, is kept.
+                                                    relationNr = sqlreader2["Relatienr_"].ToString().Trim();
+                                                }
+                                                catch { }
+
+                                                var admin = new MS_Dyn_Nav_Administatie(){ AdministratieNummer = relationNr, Bedrijfsnaam = companyName, Database = DbName};
+                                                // A duplicate key or display name throws and ends the
+                                                // reading of that database, after which the error is
+                                                // logged.
+                                                administraties.Add(admin, admin.ToString());
+                                            }
+                                        }
                                     }
                                 }
                                 catch (Exception ex)
@@ -359,11 +366,11 @@ namespace ObriZa
                 Logger.Write(ex);
             }
 
-            // Selects the first loaded administration only when none is chosen yet; the dictionary
-            // order is not guaranteed to be sorted.
+            // Selects the first loaded administration of the configured database only when none is
+            // chosen yet; the dictionary order is not guaranteed to be sorted.
             if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie)) 
             {
-                Administratie = administraties.Values.First(); 
+                Administratie = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault(); 
             }
         }
 
