@@ -276,7 +276,8 @@ namespace ObriZa
 									sbAscensio.InitialCatalog = sAD;
 									// Each catalog gets its own connection because InitialCatalog
 									// is changed per database on the shared builder.
-									SqlConnection cnA = new SqlConnection(sbAscensio.ConnectionString);
+									using (SqlConnection cnA = new SqlConnection(sbAscensio.ConnectionString))
+									{
 									if (cnA.State == ConnectionState.Closed)
 									{
 										cnA.Open();
@@ -294,6 +295,7 @@ namespace ObriZa
 										// logged.
 										administraties.Add(edpID, sID);
 									} // while rdrAdmin.Read 
+									} // using cnA
 								} // try cnA
 								catch (Exception exa)
 								{
