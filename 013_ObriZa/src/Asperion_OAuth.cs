@@ -127,8 +127,8 @@ namespace ObriZa
                 "{0}/ledgeraccounts?pageSize={1}",
                 formulier.UrlAPI,
                 PageSize);
-            // Pagination loop. When a response is not 200 OK, query keeps its value and the same
-            // page is requested again.
+            // Pagination loop. When a response is not 200 OK, query is cleared and paging
+            // stops.
             while (!string.IsNullOrEmpty(query))
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(query);
@@ -150,6 +150,10 @@ namespace ObriZa
                             foreach (AsperionLedgerAccount account in json._Data) LedgerAccounts.Add(account);
                             query = json._Meta.NextPage;
                         }
+                    }
+                    else
+                    {
+                        query = null;
                     }
                 }
             }
@@ -194,6 +198,10 @@ namespace ObriZa
                                     });
                                 query = json._Meta.NextPage;
                             }
+                        }
+                        else
+                        {
+                            query = null;
                         }
                     }
                 }
@@ -267,14 +275,17 @@ namespace ObriZa
             if (!formulier.ControleerAccessToken()) return;
 
             string query = string.Format(
-                "{0}/administrations",
-                formulier.UrlAPI);
+                "{0}/administrations?pageSize={1}",
+                formulier.UrlAPI,
+                PageSize);
+            while (!string.IsNullOrEmpty(query))
+            {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(query);
             request.Method = "GET";
             request.Headers.Add("Authorization", "Bearer " + formulier.Authorizationstate.AccessToken);
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             {
-
+                query = null;
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     Stream stream = response.GetResponseStream();
@@ -284,8 +295,10 @@ namespace ObriZa
                         AsperionAdministrations json = JsonConvert.DeserializeObject<AsperionAdministrations>(result);
                         // Dictionary.Add throws on a duplicate administration id.
                         foreach (AsperionAdministration administratie in json._Data) administraties.Add(administratie.Id, administratie.Name);
+                        query = json._Meta.NextPage;
                     }
                 }
+            }
             }
 
         }
