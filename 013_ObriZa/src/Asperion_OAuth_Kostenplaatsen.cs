@@ -147,8 +147,8 @@ namespace ObriZa
 
                 using (var response = (HttpWebResponse)request.GetResponse())
                 {
-                    // If a status other than OK does not throw, url is never advanced, so the same
-                    // page would be requested again.
+                    // A status other than OK ends the paging.
+                    url = null;
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         var receiveStream = response.GetResponseStream();
@@ -182,6 +182,7 @@ namespace ObriZa
 
                     using (var response = (HttpWebResponse)request.GetResponse())
                     {
+                        url = null;
                         if (response.StatusCode == HttpStatusCode.OK)
                         {
                             var receiveStream = response.GetResponseStream();
@@ -283,13 +284,16 @@ namespace ObriZa
 			if (string.IsNullOrEmpty(formulier.Authorizationstate.AccessToken)) return;
             if (!formulier.ControleerAccessToken()) return;
 
-            var urlAPI = $"{formulier.UrlAPI}/administrations";
+            var urlAPI = $"{formulier.UrlAPI}/administrations?pageSize={PageSize}";
+            while (!string.IsNullOrEmpty(urlAPI))
+            {
             var request = (HttpWebRequest)WebRequest.Create(urlAPI);
             request.Method = "GET";
             request.Headers.Add("Authorization", "Bearer " + formulier.Authorizationstate.AccessToken);
 
             using (var response = (HttpWebResponse)request.GetResponse())
             {
+                urlAPI = null;
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     var receiveStream = response.GetResponseStream();
@@ -303,8 +307,10 @@ namespace ObriZa
                             // id twice.
                             administraties.Add(administratie.Id, administratie.Name);
                         }
+                        urlAPI = administratiesResult._Meta.NextPage;
                     }
                 }
+            }
             }
         }
     }
