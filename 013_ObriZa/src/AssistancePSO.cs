@@ -141,7 +141,7 @@ FROM(
        AND RTRIM(JOURNAAL.BEDRYF)= @bedrijf 
    GROUP BY GRTBOEK.REK_NUMM, GRTBOEK.REK_NAAM 
    
-   UNION
+   UNION ALL
    
    SELECT	JOURNAAL.REK_NUMM 
       , SUM(JOURNAAL.DEBET) - SUM(JOURNAAL.CREDIT) as Beginsaldo 
@@ -154,7 +154,7 @@ FROM(
       AND RTRIM(JOURNAAL.BEDRYF)=@bedrijf 
    GROUP BY JOURNAAL.REK_NUMM 
    
-   UNION
+   UNION ALL
    
    SELECT	GRTBOEK.REK_NUMM 
        , 0 AS Beginsaldo 
@@ -311,11 +311,11 @@ ORDER BY REK_NUMM";
                     MessageBox.Show(ex.Message, ex.Server);
                 }
                 
-                // When nothing is selected yet, the first dictionary entry is preselected, not the
-                // first one in alphabetical order.
-                if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+                // When nothing is selected yet, the first company of the configured database, in
+                // name order, is preselected.
+                if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
                 {
-                    Administratie = administraties.Values.First();
+                    Administratie = Administraties.First();
                 }
             }
         }
