@@ -119,7 +119,9 @@ namespace ObriZa
             r.Columns.AddRange(new[] { new DataColumn("GrootboekNr", typeof(string)), new DataColumn("Omschrijving", typeof(string)), new DataColumn("Kostenplaatscode", typeof(string)), new DataColumn("Kostenplaatsomschrijving", typeof(string)), new DataColumn("Debet", typeof(string)), new DataColumn("Credit", typeof(string)) });
 
             // AdministratieID is null when the selected name is not listed for the current
-            // database. In that case this line throws, before any connection is opened.
+            // database; the user is then asked to select one, before any connection is opened.
+            if (AdministratieID == null)
+                throw new Exception("Selecteer eerst een administratie");
             var administratieNummer = AdministratieID.AdministratieNummer;
             // Year and period are formatted into the SQL text as integers, and the company number
             // is passed as @bedryf. The first and third branches sum debit and credit for periods
@@ -147,7 +149,7 @@ FROM(
        AND RTRIM(JOURNAAL.BEDRYF)= @bedryf 
    GROUP BY GRTBOEK.REK_NUMM, GRTBOEK.REK_NAAM, GRTBOEK.WINST_BAL, JOURNAAL.CKOSTPLTS, KOSTPLTS.OMSCHR 
    
-   UNION
+   UNION ALL
    
    SELECT	JOURNAAL.REK_NUMM 
       , CASE JOURNAAL.CKOSTPLTS WHEN '' THEN NULL ELSE JOURNAAL.CKOSTPLTS END AS CKOSTPLTS 
@@ -161,7 +163,7 @@ FROM(
       AND RTRIM(JOURNAAL.BEDRYF)=@bedryf 
    GROUP BY JOURNAAL.REK_NUMM, JOURNAAL.CKOSTPLTS 
    
-   UNION
+   UNION ALL
    
    SELECT	GRTBOEK.REK_NUMM 
        , CASE JOU_AFGESLOTEN.CKOSTPLTS WHEN '' THEN NULL ELSE JOU_AFGESLOTEN.CKOSTPLTS END AS CKOSTPLTS 
@@ -330,10 +332,11 @@ ORDER BY REK_NUMM, CKOSTPLTS", jaar, periode);
                 MessageBox.Show(Formulier, e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Logger.Write(e);
             }
-            // When nothing is selected yet, the first company found becomes the default selection.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // When nothing is selected yet, the first company of the configured database, in name
+            // order, becomes the default selection.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
