@@ -130,7 +130,7 @@ namespace ObriZa
 
             // KostenPlaatsen
             string filter = string.Format("<Filters><Filter FilterId=\"Filter1\"><Field FieldId=\"Verbijzonderingsas\" OperatorType=\"1\">{0}</Field></Filter></Filters>", formulier.VerbijzonderingKP);
-            xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", null, -1, -1);
+            xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", filter, -1, -1);
             file = new XmlDocument();
             file.LoadXml(xml);
             nodelist = file.SelectNodes("/AfasGetConnector/Lanlerix_Verbijzonderingscodes");
@@ -147,7 +147,7 @@ namespace ObriZa
             if (formulier.VerbijzonderingKD != 0)
             {
                 filter = string.Format("<Filters><Filter FilterId=\"Filter1\"><Field FieldId=\"Verbijzonderingsas\" OperatorType=\"1\">{0}</Field></Filter></Filters>", formulier.VerbijzonderingKD);
-                xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", null, -1, -1);
+                xml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", filter, -1, -1);
                 file = new XmlDocument();
                 file.LoadXml(xml);
                 nodelist = file.SelectNodes("/AfasGetConnector/Lanlerix_Verbijzonderingscodes");
@@ -455,9 +455,10 @@ namespace ObriZa
             }
             catch (Exception ex)
             {
-                // Errors are only logged, so a failed fetch leaves an empty or partial list of
-                // administrations without telling the user.
+                // Errors are logged and shown; a failed fetch leaves an empty or partial list of
+                // administrations.
                 Logger.Write(ex);
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         public class Detail
