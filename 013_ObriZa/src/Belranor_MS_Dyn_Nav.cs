@@ -24,8 +24,7 @@ namespace ObriZa
             {
                 // A company is identified by its display text together with its database. The same
                 // company name in two databases resolves to the entry for the selected database.
-                // The result is null when nothing matches, and the query builders would then fail
-                // on it.
+                // The result is null when nothing matches, which Inlezen checks first.
                 return administraties.Where(admin => admin.Value.Equals(Administratie) && admin.Key.Database.Equals(Database)).Select(admin => admin.Key).FirstOrDefault();
             }
         }
@@ -156,6 +155,11 @@ namespace ObriZa
 					new DataColumn("Credit", typeof (string))
 					});
 
+            if (AdministratieID == null)
+            {
+                throw new Exception("Selecteer eerst een administratie");
+            }
+
             string CheckPeriodeQuery;
             // Start dates from the year before through the year after are read. This way a fiscal
             // year that starts in the previous calendar year, or a last period that ends in the
@@ -261,6 +265,11 @@ namespace ObriZa
                 throw new DBException(ex, "Bepalen_Periode");
             }
 
+            if (PeriodeDatumTot.Value == DateTime.MinValue)
+            {
+                return tabel;
+            }
+
             //query voor niet resultaat rekeningen controleren aan de hand van het eerste boekingsperiode!
             string query = string.Format("SELECT [{0}$G_L Account].[No_] AS [GrootboekNr]" +
                 "        ,[{0}$G_L Account].[Name] AS [Omschrijving]" +
@@ -328,7 +337,8 @@ namespace ObriZa
             {
                 if (!string.IsNullOrEmpty(Server))
                 {
-                    SqlConnection connection = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
+                    using (SqlConnection connection = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
+                    {
                     connection.Open();
                     SqlCommand command = new SqlCommand("sp_databases", connection)
                     {
@@ -349,7 +359,8 @@ namespace ObriZa
                             {
                                 string bedrijfCompany = string.Empty;
                                 string bedrijfNummer = string.Empty;
-                                SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password));
+                                using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
+                                {
                                 if (conn.State == ConnectionState.Closed)
                                 {
                                     conn.Open();
@@ -375,6 +386,7 @@ namespace ObriZa
                                     var admin = new MS_Dyn_Nav_Administatie { AdministratieNummer = bedrijfNummer, Bedrijfsnaam = bedrijfCompany, Database = database };
                                     administraties.Add(admin, admin.ToString());
                                 }
+                                }
                             }
                             catch (Exception e)
                             {
@@ -385,6 +397,7 @@ namespace ObriZa
                     // Databases are only assigned when a server is set. The form field is used
                     // directly here, so it must already exist.
                     formulier.Databases = databases;
+                    }
                 }
             }
             catch (Exception e)
@@ -392,11 +405,11 @@ namespace ObriZa
                 MessageBox.Show(Formulier, e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Logger.Write(e);
             }
-            // When no company is selected yet, the first one found is preselected. Dictionary
-            // order is not sorted.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // When no company is selected yet, the first one of the configured database, in
+            // name order, is preselected.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
