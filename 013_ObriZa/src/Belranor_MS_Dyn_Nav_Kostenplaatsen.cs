@@ -151,6 +151,9 @@ namespace ObriZa
           new DataColumn("Credit", typeof(string))
         });
 
+      if (AdministratieID == null)
+        throw new Exception("Selecteer eerst een administratie");
+
       // Three calendar years are read around the requested year. This covers fiscal years that
       // begin or end outside the calendar year.
       string selectPeriode = string.Format("SELECT [Starting Date]" +
@@ -215,8 +218,8 @@ namespace ObriZa
               case 13:
                 begindatumPeriode = datum.AddDays(28);
                 break;
-              // Any other period count yields DateTime.MinValue. The balance query then ends on
-              // the day before that date.
+              // Any other period count yields DateTime.MinValue, and then no balances are
+              // selected.
               default:
                 begindatumPeriode = DateTime.MinValue;
                 break;
@@ -248,6 +251,8 @@ namespace ObriZa
         // thrown above and connection failures.
         throw new DBException(exc, "Bepalen_Periode");
       }
+      if (begindatumPeriode.Value == DateTime.MinValue)
+        return result;
       string selectBoekingen = string.Format(
         "SELECT [{0}$G_L Account].[No_], [{0}$G_L Account].[Name], PDD.[Dimension Value Code], DV.Name, "
         + "PDD2.[Dimension Value Code], DV2.Name, ISNULL(ROUND(SUM([{0}$G_L Entry].[Amount]), 2), 0.00) "
@@ -269,10 +274,10 @@ namespace ObriZa
       {
         conn.Open();
         SqlCommand cmd = new SqlCommand(selectBoekingen, conn) { CommandTimeout = SQLTimeout };
-        // The dimension codes are read from the settings form. Formulier must therefore have been
-        // created before Inlezen runs.
-        cmd.Parameters.AddWithValue("@kostenplaats", formulier.DiminsieKostenplaatsen.Text);
-        cmd.Parameters.AddWithValue("@kostendrager", formulier.DiminsieKostendragers.Text);
+        // The dimension codes are read from the settings form. Formulier builds that form when it
+        // does not exist yet.
+        cmd.Parameters.AddWithValue("@kostenplaats", ((FrmMS_Dyn_Nav_Kostendragers)Formulier).DiminsieKostenplaatsen.Text);
+        cmd.Parameters.AddWithValue("@kostendrager", ((FrmMS_Dyn_Nav_Kostendragers)Formulier).DiminsieKostendragers.Text);
         SqlDataReader rdr = cmd.ExecuteReader();
         while (rdr.Read())
         {
@@ -358,7 +363,8 @@ namespace ObriZa
                 try
                 {
                   string naam;
-                  SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, database, Username, Password));
+                  using (SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
+                  {
                   if (conn2.State == ConnectionState.Closed)
                     conn2.Open();
                   
@@ -376,6 +382,7 @@ namespace ObriZa
                     // the rest of that database.
                     administraties.Add(admkp, admkp.ToString());
                   }
+                  }
                 }
                 catch (Exception exc)
                 {
@@ -392,10 +399,10 @@ namespace ObriZa
         MessageBox.Show(Formulier, exc.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         Logger.Write(exc);
       }
-      // The first administration found is only chosen when none was set before, so an existing
-      // choice is kept.
-      if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
-        Administratie = this.administraties.Values.First();
+      // The first administration of the configured database, in name order, is only chosen when
+      // none was set before, so an existing choice is kept.
+      if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+        Administratie = Administraties.First();
     }
 
     private string GetConnectionString(string server, string database, string username = null, string password = null)
