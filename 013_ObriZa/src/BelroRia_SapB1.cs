@@ -256,7 +256,8 @@ namespace ObriZa
                 b.ConnectTimeout = SQLTimeout;
 
                 #region Ophalen administraties
-                SqlConnection conn = new SqlConnection(bMaster.ConnectionString);
+                using (SqlConnection conn = new SqlConnection(bMaster.ConnectionString))
+                {
                 conn.Open();
                 SqlCommand cmdUser = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
                 cmdUser.CommandType = CommandType.StoredProcedure;
@@ -282,7 +283,8 @@ namespace ObriZa
 
                             b.InitialCatalog = databaseName;
 
-                            SqlConnection connLanlerix = new SqlConnection(b.ConnectionString);
+                            using (SqlConnection connLanlerix = new SqlConnection(b.ConnectionString))
+                            {
                             if (connLanlerix.State == ConnectionState.Closed)
                             {
                                 connLanlerix.Open();
@@ -294,6 +296,7 @@ namespace ObriZa
                                 // When oadm has more than one row, the last name read is kept;
                                 // with no rows the name stays empty.
                                 bedrijfNaam = dataDb[0].ToString().Trim();
+                            }
                             }
 
                             administraties.Add(databaseName, string.Format("{0} ({1})", bedrijfNaam, databaseName));
@@ -307,6 +310,7 @@ namespace ObriZa
 
                 }
 
+                }
                 #endregion
             }
             catch (Exception ex)
