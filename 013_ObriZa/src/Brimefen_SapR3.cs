@@ -141,7 +141,7 @@ namespace ObriZa
             string[] adminInfo = administraties.First(a => a.Value.Equals(Administratie)).Key.Split('/');
             string mandant = adminInfo[1];
             string bedrijf = adminInfo[2];
-            string taalcode = formulier.Taalcode;
+            string taalcode = ((FrmSapR3)Formulier).Taalcode;
 
             int saldoperiodes = periode;
             // When the requested period equals the configured number of periods, the sum runs
@@ -158,11 +158,11 @@ namespace ObriZa
 
             getGegevens += " )";
 
-            // sapschema is whatever the latest GetAdministraties scan found. That is the schema of
-            // the last database that had a T001 table, so it must be set before Inlezen runs.
+            // The schema is the one the latest GetAdministraties scan found in the database of the
+            // selected administration, so that scan must run before Inlezen.
             getGegevens += string.Format("FROM {0}GLT0 t1 JOIN {0}T001 t2 ON t2.MANDT = t1.RCLNT AND t2.BUKRS = t1.BUKRS JOIN {0}SKA1 t3 ON t3.MANDT = t1.RCLNT AND t3.KTOPL = t2.KTOPL AND t3.SAKNR = t1.RACCT LEFT JOIN {0}SKAT t4 ON t4.MANDT = t1.RCLNT AND t4.KTOPL = t2.KTOPL AND t4.SPRAS = @taalcode AND t4.SAKNR = t1.RACCT "
                 + "WHERE t1.RCLNT = @mandant AND t1.BUKRS = @bedrijf AND t1.RYEAR = {1} "
-                + "GROUP BY t3.SAKAN, t4.TXT50 ORDER BY t3.SAKAN", sapschema, jaar);
+                + "GROUP BY t3.SAKAN, t4.TXT50 ORDER BY t3.SAKAN", sapschemas[adminInfo[0]], jaar);
 
             using (var conn = new SqlConnection(ConnectionString))
             {
@@ -213,6 +213,7 @@ namespace ObriZa
         private void GetAdministraties()
         {
             administraties.Clear();
+            sapschemas.Clear();
             try
             {
                 if (!string.IsNullOrEmpty(DBServer))
@@ -265,7 +266,8 @@ namespace ObriZa
                                     var admOmschrijving = string.Empty;
 
                                     userBuilder.InitialCatalog = database;
-                                    var sqlcon = new SqlConnection(userBuilder.ConnectionString);
+                                    using (var sqlcon = new SqlConnection(userBuilder.ConnectionString))
+                                    {
                                     if (sqlcon.State == ConnectionState.Closed)
                                     {
                                         sqlcon.Open();
@@ -280,6 +282,7 @@ namespace ObriZa
                                     if (dr.Read())
                                         sapschema = dr[0].ToString().Trim() + ".";
                                     dr.Close();
+                                    sapschemas[database] = sapschema;
 
                                     command = new SqlCommand(string.Format("SELECT MANDT, BUKRS, BUTXT FROM {0}T001", sapschema), sqlcon) { CommandTimeout = SQLTimeout };
                                     dr = command.ExecuteReader();
@@ -294,6 +297,7 @@ namespace ObriZa
 
                                     }
                                     dr.Close();
+                                    }
                                 }
                                 catch (Exception e)
                                 {
@@ -320,5 +324,6 @@ namespace ObriZa
 
         private Dictionary<string, string> administraties = new Dictionary<string, string>();
         private string sapschema = "";
+        private Dictionary<string, string> sapschemas = new Dictionary<string, string>();
     }
 }
