@@ -179,7 +179,19 @@ namespace ObriZa
             string mandt = onderdelen[1];
             string bukrs = onderdelen[2];
 
-            string taalcode = formulier.Taalcode;
+            string taalcode = formulier != null ? formulier.Taalcode : null;
+
+            // The schema that owns T001 in the selected database is the prefix for all SAP tables.
+            using (SqlConnection koppeling = new SqlConnection(ConnectionString))
+            {
+                koppeling.Open();
+                sapschema = "";
+                SqlCommand getSchema = new SqlCommand("SELECT TABLE_SCHEMA from INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='T001'", koppeling);
+                getSchema.CommandTimeout = SQLTimeout;
+                object schema = getSchema.ExecuteScalar();
+                if (schema != null && schema != DBNull.Value)
+                    sapschema = schema.ToString().Trim() + ".";
+            }
 
             int p = periode;
             // Choosing the last period of the year also adds HSL13 and HSL14, so year-end special
@@ -264,14 +276,15 @@ namespace ObriZa
 
             // Several texts can exist per cost centre over time. TOP 1 ordered by DATBI descending
             // takes the one with the latest end date.
-            commandText = "SELECT DISTINCT t1.KOSTL, (SELECT TOP 1 KTEXT FROM lep.CSKT WHERE MANDT = t1.MANDT AND SPRAS = @taalcode AND KOKRS = t1.KOKRS AND KOSTL = t1.KOSTL ORDER BY DATBI DESC) FROM lep.CSKS t1 WHERE t1.MANDT = @mandt";
+            commandText = "SELECT DISTINCT t1.KOSTL, (SELECT TOP 1 KTEXT FROM {0}CSKT WHERE MANDT = t1.MANDT AND SPRAS = @taalcode AND KOKRS = t1.KOKRS AND KOSTL = t1.KOSTL ORDER BY DATBI DESC) FROM {0}CSKS t1 WHERE t1.MANDT = @mandt";
+            commandText = String.Format(commandText, sapschema);
             using (SqlConnection koppeling = new SqlConnection(ConnectionString))
             {
                 koppeling.Open();
 
                 SqlCommand getKostenplaatsen = new SqlCommand(commandText, koppeling);
                 getKostenplaatsen.CommandTimeout = SQLTimeout;
-                getKostenplaatsen.Parameters.AddWithValue("@taalcode", formulier.Taalcode ?? "");
+                getKostenplaatsen.Parameters.AddWithValue("@taalcode", taalcode ?? "");
                 getKostenplaatsen.Parameters.AddWithValue("@mandt", mandt);
 
                 SqlDataReader reader = getKostenplaatsen.ExecuteReader();
@@ -294,7 +307,7 @@ namespace ObriZa
             // Cost-centre balances add up all periods up to and including the requested one.
             // Unlike the GLT0 query, this one uses @periode itself and not the widened p.
             commandText = "SELECT t3.SAKAN, t1.KOSTL, SUM(t1.HSL) " +
-                          "FROM lep.GLPCA t1 JOIN {0}T001 t2 " +
+                          "FROM {0}GLPCA t1 JOIN {0}T001 t2 " +
                           "ON t2.MANDT = t1.RCLNT AND t2.BUKRS = t1.RBUKRS " +
                           "LEFT JOIN {0}SKA1 t3 " +
                           "ON t3.MANDT = t1.RCLNT AND t3.KTOPL = t2.KTOPL AND t3.SAKNR = t1.RACCT " +
@@ -457,7 +470,8 @@ namespace ObriZa
                     sb.ConnectTimeout = SQLTimeout;
                     sbs.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection conn = new SqlConnection(sb.ConnectionString);
+                    using (SqlConnection conn = new SqlConnection(sb.ConnectionString))
+                    {
                     conn.Open();
                     var cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
                     cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -483,7 +497,8 @@ namespace ObriZa
                                 string value = String.Empty;
 
                                 sbs.InitialCatalog = db;
-                                SqlConnection sapConn = new SqlConnection(sbs.ConnectionString);
+                                using (SqlConnection sapConn = new SqlConnection(sbs.ConnectionString))
+                                {
                                 if (sapConn.State == ConnectionState.Closed)
                                 {
                                     sapConn.Open();
@@ -516,6 +531,7 @@ namespace ObriZa
                                     administraties.Add(key, String.Format("{0} ({1})", value, key));
                                 }
                                 sapRes2.Close();
+                                }
                             }
                             catch (Exception exc)
                             {
@@ -523,6 +539,7 @@ namespace ObriZa
                             }
 
                         }
+                    }
                     }
                 }
             }
