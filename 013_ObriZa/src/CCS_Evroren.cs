@@ -267,25 +267,29 @@ namespace ObriZa
                                     string bedrijfsnummer = string.Empty;
                                     string bedrijfsnaam = string.Empty;
                                     connectionStringBuilderDatabase.InitialCatalog = database;
-                                    var connDB = new SqlConnection(connectionStringBuilderDatabase.ConnectionString);
-                                    if (connDB.State == System.Data.ConnectionState.Closed)
+                                    using (var connDB = new SqlConnection(connectionStringBuilderDatabase.ConnectionString))
                                     {
-                                        connDB.Open();
-                                    }
+                                        if (connDB.State == System.Data.ConnectionState.Closed)
+                                        {
+                                            connDB.Open();
+                                        }
                                     
-                                    SqlCommand bedrijven = new SqlCommand("SELECT nr_bedr, nm_bedr FROM bedrijf", connDB)
-                                    {
-                                        CommandTimeout = SQLTimeout
-                                    };
-                                    SqlDataReader b_reader = bedrijven.ExecuteReader();
-                                    while (b_reader.Read())
-                                    {
-                                        bedrijfsnummer = b_reader[0].ToString().Trim();
-                                        bedrijfsnaam = b_reader[1].ToString().Trim();
-                                        var key = string.Format("{0}/{1}", database, bedrijfsnummer);
-                                        // Add throws on a duplicate key. The inner catch then logs
-                                        // it and skips the rest of that database.
-                                        administraties.Add(key, string.Format("{0} ({1})", bedrijfsnaam, key));
+                                        SqlCommand bedrijven = new SqlCommand("SELECT nr_bedr, nm_bedr FROM bedrijf", connDB)
+                                        {
+                                            CommandTimeout = SQLTimeout
+                                        };
+                                        using (SqlDataReader b_reader = bedrijven.ExecuteReader())
+                                        {
+                                            while (b_reader.Read())
+                                            {
+                                                bedrijfsnummer = b_reader[0].ToString().Trim();
+                                                bedrijfsnaam = b_reader[1].ToString().Trim();
+                                                var key = string.Format("{0}/{1}", database, bedrijfsnummer);
+                                                // Add throws on a duplicate key. The inner catch then logs
+                                                // it and skips the rest of that database.
+                                                administraties.Add(key, string.Format("{0} ({1})", bedrijfsnaam, key));
+                                            }
+                                        }
                                     }
                                 }
                                 catch(Exception ex)
