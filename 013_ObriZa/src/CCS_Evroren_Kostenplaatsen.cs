@@ -286,8 +286,8 @@ namespace ObriZa
                     sb.ConnectTimeout = this.SQLTimeout;
                     sb2.ConnectTimeout = this.SQLTimeout;
 
-                    SqlConnection conn = new SqlConnection(sb.ConnectionString);
-
+                    using (SqlConnection conn = new SqlConnection(sb.ConnectionString))
+                    {
                     conn.Open();
 
                     SqlCommand cmd = new SqlCommand("sp_databases", conn);
@@ -316,7 +316,8 @@ namespace ObriZa
 
                                 sb2.InitialCatalog = database;
 
-                                SqlConnection connAdmin = new SqlConnection(sb2.ConnectionString);
+                                using (SqlConnection connAdmin = new SqlConnection(sb2.ConnectionString))
+                                {
                                 if (connAdmin.State == ConnectionState.Closed)
                                 {
                                     connAdmin.Open();
@@ -342,6 +343,7 @@ namespace ObriZa
                                     // this database through the catch.
                                     administraties.Add(key, string.Format("{0} ({1})", nmAdmin, key));
                                 }
+                                }
                             }
                             catch (Exception ex)
                             {
@@ -351,6 +353,7 @@ namespace ObriZa
                                 continue;
                             }
                         }
+                    }
                     }
                 }
             }
