@@ -238,7 +238,8 @@ namespace ObriZa
                     connectionStringMaster.ConnectTimeout = SQLTimeout;
                     connectionStringOthers.ConnectTimeout = SQLTimeout;
 
-                    var sqlConnection = new SqlConnection(connectionStringMaster.ConnectionString);
+                    using (var sqlConnection = new SqlConnection(connectionStringMaster.ConnectionString))
+                    {
                     sqlConnection.Open();
                     var command = new SqlCommand("sp_databases", sqlConnection) { CommandTimeout = SQLTimeout };
                     command.CommandType = CommandType.StoredProcedure;
@@ -262,7 +263,8 @@ namespace ObriZa
                             {
                                 connectionStringOthers.InitialCatalog = database;
 
-                                var sqlConnection2 = new SqlConnection(connectionStringOthers.ConnectionString);
+                                using (var sqlConnection2 = new SqlConnection(connectionStringOthers.ConnectionString))
+                                {
                                 if (sqlConnection2.State == ConnectionState.Closed)
                                 {
                                     sqlConnection2.Open();
@@ -277,6 +279,7 @@ namespace ObriZa
                                 {
                                     var tabel = dataReader2[0].ToString().Trim();
                                     tabellen[database].Add(tabel);
+                                }
                                 }
                             }
                             catch (Exception ex)
@@ -294,7 +297,8 @@ namespace ObriZa
 
                                 connectionStringOthers.InitialCatalog = database;
 
-                                var sqlConnection2 = new SqlConnection(connectionStringOthers.ConnectionString);
+                                using (var sqlConnection2 = new SqlConnection(connectionStringOthers.ConnectionString))
+                                {
                                 if (sqlConnection2.State == ConnectionState.Closed)
                                 {
                                     sqlConnection2.Open();
@@ -314,6 +318,7 @@ namespace ObriZa
                                     // logged.
                                     administraties.Add(key, string.Format("{0} ({1})", omschrijving, key));
                                 }
+                                }
                             }
                             catch (Exception ex)
                             {
@@ -321,6 +326,7 @@ namespace ObriZa
                             }
                             #endregion
                         }
+                    }
                     }
 
                 }
