@@ -257,7 +257,8 @@ namespace ObriZa
 					}
 					builder.ConnectTimeout = SQLTimeout;
 					dbBuilder.ConnectTimeout = SQLTimeout;
-					SqlConnection conn = new SqlConnection(builder.ConnectionString);
+					using (SqlConnection conn = new SqlConnection(builder.ConnectionString))
+					{
 					conn.Open();
 					SqlCommand command = new SqlCommand("sp_databases", conn);
 					command.CommandTimeout = SQLTimeout;
@@ -288,7 +289,8 @@ namespace ObriZa
 							try
 							{
 								dbBuilder.InitialCatalog = databaseName;
-								SqlConnection conn2 = new SqlConnection(dbBuilder.ConnectionString);
+								using (SqlConnection conn2 = new SqlConnection(dbBuilder.ConnectionString))
+								{
 								if (conn2.State == ConnectionState.Closed)
 								{
 									conn2.Open();
@@ -305,6 +307,7 @@ namespace ObriZa
 									string tabelnaam = reader3[0].ToString().Trim();
 									tabellen[databaseName].Add(tabelnaam);
 								}
+								}
 							}
                             catch (Exception ex)
                             {
@@ -316,7 +319,8 @@ namespace ObriZa
 								// found; with none, the query fails and is logged.
 								string sy9005 = tabellen[databaseName].LastOrDefault(x => x.StartsWith("SY9005_"));
 								dbBuilder.InitialCatalog = databaseName;
-								SqlConnection conn2 = new SqlConnection(dbBuilder.ConnectionString);
+								using (SqlConnection conn2 = new SqlConnection(dbBuilder.ConnectionString))
+								{
 								if (conn2.State == ConnectionState.Closed)
 								{
 									conn2.Open();
@@ -337,12 +341,14 @@ namespace ObriZa
 									
 									administraties.Add(key, string.Format("{0} ({1})", name, key));
 								}
+								}
 							}
 							catch (Exception ex)
 							{
 								Logger.Write(ex);
 							}
 						}
+					}
 					}
 				}
 			}
