@@ -27,8 +27,7 @@ namespace ObriZa
         private Dictionary<MS_Dyn_Nav_Administatie, string> administraties = new Dictionary<MS_Dyn_Nav_Administatie, string>();
         /// <summary>
         /// Looks up the company key whose display text matches the selected Administratie within
-        /// the selected database; null when nothing matches, which makes Inlezen fail on
-        /// BedrijfsnaamDB.
+        /// the selected database; null when nothing matches, which Inlezen checks first.
         /// </summary>
         private MS_Dyn_Nav_Administatie AdministratieID
         {
@@ -113,7 +112,7 @@ namespace ObriZa
         {
             get
             {
-                return formulier.SQLServer;
+                return ((FrmMs_Dyn_365_bc_OP_CYSAVEX)Formulier).SQLServer;
             }
         }
 
@@ -121,7 +120,7 @@ namespace ObriZa
         {
             get
             {
-                return formulier.Database;
+                return ((FrmMs_Dyn_365_bc_OP_CYSAVEX)Formulier).Database;
             }
         }
 
@@ -172,6 +171,8 @@ namespace ObriZa
                          "FROM   [{0}$Accounting Period{1}] " +
                          "WHERE Year([Starting Date]) >= " + (jaar - 1) + " AND Year([Starting Date]) <= " + (jaar + 1) + " " +
                          "ORDER BY [Starting Date] ";
+            if (AdministratieID == null)
+                throw new Exception("Selecteer eerst een administratie");
             sqlPer = String.Format(sqlPer, AdministratieID.BedrijfsnaamDB, AdministratieID.ExtensionId);
 
 
@@ -238,8 +239,8 @@ namespace ObriZa
                             case 13:
                                 datumVan = dt.AddDays(28);
                                 break;
-                            // Unknown period counts yield DateTime.MinValue, which makes the
-                            // balance query end before any entry.
+                            // Unknown period counts yield DateTime.MinValue, and then no
+                            // balances are selected.
                             default:
                                 datumVan = DateTime.MinValue;
                                 break;
@@ -261,6 +262,11 @@ namespace ObriZa
             catch (Exception e)
             {
                 throw new DBException(e, "Bepalen_Periode");
+            }
+
+            if (datumVan.Value == DateTime.MinValue)
+            {
+                return t;
             }
 
             // Income accounts (Income_Balance = 1) sum every entry up to the cutoff; other
@@ -332,7 +338,8 @@ namespace ObriZa
             {
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
-                    var oConn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
+                    using (var oConn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
+                    {
                     oConn.Open();
                     var oCmd = new SqlCommand("sp_databases", oConn);
                     oCmd.CommandTimeout = SQLTimeout;
@@ -352,7 +359,8 @@ namespace ObriZa
                             {
                                 string naam = string.Empty;
                                 string administratieNr = string.Empty;
-                                var testOpen = new SqlConnection(GetConnectionString(Server, database, Username, Password));
+                                using (var testOpen = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
+                                {
                                 if (testOpen.State == ConnectionState.Closed)
                                 {
                                     testOpen.Open();
@@ -411,6 +419,7 @@ namespace ObriZa
                                     administraties.Add(admin, admin.ToString());
                                 }
                                 oDataCompany.Close();
+                                }
                             }
                             catch (Exception e)
                             {
@@ -419,12 +428,14 @@ namespace ObriZa
                         }
                     }
                     formulier.Databases = databases;
+                    }
                 }
                 if (!string.IsNullOrEmpty(Database))
                 {
                     string naam = string.Empty;
                     string administratieNr = string.Empty;
-                    var testOpen = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
+                    using (var testOpen = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
+                    {
                     if (testOpen.State == ConnectionState.Closed)
                     {
                         testOpen.Open();
@@ -471,6 +482,7 @@ namespace ObriZa
                         administraties.Add(admin, admin.ToString());
                     }
                     oData.Close();
+                    }
 
                 }
             }
