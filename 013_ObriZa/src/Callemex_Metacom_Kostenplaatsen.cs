@@ -160,6 +160,12 @@ namespace ObriZa
                 out failed,
                 out errors);
 
+            if (failed.GetValueOrDefault())
+            {
+                Logger.Write(errors[0].errortext);
+                return;
+            }
+
             List<string> boekhoudgroepen = new List<string>();
             //  Geformuleerde items ophalen.
             foreach (XmlNode xRekening in xlist.SelectNodes("//Item"))
@@ -187,6 +193,12 @@ namespace ObriZa
                 out xlist,
                 out failed,
                 out errors);
+
+            if (failed.GetValueOrDefault())
+            {
+                Logger.Write(errors[0].errortext);
+                return;
+            }
 
             kostendragers = new Dictionary<string, string>();
             //  Geformuleerde items ophalen.
