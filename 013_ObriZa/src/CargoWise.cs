@@ -177,6 +177,7 @@ namespace ObriZa
 
                 OdbcDataReader reader = command.ExecuteReader();
                 if (reader.Read()) code = reader[0].ToString().Trim();
+                reader.Close();
 
 
                 //Ophalen afsluitposten (als de afsluitperiode gedaan is)
@@ -201,6 +202,7 @@ namespace ObriZa
                     decimal.TryParse(reader[0].ToString().Trim(), out afsluitsaldo);
 
                 }
+                reader.Close();
 
                 //Resultaa grootboeknr ophalen
                 query = string.Format(@"SELECT t2.ag_accountnum, t2.ag_description, SUM(t1.aa_amount)
@@ -224,6 +226,7 @@ namespace ObriZa
                     decimal.TryParse(reader[2].ToString().Trim(), out saldov);
 
                 }
+                reader.Close();
 
                 //Grootboeken ophalen
                 query = string.Format(@"SELECT t2.ag_accountnum, t2.ag_description, SUM(t1.aa_amount)
@@ -267,9 +270,9 @@ namespace ObriZa
                     }
                 }
 
-                // The combined row is written only when the account's own balance is not zero,
-                // even if the closing sum is.
-                if (saldov != 0)
+                // The combined row is written when the account's own balance or, with an
+                // appropriation account, the closing sum is not zero.
+                if (saldov != 0 || (afsluitsaldo != 0 && code != ""))
                 {
                     // Earlier years' P&L result plus the appropriation balance gives its balance
                     // including unclosed profit.
