@@ -357,9 +357,13 @@ namespace ObriZa
 
             // rekeningschema ophalen
             string satbal = "";
-            // The result code of this export is not checked, unlike the other exports; a failed
-            // call leaves satbal in whatever state the service returns.
+            // A failed call leaves the schema empty, like the other exports.
             ar = csw.Export(token, "I201", adm, out satbal);
+            if (ar.code != 1)
+            {
+                Logger.Write(ar.message);
+                return;
+            }
 
             //van XML-string met witruimte een XML maken met XMLdocument en selecteren wat we nodig hebben:
             XmlDocument xdoc = new XmlDocument();
