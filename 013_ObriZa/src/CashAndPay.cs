@@ -136,12 +136,13 @@ namespace ObriZa
                         "GROUP BY t2.rekeningnummer, t2.omschrijving " +
                         "ORDER BY t2.rekeningnummer", van, tm);
 
+            Exception fout1 = null;
             //Cash & Pay versie 1.x
             try
             {   
                 // Both schema versions are always tried, each on its own connection. A failing
-                // query is swallowed, and rows from any query that succeeds are added to the same
-                // table.
+                // query is swallowed unless both fail, and rows from any query that succeeds are
+                // added to the same table.
                 using (PsqlConnection conn = new PsqlConnection(ConnectionString))
                 {
                     conn.Open();
@@ -170,7 +171,7 @@ namespace ObriZa
                     }
                 }
             }
-            catch {} //netjes afsluiten
+            catch (Exception ex) { fout1 = ex; } //netjes afsluiten
 
             //  Cash & Pay versie 2.x
             sql = string.Format(
@@ -206,7 +207,7 @@ namespace ObriZa
                     }
                 }
             }
-            catch { } //Netjes afsluiten
+            catch (Exception) { if (fout1 != null) throw; } //Netjes afsluiten
 
             return saldibalansregels;
         }
