@@ -392,9 +392,13 @@ namespace ObriZa
             ObriZa.CashServices.Administration cashadministratie = new ObriZa.CashServices.Administration();
             cashadministratie.admCode = cashadmcode;
             cashadministratie.admMap = CashWebServiceOmgeving;
-            // The result code is not checked here; only an errors element in the XML stops the
-            // load.
+            // A failed result code or an errors element in the XML stops the load.
             ar = csw.Export(token, "I201", cashadministratie, out buffer);
+            if (ar.code != 1)
+            {
+                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ar.message);
+                return;
+            }
                                 
             XmlDocument xmlApp = new XmlDocument();
             xmlApp.XmlResolver = null;
@@ -446,6 +450,11 @@ namespace ObriZa
             // The cost centre export is treated the same way as the chart of accounts; on an error
             // the list stays empty.
             ar = csw.Export(token, "911", cashadministratie, out buffer);
+            if (ar.code != 1)
+            {
+                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ar.message);
+                return;
+            }
 
             XmlDocument xmlApp = new XmlDocument();
             xmlApp.XmlResolver = null;
