@@ -170,18 +170,18 @@ namespace ObriZa {
 					// together. An entry that cannot be parsed counts as 0.
 					for(int i = 0; i <= periode; i++) {
 						Decimal bedrag = 0;
-						if((bedragen != null) && (bedragen.Count() >= periode))
+						if((bedragen != null) && (bedragen.Count() > i))
 							Decimal.TryParse(bedragen[i], NumberStyles.Any, new System.Globalization.CultureInfo("nl-NL"), out bedrag);
 						
 						Decimal bedragCB = 0;
-						if((bedragenCB != null) && (bedragenCB.Count() >= periode))
+						if((bedragenCB != null) && (bedragenCB.Count() > i))
 							Decimal.TryParse(bedragenCB[i], NumberStyles.Any, new System.Globalization.CultureInfo("nl-NL"), out bedragCB);
 						
 						saldo += (bedrag + bedragCB);
 					}
 					// Accounts of Soort "B" and zero balances get no cost-centre row, so for them
 					// only the total row from R211 remains.
-					if((saldo != 0) && (rekening.Soort != "B")) {
+					if((saldo != 0) && (rekening == null || rekening.Soort != "B")) {
 						conversietabel.Add(new Conversierecord() { GrootboekNr = grootboeknr, Kostenplaatscode = kostenplaats.Code, Saldo = saldo });
 					}
 				}
@@ -304,8 +304,8 @@ namespace ObriZa {
 		private void GetRekeningschema() {
 			rekeningschema = new List<Rekening>();
 
-			// If the Export fails, no "<cash>" may be present, so the check on ar.code used in
-			// Inlezen is not made here.
+			// If the Export fails, no "<cash>" may be present, so ar.code is checked as in
+			// Inlezen.
 			string administratie = administraties.First(a => a.Value.Equals(Administratie)).Key;
 			string admsel = administratie;
 
@@ -318,6 +318,10 @@ namespace ObriZa {
 
 			string cashresponse = "";
 			ar = csw.Export(token, "I201", new Administration() { admCode = admCode, admMap = admMap }, out cashresponse);
+			if(ar.code != 1) {
+				Logger.Write(ar.message);
+				return;
+			}
 			System.Xml.XmlDocument cashDoc = new System.Xml.XmlDocument() { XmlResolver = null };
 			cashresponse = cashresponse.Substring(cashresponse.IndexOf("<cash>"));
 			cashDoc.LoadXml(cashresponse);
@@ -386,6 +390,10 @@ namespace ObriZa {
 			if(admMap == "CashWin") admMap = "";
 			string cashresponse = "";
 			ar = csw.Export(token, "911", new Administration() { admCode = admCode, admMap = admMap }, out cashresponse);
+			if(ar.code != 1) {
+				Logger.Write(ar.message);
+				return;
+			}
 			System.Xml.XmlDocument cashDoc = new System.Xml.XmlDocument() { XmlResolver = null };
 			cashresponse = cashresponse.Substring(cashresponse.IndexOf("<cash>"));
 			cashDoc.LoadXml(cashresponse);
