@@ -81,10 +81,10 @@ namespace ObriZa
 
                 // When both a user name and a password are filled in, SQL authentication is used;
                 // otherwise Windows authentication is used.
-                if (!String.IsNullOrEmpty(formulier.Gebruikersnaam) && !String.IsNullOrEmpty(formulier.Wachtwoord))
+                if (!String.IsNullOrEmpty(Username) && !String.IsNullOrEmpty(Password))
                 {
-                    ContracERPConnection.UserID = formulier.Gebruikersnaam;
-                    ContracERPConnection.Password = formulier.Wachtwoord;
+                    ContracERPConnection.UserID = Username;
+                    ContracERPConnection.Password = Password;
                 }
                 else
                 {
@@ -165,11 +165,11 @@ namespace ObriZa
             // in every query below.
             String instantie = dbnaam.Split('/').Last();
             // The start date is always the first day of the month after StartPeriode in the given
-            // year, e.g. "2014-04-01" for StartPeriode 3 and jaar 2014.
-            String startDatum = jaar.ToString() + "-" + (KlantRelatie.StartPeriode + 1).ToString("00") + "-01";
+            // year, e.g. 2014-04-01 for StartPeriode 3 and jaar 2014.
+            DateTime startDatum = new DateTime(jaar, KlantRelatie.StartPeriode + 1, 1);
             // The end date is the last day of the end month, so DaysInMonth also takes leap years
-            // into account, e.g. "2016-02-29".
-            String eindDatum = j.ToString() + "-" + p.ToString("00") + "-" + DateTime.DaysInMonth(j, p);
+            // into account, e.g. 2016-02-29.
+            DateTime eindDatum = new DateTime(j, p, DateTime.DaysInMonth(j, p));
 
             List<String> exportedGbRekeningen = new List<string>();
 
@@ -240,7 +240,7 @@ namespace ObriZa
             List<Bankrekening> banken = new List<Bankrekening>();
             using (SqlConnection gbConnection = new SqlConnection(ConnectionString))
             {               
-                String select = "SELECT t1.led_ledgercode, t1.led_printingorder, t1.led_ledgername FROM ledgers t1 JOIN ledgergroupheader t2 on t2.lgh_compcode = t1.led_compcode and t2.lgh_groupcode = t1.led_ControlAccount WHERE t1.led_compcode = @compcode AND t2.lgh_groupname = 'Banks'";
+                String select = "SELECT t1.led_ledgercode, t1.led_printingorder, t1.led_ledgername, t2.lgh_printingorder FROM ledgers t1 JOIN ledgergroupheader t2 on t2.lgh_compcode = t1.led_compcode and t2.lgh_groupcode = t1.led_ControlAccount WHERE t1.led_compcode = @compcode AND t2.lgh_groupname = 'Banks'";
 
                 gbConnection.Open();
 
@@ -252,6 +252,11 @@ namespace ObriZa
 
                 while (reader.Read())
                 {
+                    String groepPrintingOrder = reader[3].ToString().Trim();
+                    if (!String.IsNullOrEmpty(groepPrintingOrder)
+                        && !exportedGbRekeningen.Contains(groepPrintingOrder))
+                        exportedGbRekeningen.Add(groepPrintingOrder);
+
                     banken.Add(new Bankrekening
                     {
                         Ledgercode = reader[0].ToString(),
@@ -370,7 +375,7 @@ namespace ObriZa
             List<Kasrekening> kassen = new List<Kasrekening>();
             using (SqlConnection gbConnection = new SqlConnection(ConnectionString))
             {
-                String select = "SELECT t1.led_ledgercode, t1.led_printingorder, t1.led_ledgername FROM ledgers t1 JOIN ledgergroupheader t2 on t2.lgh_compcode = t1.led_compcode and t2.lgh_groupcode = t1.led_ControlAccount WHERE t1.led_compcode = @compcode AND t2.lgh_groupname = 'Cash'";
+                String select = "SELECT t1.led_ledgercode, t1.led_printingorder, t1.led_ledgername, t2.lgh_printingorder FROM ledgers t1 JOIN ledgergroupheader t2 on t2.lgh_compcode = t1.led_compcode and t2.lgh_groupcode = t1.led_ControlAccount WHERE t1.led_compcode = @compcode AND t2.lgh_groupname = 'Cash'";
 
                 gbConnection.Open();
 
@@ -382,6 +387,11 @@ namespace ObriZa
 
                 while (reader.Read())
                 {
+                    String groepPrintingOrder = reader[3].ToString().Trim();
+                    if (!String.IsNullOrEmpty(groepPrintingOrder)
+                        && !exportedGbRekeningen.Contains(groepPrintingOrder))
+                        exportedGbRekeningen.Add(groepPrintingOrder);
+
                     kassen.Add(new Kasrekening
                     {
                         Ledgercode = reader[0].ToString(),
