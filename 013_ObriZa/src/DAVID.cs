@@ -235,7 +235,8 @@ namespace ObriZa
           sbMaster.ConnectTimeout = SQLTimeout;
           sb.ConnectTimeout = SQLTimeout;
           // databases ophalen
-          SqlConnection conn = new SqlConnection(sbMaster.ConnectionString);
+          using (SqlConnection conn = new SqlConnection(sbMaster.ConnectionString))
+          {
           conn.Open();
           SqlCommand comm = new SqlCommand("sp_databases", conn);
           comm.CommandTimeout = SQLTimeout;
@@ -260,7 +261,8 @@ namespace ObriZa
                 // The same builder is reused for each database, so only the catalog changes
                 // between iterations.
                 sb.InitialCatalog = db;
-                SqlConnection dbconn = new SqlConnection(sb.ConnectionString);
+                using (SqlConnection dbconn = new SqlConnection(sb.ConnectionString))
+                {
                 if (dbconn.State == ConnectionState.Closed)
                 {
                   dbconn.Open();
@@ -275,6 +277,7 @@ namespace ObriZa
                 {
                   naam = dbreader[0].ToString().Trim();
                 }
+                }
                 // Add throws on a duplicate key; the inner catch logs it and continues.
                 administraties.Add(db, string.Format("{0} ({1})", naam, db));
               }
@@ -283,6 +286,7 @@ namespace ObriZa
                 Logger.Write(ex);
               }
             }
+          }
           }
 
         }
