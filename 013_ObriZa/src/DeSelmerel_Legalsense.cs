@@ -128,8 +128,8 @@ namespace ObriZa
         }
 
         /// <summary>
-        /// These lists are never cleared in this class, so a later Inlezen call adds onto the
-        /// minutes already collected.
+        /// These lists are cleared at the start of each Inlezen call, so each call totals only
+        /// its own minutes.
         /// </summary>
         private List<User> Users = new List<User>();
 
@@ -141,6 +141,9 @@ namespace ObriZa
         public override System.Data.DataTable Inlezen(int periode, int jaar)
         {
             System.Data.DataTable retval = new System.Data.DataTable();
+            Users.Clear();
+            Activities.Clear();
+            Conversietabel.Clear();
             retval.Columns.AddRange(new System.Data.DataColumn[] {
                 new System.Data.DataColumn("GrootboekNr", typeof(String))
                ,new System.Data.DataColumn("Omschrijving", typeof(String))
@@ -284,12 +287,13 @@ namespace ObriZa
 
             byte[] byteArray = Encoding.UTF8.GetBytes(credentials.ToString());
             LogoutRequest.ContentLength = byteArray.Length;
-            Stream dataStream = LogoutRequest.GetRequestStream();
-            dataStream.Write(byteArray, 0, byteArray.Length);
-            dataStream.Close();
+            Stream dataStream = null;
 
             try
             {
+                dataStream = LogoutRequest.GetRequestStream();
+                dataStream.Write(byteArray, 0, byteArray.Length);
+                dataStream.Close();
 
 
                 WebResponse LoginResponse = LogoutRequest.GetResponse();
@@ -312,11 +316,11 @@ namespace ObriZa
             }
             catch (WebException ex)
             {
-                // A failed login still has a body. Its non_field_errors text is logged when it can
+                // A failed login usually has a body. Its non_field_errors text is logged when it can
                 // be parsed, and the user always gets the translated message.
                 HttpWebResponse errorResponse = (HttpWebResponse)ex.Response;
 
-                dataStream = errorResponse.GetResponseStream();
+                dataStream = errorResponse != null ? errorResponse.GetResponseStream() : new MemoryStream();
 
                 // Open the stream using a StreamReader for easy access.
                 StreamReader reader = new StreamReader(dataStream);
