@@ -143,14 +143,17 @@ namespace ObriZa
 
             string dbase = administraties.FirstOrDefault(x => x.Value == Administratie).Key;
             // The company number is the part after the last slash of the key, so "db1/3" gives
-            // "3". Without a selected administratie, FirstOrDefault yields a null key and Split
-            // throws.
+            // "3". Without a selected administratie, FirstOrDefault yields a null key.
+            if (dbase == null)
+            {
+                throw new Exception("Selecteer eerst een administratie");
+            }
             string dbnummer = dbase.Split('/').Last();
-            string dateFrom = jaar.ToString() + "-01-01";
+            DateTime dateFrom = new DateTime(jaar, 1, 1);
             // The period doubles as the calendar month, so the range runs from 1 January to the
             // last day of that month. Period 2 in 2024 gives 2024-01-01 to 2024-02-29. A period
             // outside 1 to 12 makes DaysInMonth throw.
-            string dateTo = jaar.ToString() + "-" + periode.ToString("00") + "-" + DateTime.DaysInMonth(jaar, periode).ToString("00");
+            DateTime dateTo = new DateTime(jaar, periode, DateTime.DaysInMonth(jaar, periode));
             string query =
                 "SELECT t1.reknr, t3.omschrijving, SUM (t1.bedrag) " +
                 "FROM jnpostregels t1 " +
@@ -241,7 +244,8 @@ namespace ObriZa
                     }
                     csbMaster.ConnectTimeout = SQLTimeout;
                     csb.ConnectTimeout = SQLTimeout;
-                    SqlConnection conn = new SqlConnection(csbMaster.ConnectionString);
+                    using (SqlConnection conn = new SqlConnection(csbMaster.ConnectionString))
+                    {
                     conn.Open();
                     SqlCommand spRec = new SqlCommand("sp_databases", conn);
                     spRec.CommandTimeout = SQLTimeout;
@@ -262,7 +266,8 @@ namespace ObriZa
                             try
                             {
                                 csb.InitialCatalog = dbname;
-                                var dbNewConn = new SqlConnection(csb.ConnectionString);
+                                using (var dbNewConn = new SqlConnection(csb.ConnectionString))
+                                {
                                 if (dbNewConn.State == System.Data.ConnectionState.Closed)
                                 {
                                     dbNewConn.Open();
@@ -280,12 +285,14 @@ namespace ObriZa
                                     // per-database catch and ends that database's list early.
                                     administraties.Add(administratieID, string.Format("{0} ({1})", bedrijfsnaam, administratieID));
                                 }
+                                }
                             }
                             catch (Exception ex)
                             {
                                 Logger.Write(ex);
                             }
                         }
+                    }
                     }
                 }
             }
