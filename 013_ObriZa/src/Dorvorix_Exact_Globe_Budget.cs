@@ -203,6 +203,8 @@ namespace ObriZa
 			                                  });
 
 			string adminKey = administraties.Where(admin => admin.Value.Equals(Administratie)).Select(admin => admin.Key).FirstOrDefault();
+			if (adminKey == null)
+				throw new DBException(new Exception("Selecteer eerst een administratie"), "Bepalen_Periode");
 			
 			// From here on adminKey holds only the budget version code from bdgvrs. It is passed
 			// as @budgetversie, not as a database name.
@@ -349,10 +351,10 @@ ORDER BY t1.reknr, t1.kstplcode, c1.costcenterclasscode, c2.costcenterclasscode,
 			{
 				conn.Open();
 				SqlCommand cmd = new SqlCommand(query2, conn) {CommandTimeout = SQLTimeout};
-				cmd.Parameters.AddWithValue("@begindatum", begindatum.Value.ToString("yyyy-MM-dd"));
+				cmd.Parameters.AddWithValue("@begindatum", begindatum.Value.Date);
 				// The end date is given as 23:59 so that entries on the last day that carry a time
 				// still fall inside the range.
-				cmd.Parameters.AddWithValue("@einddatum", einddatum.Value.ToString("yyyy-MM-dd 23:59"));
+				cmd.Parameters.AddWithValue("@einddatum", einddatum.Value.Date.AddHours(23).AddMinutes(59));
 				// The budget version, i.e. the part of the key after the slash, selects which
 				// budget set is read.
 				cmd.Parameters.AddWithValue("@budgetversie", adminKey);
