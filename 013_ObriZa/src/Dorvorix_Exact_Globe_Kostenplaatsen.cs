@@ -224,7 +224,7 @@ namespace ObriZa
             var query = string.Empty;
             // The two queries are identical except for the date column: Rapportagedatum filters on
             // DocDate, and Datum filters on the Datum column.
-            switch (formulier.DatumType)
+            switch (((FrmExactGlobe)Formulier).DatumType)
             {
                 case ExactGlobeDatum.Rapportagedatum:
                     // The outer select splits the signed balance into two non-negative strings.
@@ -519,7 +519,8 @@ namespace ObriZa
                     systemBuilder.ConnectTimeout = SQLTimeout;
                     dataBuilder.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection systemcon = new SqlConnection(systemBuilder.ConnectionString);
+                    using (SqlConnection systemcon = new SqlConnection(systemBuilder.ConnectionString))
+                    {
                     systemcon.Open();
                     SqlCommand systemcom = new SqlCommand("sp_databases", systemcon);
                     systemcom.CommandTimeout = SQLTimeout;
@@ -540,20 +541,23 @@ namespace ObriZa
                             {
                                 var bedrijfsnaam = string.Empty;
                                 dataBuilder.InitialCatalog = database;
-                                SqlConnection datacon = new SqlConnection(dataBuilder.ConnectionString);
-                                if (datacon.State == ConnectionState.Closed)
+                                using (SqlConnection datacon = new SqlConnection(dataBuilder.ConnectionString))
                                 {
-                                    datacon.Open();
-                                }
-                                SqlCommand datacom = new SqlCommand("SELECT bedrnm FROM bedryf", datacon);
-                                datacom.CommandTimeout = SQLTimeout;
-                                SqlDataReader datareader = datacom.ExecuteReader();
-
-                                // When bedryf has several rows, the last name read is the one
-                                // used. When it has none, the display text becomes " (database)".
-                                while (datareader.Read())
-                                {
-                                    bedrijfsnaam = datareader[0].ToString().Trim();
+                                    if (datacon.State == ConnectionState.Closed)
+                                    {
+                                        datacon.Open();
+                                    }
+                                    SqlCommand datacom = new SqlCommand("SELECT bedrnm FROM bedryf", datacon);
+                                    datacom.CommandTimeout = SQLTimeout;
+                                    using (SqlDataReader datareader = datacom.ExecuteReader())
+                                    {
+                                        // When bedryf has several rows, the last name read is the one
+                                        // used. When it has none, the display text becomes " (database)".
+                                        while (datareader.Read())
+                                        {
+                                            bedrijfsnaam = datareader[0].ToString().Trim();
+                                        }
+                                    }
                                 }
                                 // Keyed by database name, so the same company name in two
                                 // databases stays distinguishable through the suffix.
@@ -565,6 +569,7 @@ namespace ObriZa
 
                             }
                         }
+                    }
                     }
 
                 }
