@@ -84,13 +84,13 @@ namespace ObriZa {
 
 		private string Server {
 			get {
-				return formulier.SQLServer;
+				return ((Forms.FrmMS_Dyn_Nav)Formulier).SQLServer;
 			}
 		}
 
 		private string Database {
 			get {
-				return formulier.Database;
+				return ((Forms.FrmMS_Dyn_Nav)Formulier).Database;
 			}
 		}
 
@@ -122,6 +122,10 @@ namespace ObriZa {
 				new DataColumn("Credit", typeof(String))
 			});
 
+			if (AdministratieID == null)
+				GetAdministraties();
+			if (AdministratieID == null)
+				throw new Exception("Selecteer eerst een administratie");
 			// Rows from the year before through the year after jaar are read in date order. This
 			// lets the new-fiscal-year flag before the first period be seen, and lets counting run
 			// past the calendar year end.
@@ -186,11 +190,8 @@ namespace ObriZa {
 								periodStart = x.AddDays(28);
 								break;
 							default:
-								// For a period count other than 4, 12 or 13, the start becomes
-								// DateTime.MinValue, and the balance query then ends on the day
-								// before that.
-								periodStart = DateTime.MinValue;
-								break;
+								// Any other period count cannot be extrapolated, so it is reported as an error.
+								throw new DBException(new Exception(string.Format("Aantal periodes niet ondersteund voor berekening. Aantal: {0} Periode: {1} Jaar: {2}", KlantRelatie.AantalPeriodes.Key, periode, jaar)), "Bepalen_Periode");
 						}
 					} else {
 						throw new DBException(new Exception(string.Format("Periode niet gevonden in periodetabel. Periode: {0} Jaar: {1}", periode, jaar)), "Bepalen_Periode");
@@ -298,7 +299,7 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
 				// The server-wide scan runs only while no database is chosen. Otherwise only the
 				// companies of the chosen database are loaded below.
 				if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database)) {
-					SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
+					using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password))) {
 					conn.Open();
 					SqlCommand cmd = new SqlCommand("sp_databases", conn) {
 						CommandTimeout = SQLTimeout
@@ -314,7 +315,7 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
 							try {
 								var name = string.Empty;
 								var adminnumber = string.Empty;
-								var readConn = new SqlConnection(GetConnectionString(Server, database, Username, Password));
+								using (var readConn = new SqlConnection(GetConnectionString(Server, database, Username, Password))) {
 								if (readConn.State == ConnectionState.Closed) {
 									readConn.Open();
 								}
@@ -341,18 +342,20 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
 									// Dictionary.Add throws on a duplicate key.
 									administraties.Add(adminatie, adminatie.ToString());
 								}
+								}
 							} catch (Exception ex) {
 								Logger.Write(ex);
 							}
 						}
 					}
 					formulier.Databases = databases;
+					}
 				}
 
 				if (!string.IsNullOrEmpty(Database)) {
 					var name = string.Empty;
 					var adminnumber = string.Empty;
-					var readConn = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
+					using (var readConn = new SqlConnection(GetConnectionString(Server, Database, Username, Password))) {
 					if (readConn.State == ConnectionState.Closed) {
 						readConn.Open();
 					}
@@ -372,6 +375,7 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
 							Database = Database
 						};
 						administraties.Add(adminatie, adminatie.ToString());
+					}
 					}
 				}
 			} catch (Exception ex) {
