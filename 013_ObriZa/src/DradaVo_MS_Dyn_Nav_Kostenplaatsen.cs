@@ -80,12 +80,12 @@ namespace ObriZa
 
     private string Server
     {
-      get { return formulier.SQLServer; }
+      get { return ((FrmMS_Dyn_Nav)Formulier).SQLServer; }
     }
 
     private string Database
     {
-      get { return formulier.Database; }
+      get { return ((FrmMS_Dyn_Nav)Formulier).Database; }
     }
 
     public override bool Beschikbaar
@@ -138,6 +138,10 @@ namespace ObriZa
                                               new DataColumn("Debet" ,typeof(string)),
                                               new DataColumn("Credit", typeof(string))});
 
+      if (AdministratieID == null)
+        GetAdministraties();
+      if (AdministratieID == null)
+        throw new Exception("Selecteer eerst een administratie");
       // The year range runs from jaar-1 to jaar+1 so the boundary row that opens a fiscal year
       // starting in the previous calendar year is still read.
       string query = string.Format("SELECT " +
@@ -207,10 +211,12 @@ namespace ObriZa
                 startdatumPeriode = lastDate.AddDays(28);
                 break;
               default:
-                // Any other period count gives DateTime.MinValue, so the balance query below then
-                // ends on that date.
-                startdatumPeriode = DateTime.MinValue;
-                break;
+                // Any other period count cannot be extrapolated, so it is reported as an error.
+                throw new DBException(new Exception(string.Format("Aantal periodes niet ondersteund voor berekening. Aantal: {0} Periode: {1} Jaar: {2}",
+                                                                    KlantRelatie.AantalPeriodes.Key,
+                                                                    periode,
+                                                                    jaar)),
+                                      "Bepalen_Periode");
             }
           }
           else
@@ -339,7 +345,8 @@ namespace ObriZa
         // Company table raise an error that is logged, and the scan continues.
         if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
         {
-          SqlConnection sqlConn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
+          using (SqlConnection sqlConn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
+          {
           sqlConn.Open();
 
           SqlCommand cmd = new SqlCommand("sp_databases", sqlConn);
@@ -363,7 +370,8 @@ namespace ObriZa
                 string admNaam = string.Empty;
                 string relNr = string.Empty;
 
-                SqlConnection sqlConn2 = new SqlConnection(GetConnectionString(Server, database, Username, Password));
+                using (SqlConnection sqlConn2 = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
+                {
                 if (sqlConn2.State == ConnectionState.Closed)
                   sqlConn2.Open();
 
@@ -386,6 +394,7 @@ namespace ObriZa
                   MS_Dyn_Nav_Administatie md = new MS_Dyn_Nav_Administatie { AdministratieNummer = relNr, Bedrijfsnaam = admNaam, Database = database };
                   administraties.Add(md, md.ToString());
                 }
+                }
               }
               catch (Exception ex)
               {
@@ -395,6 +404,7 @@ namespace ObriZa
           }
 
           formulier.Databases = databases;
+          }
         }
 
         if (!string.IsNullOrEmpty(Database))
@@ -402,7 +412,8 @@ namespace ObriZa
           string admNaam = string.Empty;
           string relNr = string.Empty;
 
-          SqlConnection sqlConn = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
+          using (SqlConnection sqlConn = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
+          {
           if (sqlConn.State == ConnectionState.Closed)
             sqlConn.Open();
 
@@ -421,6 +432,7 @@ namespace ObriZa
 
             MS_Dyn_Nav_Administatie md = new MS_Dyn_Nav_Administatie { AdministratieNummer = relNr, Bedrijfsnaam = admNaam, Database = Database };
             administraties.Add(md, md.ToString());
+          }
           }
         }
       }
