@@ -87,7 +87,7 @@ namespace ObriZa
         {
             get
             {
-                return formulier.SQLServer;
+                return ((Forms.FrmMs_Dyn_365_bc_OP)Formulier).SQLServer;
             }
         }
 
@@ -95,7 +95,7 @@ namespace ObriZa
         {
             get
             {
-                return formulier.Database;
+                return ((Forms.FrmMs_Dyn_365_bc_OP)Formulier).Database;
             }
         }
 
@@ -174,6 +174,10 @@ WHERE Year([Starting Date]) >= {2} AND Year([Starting Date]) <= {3}
 ORDER BY [Starting Date] ";
             // The closing ] is doubled so the company name and suffix stay inside one bracketed
             // identifier in the query; for example "a]b" becomes "a]]b".
+            if (AdministratieID == null)
+                GetAdministraties();
+            if (AdministratieID == null)
+                throw new Exception("Selecteer eerst een administratie");
             string selectDatumCommand = string.Format(queryDatum, IdentifierDeel(AdministratieID.BedrijfsnaamDB), IdentifierDeel(AdministratieID.ExtensionId), jaar - 1, jaar + 1);
 
             DateTime? startDatumPeriode = null;
@@ -246,10 +250,9 @@ ORDER BY [Starting Date] ";
                             case 13:
                                 startDatumPeriode = datumInRow.AddDays(28);
                                 break;
-                            // Any other number of periods gives DateTime.MinValue.
+                            // Any other number of periods cannot be extrapolated, so it is reported as an error.
                             default:
-                                startDatumPeriode = DateTime.MinValue;
-                                break;
+                                throw new DBException(new Exception(string.Format("Aantal periodes niet ondersteund voor berekening. Aantal: {0} Periode: {1} Jaar: {2}", KlantRelatie.AantalPeriodes.Key, periode, jaar)), "Bepalen_Periode");
                         }
                     }
                     else
@@ -333,7 +336,8 @@ ORDER BY [{0}$G_L Account{1}].[No_]";
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
 
-                    SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
+                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
+                    {
                     conn.Open();
                     SqlCommand cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = this.SQLTimeout };
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -353,7 +357,8 @@ ORDER BY [{0}$G_L Account{1}].[No_]";
                                 string NaamDB = string.Empty;
                                 string ExtensionID = string.Empty;
 
-                                SqlConnection dbConn = new SqlConnection(GetConnectionString(Server, naam, Username, Password));
+                                using (SqlConnection dbConn = new SqlConnection(GetConnectionString(Server, naam, Username, Password)))
+                                {
                                 if (dbConn.State == ConnectionState.Closed) dbConn.Open();
 
                                 // Only the first matching G/L Account table is used. A name with
@@ -404,6 +409,7 @@ ORDER BY [{0}$G_L Account{1}].[No_]";
                                     administraties.Add(adm, adm.ToString());
                                 }
                                 read2.Close();
+                                }
                             }
                             catch (Exception ex)
                             {
@@ -412,6 +418,7 @@ ORDER BY [{0}$G_L Account{1}].[No_]";
                         }
                     }
                     formulier.Databases = databases;
+                    }
                 }
                 // With a database chosen, only that database's companies are loaded. A failure
                 // here is shown to the user and logged.
@@ -421,7 +428,8 @@ ORDER BY [{0}$G_L Account{1}].[No_]";
                     string NaamDB = string.Empty;
                     string ExtensionID = string.Empty;
 
-                    SqlConnection dbConn = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
+                    using (SqlConnection dbConn = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
+                    {
                     if (dbConn.State == ConnectionState.Closed) dbConn.Open();
 
                     string sqlQueryGetAcc = @"SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
@@ -463,6 +471,7 @@ ORDER BY [{0}$G_L Account{1}].[No_]";
                         administraties.Add(adm, adm.ToString());
                     }
                     read2.Close();
+                    }
                 }
 
 
