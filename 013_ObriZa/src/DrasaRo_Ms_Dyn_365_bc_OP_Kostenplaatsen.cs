@@ -19,7 +19,7 @@ namespace ObriZa {
         private FrmMs_Dyn_365_bc_OP formulier;
         /// <summary>
         /// Resolves the selected name back to its company within the current database; null when
-        /// nothing matches, which makes Inlezen fail on the first query.
+        /// nothing matches, and Inlezen then loads the list once more before it gives up.
         /// </summary>
         protected MS_Dyn_Nav_Administatie AdministratieID { get { return administraties.Where(admin => admin.Value.Equals(Administratie) && admin.Key.Database.Equals(Database)).Select(admin => admin.Key).FirstOrDefault();  }}
         private Dictionary<MS_Dyn_Nav_Administatie, string> administraties = new Dictionary<MS_Dyn_Nav_Administatie, string>();
@@ -67,8 +67,8 @@ namespace ObriZa {
                 return GetConnectionString(this.Server, this.Database, this.Username, this.Password);
             }
         }
-        protected string Server {  get { return this.formulier.SQLServer; } }
-        private string Database { get { return this.formulier.Database; } }
+        protected string Server {  get { return ((FrmMs_Dyn_365_bc_OP)this.Formulier).SQLServer; } }
+        private string Database { get { return ((FrmMs_Dyn_365_bc_OP)this.Formulier).Database; } }
 
         public override bool Beschikbaar
         {
@@ -102,6 +102,8 @@ namespace ObriZa {
                 new DataColumn("Credit", typeof(string))
             });
 
+            if (this.AdministratieID == null) { this.GetAdministraties(); }
+            if (this.AdministratieID == null) { throw new Exception("Selecteer eerst een administratie"); }
             // Periods from one year before to one year after are read so a fiscal year that does
             // not start in January can still be counted.
             string sqlPeriodes = "SELECT [Starting Date]        ,[New Fiscal Year] FROM   [{0}$Accounting Period{1}] WHERE Year([Starting Date]) >= {2} AND Year([Starting Date]) <= {3} ORDER BY [Starting Date] ";
@@ -157,10 +159,8 @@ namespace ObriZa {
                                 volgendePeriode = startDatum.AddDays(28);
                                 break;
                             default:
-                                // Any other period count falls back to MinValue; AddDays(-1) on
-                                // that throws when building the balance query.
-                                volgendePeriode = DateTime.MinValue;
-                                break;
+                                // Any other period count cannot be extrapolated, so it is reported as an error.
+                                throw new DBException(new Exception(string.Format("Aantal periodes niet ondersteund voor berekening. Aantal: {0} Periode: {1} Jaar: {2}", ((KeyValueComb<int, string>)this.KlantRelatie.AantalPeriodes).Key, periode, jaar)), "Bepalen_Periode");
                         }
                     }
                     else {
@@ -254,7 +254,7 @@ namespace ObriZa {
                 // Without a chosen database every user database on the server is scanned; the four
                 // system databases are skipped.
                 if (!string.IsNullOrEmpty(this.Server) && string.IsNullOrEmpty(this.Database)) {
-                    connection = new System.Data.SqlClient.SqlConnection(GetConnectionString(this.Server, "master", this.Username, this.Password));
+                    using (connection = new System.Data.SqlClient.SqlConnection(GetConnectionString(this.Server, "master", this.Username, this.Password))) {
                     connection.Open();
                     command = new System.Data.SqlClient.SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
                     command.CommandType = CommandType.StoredProcedure;
@@ -270,7 +270,7 @@ namespace ObriZa {
                                 string administratienr = string.Empty;
 
                                 string sqlJaarIndicator;
-                                SqlConnection connectionJaarIndicator = new SqlConnection(GetConnectionString(this.Server, database, this.Username, this.Password));
+                                using (SqlConnection connectionJaarIndicator = new SqlConnection(GetConnectionString(this.Server, database, this.Username, this.Password))) {
                                 if (connectionJaarIndicator.State == System.Data.ConnectionState.Closed) { connectionJaarIndicator.Open(); }
                                 sqlJaarIndicator = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
                                 SqlCommand commandJaarIndicator = new System.Data.SqlClient.SqlCommand(sqlJaarIndicator, connectionJaarIndicator) { CommandTimeout = SQLTimeout };
@@ -308,12 +308,14 @@ namespace ObriZa {
                                     this.administraties.Add(t, t.ToString());
                                 }
                                 companyReader.Close();
+                                }
                             } catch (Exception ex) {
                                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
                             }
                         }
                     }
                     this.formulier.Databases = databases;
+                    }
                 }
                 
                 // Once a database is chosen it is read again, so after the scan above its
@@ -323,7 +325,7 @@ namespace ObriZa {
                     string administratienr = string.Empty;
 
                     string sqlJaarIndicator;
-                    SqlConnection connectionJaarIndicator = new SqlConnection(GetConnectionString(this.Server, this.Database, this.Username, this.Password));
+                    using (SqlConnection connectionJaarIndicator = new SqlConnection(GetConnectionString(this.Server, this.Database, this.Username, this.Password))) {
                     if (connectionJaarIndicator.State == System.Data.ConnectionState.Closed) { connectionJaarIndicator.Open(); }
                     sqlJaarIndicator = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
                     SqlCommand commandJaarIndicator = new System.Data.SqlClient.SqlCommand(sqlJaarIndicator, connectionJaarIndicator) { CommandTimeout = SQLTimeout };
@@ -351,6 +353,7 @@ namespace ObriZa {
                         this.administraties.Add(t, t.ToString());
                     }
                     companyReader.Close();                    
+                    }
                 }
 
             } catch (Exception ex) {
