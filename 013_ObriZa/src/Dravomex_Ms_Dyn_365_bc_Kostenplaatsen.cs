@@ -167,8 +167,9 @@ namespace ObriZa
                 // must finish before the trial balance is read, because the loop below subtracts
                 // these sums from each account balance.
                 string url = @"{0}/Company('{1}')/SpeedBook_GL_agg?$filter=Posting_Date_FilterOnly ge {2} and Posting_Date_FilterOnly le {3}";
-                // formulier is only created through the Formulier property. If that has not been
-                // read yet this throws, and the catch returns the empty table.
+                // formulier is only created through the Formulier property, so it is read here to
+                // make sure the settings form exists before its values are used.
+                formulier = (Forms.FrmMs_Dyn_365_bc_OP_BA)Formulier;
                 string uri = string.Format(url, formulier.ServerUrl, AdministratieID, begin.Value.ToString("yyyy-MM-dd"), eind.Value.ToString("yyyy-MM-dd"));
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(uri);
                 req.Method = "GET";
