@@ -149,6 +149,7 @@ namespace ObriZa
             LedgerAccounts = new List<LedgerAccount>();
 
             string sessionId = string.Empty;
+            if (AdministratieID == null) { return; }
             // formulier must already exist, so Formulier has to have been read before this method
             // is called.
             bool succeed = RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, AdministratieID.Guid, out sessionId);
@@ -184,6 +185,7 @@ namespace ObriZa
             tb.Columns.AddRange(new DataColumn[] { new DataColumn("GrootboekNr", typeof(string)), new DataColumn("Omschrijving", typeof(string)), new DataColumn("Debet", typeof(string)), new DataColumn("Credit", typeof(string)) });
 
             string sessionId;
+            if (AdministratieID == null) { throw new Exception("Selecteer eerst een administratie"); }
             bool succeed = RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, AdministratieID.Guid, out sessionId);
             if (succeed)
             {
@@ -412,11 +414,10 @@ namespace ObriZa
                     sessionId = result.SessionID;
                     return true;
                 }
-                else
+                else if (string.IsNullOrEmpty(administrationId))
                 {
-                    // If the sub-administration session fails, a main-account session is tried
-                    // instead, so the caller may get a session that is not tied to the requested
-                    // administration.
+                    // A failed main-account session is tried once more; a failed sub-administration
+                    // session is never replaced by a main-account session.
                     result = service.OpenSession(username, securityCode1, securityCode2, "");
                     if (string.IsNullOrEmpty(result.ErrorMsg.LastErrorCode))
                     {
