@@ -30,7 +30,7 @@ namespace ObriZa
 
         /// <summary>
         /// The administration is looked up by its display name. When two share a name the first
-        /// match wins. When none matches the result is null, and Inlezen then fails on Startdag.
+        /// match wins. When none matches the result is null, which Inlezen checks first.
         /// </summary>
         private eBoekhoudenAdministratie AdministratieID { get { return administraties.Where(admin => admin.Value.Equals(Administratie)).Select(admin => admin.Key).FirstOrDefault(); } }
 
@@ -117,6 +117,7 @@ namespace ObriZa
                 webrequest.Proxy = proxy.Proxy;
             }
 
+            if (AdministratieID == null) { throw new Exception("Selecteer eerst een administratie"); }
             // The period end is the period's month in jaar, starting on Startdag, moved on by
             // Startmaand months, minus one day. For jaar 2024, periode 3, Startdag 1 and
             // Startmaand 1 this gives 1-3-2024, then 1-4-2024, then 31-3-2024.
@@ -130,10 +131,10 @@ namespace ObriZa
                 writer.WriteElementString("VERSION", "1.0");
                 writer.WriteElementString("SOURCE", "LANLERIX");
             writer.WriteStartElement("AUTH");
-                // Credentials come from the form, so Formulier must have been created before
-                // Inlezen is called.
-                writer.WriteElementString("GEBRUIKERSNAAM", this.formulier.Gebruikersnaam);
-                writer.WriteElementString("WACHTWOORD", this.formulier.Wachtwoord);
+                // Credentials come from the form; Formulier rebuilds a closed form with the stored
+                // credentials.
+                writer.WriteElementString("GEBRUIKERSNAAM", ((FrmeBoekhoudenAccountants)this.Formulier).Gebruikersnaam);
+                writer.WriteElementString("WACHTWOORD", ((FrmeBoekhoudenAccountants)this.Formulier).Wachtwoord);
             writer.WriteEndElement();
             writer.WriteStartElement("FILTER");
                 writer.WriteElementString("GUID", AdministratieID.Id.ToString().ToUpper() );
@@ -270,12 +271,12 @@ namespace ObriZa
             String data = "XML=" + HttpUtility.UrlEncode(requestdata);
 
             byte[] byteArray = Encoding.UTF8.GetBytes(data);
-            Stream dataStream = webrequest.GetRequestStream();
-            dataStream.Write(byteArray, 0, byteArray.Length);
-            dataStream.Close();
-
             try
             {
+                Stream dataStream = webrequest.GetRequestStream();
+                dataStream.Write(byteArray, 0, byteArray.Length);
+                dataStream.Close();
+
                 using (var response = (HttpWebResponse)webrequest.GetResponse())
                 {
                     if (response.StatusCode != HttpStatusCode.OK || !String.Equals(response.ResponseUri.AbsoluteUri, url, StringComparison.InvariantCultureIgnoreCase))
