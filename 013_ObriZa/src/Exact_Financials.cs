@@ -104,7 +104,7 @@ namespace ObriZa
             int jrJaar = jaar % 100;
             int aPeriode = periode;
             // When the last configured period is requested, period 14 is intended to take in the
-            // closing periods; the queries below are still formatted with periode, not aPeriode.
+            // closing periods; the queries below are formatted with aPeriode.
             if (KlantRelatie.AantalPeriodes.Key == periode) aPeriode = 14;
 
             // Finds the key "DSN/administration number" whose display text is the selected
@@ -125,20 +125,20 @@ namespace ObriZa
                 case 1:
                 // Werkzaam met versie 608
                 query = string.Format(
-                    @"SELECT t1.""acc-nr"", t2.""description"", SUM(t1.""amt-def-cur"") FROM exactcs.pub.ledtrs t1, exactcs.pub.ledger t2 WHERE t1.""adm-nr"" = t2.""adm_nr"" AND t1.""acc-nr"" = t2.""acc_nr"" AND t1.""adm-nr"" = {0} AND t1.""fin-yr"" = {1} AND t1.""period"" <= {2} GROUP BY t1.""acc-nr"", t2.""description"" ORDER BY t1.""acc-nr""", admgrp, jaar, periode);
+                    @"SELECT t1.""acc-nr"", t2.""description"", SUM(t1.""amt-def-cur"") FROM exactcs.pub.ledtrs t1, exactcs.pub.ledger t2 WHERE t1.""adm-nr"" = t2.""adm_nr"" AND t1.""acc-nr"" = t2.""acc_nr"" AND t1.""adm-nr"" = {0} AND t1.""fin-yr"" = {1} AND t1.""period"" <= {2} GROUP BY t1.""acc-nr"", t2.""description"" ORDER BY t1.""acc-nr""", admgrp, jaar, aPeriode);
                     break;
                 case 2:
                 // Werkzaam met versie 560
                 query = string.Format(
-                    @"SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM ledtrs t1, ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, periode);
+                    @"SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM ledtrs t1, ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, aPeriode);
                 break;
                 case 3:
                 // Werkzaam met versie 963
-                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM exactcs.pub.ledtrs t1, exactcs.pub.ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, periode);
+                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM exactcs.pub.ledtrs t1, exactcs.pub.ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, aPeriode);
                 break;
                 case 4:
                 // Werkzaam met versie 963
-                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM finance.pub.ledtrs t1, finance.pub.ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, periode);
+                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM finance.pub.ledtrs t1, finance.pub.ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, aPeriode);
                 break;
             }
             UitvoerenQuery(dt, query);
@@ -154,12 +154,12 @@ namespace ObriZa
 
                 
                 case 2:
-                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM ledtrs t1, ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} AND t1.adm_nr != 1 GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jrJaar, periode);
+                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.amt_def_cur) FROM ledtrs t1, ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} AND t1.adm_nr != 1 GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jrJaar, aPeriode);
                 break;
                 
                 case 3:
                 // Werkzaam met versie 963
-                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.bal_deb_after_entry - t1.bal_crd_after_entry) FROM exactcs.pub.balsht t1, exactcs.pub.ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, periode);
+                query = string.Format("SELECT t1.acc_nr, t2.description, SUM(t1.bal_deb_after_entry - t1.bal_crd_after_entry) FROM exactcs.pub.balsht t1, exactcs.pub.ledger t2 WHERE t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr AND t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description ORDER BY t1.acc_nr", admgrp, jaar, aPeriode);
                 break;
                 case 4:
                 // Werkzaam met versie 963
