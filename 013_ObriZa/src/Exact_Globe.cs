@@ -243,7 +243,7 @@ namespace ObriZa
                     SqlCommand command = new SqlCommand(SQLString, conn) { CommandTimeout = SQLTimeout };
 
                     object datum = command.ExecuteScalar();
-                    if (datum != null)
+                    if (datum != null && datum != DBNull.Value)
                         eddatum = DateTime.Parse(datum.ToString());
 
                     conn.Close();
@@ -280,9 +280,9 @@ namespace ObriZa
             // Het zoeken van alle grootboekrekeningen tot een bepaalde datum met balans
             string SQLStringB = "";
 
-            // formulier is dereferenced here, so Formulier must have been opened before reading;
-            // the setting decides whether DocDate or Datum filters the mutations.
-            switch (formulier.DatumType)
+            // The settings form is created here when it does not exist yet; the setting decides
+            // whether DocDate or Datum filters the mutations.
+            switch (((FrmExactGlobe)Formulier).DatumType)
             {
                 case ExactGlobeDatum.Rapportagedatum:
                     {
@@ -494,7 +494,8 @@ namespace ObriZa
                     sqlConnectionCTB.ConnectTimeout = SQLTimeout;
                     sqlAdmonitaties.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection conn = new SqlConnection(sqlConnectionCTB.ConnectionString);
+                    using (SqlConnection conn = new SqlConnection(sqlConnectionCTB.ConnectionString))
+                    {
                     conn.Open();
 
                     // sp_databases lists every database on the server; the system databases are
@@ -521,19 +522,23 @@ namespace ObriZa
                                 string bedrijfNaam = string.Empty;
 
                                 sqlAdmonitaties.InitialCatalog = databaseNaam;
-                                SqlConnection conn2 = new SqlConnection(sqlAdmonitaties.ConnectionString);
-                                if (conn2.State == ConnectionState.Closed)
+                                using (SqlConnection conn2 = new SqlConnection(sqlAdmonitaties.ConnectionString))
                                 {
-                                    conn2.Open();
-                                }
+                                    if (conn2.State == ConnectionState.Closed)
+                                    {
+                                        conn2.Open();
+                                    }
 
-                                SqlCommand commandbedryf = new SqlCommand("SELECT bedrnm FROM bedryf", conn2) { CommandTimeout = SQLTimeout };
-                                SqlDataReader readerbedrf = commandbedryf.ExecuteReader();
-                                // When bedryf has several rows, the last company name read is the
-                                // one used.
-                                while (readerbedrf.Read())
-                                {
-                                    bedrijfNaam = readerbedrf[0].ToString().Trim();
+                                    SqlCommand commandbedryf = new SqlCommand("SELECT bedrnm FROM bedryf", conn2) { CommandTimeout = SQLTimeout };
+                                    using (SqlDataReader readerbedrf = commandbedryf.ExecuteReader())
+                                    {
+                                        // When bedryf has several rows, the last company name read is the
+                                        // one used.
+                                        while (readerbedrf.Read())
+                                        {
+                                            bedrijfNaam = readerbedrf[0].ToString().Trim();
+                                        }
+                                    }
                                 }
 
                                 administraties.Add(databaseNaam,
@@ -544,6 +549,7 @@ namespace ObriZa
                                 Logger.Write(ex);
                             }
                         }
+                    }
                     }
                 }
 
