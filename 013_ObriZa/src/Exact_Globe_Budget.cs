@@ -209,9 +209,9 @@ namespace ObriZa
      SqlCommand cmd = new SqlCommand(sql, sqlcon) { CommandTimeout = this.SQLTimeout };
 
      object value = cmd.ExecuteScalar();
-     // If the period is missing, the query returns no row and value is null; datumTot stays unset
-     // and is worked out below.
-     if (value != null)
+     // If the period is missing, the query returns no row and value is null (or DBNull for MAX);
+     // datumTot stays unset and is worked out below.
+     if (value != null && value != DBNull.Value)
       datumTot = DateTime.Parse(value.ToString());
 
      sqlcon.Close();
