@@ -219,9 +219,9 @@ namespace ObriZa
 
                     SqlCommand command = new SqlCommand(query, connectie) { CommandTimeout = SQLTimeout };
                     Object result = command.ExecuteScalar();
-                    // A missing row leaves einddatum null, and the month-based fallback below then
-                    // applies.
-                    if (result != null)
+                    // A missing row (or a DBNull from MAX) leaves einddatum null, and the
+                    // month-based fallback below then applies.
+                    if (result != null && result != DBNull.Value)
                         einddatum = DateTime.Parse(result.ToString());
 
                     connectie.Close();
@@ -254,7 +254,7 @@ namespace ObriZa
 
             // bepaal de query        
             String query2 = String.Empty;
-            switch (formulier.DatumType)
+            switch (((FrmExactGlobe)Formulier).DatumType)
             {
                 case ExactGlobeDatum.Rapportagedatum:
                     // Balance accounts (bal_vw 'B') add everything booked before begindatum as
@@ -482,7 +482,8 @@ namespace ObriZa
                     connectionStringBuilderA.ConnectTimeout = SQLTimeout;
                     connectionStringBuilderB.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection connectie = new SqlConnection(connectionStringBuilderA.ConnectionString);
+                    using (SqlConnection connectie = new SqlConnection(connectionStringBuilderA.ConnectionString))
+                    {
                     connectie.Open();
                     SqlCommand command = new SqlCommand("sp_databases", connectie) { CommandTimeout = SQLTimeout };
                     command.CommandType = System.Data.CommandType.StoredProcedure;
@@ -503,7 +504,8 @@ namespace ObriZa
                             {
                                 String omschrijving = String.Empty;
                                 connectionStringBuilderB.InitialCatalog = database;
-                                SqlConnection database_connectie = new SqlConnection(connectionStringBuilderB.ConnectionString);
+                                using (SqlConnection database_connectie = new SqlConnection(connectionStringBuilderB.ConnectionString))
+                                {
                                 if (database_connectie.State == ConnectionState.Closed)
                                 {
                                     database_connectie.Open();
@@ -517,6 +519,7 @@ namespace ObriZa
                                 {
                                     omschrijving = database_reader[0].ToString().Trim();
                                 }
+                                }
 
                                 // The display text contains the database name, which keeps the
                                 // values unique, and the reverse lookup in ConnectionString
@@ -528,6 +531,7 @@ namespace ObriZa
                                 Logger.Write(e);
                             }
                         }
+                    }
                     }
                 }
             }
