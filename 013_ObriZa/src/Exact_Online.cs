@@ -275,14 +275,14 @@ Boekjaar: {3}
             int resultCount = 0;
             int pageSize = 1000;
 
-            // Pages are fetched until the response carries no timestamp or returns fewer rows than
-            // its own page size. A page size of 0 in the response never stops the loop by size, so
-            // it then ends only on an empty timestamp.
+            // Pages are fetched until the response carries no timestamp, returns no rows, or returns
+            // fewer rows than its own page size. A page size of 0 in the response never stops the
+            // loop by size, so it then ends on an empty timestamp or an empty page.
             do
             {
-                // Every pass builds its request from the same requestUrl; the timestamp read from
-                // the previous page never goes into it.
-                httpRequest = (HttpWebRequest)WebRequest.Create(requestUrl);
+                // Every pass builds its request from requestUrl; after the first page the
+                // timestamp read from the previous page is added to it.
+                httpRequest = (HttpWebRequest)WebRequest.Create(string.IsNullOrEmpty(tijdsstempel) ? requestUrl : requestUrl + "&TSPaging=" + Uri.EscapeDataString(tijdsstempel));
                 httpRequest.CookieContainer = cookies;
                 httpRequest.Method = "GET";
 
@@ -386,7 +386,7 @@ Boekjaar: {3}
                     }
                 }
             }
-            while (!string.IsNullOrEmpty(tijdsstempel) && resultCount >= pageSize);
+            while (!string.IsNullOrEmpty(tijdsstempel) && resultCount > 0 && resultCount >= pageSize);
 
             #endregion Balansposities ophalen
 
@@ -542,29 +542,28 @@ Boekjaar: {3}
             // what gets sent as the Division.
             string requestUri = string.Format("{0}/Docs/ClearSession.aspx?Division={1}&Remember=3", urlExact, this.AdministratieID);
 
-            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(requestUri);
-            httpRequest.CookieContainer = cookies;
-            httpRequest.Method = "GET";
-
             // Proxy instellen
             ProxyData proxyData = ProxyData.Instance;
-            if (proxyData.UseProxy)
-            {
-                httpRequest.Proxy = proxyData.Proxy;
-            }
 
-            // Activation is requested up to three times in all, and only failed responses use up
+            // Activation is requested up to three times in all, and every response uses up
             // an attempt. The loop ends as soon as the reported current administration matches
-            // AdministratieID.
+            // AdministratieID; when it never does, the activation is reported as failed.
             while (!administratieActief && testen > 0)
             {
-                // The same request object is sent again on each pass, and the response is never
-                // disposed.
-                HttpWebResponse webResponse = (HttpWebResponse)httpRequest.GetResponse();
+                // Each pass sends a new request and disposes its response.
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(requestUri);
+                httpRequest.CookieContainer = cookies;
+                httpRequest.Method = "GET";
+                if (proxyData.UseProxy)
+                {
+                    httpRequest.Proxy = proxyData.Proxy;
+                }
 
+                using (HttpWebResponse webResponse = (HttpWebResponse)httpRequest.GetResponse())
+                {
                 if (webResponse.StatusCode != HttpStatusCode.OK)
                 {
-                    if (testen > 0)
+                    if (testen > 1)
                     {
                         testen--;
                     }
@@ -573,8 +572,18 @@ Boekjaar: {3}
                         throw new DBException(new Exception(webResponse.StatusCode + ": " + webResponse.StatusDescription), "Actieveer_Administratie_ExactOnline");
                     }
                 }
+                else
+                {
+                    testen--;
+                }
+                }
 
                 administratieActief = ControleerActiveAdministartie();
+            }
+
+            if (!administratieActief)
+            {
+                throw new DBException(new Exception("Division " + this.AdministratieID), "Actieveer_Administratie_ExactOnline");
             }
 
             #endregion Controleer of Administratie Actief is
