@@ -252,6 +252,7 @@ namespace ObriZa
 
                         GetMessages(new MemoryStream(resultArray), out message);
                         timestamp = GetTimeStamp(new MemoryStream(resultArray));
+                        url = string.Format(kostenplaatsenURL, new object[] { urlExact, partnerkey, jaar, 0, periode }) + "&TSPaging=" + Uri.EscapeDataString(timestamp);
 
                         resultCount = GetResultCount(new MemoryStream(resultArray));
                         pageSize = GetPageSize(new MemoryStream(resultArray));
@@ -285,7 +286,7 @@ namespace ObriZa
                         }
                     }
                 }
-                while (!string.IsNullOrEmpty(timestamp) && resultCount >= pageSize);
+                while (!string.IsNullOrEmpty(timestamp) && resultCount > 0 && resultCount >= pageSize);
             }
 
             DataTable result = new DataTable();
@@ -309,7 +310,7 @@ namespace ObriZa
 
 
             // Paging continues while the response carries a ts_d timestamp and the page came back
-            // full, meaning resultCount is at least pagesize.
+            // full and not empty, meaning resultCount is at least pagesize and above 0.
             do
             {
                 // Maak een nieuw request aan
@@ -331,6 +332,7 @@ namespace ObriZa
 
                     GetMessages(new MemoryStream(resultArray), out message);
                     timestamp = GetTimeStamp(new MemoryStream(resultArray));
+                    url = string.Format(balanceURL, new object[] { urlExact, partnerkey, jaar, 0, periode }) + "&TSPaging=" + Uri.EscapeDataString(timestamp);
 
                     resultCount = GetResultCount(new MemoryStream(resultArray));
                     pageSize = GetPageSize(new MemoryStream(resultArray));
@@ -477,7 +479,7 @@ namespace ObriZa
                     }
                 }
             }
-            while (!string.IsNullOrEmpty(timestamp) && resultCount >= pageSize);
+            while (!string.IsNullOrEmpty(timestamp) && resultCount > 0 && resultCount >= pageSize);
 
             return result;
         }
@@ -615,31 +617,38 @@ namespace ObriZa
             // Activeren van de administratie
             string url = string.Format(@"{0}/Docs/ClearSession.aspx?Division={1}&Remember=3", urlExact, AdministratieID);
 
-            // Maak een nieuw request aan
-            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
-            request.CookieContainer = cookies;
-            request.Method = "GET";
-
             //alle Proxy instellingen overnemen
             ProxyData proxySettings = ProxyData.Instance;
-            if (proxySettings.UseProxy)
-            {
-                request.Proxy = proxySettings.Proxy;
-            }
 
             // At most three attempts. After each one the division list is checked to see whether
             // the wanted administration is now current.
             while (!succes && tries > 0)
             {
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                // Maak een nieuw request aan
+                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
+                request.CookieContainer = cookies;
+                request.Method = "GET";
 
-                if (response.StatusCode != HttpStatusCode.OK && tries <= 0)
+                if (proxySettings.UseProxy)
                 {
-                    throw new DBException(new Exception(response.StatusCode + ": " + response.StatusDescription), "Actieveer_Administratie_ExactOnline");
+                    request.Proxy = proxySettings.Proxy;
+                }
+
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                {
+                    if (response.StatusCode != HttpStatusCode.OK && tries <= 0)
+                    {
+                        throw new DBException(new Exception(response.StatusCode + ": " + response.StatusDescription), "Actieveer_Administratie_ExactOnline");
+                    }
                 }
 
                 tries--;
                 succes = ControleerActiveAdministartie();
+            }
+
+            if (!succes)
+            {
+                throw new DBException(new Exception("Division " + AdministratieID), "Actieveer_Administratie_ExactOnline");
             }
         }
 
@@ -776,7 +785,7 @@ namespace ObriZa
             string rc = (string)xNav.Evaluate("string(/eExact/Topics/Topic/@pagesize)");
 
             // A missing pagesize is read as 0. Any count is then at least the page size, so the
-            // timestamp alone decides whether paging goes on.
+            // timestamp and an empty page decide whether paging goes on.
             if (string.IsNullOrEmpty(rc))
             {
                 return 0;
