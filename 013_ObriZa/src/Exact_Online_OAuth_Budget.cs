@@ -585,7 +585,12 @@ namespace ObriZa
                         }
                         while (!String.IsNullOrEmpty(timestamp) && count2 >= pageSize);
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        // Not stored, so the next refresh queries this division again.
+                        Logger.Write(ex.Message);
+                        continue;
+                    }
 
                     // Bewaar toch ook de administratie, dan kan je hem later eventueel tonen
                     if (!administratieIsBinnenBudget)
