@@ -170,13 +170,14 @@ namespace ObriZa
         public override void VoorbereidenInlezen()
         {
             #region Conversietabel
-            // The table is rebuilt on every call; if reading fails, it stays empty or partly
-            // filled and the error is only logged.
+            // The table is rebuilt on every call; if reading fails, the error is logged and
+            // rethrown.
             Conversietabel = new List<Conversierecord>();
             try
             {
                 string Tabbladnaam = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand);
                 string conStr = ConnectionString.Replace("@@", formulier.Importbestand);
+                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) conStr = conStr.Replace("Excel 12.0 Xml", "Excel 8.0");
                 using (OleDbConnection cnn = new OleDbConnection(conStr))
                 {
                     cnn.Open();
@@ -257,6 +258,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Logger.Write(ex);
+                throw;
             }
             #endregion
         }
