@@ -105,8 +105,8 @@ namespace ObriZa
 
         #region Inlezen data uit financieel pakket
         /// <summary>
-        /// Rebuilds Conversietabel from scratch on every call. Any error is logged and not
-        /// rethrown, so a failed read leaves the table empty or only partly filled.
+        /// Rebuilds Conversietabel from scratch on every call. Any error is logged and then
+        /// rethrown to the caller.
         /// </summary>
         public override void VoorbereidenInlezen()
         {
@@ -116,6 +116,7 @@ namespace ObriZa
             {
                 String SheetNaam = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand); // "Sheet1$";
                 String cs = connectionstring.Replace("@@", formulier.Importbestand);
+                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) cs = cs.Replace("Excel 12.0 Xml", "Excel 8.0");
 
                 using (OleDbConnection conn = new OleDbConnection(cs))
                 {
@@ -183,6 +184,7 @@ namespace ObriZa
             catch (Exception e)
             {
                 Logger.Write(e);
+                throw;
             }
         }
 
