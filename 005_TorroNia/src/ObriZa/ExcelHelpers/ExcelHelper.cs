@@ -219,9 +219,13 @@ namespace ObriZa.ExcelHelpers
         {
             long index = 0;
 
-            // When the workbook has no shared string part, index stays 0 and the cell still points
-            // at shared string 0.
+            // When the workbook has no shared string part, an empty one is created first.
             var stringTablePart = wbPart.GetPartsOfType<SharedStringTablePart>().FirstOrDefault(); //index = reference to string item
+            if (stringTablePart == null)
+            {
+                stringTablePart = wbPart.AddNewPart<SharedStringTablePart>();
+                stringTablePart.SharedStringTable = new SharedStringTable();
+            }
             if (stringTablePart != null)
             {
                 var item = stringTablePart.SharedStringTable.Elements<SharedStringItem>().FirstOrDefault(ssi => ssi.Text != null && ssi.Text.Text == waarde);
@@ -550,7 +554,12 @@ namespace ObriZa.ExcelHelpers
                                             // Shared string cells hold a zero-based index into the
                                             // table, resolved here to the actual text.
                                             SharedStringItem item = wbPart.SharedStringTablePart.SharedStringTable.Elements<SharedStringItem>().ElementAt(Int32.Parse(excelGeladenCell.CellValue.InnerText));
-                                            waarde = item.Text.Text;
+                                            waarde = item.Text != null ? item.Text.Text : String.Concat(item.Elements<Run>().Select(r => r.Text != null ? r.Text.Text : ""));
+                                        }
+                                        else if (excelGeladenCell.DataType != null && excelGeladenCell.DataType == CellValues.InlineString && excelGeladenCell.InlineString != null)
+                                        {
+                                            InlineString inline = excelGeladenCell.InlineString;
+                                            waarde = inline.Text != null ? inline.Text.Text : String.Concat(inline.Elements<Run>().Select(r => r.Text != null ? r.Text.Text : ""));
                                         }
                                         else
                                         {
