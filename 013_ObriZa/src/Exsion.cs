@@ -219,7 +219,16 @@ namespace ObriZa
             string speriode = (jaar % 100).ToString("00") + periode.ToString("00");
 
             //  Verkrijg volledige administratienaam                    
-            string administratiefulldetails = administraties.First(a => a.Value.Equals(Administratie)).Key;
+            string administratiefulldetails = null;
+            try
+            {
+                administratiefulldetails = administraties.First(a => a.Value.Equals(Administratie)).Key;
+            }
+            catch (Exception ex)
+            {
+                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                return dataTable;
+            }
             // The dictionary key is "database/consolidation/organisation". Index 1 is the
             // consolidation number passed as @orsnr, and index 2 is the top organisation whose
             // total is exported.
@@ -293,12 +302,46 @@ namespace ObriZa
                             if (niveau == 1)
                             {
                                 // Dit is een organisatienummer
-                                organisatiesaldo = new OrganisatieSaldo();
-                                organisatiesaldo.Orgnr = orgnr;
-                                organisatiesaldo.Percentage = percentage;
-                                organisatiesaldo.ConsType = contype;
-                                plattelijstorganisatiesaldi.Add(organisatiesaldo);
+                                organisatiesaldo = plattelijstorganisatiesaldi.FirstOrDefault(x => x.Orgnr == orgnr);
+                                if (organisatiesaldo == null)
+                                {
+                                    organisatiesaldo = new OrganisatieSaldo();
+                                    organisatiesaldo.Orgnr = orgnr;
+                                    organisatiesaldo.Percentage = percentage;
+                                    organisatiesaldo.ConsType = contype;
+                                    plattelijstorganisatiesaldi.Add(organisatiesaldo);
+                                }
                                 organisaties[1] = orgnr;
+
+                                // Eigen boekingen van de organisatie opnemen
+                                RekeningItem toprekitem = Rekeningen.FirstOrDefault(x => x.Nummer == reknr);
+                                if (toprekitem == null)
+                                {
+                                    Rekeningen.Add(new RekeningItem() { Nummer = reknr, Omschrijving = rekoms, Reknr = tempreknr, Rekoms = temprekoms, Orgnr = tempsuborgnr, Orgoms = tempsuborgoms, Saldibalans = saldibalansselectie });
+                                }
+
+                                VerloopItem topverlopitem = Verlopen.FirstOrDefault(x => x.Code == verlcode);
+                                if (topverlopitem == null)
+                                {
+                                    Verlopen.Add(new VerloopItem() { Code = verlcode, Omschrijving = verloms });
+                                }
+
+                                rekeningsaldo = organisatiesaldo.Rekeningsaldi.FirstOrDefault(x => x.Reknr == reknr);
+                                if (rekeningsaldo == null)
+                                {
+                                    rekeningsaldo = new RekeningSaldo();
+                                    rekeningsaldo.Reknr = reknr;
+                                    organisatiesaldo.Rekeningsaldi.Add(rekeningsaldo);
+                                }
+
+                                VerloopSaldo topverloopsaldo = rekeningsaldo.Verloopsaldi.FirstOrDefault(x => x.Verlcode == verlcode);
+                                if (topverloopsaldo == null)
+                                {
+                                    topverloopsaldo = new VerloopSaldo();
+                                    topverloopsaldo.Verlcode = verlcode;
+                                    rekeningsaldo.Verloopsaldi.Add(topverloopsaldo);
+                                }
+                                topverloopsaldo.Bedrag += waarde;
                             }
                             else
                             {
@@ -530,6 +573,7 @@ namespace ObriZa
             ExsionConsolidatie excs = null;
             ExsionOrganisatie exos = null;
             exsiondatabases = new List<ExsionDatabase>();
+            SqlConnection con = null;
             string[] organisaties = new string[100];
             try
             {
@@ -564,7 +608,7 @@ namespace ObriZa
                     builder.ConnectTimeout = SQLTimeout;
                     buildersub.ConnectTimeout = SQLTimeout;
 
-                    var con = new SqlConnection(builder.ConnectionString);
+                    con = new SqlConnection(builder.ConnectionString);
                     con.Open();
                     var cmd = new SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -584,13 +628,14 @@ namespace ObriZa
                             exdb = new ExsionDatabase();
                             exdb.Database = databasenaam;
                             exsiondatabases.Add(exdb);
+                            SqlConnection consub = null;
 
                             try
                             {
                                 string sql = "SELECT orsr.orsnr, orsb.orsoms, orsr.orsvlg, orsr.orsins, orsr.orgnr, orgb.orgoms FROM orsr JOIN orsb ON orsb.orsnr = orsr.orsnr JOIN orgb ON orgb.orgnr = orsr.orgnr ORDER BY orsr.orsnr, orsr.orsvlg";
                                 buildersub.InitialCatalog = databasenaam;
 
-                                var consub = new SqlConnection(buildersub.ConnectionString);
+                                consub = new SqlConnection(buildersub.ConnectionString);
                                 if (consub.State == ConnectionState.Closed)
                                 {
                                     consub.Open();
@@ -648,6 +693,11 @@ namespace ObriZa
                             {
                                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex); 
                             }
+                            finally
+                            {
+                                if (consub != null)
+                                    consub.Dispose();
+                            }
                         }
                     }
 
@@ -673,6 +723,11 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex); 
+            }
+            finally
+            {
+                if (con != null)
+                    con.Dispose();
             }
 
             // Falls back to the first entry when nothing was chosen yet.
