@@ -414,6 +414,8 @@ namespace ObriZa
             // Period key as two-digit year plus two-digit period. For example, jaar 2023 and
             // periode 4 give "2304".
             string nlr = (jaar % 100).ToString("00") + periode.ToString("00");
+            try
+            {
             // The key has the form "database/consolidation/organisation". First throws if the
             // current Administratie is not in the dictionary, and that exception ends up in the
             // catch below.
@@ -425,8 +427,6 @@ namespace ObriZa
             // account fields are empty.
             string query = "SELECT orsr.orsvlg, orsr.orsins, orsr.orgnr, orsr.orseig, jnlm.reknr, rekb.rekoms, jnlm.di1nr, di1b.di1oms, jnlm.jnlbdg, orsr.orstpe, (CASE WHEN rekb.rekalt <> '' THEN 'N' ELSE 'J' END), jnlm.orgnr_cor, orgb.orgoms FROM orsr LEFT JOIN jnlm ON jnlm.orgnr = orsr.orgnr AND jnlm.pernr = @pernr LEFT JOIN rekb ON rekb.reknr = jnlm.reknr LEFT JOIN di1b ON di1b.di1nr = jnlm.di1nr LEFT JOIN orgb ON orgb.orgnr = jnlm.orgnr_cor WHERE orsnr = @orsnr ORDER BY orsr.orsvlg";
             OrganisatieSaldo organisatiesaldo = null;
-            try
-            {
                 using (SQLConnection connec = new SQLConnection(ConnectionString))
                 {
                     connec.Open();
@@ -470,13 +470,19 @@ namespace ObriZa
                             ConsType actueletype = ConsType.Integral;
                             if (conssys == 2) actueletype = ConsType.Proportional;
 
-                            // A row at level 1 starts a root node. Its own journal amounts are
-                            // never stored, because only the else branch records balances.
+                            // A row at level 1 starts a root node, or reuses it for further
+                            // journal rows. Its own journal amounts are stored like any other node.
+                            OrganisatieSaldo suborganisatiesaldo = null;
                             if (editlevel == 1)
                             {
-                                organisatiesaldo = new OrganisatieSaldo() { Orgnr = orgnr, Percentage = percent, ConsType = actueletype };
-                                plattelijstorganisatiesaldi.Add(organisatiesaldo);
+                                organisatiesaldo = plattelijstorganisatiesaldi.FirstOrDefault(x => x.Orgnr == orgnr);
+                                if (organisatiesaldo == null)
+                                {
+                                    organisatiesaldo = new OrganisatieSaldo() { Orgnr = orgnr, Percentage = percent, ConsType = actueletype };
+                                    plattelijstorganisatiesaldi.Add(organisatiesaldo);
+                                }
                                 pathorg[1] = orgnr;
+                                suborganisatiesaldo = organisatiesaldo;
                             }
                             else
                             {
@@ -490,7 +496,7 @@ namespace ObriZa
                                 // builds the same key, and selsuborganisatie is matched against
                                 // it.
                                 orgnr = orgnr + "_" + parent;
-                                OrganisatieSaldo suborganisatiesaldo = organisatiesaldo.Organisatiesaldi.FirstOrDefault(x => x.Orgnr == orgnr);
+                                suborganisatiesaldo = organisatiesaldo.Organisatiesaldi.FirstOrDefault(x => x.Orgnr == orgnr);
                                 if (suborganisatiesaldo == null)
                                 {
                                     suborganisatiesaldo = new OrganisatieSaldo() { Orgnr = orgnr, Percentage = percent, ConsType = actueletype };
@@ -500,6 +506,11 @@ namespace ObriZa
                                     // the selected organisation is looked up.
                                     plattelijstorganisatiesaldi.Add(suborganisatiesaldo);
                                 }
+
+                                // The node is stored at its own level so that deeper rows can use
+                                // it as their parent.
+                                pathorg[editlevelref] = orgnr;
+                            }
                                 // Each distinct account key and verloop code is recorded once.
                                 // Their cross product drives the output loop.
                                 RekeningItem rekeningitem = Rekeningen.FirstOrDefault(x => x.Nummer == reknr);
@@ -530,11 +541,6 @@ namespace ObriZa
                                 // Amounts add up, so several journal rows for the same account and
                                 // code on one node are summed together.
                                 verloopsaldo.Bedrag += bed;
-
-                                // The node is stored at its own level so that deeper rows can use
-                                // it as their parent.
-                                pathorg[editlevelref] = orgnr;
-                            }
                         }
                     }
                     // The selected organisation may be a root key or a "child_parent" key. If no
@@ -698,7 +704,8 @@ namespace ObriZa
                     sqlc.ConnectTimeout = SQLTimeout;
                     sqlc2.ConnectTimeout = SQLTimeout;
 
-                    SQLConnection msqlc = new SQLConnection(sqlc.ConnectionString);
+                    using (SQLConnection msqlc = new SQLConnection(sqlc.ConnectionString))
+                    {
                     msqlc.Open();
 
                     SQLCommand mSqlReadExsionDatabases = new SQLCommand("sp_databases", msqlc) { CommandTimeout = SQLTimeout };
@@ -723,7 +730,8 @@ namespace ObriZa
                             {
                                 string queryec = "SELECT orsr.orsnr, orsb.orsoms, orsr.orsvlg, orsr.orsins, orsr.orgnr, orgb.orgoms FROM orsr JOIN orsb ON orsb.orsnr = orsr.orsnr JOIN orgb ON orgb.orgnr = orsr.orgnr ORDER BY orsr.orsnr, orsr.orsvlg";
                                 sqlc2.InitialCatalog = database;
-                                SQLConnection ec = new SQLConnection(sqlc2.ConnectionString);
+                                using (SQLConnection ec = new SQLConnection(sqlc2.ConnectionString))
+                                {
                                 if (ec.State == ConnectionState.Closed)
                                 {
                                     ec.Open();
@@ -770,6 +778,7 @@ namespace ObriZa
                                         pathorg[insvlg] = orgnr;
                                     }
                                 }
+                                }
                             }
                             catch(Exception exs) { Logger.Write(exs); }
                         }
@@ -790,6 +799,7 @@ namespace ObriZa
                     formulier.cmbExsionDatabase.SelectedValue = ecr;
                     formulier.cmbExsionConsolidatie.SelectedValue = s2e;
                     formulier.cmbExsionOrganisatie.SelectedValue = orsnrsel;
+                    }
                 }
             }
             catch (Exception ex)
