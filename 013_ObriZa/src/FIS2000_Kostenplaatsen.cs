@@ -371,12 +371,14 @@ namespace ObriZa
         /// <summary>
         /// The DSN text may carry extra fields separated by '|'. With 2 parts it names the company;
         /// with 4 parts it names company, year and library, and a '.' is appended to the library.
-        /// Any other count leaves the earlier values unchanged. Non-empty form settings always take
-        /// precedence.
+        /// Any other count leaves them empty. Non-empty form settings always take precedence.
         /// </summary>
         private void BepaalGegevensUitDSN(string koppeling)
         {
             #region BepaalGegevensUitKoppeling
+            BedrijfscodeRekeningschema = "";
+            JaarRekeningschema = "";
+            Bibliotheek = "";
             string[] drijfgegevens = koppeling.Split(new char[] { '|' });
 
             if (drijfgegevens.Count() == 2)
