@@ -407,9 +407,9 @@ namespace ObriZa {
         public override string Validate() {
             string message = null;
 
-            // Dereferences formulier, which is null until Formulier has been read and again after
-            // the form is disposed.
-            if (string.IsNullOrEmpty(formulier.Gebruikersnaam)) {
+            // Falls back to the stored username while formulier is null, which is before Formulier
+            // has been read and again after the form is disposed.
+            if (string.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : Username)) {
                 message = "AccountRequiered";
             }
 
