@@ -510,9 +510,8 @@ namespace ObriZa
         {
             string result = null;
 
-            // This reads the form field directly, so it depends on Formulier having been accessed
-            // first.
-            if (string.IsNullOrEmpty(formulier.Gebruikersnaam))
+            // This reads the form field when the form exists, and the stored user name otherwise.
+            if (string.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : Username))
             {
                 result = "AccountRequiered";
             }
