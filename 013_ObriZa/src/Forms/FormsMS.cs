@@ -81,6 +81,7 @@ namespace ObriZa.Forms
 
             MelveVik.PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, -1d);
             MelveVik.PCSchermLayout.ZetTeksten(this, null, KoppelLabelsAanControls());
+            VulVeldenVoor();
         }
 
         #endregion      
@@ -341,8 +342,8 @@ namespace ObriZa.Forms
                 var bytes = encoding.GetBytes(data);
                 // The body has to be written to the request stream before GetResponse, which sends
                 // the request.
-                var newStream = request.GetRequestStream();
-                newStream.Write(bytes, 0, bytes.Length);
+                using (var newStream = request.GetRequestStream())
+                    newStream.Write(bytes, 0, bytes.Length);
                 using (HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse())
                 {
                     if (httpResponse.StatusCode == HttpStatusCode.OK)
