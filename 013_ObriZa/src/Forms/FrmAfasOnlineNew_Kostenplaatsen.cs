@@ -75,9 +75,9 @@ namespace ObriZa.Forms
                     // shifted up.
                     this.lblVerbijzonderingVerplichtKP.Location = new Point(271, 37);
 
-                    // A height of 63 matches the two-row layout of the plain form and crops the
-                    // cost-carrier and history rows below it.
-                    this.Size = new Size(700, 63);
+                    // The width is set to 700; the height is kept so the cost-carrier and history
+                    // rows below stay visible.
+                    this.Size = new Size(700, this.Size.Height);
                 }
             }
         }
