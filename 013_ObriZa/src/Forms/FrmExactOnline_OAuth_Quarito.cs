@@ -343,8 +343,8 @@ namespace ObriZa.Forms
                     }
                 }
                 // Controleren of we het max heeft bereikt
-                int restCalls = int.Parse(response.Headers.Get("X-RateLimit-Minutely-Remaining"));
-                if (restCalls == 0)
+                int restCalls;
+                if (int.TryParse(response.Headers.Get("X-RateLimit-Minutely-Remaining"), out restCalls) && restCalls == 0)
                 {
                     // This does not call the service again; it only makes the next GetResponse
                     // call wait a full minute from now before sending.
