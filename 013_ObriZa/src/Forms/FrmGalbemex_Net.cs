@@ -151,6 +151,7 @@ namespace ObriZa.Forms
                 if (!string.IsNullOrEmpty(authState.AccessToken))
                 {
                     txtAccessToken.Text = authState.AccessToken;
+                    txtTokenType.Text = "Bearer";
                     txtRefreshToken.Text = authState.RefreshToken;
                     // AccessTokenExpirationUtc is nullable; when it is null this stores an empty
                     // string, which later counts as expired.
@@ -267,11 +268,12 @@ namespace ObriZa.Forms
             // list, so a failure and an empty answer look the same to the caller.
             try
             {
-                WebResponse response;
-                response = request.GetResponse();
-
-                StreamReader sr = new StreamReader(response.GetResponseStream());
-                string inhoud = sr.ReadToEnd();
+                string inhoud;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+                {
+                    inhoud = sr.ReadToEnd();
+                }
 
                 // The body must be a JSON array of T; a top-level object makes deserialising
                 // throw.
