@@ -29,6 +29,7 @@ namespace ObriZa.Forms
             PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, -1);
             // Only the server URL label is linked to a control for text setup.
             PCSchermLayout.ZetTeksten(this, (ValidationProvider)null, KoppelLabelsAanControls());
+            VulVeldenVoor();
         }
 
         private Dictionary<Label, Control> KoppelLabelsAanControls()
