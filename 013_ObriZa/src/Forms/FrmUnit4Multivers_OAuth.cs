@@ -355,6 +355,7 @@ namespace ObriZa.Forms
                         byte[] encodedBodyBytes = new UTF8Encoding().GetBytes(httpBody);
                         Stream requestStream = httpWebRequest.GetRequestStream();
                         requestStream.Write(encodedBodyBytes, 0, encodedBodyBytes.Length);
+                        requestStream.Close();
 
                         using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
                         {
@@ -404,6 +405,7 @@ namespace ObriZa.Forms
                     byte[] encodedBodyBytes = new UTF8Encoding().GetBytes(httpBody);
                     Stream requestStream = httpWebRequest.GetRequestStream();
                     requestStream.Write(encodedBodyBytes, 0, encodedBodyBytes.Length);
+                    requestStream.Close();
 
                     using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
                     {
@@ -530,8 +532,10 @@ namespace ObriZa.Forms
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.Write(ex);
+                throw;
             }
             return result;
         }
