@@ -59,6 +59,8 @@ namespace ObriZa.Forms
         {
             // Also runs when the selection is changed in code, such as through the XGramDSN
             // setter.
+            if (cbXGramDSN.SelectedItem == null)
+                return;
             SettingsDBKoppeling.XgramDns = cbXGramDSN.SelectedItem.ToString();
         }
 
