@@ -244,8 +244,8 @@ namespace ObriZa {
             int take = 1000;
             List<Mutatie> mutaties = new List<Mutatie>();
             // Pages of 1000 rows are fetched until one comes back empty. A failed call or
-            // unreadable answer is swallowed and also ends the loop, so the saved list may then be
-            // incomplete without any message.
+            // unreadable answer is logged and rethrown, so the saved file is not replaced by an
+            // incomplete list.
             for (; ; ) {
                 rekeningNodeList = null;
                 try {
@@ -254,7 +254,11 @@ namespace ObriZa {
                     xmlDoc.XmlResolver = null;
                     xmlDoc.LoadXml(xmlantwoord);      
                     rekeningNodeList = xmlDoc.SelectNodes("/AfasGetConnector/Lanlerix_Financiele_mutaties_Maatwerk");
-                } catch {
+                } catch (Exception exc) {
+                    Logger.Write(exc);
+                    voortgang.Afsluiten();
+                    voortgang.Close();
+                    throw;
                 }
                 if (rekeningNodeList == null || rekeningNodeList.Count == 0)
                     break;
@@ -291,7 +295,7 @@ namespace ObriZa {
                         Voertuig_Categorie = BepaalWaarde(xn, "Voertuig_categorie", VeldType.Tekst),
                         Inbreng_Datum = BepaalWaarde(xn, "Inbreng_datum", VeldType.Datum),
                         Advies_Verkooplimiet = BepaalWaarde(xn, "Advies_verkoop_limiet", VeldType.Getal),
-                        Limiet_Bedrag = BepaalWaarde(xn, "Advies_verkoop_limiet", VeldType.Getal),
+                        Limiet_Bedrag = BepaalWaarde(xn, "Limiet_bedrag", VeldType.Getal),
                         Verkoper = BepaalWaarde(xn, "Verkoper", VeldType.Tekst),
                         Bieder = BepaalWaarde(xn, "Bieder", VeldType.Tekst),
                         Land = BepaalWaarde(xn, "Land", VeldType.Tekst),
@@ -306,7 +310,7 @@ namespace ObriZa {
                         Eurotax_Handelswaarde = BepaalWaarde(xn, "Eurotax_Handelswaarde", VeldType.Getal),
                         Eurotax_Verkoopwaarde = BepaalWaarde(xn, "Eurotax_Verkoopwaarde", VeldType.Getal),
                         Waarde_Vermindering = BepaalWaarde(xn, "Waarde_vermindering", VeldType.Getal),
-                        Herstel_Kosten = BepaalWaarde(xn, "Waarde_vermindering", VeldType.Getal),
+                        Herstel_Kosten = BepaalWaarde(xn, "Herstel_kosten", VeldType.Getal),
                         Totaal_Biedingen = BepaalWaarde(xn, "Totaal_biedingen", VeldType.Getal),
                         Aantal_X_Geveild = BepaalWaarde(xn, "Aantal_x_geveild", VeldType.Getal),
                         Gemiddeld_Bod = BepaalWaarde(xn, "Gemiddeld_bod", VeldType.Getal),
@@ -496,9 +500,9 @@ namespace ObriZa {
                 }
 
             } catch (Exception exc) {
-                // Failures are only logged; the user sees an empty list of administrations and no
-                // error message.
+                // Failures are logged and shown to the user.
                 Logger.Write(exc);
+                MessageBox.Show(exc.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
