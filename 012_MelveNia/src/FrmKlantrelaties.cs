@@ -1101,7 +1101,7 @@ namespace MelveNia
         {
             // The filter is stored before the placeholder is put back, so an emptied box searches
             // for nothing.
-            Hoofdscherm.KlantrelatieFilter = txtFilter.Text;
+            Hoofdscherm.KlantrelatieFilter = txtFilter.Text == Taalmodule.GetInstance().ControlTekst("Lanlerix", "ZoekenInAdministraties", "") ? "" : txtFilter.Text;
             ToonKlantrelaties(false);
 
             if(string.IsNullOrEmpty(txtFilter.Text))
