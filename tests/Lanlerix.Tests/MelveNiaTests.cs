@@ -64,7 +64,7 @@ namespace Lanlerix.Tests
         /// <summary>
         /// Runs a handler of the screen as its button does; message boxes are clicked away and counted.
         /// </summary>
-        private static int Klik(Form scherm, string handler)
+        private static int Klik(Control scherm, string handler)
         {
             return Wegklikken(() => scherm.GetType().GetMethod(handler, Privaat).Invoke(scherm, new object[] { null, EventArgs.Empty })).Count;
         }
@@ -297,6 +297,26 @@ namespace Lanlerix.Tests
             var gelezen = Gelezen(hoofdscherm.Bronbestand).DataContainersAlsPlatteLijst;
             Assert.Equal(100m, gelezen["1.0"].BedragJournaliseringDebet);
             Assert.Equal(100m, gelezen["1.1"].BedragJournaliseringCredit);
+        }
+
+        /// <summary>
+        /// A journal entry with details in periods 2 and 3 (same Id) gets one row; saving with no details at all (no
+        /// totals footer) shows no error.
+        /// </summary>
+        [Fact]
+        public void Journaliseren_GegevensInTweePeriodes_EenRij_ZonderGegevensOpgeslagen()
+        {
+            var klant = Klant("Journaal Twee Periodes");
+            var hoofdscherm = Hoofdscherm(klant, Bron(klant));
+            hoofdscherm.Journaalposten.Add("1.0", hoofdscherm.Bronbestand.DataContainersAlsPlatteLijst["1.0"]);
+            foreach (int periode in new[] { 2, 3 })
+                hoofdscherm.Journaalpostgegevens.Add(new Journaalpostgegeven { Jaar = 2024, Periode = periode, Id = "1.0", Opmerking = "Afschrijving" });
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmJournaliseren, true);
+            Assert.Single(scherm.Controls.Find("pnlJournalisering", true).First().Controls.OfType<UctrlJournalisering>().Where(r => r.DataContainer != null));
+
+            hoofdscherm.Journaalpostgegevens.Clear();
+            scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmJournaliseren, true);
+            Assert.Equal(0, Klik(scherm, "Opslaan_Click"));
         }
 
         [Fact]
