@@ -497,6 +497,29 @@ namespace Lanlerix.Tests
         }
 
         /// <summary>
+        /// In FrmInlezenConsolidatie the first of three subsidiaries is deleted, then the next one moved down: the rows of
+        /// the panel follow the order of the consolidation.
+        /// </summary>
+        [Fact]
+        public void InlezenConsolidatie_DochterVerwijderdEnVolgendeOmlaag_RijenInDeVolgordeVanDeConsolidatie()
+        {
+            var dochters = new[] { Klant("Volgorde A"), Klant("Volgorde B"), Klant("Volgorde C") };
+            var hoofdscherm = Hoofdscherm();
+            Klik((Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmConsolidatieGegevens, true), "pctbNieuw_Click");
+            Veld<TextBox>(hoofdscherm.GetoondScherm, "txtConsolidatie").Text = "Holding Volgorde";
+            foreach (var dochter in dochters)
+                hoofdscherm.Consolidatie.Dochters.Add(dochter, 100);
+            var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmInlezenConsolidatie, true);
+            Func<IEnumerable<UctrlDochter>> rijen = () => scherm.Controls.Find("pnlDochters", true).First().Controls.OfType<UctrlDochter>().Where(r => r.UctrlType == uctrlType.Rij);
+
+            Klik(rijen().Single(r => r.Handelsnaam == "Volgorde A"), "Verwijderen_Click");
+            Klik(rijen().Single(r => r.Handelsnaam == "Volgorde B"), "pctbDown_Click");
+
+            Assert.Equal(new[] { "Volgorde C", "Volgorde B" }, hoofdscherm.Consolidatie.Dochters.Select(x => x.Key.Handelsnaam));
+            Assert.Equal(new[] { "Volgorde C", "Volgorde B" }, rijen().Select(r => r.Handelsnaam));
+        }
+
+        /// <summary>
         /// A tree combo with nodes, drawn by PCSchermLayout.TekenVelden on a screen, stays hidden when code hides it.
         /// </summary>
         [Fact]
