@@ -20,7 +20,7 @@ namespace ObriZa
             get
             {
                 // The companies are matched on display name and the current database; null when no
-                // match, and Inlezen then fails on BedrijfsnaamDB.
+                // match, and Inlezen then loads the list once more before it gives up.
                 return administraties.Where(
                     admin => admin.Value.Equals(this.Administratie) &&
                         admin.Key.Database.Equals(this.Database))
@@ -141,6 +141,10 @@ namespace ObriZa
 
             #region bepaal periode
 
+            if (AdministratieID == null)
+                GetAdministraties();
+            if (AdministratieID == null)
+                throw new Exception("Selecteer eerst een administratie");
             // Reads the accounting periods from one year before to one year after, so that a
             // fiscal year that does not start in January is still found.
             sqlText = string.Format("SELECT [Starting Date]"
@@ -200,8 +204,7 @@ namespace ObriZa
                                 van = startingdate.AddDays(28);
                                 break;
                             default:
-                                van = DateTime.MinValue;
-                                break;
+                                throw new DBException(new Exception(string.Format("Aantal periodes niet ondersteund voor berekening. Aantal: {0} Periode: {1} Jaar: {2}", KlantRelatie.AantalPeriodes.Key, periode, jaar)), "Bepalen_Periode");
                         }
                     }
                     else
