@@ -149,6 +149,9 @@ namespace ObriZa
                 // caught below and yields an empty table.
                 DateTime startPeriode = van.Value;
                 DateTime eindePeriode = tot.Value;
+                // formulier is only created through the Formulier property, so it is read here to
+                // make sure the settings form exists before its values are used.
+                formulier = (FrmMs_Dyn_365_bc_OP_BA)Formulier;
                 // Dates are written as yyyy-MM-dd so the filter text does not depend on the
                 // current culture.
                 string query = String.Format("{0}/Company('{1}')/trialBalance?$filter=dateFilter ge {2} and dateFilter le {3}",
