@@ -193,5 +193,52 @@ namespace Lanlerix.Tests
 
             Assert.Equal(TaskStatus.RanToCompletion, verbinding.Status);
         }
+
+        /// <summary>
+        /// Exact Financials through a DSN of unixODBC's odbc.ini on a SQLite database with the 560 layout (admdat,
+        /// ledger, ledtrs): the last period of the year takes in the closing period 13.
+        /// </summary>
+        [Fact]
+        public void ExactFinancials_LaatstePeriode_TeltDeAfsluitperiodeMee()
+        {
+            string db = Exportbestand("exact.db"), oud = Environment.GetEnvironmentVariable("ODBCINI");
+            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[Exact proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
+            using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
+            {
+                verbinding.Open();
+                foreach (string sql in new[] { "CREATE TABLE admdat (adm_nr INTEGER, adm_name TEXT)", "CREATE TABLE ledger (adm_nr INTEGER, acc_nr TEXT, description TEXT)",
+                    "CREATE TABLE ledtrs (adm_nr INTEGER, acc_nr TEXT, fin_yr INTEGER, period INTEGER, amt_def_cur REAL)",
+                    "INSERT INTO admdat VALUES (2, 'Bakker')", "INSERT INTO ledger VALUES (2, '1000', 'Kas')",
+                    "INSERT INTO ledtrs VALUES (2, '1000', 2024, 1, 100), (2, '1000', 2024, 13, 50)" })
+                    new OdbcCommand(sql, verbinding).ExecuteNonQuery();
+            }
+            try
+            {
+                var koppeling = new Exact_Financials();
+                var scherm = (ObriZa.Forms.FrmExactFinancials)koppeling.Formulier;
+                scherm.ExactFinancialsDSN = "Exact proef";
+                scherm.SettingChanged();
+                Assert.Equal(new[] { "Bakker (Exact proef/2)" }, koppeling.Administraties);
+
+                DataTable tabel = Inlezen(koppeling, "Bakker (Exact proef/2)", 12, 2024);
+
+                Assert.Equal("Kas;150;0", Rij(tabel, "1000"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
+
+        /// <summary>e-Boekhouden with a chosen administration that is not in its (empty) list: reading stops with a message, not a crash in the preparation.</summary>
+        [Fact]
+        public void EBoekhouden_AdministratieNietInDeLijst_MeldtDatBijHetInlezen()
+        {
+            var koppeling = new EBoekhouden();
+            koppeling.Formulier.Controls["txtGebruikersnaam"].Text = "gebruiker";
+
+            var fout = Assert.Throws<Exception>(() => Inlezen(koppeling, "Bakker", 1, 2024));
+            Assert.Equal("Selecteer eerst een administratie", fout.Message);
+        }
     }
 }
