@@ -49,7 +49,7 @@ namespace TorroNia.SBR_GeneratorService {
         private System.Threading.SendOrPostCallback ListCommunityMembershipsOperationCompleted;
         
         public SemansysDocumentGeneratorWebService() {
-            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "http://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "GeneratorService.asmx";
+            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "https://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "GeneratorService.asmx";
         }
         
         public event GenerateDocumentCompletedEventHandler GenerateDocumentCompleted;
