@@ -48,7 +48,7 @@ namespace TorroNia.SBR_ClientManagement {
 
         /// <remarks/>
         public SemansysClientManagementWebService() {
-            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "http://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "SemansysClientManagement.asmx";
+            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "https://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "SemansysClientManagement.asmx";
         }
         
         /// <remarks/>
