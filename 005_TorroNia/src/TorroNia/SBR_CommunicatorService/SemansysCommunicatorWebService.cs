@@ -95,7 +95,7 @@ namespace TorroNia.SBR_CommunicatorService {
         
         /// <remarks/>
         public SemansysCommunicatorWebService() {
-            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "http://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "CommunicatorService.asmx";
+            this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "https://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "CommunicatorService.asmx";
         }
 
         /// <remarks/>
