@@ -98,7 +98,7 @@ namespace TorroNia.SBR_TaxonomyBrowser {
         private System.Threading.SendOrPostCallback ListCommunityMembershipsOperationCompleted;
         
         public SemansysTaxonomyBrowserWebService() {
-			this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "http://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "TaxonomyBrowser.asmx";
+			this.Url = (BelvaRix.ConfigMgr.SBRTesten ? "https://www.xbrlone.com/pre-webservices/" : "https://www.xbrlone.com/webservices2020/") + "TaxonomyBrowser.asmx";
         }
         
         public event LoadTaxonomyCompletedEventHandler LoadTaxonomyCompleted;
