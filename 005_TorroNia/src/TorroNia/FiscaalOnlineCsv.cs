@@ -491,7 +491,7 @@ namespace TorroNia
                 }
             }
 
-            // A write failure is only logged. The user then gets no completion message.
+            // A write failure is logged and shown instead of the completion message.
             try
             {
                 System.IO.File.WriteAllText(formulier.FileToSave, sb.ToString());
@@ -500,6 +500,7 @@ namespace TorroNia
             catch (Exception e)
             {
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e.Message);
+                MessageBox.Show(e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
