@@ -853,7 +853,7 @@ namespace TorroNia
             try
             {
                 // Writing overwrites any existing file. If the write or the message fails, the
-                // error is only logged and no failure message is shown to the user.
+                // error is logged and shown to the user.
                 File.WriteAllText(formulier.FileToSave, exportBuilder.ToString());
 
                 string message = Taalmodule.GetInstance().Melding(formulier.Name, "Genereren_ExportVoltooid");
@@ -862,6 +862,7 @@ namespace TorroNia
             catch (Exception e)
             {
                 Logger.Write(e.Message);
+                MessageBox.Show(e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
