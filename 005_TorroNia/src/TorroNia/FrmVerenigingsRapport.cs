@@ -64,9 +64,9 @@ namespace TorroNia
                     var mogelijkeRapportages = rapportageTemplates.Where(bestandspad => bestandspad.IndexOf(Path.DirectorySeparatorChar + "MO_") > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + "MV_") > 0);
                     foreach (var rapportageTemplate in mogelijkeRapportages)
                     {
-                        // The key is the file name without extension. Two templates with the same
-                        // name in different folders make Add throw an ArgumentException.
-                        _lijstMetMogelijkeRapportages.Add(Path.GetFileNameWithoutExtension(rapportageTemplate), rapportageTemplate);
+                        // The key is the file name without extension. Two templates differing only
+                        // in extension share one entry; the last one listed is kept.
+                        _lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(rapportageTemplate)] = rapportageTemplate;
                     }
                 }
                 return _lijstMetMogelijkeRapportages;
