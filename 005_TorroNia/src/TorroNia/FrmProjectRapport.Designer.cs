@@ -126,7 +126,7 @@ namespace TorroNia
 
                     foreach (string volledigPad in rapportages.Where(filter))
                     {
-                        _lijstMetMogelijkeRapportages.Add(Path.GetFileNameWithoutExtension(volledigPad), volledigPad);
+                        _lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(volledigPad)] = volledigPad;
                     }
                 }
                 return _lijstMetMogelijkeRapportages;
