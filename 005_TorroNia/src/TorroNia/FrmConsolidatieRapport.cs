@@ -195,9 +195,8 @@ namespace TorroNia
                     foreach (var volledigPad in lijstMetMogelijkeRapportages.Where(isRapport))
                     {
                         // The key is the file name without extension. Two templates that differ
-                        // only in extension make Add throw ArgumentException.
-                        _lijstMetMogelijkeRapportages.Add(Path.GetFileNameWithoutExtension(volledigPad),
-                                                          volledigPad);
+                        // only in extension share one entry; the last one listed is kept.
+                        _lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(volledigPad)] = volledigPad;
                     }
                 }
 
