@@ -279,9 +279,9 @@ namespace TorroNia
 					where ((!string.IsNullOrEmpty(taalcode)) ? new bool?(x.Contains(taalcode)) : new bool?(!taalcodes.Any((string y) => x.Contains(y)))).Value
 					select x)
 					{
-						// The key is the file name without extension. Two paths with the same file
-						// name make Add throw ArgumentException.
-						this._lijstMetMogelijkeRapportages.Add(Path.GetFileNameWithoutExtension(current), current);
+						// The key is the file name without extension. Two templates differing only
+						// in extension share one entry; the last one listed is kept.
+						this._lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(current)] = current;
 					}
 				}
 				return this._lijstMetMogelijkeRapportages;
