@@ -219,10 +219,10 @@ namespace TorroNia
                             return !taalcodes.Any(y => x.Contains(y));
                     }
 
-                    // Keys are file names without extension, so two templates with the same name
-                    // in different folders make Add throw ArgumentException.
+                    // Keys are file names without extension, so two templates differing only in
+                    // extension share one entry; the last one listed is kept.
                     foreach (var rapportageTemplate in rapportageTemplates.Where(x => lijstFilter(x)))
-                        _lijstMetMogelijkeRapportages.Add(Path.GetFileNameWithoutExtension(rapportageTemplate), rapportageTemplate);
+                        _lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(rapportageTemplate)] = rapportageTemplate;
                 }
 
                 return _lijstMetMogelijkeRapportages;
