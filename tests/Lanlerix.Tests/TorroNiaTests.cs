@@ -423,5 +423,24 @@ namespace Lanlerix.Tests
             Assert.Equal(new[] { "Kantoor Utrecht", "Besloten vennootschap", "Bakkerijen" },
                 new[] { "cmbKantoor", "cmbRechtsvorm", "cmbSBICode" }.Select(n => Veld<ComboBox>(scherm, n)).Select(c => c.GetItemText(c.Items[0])));
         }
+
+        [Fact]
+        public void MirinixIndustries_TweeTemplatesDieAlleenInExtensieVerschillen_FormulierOpentMetEenKeuze()
+        {
+            string map = DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates();
+            string[] templates = { Path.Combine(map, "MO_Dubbel.xls"), Path.Combine(map, "MO_Dubbel.xlsx") };
+            Template(templates[1]);
+            File.Copy(templates[1], templates[0]);
+            try
+            {
+                Form formulier = new MirinixIndustries().Formulier;
+
+                Assert.Single(Veld<ComboBox>(formulier, "cmbRapportages").Items.Cast<string>(), t => t == "MO_Dubbel");
+            }
+            finally
+            {
+                Array.ForEach(templates, File.Delete);
+            }
+        }
     }
 }
