@@ -442,5 +442,23 @@ namespace Lanlerix.Tests
                 Array.ForEach(templates, File.Delete);
             }
         }
+
+        [Fact]
+        public void Presenter_ZonderStartenVanDePresenter_ZetDeBronbestandenKlaar()
+        {
+            Klantrelatie klant = Klant("Presenter B.V.");
+            var export = new Presenter { Klantrelatie = klant };
+            Form formulier = export.Formulier;
+            Veld<ComboBox>(formulier, "cmbPeriode1").SelectedIndex = 0;
+            Veld<ComboBox>(formulier, "cmbPeriode2").SelectedIndex = 0;
+            string map = Path.GetDirectoryName(Exportbestand("presenter"));
+            Directory.CreateDirectory(Path.Combine(map, "lanlerix"));
+            Veld<TextBox>(formulier, "txtExportLocatie").Text = map;
+
+            // The batch passes no progress handlers; the Presenter program is not installed here.
+            export.Export(null, null);
+
+            Assert.Single(Directory.GetFiles(Path.Combine(map, "lanlerix"), "*.xml"));
+        }
     }
 }
