@@ -460,5 +460,26 @@ namespace Lanlerix.Tests
 
             Assert.Single(Directory.GetFiles(Path.Combine(map, "lanlerix"), "*.xml"));
         }
+
+        [Fact]
+        public void ExcelHelper_ReadExcelFile_LeestTekstDieInDeCelZelfStaat()
+        {
+            string xlsx = Exportbestand("balans.xlsx");
+            using (var document = SpreadsheetDocument.Create(xlsx, SpreadsheetDocumentType.Workbook))
+            {
+                var workbookPart = document.AddWorkbookPart();
+                var sheetPart = workbookPart.AddNewPart<WorksheetPart>();
+                sheetPart.Worksheet = new Worksheet(new SheetData(new Row(
+                    new Cell { CellReference = "A1", CellValue = new CellValue("4000") },
+                    new Cell { CellReference = "B1", DataType = CellValues.InlineString, InlineString = new InlineString(new Text("Lonen")) }) { RowIndex = 1 }));
+                workbookPart.Workbook = new Workbook(new Sheets(new Sheet { Id = workbookPart.GetIdOfPart(sheetPart), SheetId = 1, Name = "Balans" }));
+            }
+
+            using (var stream = File.OpenRead(xlsx))
+            {
+                var rij = ObriZa.ExcelHelpers.ExcelHelper.ReadExcelFile(stream).Sheets.First().Rows.First();
+                Assert.Equal("Lonen", ObriZa.ExcelHelpers.ExcelHelper.GetCelString(rij, 2));
+            }
+        }
     }
 }
