@@ -252,7 +252,8 @@ namespace ObriZa
                     csBuilderMaster.ConnectTimeout = SQLTimeout;
                     csBuilder.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection connectionMaster = new SqlConnection(csBuilderMaster.ConnectionString);
+                    using (SqlConnection connectionMaster = new SqlConnection(csBuilderMaster.ConnectionString))
+                    {
                     connectionMaster.Open();
 
                     // sp_databases lists every database on the server, each of which is probed for
@@ -279,7 +280,8 @@ namespace ObriZa
                                 string officeDesc = String.Empty;
                                 csBuilder.InitialCatalog = scMo_databases;
 
-                                SqlConnection connection = new SqlConnection(csBuilder.ConnectionString);
+                                using (SqlConnection connection = new SqlConnection(csBuilder.ConnectionString))
+                                {
                                 if (connection.State == ConnectionState.Closed)
                                 {
                                     connection.Open();
@@ -297,6 +299,7 @@ namespace ObriZa
                                     string naam = String.Format("{0}/{1}", scMo_databases, officeCode);
                                     administraties.Add(naam, String.Format("{0} ({1})", officeDesc, naam));
                                 }
+                                }
                             }
                             catch (Exception x)
                             {
@@ -305,6 +308,7 @@ namespace ObriZa
                                 Logger.Write(x);
                             }
                         }
+                    }
                     }
                 }
 
