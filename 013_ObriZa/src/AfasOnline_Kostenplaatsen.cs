@@ -131,7 +131,7 @@ namespace ObriZa
             }
 
             string filter = string.Format("<Filters><Filter FilterId=\"Filter1\"><Field FieldId=\"Verbijzonderingsas\" OperatorType=\"1\">{0}</Field></Filter></Filters>", formulier.Verbijzondering);
-            xmlstring = getconnector.GetData(formulier.EnvironmentID, formulier.Gebruikersnaam, formulier.Wachtwoord, null, "Lanlerix_Verbijzonderingscodes", null);
+            xmlstring = getconnector.GetData(formulier.EnvironmentID, formulier.Gebruikersnaam, formulier.Wachtwoord, null, "Lanlerix_Verbijzonderingscodes", filter);
             doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(xmlstring);
@@ -296,7 +296,7 @@ namespace ObriZa
 
         /// <summary>
         /// Rebuilds the connector with the form's current credentials and the service address of
-        /// this variant. Any failure is only logged, so the administration list then stays empty.
+        /// this variant. Any failure is logged and shown, and the administration list then stays empty.
         /// </summary>
         private void GetAdministraties()
         {
@@ -330,6 +330,7 @@ namespace ObriZa
             catch(Exception ex)
             {
                 Logger.Write(ex);
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
