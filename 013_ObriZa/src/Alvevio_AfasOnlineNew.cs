@@ -286,6 +286,7 @@ namespace ObriZa
             catch (Exception e)
             {
                 Logger.Write(e);
+                MessageBox.Show(e.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ;
             }
         }
