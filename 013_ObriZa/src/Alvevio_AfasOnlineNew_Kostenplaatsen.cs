@@ -426,9 +426,10 @@ namespace ObriZa
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown, so the caller sees only an empty or shorter
-                // administration list.
+                // Errors are logged and shown, not rethrown, so the caller sees only an empty or
+                // shorter administration list.
                 Logger.Write(ex);
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
