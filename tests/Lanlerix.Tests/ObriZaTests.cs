@@ -240,5 +240,78 @@ namespace Lanlerix.Tests
             var fout = Assert.Throws<Exception>(() => Inlezen(koppeling, "Bakker", 1, 2024));
             Assert.Equal("Selecteer eerst een administratie", fout.Message);
         }
+
+        /// <summary>A dBase table as AccountView writes it: header, field descriptors (name, type, length), 0x0D and
+        /// the 263-byte back link, then one record per row (a space flag, then the fields' bytes).</summary>
+        private static void Dbf(string pad, (string naam, char type, int lengte)[] velden, params byte[][] records)
+        {
+            using (var w = new BinaryWriter(File.Create(pad)))
+            {
+                w.Write((byte)0x30); w.Write(new byte[3]);
+                w.Write(records.Length); w.Write((short)(32 + 32 * velden.Length + 264)); w.Write((short)(1 + velden.Sum(v => v.lengte))); w.Write(new byte[20]);
+                foreach (var v in velden)
+                {
+                    w.Write(System.Text.Encoding.ASCII.GetBytes(v.naam.PadRight(11, '\0'))); w.Write((byte)v.type);
+                    w.Write(new byte[4]); w.Write((byte)v.lengte); w.Write(new byte[15]);
+                }
+                w.Write((byte)0x0D); w.Write(new byte[263]);
+                foreach (byte[] record in records) { w.Write((byte)' '); w.Write(record); }
+            }
+        }
+
+        private static byte[] Velden(params object[] waarden) =>
+            waarden.SelectMany(w => w is int i ? BitConverter.GetBytes(i) : w is long l ? BitConverter.GetBytes(l) : System.Text.Encoding.ASCII.GetBytes((string)w)).ToArray();
+
+        /// <summary>AccountView: the data folder typed on the screen, its administration read from a period table in which
+        /// a later period's start date is left empty (spaces), as AccountView stores it.</summary>
+        [Fact]
+        public void Accountview_LegeDatumInDePeriodetabel_WordtIngelezen()
+        {
+            string map = Path.GetDirectoryName(Exportbestand("x"));
+            Directory.CreateDirectory(Path.Combine(map, "sys_vfp"));
+            Directory.CreateDirectory(Path.Combine(map, "adm1"));
+            Dbf(Path.Combine(map, "sys_vfp", "adm_list.dbf"), new[] { ("ADM_CODE", 'C', 4), ("ADM_DESC", 'C', 10), ("ADM_DIR", 'C', 8) }, Velden("01  ", "Bakker    ", "adm1    "));
+            Dbf(Path.Combine(map, "adm1", "ADM_PER.dbf"), new[] { ("PER_NR", 'I', 4), ("START_DATE", 'D', 8) }, Velden(1, "20240101"), Velden(2, "        "));
+            Dbf(Path.Combine(map, "adm1", "gl_stat.dbf"), new[] { ("ACCT_NR", 'C', 4), ("ACT_CY", 'Y', 8), ("TRN_PER", 'I', 4) }, Velden("0100", 12505100L, 1), Velden("8000", -3000000L, 1));
+            Dbf(Path.Combine(map, "adm1", "ledger.dbf"), new[] { ("ACCT_NAME", 'C', 6), ("ACCT_NR", 'C', 4) }, Velden("Kas   ", "0100"), Velden("Omzet ", "8000"));
+            var koppeling = new Accountview();
+            Control veld = koppeling.Formulier.Controls.Find("txtInstallDir", true).Single();
+            try
+            {
+                veld.Text = map;
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(veld, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "01 - Bakker - adm1" }, koppeling.Administraties);
+
+                DataTable tabel = Inlezen(koppeling, "01 - Bakker - adm1", 1, 2024);
+
+                Assert.Equal("Kas;1250.51;0", Rij(tabel, "0100").Replace(',', '.'));
+                Assert.Equal("Omzet;0;300", Rij(tabel, "8000").Replace(',', '.'));
+            }
+            finally
+            {
+                SettingsDBKoppeling.AccountviewInstallDir = string.Empty;
+            }
+        }
+        /// <summary>AccountView: a data folder whose administration list holds no administrations shows an empty list.</summary>
+        [Fact]
+        public void Accountview_GeenAdministratiesInDeLijst_LegeLijst()
+        {
+            string map = Path.GetDirectoryName(Exportbestand("x"));
+            Directory.CreateDirectory(Path.Combine(map, "sys_vfp"));
+            Dbf(Path.Combine(map, "sys_vfp", "adm_list.dbf"), new[] { ("ADM_CODE", 'C', 4), ("ADM_DESC", 'C', 10), ("ADM_DIR", 'C', 8) });
+            var koppeling = new Accountview();
+            Control veld = koppeling.Formulier.Controls.Find("txtInstallDir", true).Single();
+            try
+            {
+                veld.Text = map;
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(veld, new object[] { EventArgs.Empty });
+
+                Assert.Empty(koppeling.Administraties);
+            }
+            finally
+            {
+                SettingsDBKoppeling.AccountviewInstallDir = string.Empty;
+            }
+        }
     }
 }
