@@ -99,5 +99,33 @@ namespace Lanlerix.Tests
                 scherm.Dispose();
             }
         }
+        // Asperion reads its administrations page by page from the API address on its screen, and a ledger answer
+        // without content (204) ends the paging instead of asking for the same page again.
+        [Fact]
+        public void Asperion_ReadsEveryPageOfAdministrationsAndStopsOnAnAnswerWithoutContent()
+        {
+            using (Server(out string basis, (verzoek, body) =>
+            {
+                if (verzoek.Url.AbsolutePath != "/api/administrations")
+                    return Tuple.Create(204, "application/json", "");
+                return verzoek.QueryString["page"] == "2"
+                    ? Tuple.Create(200, "application/json", "{\"_Data\":[{\"Id\":\"2\",\"Name\":\"Smit\"}],\"_Meta\":{}}")
+                    : Tuple.Create(200, "application/json", "{\"_Data\":[{\"Id\":\"1\",\"Name\":\"Bakker\"}],\"_Meta\":{\"NextPage\":\"" + verzoek.Url.GetLeftPart(UriPartial.Path) + "?page=2\"}}");
+            }))
+            {
+                var koppeling = new ObriZa.Asperion_OAuth();
+                var scherm = (FrmAsperion_OAuth)koppeling.Formulier;
+                scherm.Controls.Find("txtUrlAPI", true).Single().Text = basis + "api";
+                scherm.Controls.Find("txtAccessToken", true).Single().Text = "A1";
+                scherm.Controls.Find("txtAccessTokenExpire", true).Single().Text = DateTime.UtcNow.AddHours(1).ToString();
+                scherm.ControleerAccessToken();
+                scherm.SettingChanged();
+                Assert.Equal(new[] { "Bakker", "Smit" }, koppeling.Administraties);
+
+                koppeling.Administratie = "Smit";
+                Assert.True(System.Threading.Tasks.Task.Run(() => koppeling.VoorbereidenInlezen(1, 2024, 3, 2024)).Wait(10000));
+                scherm.Dispose();
+            }
+        }
     }
 }
