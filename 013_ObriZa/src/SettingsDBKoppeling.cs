@@ -2059,6 +2059,13 @@ namespace ObriZa
         public static string BepaalEersteWerkbladnaam(string importbestand)
         {
             var werkbladnaam = "";
+            // An old binary workbook is no XML package, so its sheets are listed by the provider.
+            if (importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase))
+                using (var cnn = new JetOleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + importbestand + ";Extended Properties=\"Excel 8.0;hdr=No;IMEX=1\""))
+                {
+                    cnn.Open();
+                    return cnn.GetOleDbSchemaTable(JetOleDb.OleDbSchemaGuid.Tables, null).Rows[0]["TABLE_NAME"].ToString();
+                }
             using (SpreadsheetDocument document = SpreadsheetDocument.Open(importbestand, false))
             {
                 // Sheets are keyed by SheetId, and First takes the first dictionary entry.
