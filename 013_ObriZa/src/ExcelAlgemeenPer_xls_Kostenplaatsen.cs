@@ -105,8 +105,7 @@ namespace ObriZa
         }
 
         /// <summary>
-        /// Fills Conversietabel with one record per usable row. Any failure is only logged, so a
-        /// partly read or empty table can result without any error being raised.
+        /// Fills Conversietabel with one record per usable row. Any failure is logged and rethrown.
         /// </summary>
         public override void VoorbereidenInlezen()
         {
@@ -116,6 +115,7 @@ namespace ObriZa
             {
                 var sheet1 = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand);
                 var cs = ConnectionString.Replace("@@", formulier.Importbestand);
+                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) cs = cs.Replace("Excel 12.0 Xml", "Excel 8.0");
 
                 using (var conn = new OleDbConnection(cs))
                 {
@@ -203,6 +203,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Logger.Write(ex);
+                throw;
             }
         }
 
