@@ -390,7 +390,7 @@ namespace ObriZa
 
         /// <summary>
         /// Must run before Inlezen, which reads Conversietabel; on any failure the error is logged
-        /// and the table stays empty or partial.
+        /// and rethrown.
         /// </summary>
         public override void VoorbereidenInlezen()
         {
@@ -399,6 +399,7 @@ namespace ObriZa
             {
                 string werkbladNaam = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand);
                 string ws = ConnectionString.Replace("@@", formulier.Importbestand);
+                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) ws = ws.Replace("Excel 12.0 Xml", "Excel 8.0");
                 using (OleDbConnection conn = new OleDbConnection(ws))
                 {
                     conn.Open();
@@ -494,6 +495,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Logger.Write(ex);
+                throw;
             }
         }
         public override DataTable Inlezen(int periode, int jaar)
