@@ -299,7 +299,10 @@ namespace ObriZa
         private void BepaalGegevensUitDSN(string koppeling)
         {
             // Accepts "DSN|company" or "DSN|company|year|library". Any other number of parts
-            // leaves the earlier values unchanged.
+            // leaves the values empty.
+            BedrijfscodeRekeningschema = "";
+            JaarRekeningschema = "";
+            Bibliotheek = "";
             string[] splitted = koppeling.Split('|');
             if (splitted.Count() == 2)
             {
