@@ -328,12 +328,12 @@ namespace ObriZa.Forms
                         s = streamreader.ReadToEnd();
                     }
                 }
-                // The minute budget is read from the X-RateLimit-Minutely-Remaining header;
-                // int.Parse throws if the header is absent or not a number. Only the value 0
+                // The minute budget is read from the X-RateLimit-Minutely-Remaining header; an
+                // absent header causes no pause. Only the value 0
                 // triggers the pause, so the last allowed call of a minute schedules the wait for
                 // the next call.
-                int a = int.Parse(response.Headers.Get("X-RateLimit-Minutely-Remaining"));
-                if (a == 0)
+                int a;
+                if (int.TryParse(response.Headers.Get("X-RateLimit-Minutely-Remaining"), out a) && a == 0)
                 {
                     // The pause is a fixed 60000 ms from now, not the server's own reset moment.
                     // Example: last call at 10:00:15 means the next call sleeps until 10:01:15.
