@@ -404,11 +404,10 @@ namespace ObriZa.Forms
                 /// wachten op de response van de server, kijken dus op de headers en het aantal
                 /// resterende calls. Bij null de tijd opnemen en wachten tot de minuut verstreken is.
                 /// Daarna weer verder doen, met de volgende call naar de server.
-                int restCalls = int.Parse(response.Headers.Get("X-RateLimit-Minutely-Remaining"));
+                int restCalls;
                 // When the header reports 0 calls left, the next call waits until one minute after
-                // this response. If the header is missing, int.Parse throws, so every response
-                // must carry X-RateLimit-Minutely-Remaining.
-                if (restCalls == 0)
+                // this response. A missing header causes no wait.
+                if (int.TryParse(response.Headers.Get("X-RateLimit-Minutely-Remaining"), out restCalls) && restCalls == 0)
                 {
                     resetTime = DateTime.Now.AddMilliseconds(60000);
                 }
