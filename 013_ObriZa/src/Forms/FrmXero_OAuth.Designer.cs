@@ -131,6 +131,7 @@ namespace ObriZa.Forms
 
                         System.IO.Stream stream = httpRequest.GetRequestStream();
                         stream.Write(bytes, 0, bytes.Length);
+                        stream.Close();
 
                         using (var httpResponse = (HttpWebResponse)httpRequest.GetResponse())
                         {
@@ -188,6 +189,7 @@ namespace ObriZa.Forms
 
                     System.IO.Stream stream = httpRequest.GetRequestStream();
                     stream.Write(bytes, 0, bytes.Length);
+                    stream.Close();
 
                     using (var httpResponse = (HttpWebResponse)httpRequest.GetResponse())
                     {
