@@ -90,6 +90,7 @@ namespace ObriZa.Forms
             // The form body must be written before GetResponse, which sends the request.
             Stream stream = request.GetRequestStream();
             stream.Write(formItems, 0, formItems.Length);
+            stream.Close();
             using (var webResponse = (HttpWebResponse)request.GetResponse())
             {
                 // Only 200 counts as success; any other status falls through to false.
