@@ -232,6 +232,7 @@ namespace ObriZa.Forms {
                             byte[] bytes = new UTF8Encoding().GetBytes( body );
                             Stream requestStream = http.GetRequestStream();
                             requestStream.Write( bytes, 0, bytes.Length );
+                            requestStream.Close();
 
 
                             // GetResponse throws for non-success statuses, so those end in the
@@ -291,6 +292,7 @@ namespace ObriZa.Forms {
                     byte[] bytes = new UTF8Encoding().GetBytes( body );
                     Stream requestStream = http.GetRequestStream();
                     requestStream.Write( bytes, 0, bytes.Length );
+                    requestStream.Close();
                     using ( var response = ( HttpWebResponse ) http.GetResponse() ) {
                         if ( response.StatusCode == HttpStatusCode.OK ) {
                             var sr = new StreamReader( response.GetResponseStream() );
