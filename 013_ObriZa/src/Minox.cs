@@ -366,6 +366,7 @@ namespace ObriZa
 
             Stream postStream = request.GetRequestStream();
             postStream.Write(byteArray, 0, byteArray.Length);
+            postStream.Close();
             MinoxTenants tenants = null;
             using (HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse())
             {
