@@ -46,6 +46,7 @@ namespace ObriZa.Galbemex_eAccounting
             if (response == null) return l;
             StreamReader sr = new StreamReader(response.GetResponseStream());
             var line = sr.ReadToEnd();
+            response.Close();
             var eaccountinglist = new MetaData<T>();
 
             try {
