@@ -271,6 +271,7 @@ namespace ObriZa.Pakketkoppeling
                     {
                         StreamReader sr = new StreamReader(response.GetResponseStream());
                         var jsonresponse = sr.ReadToEnd();
+                        response.Close();
 
                         var ashryder = JsonConvert.DeserializeObject<Company>(jsonresponse);
                         // The company settings describe a single company, so the list never holds
