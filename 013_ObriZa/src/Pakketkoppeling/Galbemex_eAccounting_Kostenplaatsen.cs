@@ -381,6 +381,7 @@ namespace ObriZa.Pakketkoppeling
                     {
                         StreamReader timereader = new StreamReader(getresponse.GetResponseStream());
                         string returnvalue = timereader.ReadToEnd();
+                        getresponse.Close();
 
                         ObriZa.Galbemex_eAccounting.Models.Company c = JsonConvert.DeserializeObject<ObriZa.Galbemex_eAccounting.Models.Company>(returnvalue);
                         // Only one administration is available, the company of the logged-in
