@@ -178,6 +178,7 @@ namespace ObriZa
                 try
                 {
                     string json = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                    response.Close();
                     // The payload is wrapped as {"value":[...]}. TrimStart removes any of the
                     // prefix's characters, not the exact prefix. It stops at the opening '[',
                     // which is not in that set, so the array is what remains to deserialize.
@@ -238,6 +239,7 @@ namespace ObriZa
                 try
                 {
                     string json = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                    response.Close();
                     if (json.StartsWith("{\"value\":"))
                         json = json.TrimStart("{\"value\":".ToCharArray()).TrimEnd("}".ToCharArray());
 
@@ -298,6 +300,7 @@ namespace ObriZa
                     try
                     {
                         string json = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                        response.Close();
                         if (json.StartsWith("{\"value\":"))
                             json = json.TrimStart("{\"value\":".ToCharArray()).TrimEnd("}".ToCharArray());
 
@@ -392,6 +395,7 @@ namespace ObriZa
                 try
                 {
                     string json = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                    response.Close();
                     if (json.StartsWith("{\"value\":"))
                         json = json.TrimStart("{\"value\":".ToCharArray()).TrimEnd("}".ToCharArray());
 
