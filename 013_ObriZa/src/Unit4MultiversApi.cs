@@ -152,6 +152,8 @@ namespace ObriZa
             // last one before that year is read.
             double progressiemax = Math.Max(jaartm - jaarstart, 1);
             // Doorloop alle jaren
+            try
+            {
             for (int jaartje = jaarstart; jaartje <= jaartm; jaartje++)
             {
                 // Voortgang
@@ -168,12 +170,15 @@ namespace ObriZa
                 select = "AccountId,CreditAmount,DebitAmount,FiscalYear,PeriodId";
                 AccountPeriodTotalInfoList.AddRange(formulier.Read<AccountPeriodTotalInfo>(routine, select));
             }
-
+            }
+            finally
+            {
             // frm was created unconditionally above, so this check is always true.
             if (frm != null)
             {
                 frm.Afsluiten();
                 frm.Close();
+            }
             }
 
         }
@@ -277,7 +282,13 @@ namespace ObriZa
             string routine = "AdministrationInfoList";
             string select = "AdministrationId,Description";
 
-            List<AdministrationInfo> adminlist = formulier.Read<AdministrationInfo>(routine, select);
+            // Read logs and rethrows a failed call; the list then stays empty.
+            List<AdministrationInfo> adminlist = null;
+            try
+            {
+                adminlist = formulier.Read<AdministrationInfo>(routine, select);
+            }
+            catch { }
 
             if (adminlist != null)
             {
