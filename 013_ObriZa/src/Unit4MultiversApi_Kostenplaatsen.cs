@@ -131,6 +131,8 @@ namespace ObriZa
             // NaN.
             var aantaljaren = jaartm - jaarstart;
 
+            try
+            {
             for (var jaar = jaarstart; jaar <= jaartm; jaar++)
             {
                 progressvenster.ToonProgressie(i / aantaljaren, string.Format("{0}%", (int)((i / aantaljaren) * 100)), melding);
@@ -149,11 +151,14 @@ namespace ObriZa
                 fields = "AccountId,CostCentreId,CostUnitId,CreditAmount,DebitAmount,FiscalYear,PeriodNumber";
                 JournalEntryLineInfoList.AddRange(formulier.Read<JournalEntryLineInfo>(path, fields));
             }
-
+            }
+            finally
+            {
             if (progressvenster != null)
             {
                 progressvenster.Afsluiten();
                 progressvenster.Close();
+            }
             }
         }
 
@@ -275,7 +280,13 @@ namespace ObriZa
 
             string path = "AdministrationInfoList";
             string fields = "AdministrationId,Description";
-            var adminInfo = formulier.Read<AdministrationInfo>(path, fields);
+            // Read logs and rethrows a failed call; the list then stays empty.
+            List<AdministrationInfo> adminInfo = null;
+            try
+            {
+                adminInfo = formulier.Read<AdministrationInfo>(path, fields);
+            }
+            catch { }
 
             if (adminInfo != null)
             {
