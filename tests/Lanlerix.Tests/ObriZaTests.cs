@@ -313,5 +313,72 @@ namespace Lanlerix.Tests
                 SettingsDBKoppeling.AccountviewInstallDir = string.Empty;
             }
         }
+
+        /// <summary>An Excel budget that cannot be opened (here an empty file) is reported, not read in as an empty budget.</summary>
+        [Fact]
+        public void ExcelBudget_BestandDatNietOpent_GeeftEenFoutBijVoorbereiden()
+        {
+            var koppeling = new ExcelAlgemeen_xls_Budget { Administratie = Bestand("begroting.xlsx", "") };
+            Assert.NotNull(koppeling.Formulier);
+
+            Assert.ThrowsAny<Exception>(() => koppeling.VoorbereidenInlezen());
+        }
+
+        /// <summary>LorreRio's BC screen opens with the server URL stored on this pc: refreshing lists that server's companies and keeps the URL.</summary>
+        [Fact]
+        public void LorreRioScherm_VernieuwenLeestDeBedrijvenVanDeOpgeslagenServer()
+        {
+            string oud = SettingsDBKoppeling.MS_Dyn_365_bc_ServerUrl;
+            using (Server(out string basis, (verzoek, body) => Tuple.Create(200, "application/json", "{\"value\":[{\"Id\":\"C1\",\"Name\":\"CRONUS\",\"DisplayName\":\"Cronus BV\"}]}")))
+            {
+                try
+                {
+                    SettingsDBKoppeling.MS_Dyn_365_bc_ServerUrl = basis.TrimEnd('/');
+                    var koppeling = new LorreRio_Navision();
+                    Form scherm = koppeling.Formulier;
+
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scherm.Controls["pctbRefreshConnection"], new object[] { EventArgs.Empty });
+
+                    Assert.Equal(new[] { "Cronus BV (C1)" }, koppeling.Administraties);
+                    Assert.Equal(basis.TrimEnd('/'), SettingsDBKoppeling.MS_Dyn_365_bc_ServerUrl);
+                    scherm.Dispose();
+                }
+                finally
+                {
+                    SettingsDBKoppeling.MS_Dyn_365_bc_ServerUrl = oud;
+                }
+            }
+        }
+
+        /// <summary>FIS2000 read for one company and then for another of the same DSN: each is joined with its own chart of accounts.</summary>
+        [Fact]
+        public void FIS2000_TweedeAdministratie_LeestMetHaarEigenRekeningschema()
+        {
+            string db = Exportbestand("fis.db"), oud = Environment.GetEnvironmentVariable("ODBCINI");
+            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[FIS proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
+            using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
+            {
+                verbinding.Open();
+                foreach (string sql in new[] { "CREATE TABLE dcia (iabedr INTEGER, iaanm TEXT)", "CREATE TABLE fasr1 (srbdr INTEGER, srbjr INTEGER, srnr TEXT, sroms TEXT, srbirt TEXT)",
+                    "CREATE TABLE fabbh (bbbdr INTEGER, bbbjr INTEGER, bbper INTEGER, bbrnr TEXT, bbbed REAL)",
+                    "INSERT INTO dcia VALUES (1, 'Noord'), (2, 'Zuid')",
+                    "INSERT INTO fasr1 VALUES (1, 24, '0100', 'Kas', 'B'), (2, 24, '0200', 'Bank', 'B')",
+                    "INSERT INTO fabbh VALUES (1, 24, 1, '0100', 100), (2, 24, 1, '0200', 250.5)" })
+                    new OdbcCommand(sql, verbinding).ExecuteNonQuery();
+            }
+            try
+            {
+                var koppeling = new FIS2000();
+                ((ObriZa.Forms.FrmFIS2000)koppeling.Formulier).FIS2000DSN = "FIS proef";
+                ((ObriZa.Forms.BaseFormDatabase)koppeling.Formulier).SettingChanged();
+
+                Assert.Equal("Kas;100;0", Rij(Inlezen(koppeling, "Noord (FIS proef/1)", 3, 2024), "0100"));
+                Assert.Equal("Bank;250.5;0", Rij(Inlezen(koppeling, "Zuid (FIS proef/2)", 3, 2024), "0200").Replace(',', '.'));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
     }
 }
