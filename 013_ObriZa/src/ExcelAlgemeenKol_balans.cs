@@ -204,6 +204,7 @@ namespace ObriZa {
                 var sheetname = SettingsDBKoppeling.BepaalEersteWerkbladnaam(this.formulier.Importbestand);
 
                 var connectionstring = myConnectionString.Replace("@@", this.formulier.Importbestand);
+                if (this.formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) connectionstring = connectionstring.Replace("Excel 12.0 Xml", "Excel 8.0");
                 using (var db = new OleDbConnection(connectionstring))
                 {
                     db.Open();
@@ -282,6 +283,7 @@ namespace ObriZa {
             catch (Exception err)
             {
                 Logger.Write(err);
+                throw;
             }
 
             #endregion
