@@ -147,7 +147,7 @@ namespace ObriZa
                 + "</Filters>",
                 formulier.VerbijzonderingKP);
 
-            resultaatXml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", null, -1, -1);
+            resultaatXml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", filter, -1, -1);
             resultaatDoc = new XmlDocument();
             resultaatDoc.LoadXml(resultaatXml);
             XmlNodeList kostenplaatsList = resultaatDoc.SelectNodes("/AfasGetConnector/Lanlerix_Verbijzonderingscodes");
@@ -172,7 +172,7 @@ namespace ObriZa
                     + "</Filters>",
                     formulier.VerbijzonderingKD);
 
-                resultaatXml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", null, -1, -1);
+                resultaatXml = appconnector.GetData(formulier.Gebruikerstoken, "Lanlerix_Verbijzonderingscodes", filter, -1, -1);
                 resultaatDoc = new XmlDocument();
                 resultaatDoc.LoadXml(resultaatXml);
                 kostenplaatsList = resultaatDoc.SelectNodes("/AfasGetConnector/Lanlerix_Verbijzonderingscodes");
@@ -488,6 +488,7 @@ namespace ObriZa
             catch (Exception e)
             {
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e);
+                MessageBox.Show(e.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
