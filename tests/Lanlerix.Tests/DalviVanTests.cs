@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -78,6 +79,24 @@ namespace Lanlerix.Tests
             Assert.Equal("", fout);
             Assert.Equal(250m, bestand.Eliminaties["0"].ChildEliminaties["0.0"].BedragVoorEliminatie);
             Assert.Equal(-250m, bestand.Eliminaties["1"].BedragVoorEliminatie);
+        }
+
+        [Fact]
+        public void BudgetKoppeling_RegelZonderOmschrijving_WordtOmgezet()
+        {
+            Klantrelatie klant = Klant("Budget Koppeling");
+            Bronbestand(klant, 0);
+            var voorbeeld = new Bronbestand(DirectoryMgr.VolledigPadVanBronbestand(klant.Handelsnaam, 3, 2024));
+            voorbeeld.Inlezen();
+            // A database link delivers a row without description or cost centre.
+            var rijen = new DataTable();
+            foreach (string kolom in new[] { "GrootboekNr", "Omschrijving", "Kostenplaatscode", "Kostenplaatsomschrijving", "Debet", "Credit" })
+                rijen.Columns.Add(kolom, typeof(string));
+            rijen.Rows.Add("0100", null, null, null, "75", "0");
+
+            BudgetBestand budget = AdministratieConverter.ConverterenDBKoppelingBudget(rijen, voorbeeld, DataUtilities.Klantrelatielijst, klant, 3, 2024, new ScenarioItem { Code = "" }, BronSoort.Budget);
+
+            Assert.Equal(75m, budget.BudgetContainersAlsPlatteLijst["0.0"].Bedrag);
         }
 
         [Fact]

@@ -229,6 +229,25 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void Budgetbestand_VanConsolidatie_LeestJaarEnMaandUitDeNaam()
+        {
+            // The budget files of a consolidation are named Consolidatie_<jaar>_<mm>.xml.
+            string pad = DirectoryMgr.VolledigPadVanConsolidatieBestand("Groep Budget", 3, 2024, true);
+            new BudgetBestand(pad).Opslaan();
+
+            var gelezen = new BudgetBestand(pad);
+            gelezen.Inlezen();
+            Assert.Equal((2024, 3), (gelezen.Jaar, gelezen.Maand));
+        }
+
+        [Fact]
+        public void SleutelVoorgaandePeriode_DertienPerioden_GeeftDeVorigePeriode()
+        {
+            string sleutel = LanlerixBestandPadLijst.MaakSleutelAanVoorLijst("Bronbestand_2023_01", 13);
+            Assert.Equal("2022_13", LanlerixBestandPadLijst.SleutelVoorgaandePeriode(sleutel, 13));
+        }
+
+        [Fact]
         public void Consolidatie_OpgeslagenInConsolidatieLijst_WordtOpNaamGevonden()
         {
             Klantrelatie dochter = Klant("Dochter A");
