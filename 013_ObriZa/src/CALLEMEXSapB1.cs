@@ -230,7 +230,8 @@ namespace ObriZa
                     builderMaster.ConnectTimeout = SQLTimeout;
                     builderDb.ConnectTimeout = SQLTimeout;
 
-                    var connMaster = new SqlConnection(builderMaster.ConnectionString);
+                    using (var connMaster = new SqlConnection(builderMaster.ConnectionString))
+                    {
                     connMaster.Open();
 
                     // Lists all databases on the server; the system databases are skipped below.
@@ -256,7 +257,8 @@ namespace ObriZa
                                 const string cmd = "SELECT compnyname FROM oadm";
                                 var omschrijvingAdmin = string.Empty;
                                 builderDb.InitialCatalog = databaseNaam;
-                                var connDb = new SqlConnection(builderDb.ConnectionString);
+                                using (var connDb = new SqlConnection(builderDb.ConnectionString))
+                                {
                                 if (connDb.State == ConnectionState.Closed)
                                 {
                                     connDb.Open();
@@ -269,6 +271,7 @@ namespace ObriZa
                                 {
                                     omschrijvingAdmin = readDb[0].ToString().Trim();
                                 }
+                                }
                                 // The key is the database name, which InitialCatalog relies on
                                 // later.
                                 administraties.Add(databaseNaam, $"{omschrijvingAdmin} ({databaseNaam})");
@@ -278,6 +281,7 @@ namespace ObriZa
                                 Logger.Write(ex);
                             }
                         }
+                    }
                     }
                 }
             }
