@@ -330,7 +330,8 @@ namespace ObriZa
                 if (!string.IsNullOrEmpty(Server))
                 {
                     string constr = GetConnectionString(Server, "master", Username, Password);
-                    SqlConnection sql = new SqlConnection(constr);
+                    using (SqlConnection sql = new SqlConnection(constr))
+                    {
                     sql.Open();
                     SqlCommand dbcomm = new SqlCommand("sp_databases", sql);
                     dbcomm.CommandTimeout = SQLTimeout;
@@ -355,7 +356,8 @@ namespace ObriZa
                                 string relatieNr = string.Empty;
                                 string administratieDBConstr = GetConnectionString(Server, db, Username, Password);
 
-                                SqlConnection administratieDBSql = new SqlConnection(administratieDBConstr);
+                                using (SqlConnection administratieDBSql = new SqlConnection(administratieDBConstr))
+                                {
 
                                 if (administratieDBSql.State == ConnectionState.Closed)
                                 {
@@ -390,6 +392,7 @@ namespace ObriZa
                                     // database.
                                     administraties.Add(admin, admin.ToString());
                                 }
+                                }
 
                             }
                             catch (Exception ex)
@@ -401,6 +404,7 @@ namespace ObriZa
                     // Reading the formulier field directly assumes the form already exists. When
                     // the form is null, the outer handler catches the error and reports it.
                     formulier.Databases = databases;
+                    }
                 }
             }
             catch (Exception ex)
