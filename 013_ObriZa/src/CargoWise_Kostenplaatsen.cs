@@ -104,6 +104,7 @@ namespace ObriZa {
 
                 if (reader.Read())
                     code = reader[0].ToString().Trim();
+                reader.Close();
 
                 //bepaal vorig jaarstand
                 query = string.Format(@"SELECT SUM(t1.aa_amount)
@@ -120,6 +121,7 @@ namespace ObriZa {
                     stand = new decimal(0);
                     decimal.TryParse(reader[0].ToString().Trim(), out stand);
                 }
+                reader.Close();
 
                 //omschrijving bepalen
                 query = string.Format(@"SELECT t2.ag_accountnum, t2.ag_description, SUM(t1.aa_amount)
@@ -143,6 +145,7 @@ namespace ObriZa {
                     winstVerliesAanwezig = new decimal(0);
                     decimal.TryParse(reader[2].ToString().Trim(), out winstVerliesAanwezig);
                 }
+                reader.Close();
 
                 // P&L accounts sum only movements within the requested year, while balance sheet
                 // accounts sum everything up to the end period to get a closing balance. Rows
@@ -197,8 +200,8 @@ namespace ObriZa {
 
                 // The result row combines last year's P&L total with the current balance of the
                 // appropriation account. For example, stand -5000 plus -1200 gives credit 6200.
-                // The row is skipped when that current balance is zero, even if stand is not.
-                if (winstVerliesAanwezig != new decimal(0)) {
+                // The row is skipped only when both are zero or there is no appropriation account.
+                if (winstVerliesAanwezig != new decimal(0) || (stand != new decimal(0) && code != "")) {
                     decimal somresultaat = stand + winstVerliesAanwezig;
 
                     string debet = somresultaat > 0 ? somresultaat.ToString() : "0";
