@@ -380,5 +380,23 @@ namespace Lanlerix.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", oud);
             }
         }
+
+        /// <summary>Legalsense: every period is read from 1 January on, so reading period 2 after period 1 counts January's minutes once.</summary>
+        [Fact]
+        public void Legalsense_TweedePeriodeNaDeEerste_TeltDeMinutenEenmaal()
+        {
+            Func<string, string, string> regel = (id, minuten) => "{\"id\":\"" + id + "\",\"minutes\":\"" + minuten +
+                "\",\"activity\":{\"id\":\"1\",\"number\":\"100\",\"name\":\"Advies\"},\"user\":{\"id\":\"7\",\"name\":\"Jansen\"}}";
+            using (Server(out string basis, (verzoek, body) => Tuple.Create(200, "application/json", "{\"next\":null,\"results\":[" +
+                (verzoek.QueryString["end_date"] == "2024-1-31" ? regel("1", "60") : regel("1", "60") + "," + regel("2", "30")) + "]}")))
+            {
+                var koppeling = new DeSelmerel_Legalsense();
+                ((ObriZa.Forms.FrmLegalsense)koppeling.Formulier).Domein = basis.TrimEnd('/');
+                koppeling.Inlezen(1, 2024);
+                DataTable tabel = koppeling.Inlezen(2, 2024);
+
+                Assert.Equal(new[] { "100|Advies|7|Jansen|90|" }, tabel.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+            }
+        }
     }
 }
