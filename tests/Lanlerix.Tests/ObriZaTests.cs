@@ -398,5 +398,20 @@ namespace Lanlerix.Tests
                 Assert.Equal(new[] { "100|Advies|7|Jansen|90|" }, tabel.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
             }
         }
+
+        /// <summary>Unit4 Multivers whose service answers with an error: the read fails with an error and its progress window is closed again.</summary>
+        [Fact]
+        public void Unit4Multivers_DienstGeeftEenFout_SluitHetVoortgangsvenster()
+        {
+            using (Server(out string basis, (verzoek, body) => Tuple.Create(500, "application/json", "")))
+            {
+                var koppeling = new Unit4MultiversApi();
+                ((ObriZa.Forms.FrmUnit4Multivers_OAuth)koppeling.Formulier).MultiversApi = basis.TrimEnd('/');
+
+                Assert.ThrowsAny<Exception>(() => koppeling.VoorbereidenInlezen(1, 2024, 3, 2024));
+                Assert.Empty(Application.OpenForms.OfType<FrmProgress>());
+                koppeling.Formulier.Dispose();
+            }
+        }
     }
 }
