@@ -258,6 +258,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Logger.Write(ex);
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 	}
