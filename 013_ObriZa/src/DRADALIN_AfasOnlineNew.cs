@@ -631,6 +631,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
