@@ -503,7 +503,7 @@ namespace ObriZa
         }
 
         /// <summary>
-        /// The list is emptied first. If the call fails, the error is only logged and the dropdown
+        /// The list is emptied first. If the call fails, the error is logged and shown and the dropdown
         /// ends up empty instead of keeping stale entries.
         /// </summary>
         private void GetAdministraties()
@@ -537,6 +537,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Logger.Write(ex);
+                System.Windows.Forms.MessageBox.Show(ex.Message, string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
     }
