@@ -299,10 +299,9 @@ namespace ObriZa
 
 					var command = new SqlCommand(sql, verbinding) { CommandTimeout = SQLTimeout };
 					var output = command.ExecuteScalar();
-					// MAX over no rows returns a DBNull, not null, so this test only catches the
-					// no-row case of the single-period query; DBNull parses as an empty string and
-					// throws into the catch above.
-					if (output != null)
+					// MAX over no rows returns a DBNull, no row at all returns null; both leave
+					// datumTover empty.
+					if (output != null && output != DBNull.Value)
 						datumTover = DateTime.Parse(output.ToString());
 					
 					verbinding.Close();
@@ -336,10 +335,9 @@ namespace ObriZa
 			
 			var sqlString = String.Empty;
             
-				// formulier is only set once Formulier has been read; if the form was never opened
-				// or was disposed, this throws a NullReferenceException. If DatumType matches
+				// The settings form is created here when it does not exist yet. If DatumType matches
 				// neither case, sqlString stays empty and the command fails.
-				switch (this.formulier.DatumType)
+				switch (((FrmExactGlobe)this.Formulier).DatumType)
 				{
 					case ExactGlobeDatum.Rapportagedatum:
 						// Balance sheet accounts ('B') add the opening balance before datumVan to
@@ -536,7 +534,8 @@ namespace ObriZa
 					conbuild.ConnectTimeout = SQLTimeout;
 
 
-                    var conMASTER = new SqlConnection(conbuildMASTER.ConnectionString);
+                    using (var conMASTER = new SqlConnection(conbuildMASTER.ConnectionString))
+                    {
                     conMASTER.Open();
 
                     var comm = new SqlCommand("sp_databases", conMASTER) { CommandTimeout = SQLTimeout };
@@ -560,7 +559,8 @@ namespace ObriZa
                             {
                         	    var desc = String.Empty;
                                 conbuild.InitialCatalog = cat;
-                                var con = new SqlConnection(conbuild.ConnectionString);
+                                using (var con = new SqlConnection(conbuild.ConnectionString))
+                                {
                                 if (con.State == System.Data.ConnectionState.Closed)
                                 {
                                     con.Open();
@@ -574,6 +574,7 @@ namespace ObriZa
                                 {
                                 	desc = re[0].ToString().Trim();
                                 }
+                                }
 								
                                 // The key is the database name, the value is the text shown to the
                                 // user; since every value ends in the unique database name in
@@ -585,6 +586,7 @@ namespace ObriZa
                             	Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
                             }
                         }
+                    }
                     }
                 }
             }
