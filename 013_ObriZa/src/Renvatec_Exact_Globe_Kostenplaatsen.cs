@@ -295,7 +295,7 @@ namespace ObriZa
                     {
                         object scalar = command.ExecuteScalar();
                         
-                        if (scalar != null) // dit kan null zijn bij een nieuw boekjaar waarin nog niet geboekt is
+                        if (scalar != null && scalar != DBNull.Value) // dit kan null zijn bij een nieuw boekjaar waarin nog niet geboekt is
                             datum2 = DateTime.Parse(scalar.ToString());
                     }
                     
@@ -331,7 +331,7 @@ namespace ObriZa
             string mySql = string.Empty;
 
             // create sql obv gekozen datum type
-            switch (formulier.DatumType)
+            switch (((ObriZa.Forms.FrmExactGlobe)Formulier).DatumType)
             {
                 case ExactGlobeDatum.Rapportagedatum:
                     // Balance accounts ('B') add the opening balance, which is every N, C or P
@@ -518,7 +518,8 @@ namespace ObriZa
                     masterConnectionStringB.ConnectTimeout = SQLTimeout;
                     connectionStringB.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection connection = new SqlConnection(masterConnectionStringB.ConnectionString);
+                    using (SqlConnection connection = new SqlConnection(masterConnectionStringB.ConnectionString))
+                    {
                     connection.Open();
 
                     SqlCommand command = new SqlCommand("sp_databases", connection);
@@ -549,7 +550,8 @@ namespace ObriZa
                                 // The same builder is reused per database, so only the catalog
                                 // changes between iterations.
                                 connectionStringB.InitialCatalog = dbNaam;
-                                SqlConnection connection2 = new SqlConnection(connectionStringB.ConnectionString);
+                                using (SqlConnection connection2 = new SqlConnection(connectionStringB.ConnectionString))
+                                {
 
                                 if (connection2.State == ConnectionState.Closed)
                                 {
@@ -567,6 +569,7 @@ namespace ObriZa
                                 {
                                     sCompanyname = dr2[0].ToString().Trim();
                                 }
+                                }
 
                                 administraties.Add(dbNaam, String.Format("{0} ({1})", sCompanyname, dbNaam));
                             }
@@ -575,6 +578,7 @@ namespace ObriZa
                                 Logger.Write(ex);
                             }
                         }
+                    }
                     }
                 }
             }
