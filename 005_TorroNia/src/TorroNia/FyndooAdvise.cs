@@ -116,20 +116,6 @@ namespace TorroNia
             return column.Id;
         }
 
-        // Bepaalt of de tweede maand direct op de eerste volgt
-        private bool MonthsAreSubsequent(DateTime dtOne, DateTime dtTwo)
-        {
-            if (dtOne.Year == dtTwo.Year)
-            {
-                return dtOne.Month + 1 == dtTwo.Month;
-            }
-            else if (dtOne.Year + 1 == dtTwo.Year && dtOne.Month == 12 && dtTwo.Month == 1)
-            {
-                return true;
-            }
-            return false;
-        }
-
         private string CreateCollumn(DateTime currentDateTime, DateTime? dateTimePrevFile, TimeLine tl)
         {
             // With no start date, or when the current month is the start month itself, the column
@@ -151,17 +137,6 @@ namespace TorroNia
             };
             tl.Columns.Add(column);
             return column.Id;
-        }
-
-        private string ComputePreviousColumnId(DateTime currentDateTime)
-        {
-            // January steps back to December of the year before, e.g. 2024-01 gives the Id
-            // "202312".
-            int iMonth = (currentDateTime.Month - 1 > 0) ? currentDateTime.Month - 1 : 12;
-            int iYear = (currentDateTime.Month - 1 > 0) ? currentDateTime.Year : currentDateTime.Year - 1;
-            var prevMonth = new DateTime(iYear, iMonth, 1);
-            string previousColumnId = prevMonth.Year.ToString() + prevMonth.Month.ToString();
-            return previousColumnId;
         }
 
         /// <summary>
