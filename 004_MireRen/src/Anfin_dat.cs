@@ -85,20 +85,10 @@ namespace MireRen
         /// </summary>
         private int VoegKolomAanRegelToe(string regel, ref string nieuweRegel, int kolomBreedte, int startIndex)
         {
-            if (regel.Length < startIndex + kolomBreedte)
-            {
-                string rest = startIndex < regel.Length ? regel.Substring(startIndex).Trim() : string.Empty;
-                nieuweRegel = nieuweRegel + (rest.Contains(KOLOM_SCHEIDER) ? "\"" + rest.Replace("\"", "\"\"") + "\"" : rest) + KOLOM_SCHEIDER;
-                startIndex = startIndex + kolomBreedte;
-            }
-            else
-            {
-                // A field that holds a ';' is put in quotes so it stays one column.
-                string kolom = regel.Substring(startIndex, kolomBreedte).Trim();
-                nieuweRegel = nieuweRegel + (kolom.Contains(KOLOM_SCHEIDER) ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom) + KOLOM_SCHEIDER;
-                startIndex = startIndex + kolomBreedte;
-            }
-            return startIndex;
+            // A field that holds a ';' is put in quotes so it stays one column.
+            string kolom = startIndex < regel.Length ? regel.Substring(startIndex, Math.Min(kolomBreedte, regel.Length - startIndex)).Trim() : string.Empty;
+            nieuweRegel = nieuweRegel + (kolom.Contains(KOLOM_SCHEIDER) ? "\"" + kolom.Replace("\"", "\"\"") + "\"" : kolom) + KOLOM_SCHEIDER;
+            return startIndex + kolomBreedte;
         }
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)

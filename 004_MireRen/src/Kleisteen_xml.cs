@@ -108,7 +108,7 @@ namespace MireRen
         document = XDocument.Load(reader);
       }
 
-      // Per 'Row' element lezen we de data van de eerste zestien cellen. A missing cell, or a cell
+      // Per 'Row' element lezen we de data van de eerste vier cellen. A missing cell, or a cell
       // without a Data element, gives null.
       var result = from regel in document.Descendants("{urn:schemas-microsoft-com:office:spreadsheet}Row")
                    select new
@@ -116,19 +116,7 @@ namespace MireRen
                      GrootboekNr = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(0)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
                      Omschrijving = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(1)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
                      EindSaldoDebet = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(2)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     EindSaldoCredit = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(3)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     WerkpapierReferentie = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(4)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     Opening = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(5)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     Explanation = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(6)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     Adjustments = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(7)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     NewAccountNumber = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(8)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     Reviewer = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(9)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     DateReviewed = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(10)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     PBCDateReceived = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(11)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     Compiled = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(12)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     UnadjustedAuditTB = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(13)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     AccountName = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(14)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data"),
-                     LastYearFinal = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(15)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data")
+                     EindSaldoCredit = (string)regel.Elements("{urn:schemas-microsoft-com:office:spreadsheet}Cell").ElementAtOrDefault(3)?.Element("{urn:schemas-microsoft-com:office:spreadsheet}Data")
                    };
 
       var exportRegels = new StringBuilder();

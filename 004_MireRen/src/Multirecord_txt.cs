@@ -159,8 +159,9 @@ namespace MireRen {
             if (geldigeRij) {
                 // Debit and credit come from the same balance field; its sign decides which of the
                 // two gets the value.
-                string strDebet = GetDebetAmount(regel.PadRight(saldoStartIndex + SALDOKOLOMBREEDTE).Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim());
-                string strCredit = GetCreditAmount(regel.PadRight(saldoStartIndex + SALDOKOLOMBREEDTE).Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim());
+                string strBedrag = regel.PadRight(saldoStartIndex + SALDOKOLOMBREEDTE).Substring(saldoStartIndex, SALDOKOLOMBREEDTE).Trim();
+                string strDebet = GetDebetAmount(strBedrag);
+                string strCredit = GetCreditAmount(strBedrag);
                 // The trailing separator gives each row a fifth, empty field beyond the four
                 // columns in the schema.
                 // The description is quoted, so a ';' in it does not start a new column.
