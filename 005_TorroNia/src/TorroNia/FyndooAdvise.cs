@@ -43,8 +43,6 @@ namespace TorroNia
 
         TorroNia.FinConnect.New.Customer customer;
 
-        private string vorigeKolomId;
-
 
         public override IEnumerable<ConfigMgr.LicentieType> BeschikbaarBijModule
         {
@@ -143,13 +141,12 @@ namespace TorroNia
         /// De werkelijke situatie per kolom is de stand in die maand. Omdat SDB cumulatief werkt, 
         /// moet het bedrag in de huidige maand verminderd worden met het werkelijke bedrag in de vorige periode.
         /// </summary>
-        private decimal BerekenEnkelvoudigBedrag(List<Cell> cellen, decimal nieuwBedrag, string currentColumnId, DateTime currentDateTime)
+        private decimal BerekenEnkelvoudigBedrag(List<Cell> cellen, decimal nieuwBedrag, string currentColumnId, string previousColumnId)
         {
             // The cumulative year-to-date amount becomes a monthly amount by subtracting the
             // previous file's column year-to-date amount, e.g. 300 in March minus 200 in February
             // gives 100. Without a cell for the previous file, the full amount stays.
             decimal teBerekenenBedrag = nieuwBedrag;
-            string previousColumnId = vorigeKolomId;
             var matchingCelInPreviousPeriod = cellen.Where(c => c.Column.Equals(previousColumnId)).FirstOrDefault();
             if (matchingCelInPreviousPeriod != null)
             {
@@ -161,7 +158,7 @@ namespace TorroNia
             return teBerekenenBedrag;
         }
 
-        private void AddAccounts(string kolomId, string bestandsNaam, ref List<Account> accounts, bool startBoekjaar, DateTime currentDateTime, ExportBase.UpdateStatus updateItemProgressStatus)
+        private void AddAccounts(string kolomId, string bestandsNaam, ref List<Account> accounts, bool startBoekjaar, string vorigeKolomId, ExportBase.UpdateStatus updateItemProgressStatus)
         {
             // The file name without extension is split on '_' and read as name, year and month by
             // the index constants; a name with fewer parts throws IndexOutOfRangeException.
@@ -218,7 +215,7 @@ namespace TorroNia
                 Cell c = new Cell
                 {
                     Column = kolomId,
-                    Value = (!startBoekjaar && (!dataContainer.Value.Id.StartsWith("0"))) ? BerekenEnkelvoudigBedrag(account.Cells, value.BedragNaCorrectie, kolomId, currentDateTime) : value.BedragNaCorrectie,
+                    Value = (!startBoekjaar && (!dataContainer.Value.Id.StartsWith("0"))) ? BerekenEnkelvoudigBedrag(account.Cells, value.BedragNaCorrectie, kolomId, vorigeKolomId) : value.BedragNaCorrectie,
                     Entered = true,
                     ValueInDataContainer = value.BedragNaCorrectie
                 };
@@ -884,7 +881,7 @@ namespace TorroNia
             timeline.Columns = new List<Column> { };
             var periodes = formulier.GetRelevantFilesAndDates();
             var accounts = new List<Account>();
-            vorigeKolomId = null;
+            string vorigeKolomId = null;
             DateTime? dateTimePrevFile = null;
             bool isLastMonthOfFinancialYear = false;
             int progressCounter = 0;
@@ -909,11 +906,8 @@ namespace TorroNia
                 {
                     dateTimePrevFile = new DateTime(periode.Key.AddMonths(-boekjaarEindeMaand).Year, boekjaarEindeMaand + 1, 1);
                 }
-                // A new financial year starts at the first file, or when the previous file lies in
-                // the same calendar year at or before the configured month and the current file
-                // lies after it; the start date is then reset to the month after that configured
-                // month.
-                if (!dateTimePrevFile.HasValue || (dateTimePrevFile.Value.Month <= boekjaarEindeMaand && dateTimePrevFile.Value.Year == periode.Key.Year && periode.Key.Month > boekjaarEindeMaand))
+                // At the first file the start date is the month after the configured month.
+                if (!dateTimePrevFile.HasValue)
                 {
                     // Throws ArgumentOutOfRangeException when the configured month is 12, because
                     // month 13 is not a valid DateTime month.
@@ -926,7 +920,7 @@ namespace TorroNia
                 if (dateTimePrevFile.Value.Month == boekjaarEindeMaand + 1)
                     isLastMonthOfFinancialYear = true;
                 string columnId = CreateCollumn(periode.Key, dateTimePrevFile, timeline);
-                AddAccounts(columnId, filename, ref accounts, isLastMonthOfFinancialYear, periode.Key, updateItemProgressStatus);
+                AddAccounts(columnId, filename, ref accounts, isLastMonthOfFinancialYear, vorigeKolomId, updateItemProgressStatus);
                 vorigeKolomId = columnId;
 
                 // After each file the start date moves one month past the file's month, so a next
