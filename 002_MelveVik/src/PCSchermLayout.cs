@@ -1078,7 +1078,7 @@ namespace MelveVik
 			{
 				var combotreebox = (control as ComboTreeBox);
 
-				combotreebox.Visible = combotreebox.Nodes.Count == 0 ? false : combotreebox.Visible;
+				if (combotreebox.Nodes.Count == 0) combotreebox.Visible = false;
 
 				combotreebox.Refresh();
 			}

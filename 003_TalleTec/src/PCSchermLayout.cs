@@ -612,51 +612,27 @@ namespace TalleTec
 			cbx.DroppedDown = true;
 		}
 
-		/// <summary>
-		/// Holds the item captions per combo box, keyed by parent name plus combo name. An entry is
-		/// rebuilt on every draw of that combo, so rebound or changed items are shown.
-		/// </summary>
-		public static Dictionary<string, List<string>> comboboxwaardes = new Dictionary<string, List<string>>();
-
 		static void combobox_DrawItem(object sender, DrawItemEventArgs e)
 		{
 			ComboBox combo = sender as ComboBox;
 
 			if (combo.Items.Count == 0) return;
 
-			string controlname = combo.Parent.Name + combo.Name;
-
-			comboboxwaardes.Remove(controlname);
-			if (!comboboxwaardes.ContainsKey(controlname))
-			{
-				var waarden = new List<string>();
-
-				// Lists of Lanlerix types are read through the DisplayMember property by
-				// reflection. Any other source uses ToString of each item.
-				if (combo.DataSource != null && combo.DataSource.GetType().FullName.StartsWith("System.Collections.Generic.List`1[[Lanlerix"))
-				{
-					var lijst = (combo.DataSource as IEnumerable<object>).ToList();
-					foreach (var item in lijst)
-					{
-						waarden.Add(item.GetType().GetProperty(combo.DisplayMember).GetValue(item).ToString());
-					}
-				}
-				else
-				{
-					waarden = combo.Items.Cast<object>().Select(x => x.ToString()).ToList();
-				}
-
-				comboboxwaardes.Add(controlname, waarden);
-			}
-
-			var lijstMetWaardes = comboboxwaardes[controlname];
-
 			String tekst = "";
-			// Index -1 draws the edit area with no text. An index past the cached list also draws
-			// empty.
-			if (e.Index != -1 && lijstMetWaardes.Count > e.Index)
+			// Index -1 draws the edit area with no text. An index past the list also draws empty.
+			// Lists of Lanlerix types are read through the DisplayMember property by reflection. Any
+			// other source uses ToString of the item.
+			if (combo.DataSource != null && combo.DataSource.GetType().FullName.StartsWith("System.Collections.Generic.List`1[[Lanlerix"))
 			{
-				tekst = lijstMetWaardes[e.Index];
+				var lijst = (System.Collections.IList)combo.DataSource;
+				if (e.Index != -1 && lijst.Count > e.Index)
+				{
+					tekst = lijst[e.Index].GetType().GetProperty(combo.DisplayMember).GetValue(lijst[e.Index]).ToString();
+				}
+			}
+			else if (e.Index != -1 && combo.Items.Count > e.Index)
+			{
+				tekst = combo.Items[e.Index].ToString();
 			}
 
 			var kleur = Color.WhiteSmoke; // Dit is de achtergrondkleur in het veld en blijft onveranderd.
