@@ -93,9 +93,9 @@ namespace ElteNix
 				// no child amount become 0, e.g. children {5, null} and {null, null} give {5, 0}.
 				if ( !NietBerekenen && Children != null )
 				{
-					if ( Children.Any( c => c.PeriodeBedragen != null && c.PeriodeBedragen.Any( pb=>pb.HasValue ) ) )
+					Decimal?[][] kindBedragen = Children.Select( c => c.PeriodeBedragen ).ToArray();
+					if ( kindBedragen.Any( kb => kb != null && kb.Any( pb=>pb.HasValue ) ) )
 					{
-						Decimal?[][] kindBedragen = Children.Select( c => c.PeriodeBedragen ).ToArray();
 						for ( int i = 0; i < periodeBedragen.Length; i++ )
 						{
 							periodeBedragen[i] = 0.0m;

@@ -665,8 +665,9 @@ namespace ValbeVel
                              .ToList();
             // De overige rubriceringen van de administratie komen er in deze periode zonder bedrag bij, zodat ook een bronbestand
             // waarvan de saldi verwijderd zijn (VerwijderBrongegevensPeriode) zijn rubricering houdt.
+            HashSet<long> metSaldoIds = new HashSet<long>(metSaldo.Select(x => x.RubriceringId));
             rubriceringen = metSaldo.Concat(from r in sbcontext.Db_Rubricering.Include("Grootboekrekening").Where(x => x.AdministratieId == administratie.AdministratieId).ToList()
-                                            where !metSaldo.Any(x => x.RubriceringId == r.RubriceringId)
+                                            where !metSaldoIds.Contains(r.RubriceringId)
                                             select new RubriceringM { RubriceringId = r.RubriceringId, Jaar = this.Jaar, Periode = this.Maand, RubriekId = r.RubriekId, Rekeningnummer = r.Grootboekrekening.Rekeningnummer, Omschrijving = r.Grootboekrekening.Omschrijving })
                              .ToLookup(x => x.RubriekId);
 

@@ -505,10 +505,6 @@ namespace ValbeVel
                         }
                     }
                 }
-                foreach (string key in keysToRemove)
-                    bronbestand.ImportRecords.Remove(key);
-                keysToRemove.Clear();
-
                 // The file is written only when there is at least one entry, so an empty list
                 // never replaces an existing file.
                 if (ConfigMgr.LanlerixSQL && DBrgscodes.Count > 0)
@@ -526,9 +522,12 @@ namespace ValbeVel
             }
             catch (Exception exc)
             {
+                Logger.Write(exc);
+            }
+            finally
+            {
                 foreach (string key in keysToRemove)
                     bronbestand.ImportRecords.Remove(key);
-                Logger.Write(exc);
             }
         }
 
