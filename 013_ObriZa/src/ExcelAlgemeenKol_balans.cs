@@ -203,8 +203,7 @@ namespace ObriZa {
                 // Only the first worksheet of the workbook is read.
                 var sheetname = SettingsDBKoppeling.BepaalEersteWerkbladnaam(this.formulier.Importbestand);
 
-                var connectionstring = myConnectionString.Replace("@@", this.formulier.Importbestand);
-                if (this.formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) connectionstring = connectionstring.Replace("Excel 12.0 Xml", "Excel 8.0");
+                var connectionstring = SettingsDBKoppeling.ExcelVerbinding(myConnectionString, this.formulier.Importbestand);
                 using (var db = new OleDbConnection(connectionstring))
                 {
                     db.Open();

@@ -176,8 +176,7 @@ namespace ObriZa
             try
             {
                 string Tabbladnaam = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand);
-                string conStr = ConnectionString.Replace("@@", formulier.Importbestand);
-                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) conStr = conStr.Replace("Excel 12.0 Xml", "Excel 8.0");
+                string conStr = SettingsDBKoppeling.ExcelVerbinding(ConnectionString, formulier.Importbestand);
                 using (OleDbConnection cnn = new OleDbConnection(conStr))
                 {
                     cnn.Open();

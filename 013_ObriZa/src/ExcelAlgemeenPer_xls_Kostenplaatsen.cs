@@ -114,8 +114,7 @@ namespace ObriZa
             try
             {
                 var sheet1 = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand);
-                var cs = ConnectionString.Replace("@@", formulier.Importbestand);
-                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) cs = cs.Replace("Excel 12.0 Xml", "Excel 8.0");
+                var cs = SettingsDBKoppeling.ExcelVerbinding(ConnectionString, formulier.Importbestand);
 
                 using (var conn = new OleDbConnection(cs))
                 {

@@ -115,8 +115,7 @@ namespace ObriZa
             try
             {
                 String SheetNaam = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand); // "Sheet1$";
-                String cs = connectionstring.Replace("@@", formulier.Importbestand);
-                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) cs = cs.Replace("Excel 12.0 Xml", "Excel 8.0");
+                String cs = SettingsDBKoppeling.ExcelVerbinding(connectionstring, formulier.Importbestand);
 
                 using (OleDbConnection conn = new OleDbConnection(cs))
                 {

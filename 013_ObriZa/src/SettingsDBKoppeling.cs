@@ -2054,6 +2054,16 @@ namespace ObriZa
         }
 
         /// <summary>
+        /// Vult het importbestand in de connectiestring in ("@@"); een oud binair werkboek (.xls) wordt
+        /// als "Excel 8.0" geopend in plaats van als XML-werkboek.
+        /// </summary>
+        public static string ExcelVerbinding(string connectionString, string importbestand)
+        {
+            var verbinding = connectionString.Replace("@@", importbestand);
+            return importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? verbinding.Replace("Excel 12.0 Xml", "Excel 8.0") : verbinding;
+        }
+
+        /// <summary>
         /// Lees het eerste werkbladnaam in het opgegeven bestand.
         /// </summary>
         public static string BepaalEersteWerkbladnaam(string importbestand)

@@ -398,8 +398,7 @@ namespace ObriZa
             try
             {
                 string werkbladNaam = SettingsDBKoppeling.BepaalEersteWerkbladnaam(formulier.Importbestand);
-                string ws = ConnectionString.Replace("@@", formulier.Importbestand);
-                if (formulier.Importbestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) ws = ws.Replace("Excel 12.0 Xml", "Excel 8.0");
+                string ws = SettingsDBKoppeling.ExcelVerbinding(ConnectionString, formulier.Importbestand);
                 using (OleDbConnection conn = new OleDbConnection(ws))
                 {
                     conn.Open();
