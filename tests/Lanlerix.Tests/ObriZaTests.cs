@@ -104,6 +104,21 @@ namespace Lanlerix.Tests
             Assert.Equal(melding, koppeling.Validate());
         }
 
+        /// <summary>A SQLite database behind the DSN <paramref name="naam"/> of an odbc.ini that ODBCINI points to, filled by
+        /// <paramref name="sql"/>; returns the old ODBCINI, which the test puts back.</summary>
+        private static string Dsn(string naam, string bestand, params string[] sql)
+        {
+            string db = Exportbestand(bestand), oud = Environment.GetEnvironmentVariable("ODBCINI");
+            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[" + naam + "]\nDriver=SQLite3\nDatabase=" + db + "\n"));
+            using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
+            {
+                verbinding.Open();
+                foreach (string opdracht in sql)
+                    new OdbcCommand(opdracht, verbinding).ExecuteNonQuery();
+            }
+            return oud;
+        }
+
         /// <summary>
         /// AGP through a DSN of unixODBC's odbc.ini (ODBCINI) on a SQLite database with the package's tables: the
         /// screen lists the DSN where the registry has none, and the connector's SQL runs on it unchanged.
@@ -111,17 +126,10 @@ namespace Lanlerix.Tests
         [Fact]
         public void AGP_DsnUitOdbcIni_BalansrekeningenMetVorigeJaren_ResultaatrekeningenAlleenDitJaar()
         {
-            string db = Exportbestand("agp.db"), oud = Environment.GetEnvironmentVariable("ODBCINI");
-            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[AGP proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
-            using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
-            {
-                verbinding.Open();
-                foreach (string sql in new[] { "CREATE TABLE actiecodes (code TEXT)", "CREATE TABLE rekeningschema (reknr TEXT, omschrijving TEXT, soort TEXT)",
-                    "CREATE TABLE financieelsaldos (jaar INTEGER, periode INTEGER, rekening_nr TEXT, debet REAL, kredit REAL)",
-                    "INSERT INTO rekeningschema VALUES ('0100', 'Kas', 'A'), ('8000', 'Omzet', 'W')",
-                    "INSERT INTO financieelsaldos VALUES (2023, 12, '0100', 1000, 0), (2023, 12, '8000', 0, 1000), (2024, 1, '0100', 250.5, 0), (2024, 1, '8000', 0, 250.5), (2024, 3, '0100', 99, 0)" })
-                    new OdbcCommand(sql, verbinding).ExecuteNonQuery();
-            }
+            string oud = Dsn("AGP proef", "agp.db", "CREATE TABLE actiecodes (code TEXT)", "CREATE TABLE rekeningschema (reknr TEXT, omschrijving TEXT, soort TEXT)",
+                "CREATE TABLE financieelsaldos (jaar INTEGER, periode INTEGER, rekening_nr TEXT, debet REAL, kredit REAL)",
+                "INSERT INTO rekeningschema VALUES ('0100', 'Kas', 'A'), ('8000', 'Omzet', 'W')",
+                "INSERT INTO financieelsaldos VALUES (2023, 12, '0100', 1000, 0), (2023, 12, '8000', 0, 1000), (2024, 1, '0100', 250.5, 0), (2024, 1, '8000', 0, 250.5), (2024, 3, '0100', 99, 0)");
             try
             {
                 DataTable tabel = Inlezen(new AGP(), "AGP proef", 2, 2024);
@@ -201,17 +209,10 @@ namespace Lanlerix.Tests
         [Fact]
         public void ExactFinancials_LaatstePeriode_TeltDeAfsluitperiodeMee()
         {
-            string db = Exportbestand("exact.db"), oud = Environment.GetEnvironmentVariable("ODBCINI");
-            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[Exact proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
-            using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
-            {
-                verbinding.Open();
-                foreach (string sql in new[] { "CREATE TABLE admdat (adm_nr INTEGER, adm_name TEXT)", "CREATE TABLE ledger (adm_nr INTEGER, acc_nr TEXT, description TEXT)",
-                    "CREATE TABLE ledtrs (adm_nr INTEGER, acc_nr TEXT, fin_yr INTEGER, period INTEGER, amt_def_cur REAL)",
-                    "INSERT INTO admdat VALUES (2, 'Bakker')", "INSERT INTO ledger VALUES (2, '1000', 'Kas')",
-                    "INSERT INTO ledtrs VALUES (2, '1000', 2024, 1, 100), (2, '1000', 2024, 13, 50)" })
-                    new OdbcCommand(sql, verbinding).ExecuteNonQuery();
-            }
+            string oud = Dsn("Exact proef", "exact.db", "CREATE TABLE admdat (adm_nr INTEGER, adm_name TEXT)", "CREATE TABLE ledger (adm_nr INTEGER, acc_nr TEXT, description TEXT)",
+                "CREATE TABLE ledtrs (adm_nr INTEGER, acc_nr TEXT, fin_yr INTEGER, period INTEGER, amt_def_cur REAL)",
+                "INSERT INTO admdat VALUES (2, 'Bakker')", "INSERT INTO ledger VALUES (2, '1000', 'Kas')",
+                "INSERT INTO ledtrs VALUES (2, '1000', 2024, 1, 100), (2, '1000', 2024, 13, 50)");
             try
             {
                 var koppeling = new Exact_Financials();
@@ -354,18 +355,11 @@ namespace Lanlerix.Tests
         [Fact]
         public void FIS2000_TweedeAdministratie_LeestMetHaarEigenRekeningschema()
         {
-            string db = Exportbestand("fis.db"), oud = Environment.GetEnvironmentVariable("ODBCINI");
-            Environment.SetEnvironmentVariable("ODBCINI", Bestand("odbc.ini", "[FIS proef]\nDriver=SQLite3\nDatabase=" + db + "\n"));
-            using (var verbinding = new OdbcConnection("Driver=SQLite3;Database=" + db))
-            {
-                verbinding.Open();
-                foreach (string sql in new[] { "CREATE TABLE dcia (iabedr INTEGER, iaanm TEXT)", "CREATE TABLE fasr1 (srbdr INTEGER, srbjr INTEGER, srnr TEXT, sroms TEXT, srbirt TEXT)",
-                    "CREATE TABLE fabbh (bbbdr INTEGER, bbbjr INTEGER, bbper INTEGER, bbrnr TEXT, bbbed REAL)",
-                    "INSERT INTO dcia VALUES (1, 'Noord'), (2, 'Zuid')",
-                    "INSERT INTO fasr1 VALUES (1, 24, '0100', 'Kas', 'B'), (2, 24, '0200', 'Bank', 'B')",
-                    "INSERT INTO fabbh VALUES (1, 24, 1, '0100', 100), (2, 24, 1, '0200', 250.5)" })
-                    new OdbcCommand(sql, verbinding).ExecuteNonQuery();
-            }
+            string oud = Dsn("FIS proef", "fis.db", "CREATE TABLE dcia (iabedr INTEGER, iaanm TEXT)", "CREATE TABLE fasr1 (srbdr INTEGER, srbjr INTEGER, srnr TEXT, sroms TEXT, srbirt TEXT)",
+                "CREATE TABLE fabbh (bbbdr INTEGER, bbbjr INTEGER, bbper INTEGER, bbrnr TEXT, bbbed REAL)",
+                "INSERT INTO dcia VALUES (1, 'Noord'), (2, 'Zuid')",
+                "INSERT INTO fasr1 VALUES (1, 24, '0100', 'Kas', 'B'), (2, 24, '0200', 'Bank', 'B')",
+                "INSERT INTO fabbh VALUES (1, 24, 1, '0100', 100), (2, 24, 1, '0200', 250.5)");
             try
             {
                 var koppeling = new FIS2000();
