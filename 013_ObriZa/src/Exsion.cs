@@ -297,8 +297,10 @@ namespace ObriZa
                             if (consolidatiemethode == 2)
                                 contype = ConsType.Proportional;
 
-                            // A level-1 row starts a new top organisation and becomes the parent
-                            // for index 1.
+                            // A level-1 row starts a new top organisation, or reuses it for further
+                            // journal rows, and becomes the parent for index 1. Its own journal
+                            // amounts are stored below like those of any other node.
+                            OrganisatieSaldo os = null;
                             if (niveau == 1)
                             {
                                 // Dit is een organisatienummer
@@ -312,36 +314,7 @@ namespace ObriZa
                                     plattelijstorganisatiesaldi.Add(organisatiesaldo);
                                 }
                                 organisaties[1] = orgnr;
-
-                                // Eigen boekingen van de organisatie opnemen
-                                RekeningItem toprekitem = Rekeningen.FirstOrDefault(x => x.Nummer == reknr);
-                                if (toprekitem == null)
-                                {
-                                    Rekeningen.Add(new RekeningItem() { Nummer = reknr, Omschrijving = rekoms, Reknr = tempreknr, Rekoms = temprekoms, Orgnr = tempsuborgnr, Orgoms = tempsuborgoms, Saldibalans = saldibalansselectie });
-                                }
-
-                                VerloopItem topverlopitem = Verlopen.FirstOrDefault(x => x.Code == verlcode);
-                                if (topverlopitem == null)
-                                {
-                                    Verlopen.Add(new VerloopItem() { Code = verlcode, Omschrijving = verloms });
-                                }
-
-                                rekeningsaldo = organisatiesaldo.Rekeningsaldi.FirstOrDefault(x => x.Reknr == reknr);
-                                if (rekeningsaldo == null)
-                                {
-                                    rekeningsaldo = new RekeningSaldo();
-                                    rekeningsaldo.Reknr = reknr;
-                                    organisatiesaldo.Rekeningsaldi.Add(rekeningsaldo);
-                                }
-
-                                VerloopSaldo topverloopsaldo = rekeningsaldo.Verloopsaldi.FirstOrDefault(x => x.Verlcode == verlcode);
-                                if (topverloopsaldo == null)
-                                {
-                                    topverloopsaldo = new VerloopSaldo();
-                                    topverloopsaldo.Verlcode = verlcode;
-                                    rekeningsaldo.Verloopsaldi.Add(topverloopsaldo);
-                                }
-                                topverloopsaldo.Bedrag += waarde;
+                                os = organisatiesaldo;
                             }
                             else
                             {
@@ -354,7 +327,7 @@ namespace ObriZa
                                 orgnr = orgnr + "_" + organisaties[volgnummer - 1];
 
                                 // Voor iedere organisatie dienen alle rekeningen te worden opgenomen
-                                OrganisatieSaldo os = organisatiesaldo.Organisatiesaldi.FirstOrDefault(x => x.Orgnr == orgnr);
+                                os = organisatiesaldo.Organisatiesaldi.FirstOrDefault(x => x.Orgnr == orgnr);
                                 if (os == null)
                                 {
                                     os = new OrganisatieSaldo();
@@ -367,6 +340,9 @@ namespace ObriZa
                                     plattelijstorganisatiesaldi.Add(os);
                                 }
 
+                                // This key becomes the parent for rows at the next index.
+                                organisaties[volgnummer] = orgnr;
+                            }
                                 // check reeds bestaan rekening in Rekeningen
                                 RekeningItem rekitem = Rekeningen.FirstOrDefault(x => x.Nummer == reknr);
                                 if (rekitem == null)
@@ -406,10 +382,6 @@ namespace ObriZa
 
                                 verloopsaldo.Verlcode = verlcode;
                                 verloopsaldo.Bedrag += waarde;
-
-                                // This key becomes the parent for rows at the next index.
-                                organisaties[volgnummer] = orgnr;
-                            }
                         }
                     }
 
