@@ -218,17 +218,12 @@ namespace ObriZa
             // give "2307", which is matched against jnlm.pernr.
             string speriode = (jaar % 100).ToString("00") + periode.ToString("00");
 
-            //  Verkrijg volledige administratienaam                    
-            string administratiefulldetails = null;
             try
             {
-                administratiefulldetails = administraties.First(a => a.Value.Equals(Administratie)).Key;
-            }
-            catch (Exception ex)
-            {
-                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
-                return dataTable;
-            }
+            //  Verkrijg volledige administratienaam                    
+            // First throws if Administratie is not in the dictionary, and that exception ends up
+            // in the catch below.
+            string administratiefulldetails = administraties.First(a => a.Value.Equals(Administratie)).Key;
             // The dictionary key is "database/consolidation/organisation". Index 1 is the
             // consolidation number passed as @orsnr, and index 2 is the top organisation whose
             // total is exported.
@@ -242,8 +237,6 @@ namespace ObriZa
             // their parents exist before later rows look them up.
             OrganisatieSaldo organisatiesaldo = null;
             RekeningSaldo rekeningsaldo = null;
-            try
-            {
                 //  maak connection; throw error bij geen databasenaam
                 using (var con = new SqlConnection(ConnectionString))
                 {
