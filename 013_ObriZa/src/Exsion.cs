@@ -538,7 +538,6 @@ namespace ObriZa
             ExsionConsolidatie excs = null;
             ExsionOrganisatie exos = null;
             exsiondatabases = new List<ExsionDatabase>();
-            SqlConnection con = null;
             string[] organisaties = new string[100];
             try
             {
@@ -573,7 +572,8 @@ namespace ObriZa
                     builder.ConnectTimeout = SQLTimeout;
                     buildersub.ConnectTimeout = SQLTimeout;
 
-                    con = new SqlConnection(builder.ConnectionString);
+                    using (var con = new SqlConnection(builder.ConnectionString))
+                    {
                     con.Open();
                     var cmd = new SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -593,14 +593,14 @@ namespace ObriZa
                             exdb = new ExsionDatabase();
                             exdb.Database = databasenaam;
                             exsiondatabases.Add(exdb);
-                            SqlConnection consub = null;
 
                             try
                             {
                                 string sql = "SELECT orsr.orsnr, orsb.orsoms, orsr.orsvlg, orsr.orsins, orsr.orgnr, orgb.orgoms FROM orsr JOIN orsb ON orsb.orsnr = orsr.orsnr JOIN orgb ON orgb.orgnr = orsr.orgnr ORDER BY orsr.orsnr, orsr.orsvlg";
                                 buildersub.InitialCatalog = databasenaam;
 
-                                consub = new SqlConnection(buildersub.ConnectionString);
+                                using (var consub = new SqlConnection(buildersub.ConnectionString))
+                                {
                                 if (consub.State == ConnectionState.Closed)
                                 {
                                     consub.Open();
@@ -653,15 +653,11 @@ namespace ObriZa
                                         organisaties[volgnummer] = orgnr;
                                     }
                                 }
+                                }
                             }
                             catch (Exception ex)
                             {
                                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex); 
-                            }
-                            finally
-                            {
-                                if (consub != null)
-                                    consub.Dispose();
                             }
                         }
                     }
@@ -683,16 +679,12 @@ namespace ObriZa
                     formulier.cmbExsionDatabase.SelectedValue = database;
                     formulier.cmbExsionConsolidatie.SelectedValue = consolidatie;
                     formulier.cmbExsionOrganisatie.SelectedValue = organisatie;
+                    }
                 }
             }
             catch (Exception ex)
             {
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex); 
-            }
-            finally
-            {
-                if (con != null)
-                    con.Dispose();
             }
 
             // Falls back to the first entry when nothing was chosen yet.
