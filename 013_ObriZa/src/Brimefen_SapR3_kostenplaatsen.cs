@@ -102,6 +102,7 @@ namespace ObriZa
         }
 
         private string sapschema = "";
+        private Dictionary<string, string> sapschemas = new Dictionary<string, string>();
 
         private string DBServer
         {
@@ -182,16 +183,8 @@ namespace ObriZa
             string taalcode = formulier != null ? formulier.Taalcode : null;
 
             // The schema that owns T001 in the selected database is the prefix for all SAP tables.
-            using (SqlConnection koppeling = new SqlConnection(ConnectionString))
-            {
-                koppeling.Open();
-                sapschema = "";
-                SqlCommand getSchema = new SqlCommand("SELECT TABLE_SCHEMA from INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='T001'", koppeling);
-                getSchema.CommandTimeout = SQLTimeout;
-                object schema = getSchema.ExecuteScalar();
-                if (schema != null && schema != DBNull.Value)
-                    sapschema = schema.ToString().Trim() + ".";
-            }
+            // The latest GetAdministraties scan looked it up in that database.
+            sapschema = sapschemas[onderdelen[0]];
 
             int p = periode;
             // Choosing the last period of the year also adds HSL13 and HSL14, so year-end special
@@ -441,6 +434,7 @@ namespace ObriZa
         private void GetAdministraties()
         {
             administraties.Clear();
+            sapschemas.Clear();
             try
             {
                 if (!String.IsNullOrEmpty(DBServer))
@@ -513,6 +507,7 @@ namespace ObriZa
                                 if (scheRes2.Read())
                                     sapschema = scheRes2[0].ToString().Trim() + ".";
                                 scheRes2.Close();
+                                sapschemas[db] = sapschema;
 
 
                                 var sapRes = new SqlCommand(String.Format("SELECT MANDT, BUKRS, BUTXT FROM {0}T001", sapschema), sapConn) { CommandTimeout = SQLTimeout };
