@@ -470,10 +470,11 @@ namespace ObriZa
                     }
 
                     // When nothing is selected yet the first key in sorted order becomes the
-                    // default; First throws on an empty list, which the catch below logs.
-                    if (string.IsNullOrEmpty(this.Administratie))
+                    // default; with an empty list no selection is made. The list is not empty
+                    // here, so the Administraties getter does not call this method again.
+                    if (string.IsNullOrEmpty(this.Administratie) && this.administraties.Count > 0)
                     {
-                        this.Administratie = this.administraties.OrderBy(admin => admin.Value.AdministratieCode).ThenBy(admin => admin.Value.AdministratieNaam).Select(admin => admin.Value.AdministratieKey).First();
+                        this.Administratie = this.Administraties.First();
                     }
                 }
             }

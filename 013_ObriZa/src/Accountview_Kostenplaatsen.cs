@@ -568,11 +568,12 @@ namespace ObriZa
                         }
                     }
 
-                    if (string.IsNullOrEmpty(Administratie))
+                    if (string.IsNullOrEmpty(Administratie) && administraties.Count > 0)
                     {
-                        // Defaults to the first administration in sorted order. This throws when
-                        // the list is empty, and the catch then logs it.
-                        Administratie = administraties.OrderBy(admin => admin.Value.AdministratieCode).ThenBy(admin => admin.Value.AdministratieNaam).Select(admin => admin.Value.AdministratieKey).First();
+                        // Defaults to the first administration in sorted order; with an empty list
+                        // no selection is made. The list is not empty here, so the Administraties
+                        // getter does not call this method again.
+                        Administratie = Administraties.First();
                     }
                 }
             }
