@@ -243,63 +243,73 @@ namespace ObriZa
                 if (!string.IsNullOrEmpty(Server))
                 {
                     // Poging tot openen default db
-                    SqlConnection connection = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    connection.Open();
-
-                    // Databases ophalen
-                    var cmd = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    
-                    // Administraties inlezen
-                    var reader = cmd.ExecuteReader();
-                    List<string> databases = new List<string>();
-                    while (reader.Read())
+                    using (SqlConnection connection = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string db = reader[0].ToString();
-                        // System databases are skipped; any other database that has no Company
-                        // table throws inside the inner try, is only logged and is left out.
-                        if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !db.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        connection.Open();
+
+                        // Databases ophalen
+                        using (var cmd = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout })
                         {
-                            try
+                            cmd.CommandType = CommandType.StoredProcedure;
+
+                            // Administraties inlezen
+                            using (var reader = cmd.ExecuteReader())
                             {
-                                string bedrijfsnaam = string.Empty;
-                                string administratienummer = string.Empty;
-                                SqlConnection con = new SqlConnection(GetConnectionString(Server, db, Username, Password));
-                                if (con.State == ConnectionState.Closed)
+                                List<string> databases = new List<string>();
+                                while (reader.Read())
                                 {
-                                    con.Open();
-                                }
-                                SqlCommand com = new SqlCommand("SELECT * FROM Company", con) { CommandTimeout = SQLTimeout };
-                                SqlDataReader read = com.ExecuteReader();
-                                // A database is listed as soon as its Company query runs, even
-                                // when that table holds no rows.
-                                databases.Add(db);
-                                while (read.Read())
-                                {
-                                    bedrijfsnaam = read["Name"].ToString().Trim();
-                                    try
+                                    string db = reader[0].ToString();
+                                    // System databases are skipped; any other database that has no Company
+                                    // table throws inside the inner try, is only logged and is left out.
+                                    if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                        !db.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                        !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                        !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        // Not every database has this column; when it is absent
-                                        // the value from the previous row (or empty) is kept.
-                                        administratienummer = read["Relatienr_"].ToString().Trim();
+                                        try
+                                        {
+                                            string bedrijfsnaam = string.Empty;
+                                            string administratienummer = string.Empty;
+                                            using (SqlConnection con = new SqlConnection(GetConnectionString(Server, db, Username, Password)))
+                                            {
+                                                if (con.State == ConnectionState.Closed)
+                                                {
+                                                    con.Open();
+                                                }
+                                                using (SqlCommand com = new SqlCommand("SELECT * FROM Company", con) { CommandTimeout = SQLTimeout })
+                                                using (SqlDataReader read = com.ExecuteReader())
+                                                {
+                                                    // A database is listed as soon as its Company query runs, even
+                                                    // when that table holds no rows.
+                                                    databases.Add(db);
+                                                    while (read.Read())
+                                                    {
+                                                        bedrijfsnaam = read["Name"].ToString().Trim();
+                                                        try
+                                                        {
+                                                            // Not every database has this column; when it is absent
+                                                            // the value from the previous row (or empty) is kept.
+                                                            administratienummer = read["Relatienr_"].ToString().Trim();
+                                                        }
+                                                        catch { }
+                                                        var adm = new MS_Dyn_Nav_Administatie { AdministratieNummer = administratienummer, Bedrijfsnaam = bedrijfsnaam, Database = db };
+                                                        administraties.Add(adm, adm.ToString());
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            Logger.Write(ex);
+                                        }
                                     }
-                                    catch { }
-                                    var adm = new MS_Dyn_Nav_Administatie { AdministratieNummer = administratienummer, Bedrijfsnaam = bedrijfsnaam, Database = db };
-                                    administraties.Add(adm, adm.ToString());
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                // This assumes the form already exists; it is set only when the server is
+                                // configured.
+                                formulier.Databases = databases;
                             }
                         }
                     }
-                    // This assumes the form already exists; it is set only when the server is
-                    // configured.
-                    formulier.Databases = databases;
                 }
             }
             catch (Exception ex)
@@ -308,11 +318,11 @@ namespace ObriZa
                 Logger.Write(ex);
             }
 
-            // When no company is chosen yet, the first one in dictionary order is preselected, not
-            // the first one in sorted order.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // When no company is chosen yet, the first listed company of the configured database
+            // is preselected.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
