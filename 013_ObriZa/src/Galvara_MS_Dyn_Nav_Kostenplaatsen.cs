@@ -190,6 +190,11 @@ namespace ObriZa
             string datumVan = jaar.ToString() + "-01-01",
                 datumTot = jaar.ToString() + "-" + periode.ToString("00") + "-" + DateTime.DaysInMonth(jaar, periode).ToString("00");
 
+            if (AdministratieID == null)
+            {
+                throw new Exception("Selecteer eerst een administratie");
+            }
+
             // For accounts with Income_Balance 1 the date compared to the entry's own date is
             // always true, so the balance runs over all years. All other accounts start at
             // datumVan. Entries at exactly 23:59:59 on the last day are excluded by the strict
