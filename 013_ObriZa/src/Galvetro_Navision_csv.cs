@@ -78,7 +78,7 @@ namespace ObriZa
                 // was never created or has been disposed. The catch then shows only the message.
                 if (Directory.Exists(formulier.Importmap))
                 {
-                    foreach (var bestand in Directory.GetFiles(formulier.Importmap, "*.csv"))
+                    foreach (var bestand in Directory.GetFiles(formulier.Importmap, "*.csv").OrderBy(f => f.ToLower().Contains("t15") ? 0 : 1))
                     {
                         // The file name decides the role. "t15" marks the chart of accounts and
                         // "t17" marks ledger entries, and a name containing both is read as both.
@@ -147,9 +147,8 @@ namespace ObriZa
                                         saldo = Math.Round(saldo, 2);
                                         // An entry whose account is not in the chart gets an empty
                                         // description and counts as a balance account, which makes
-                                        // it carry over from earlier years. If the chart file
-                                        // comes after the ledger file in the folder listing, every
-                                        // entry takes this path.
+                                        // it carry over from earlier years. Chart files are read
+                                        // before ledger files, whatever the folder listing order.
                                         var rek = Rekeningen.FirstOrDefault(x => x.Code == grootboeknr);
                                         var rec = new Conversierecord
                                         {
