@@ -190,16 +190,15 @@ namespace ObriZa
                         }
                     }
 
-                    // The last start date has no next row, so the final item gets a begin date
-                    // equal to its end date plus one day, which leaves an end date one day before
-                    // the begin date.
+                    // The last start date has no next row, so the final item runs from its own
+                    // start date up to the day before the same date one month later.
                     if (jaar != 0)
                     {
                         Periodeitem item = new Periodeitem();
                         item.Jaar = jaar;
                         item.Periode = periode;
                         item.Begindatum = start;
-                        item.Einddatum = datum.AddDays(-1);
+                        item.Einddatum = start.AddMonths(1).AddDays(-1);
                         Periodetabel.Add(item);
                     }
                 }
