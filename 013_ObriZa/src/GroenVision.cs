@@ -134,11 +134,11 @@ namespace ObriZa
             string owner_id = administraties.First(a => a.Value.Equals(Administratie)).Key;
 
             DateTime StartDatum = new DateTime(jaar,1,1);
-            // In .NET format strings "/" is the culture's date separator, so the text depends on
+            // The dates are written with the invariant culture, so the text does not depend on
             // the current culture.
-            string sStartDatum = StartDatum.ToString("yyyy/MM/dd");
+            string sStartDatum = StartDatum.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
             DateTime EindDatum = new DateTime(jaar, periode, DateTime.DaysInMonth(jaar, periode));
-            string sEindDatum = EindDatum.ToString("yyyy/MM/dd");
+            string sEindDatum = EindDatum.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
             // The subquery takes balance_amount from the most recent entry in the range for each
             // ledger. The first ? belongs to the subquery and the second to the outer query.
