@@ -88,10 +88,10 @@ namespace ObriZa
 
                 // SQL login only when both a user name and a password are given; otherwise Windows
                 // authentication is used.
-                if (!string.IsNullOrEmpty(formulier.Gebruikersnaam) && !string.IsNullOrEmpty(formulier.Wachtwoord))
+                if (!string.IsNullOrEmpty(Username) && !string.IsNullOrEmpty(Password))
                 {
-                    sCsb.UserID = formulier.Gebruikersnaam;
-                    sCsb.Password = formulier.Wachtwoord;
+                    sCsb.UserID = Username;
+                    sCsb.Password = Password;
                 }
                 else
                 {
