@@ -66,7 +66,11 @@ namespace ObriZa
 
         private string ConnectionString
         {
-            get { return "DSN=" + formulier.IBSEnterpriseDSN + ";UID=" + formulier.Gebruiker + ";PWD=" + formulier.Wachtwoord + ";"; }
+            get
+            {
+                FrmIBSEnterprise form = (FrmIBSEnterprise)Formulier;
+                return "DSN=" + form.IBSEnterpriseDSN + ";UID=" + form.Gebruiker + ";PWD=" + form.Wachtwoord + ";";
+            }
         }
 
         public override string Administratie
@@ -177,7 +181,7 @@ namespace ObriZa
         {
             string result = null;
 
-            if (string.IsNullOrEmpty(result) && string.IsNullOrEmpty(formulier.IBSEnterpriseDSN))
+            if (string.IsNullOrEmpty(result) && string.IsNullOrEmpty(((FrmIBSEnterprise)Formulier).IBSEnterpriseDSN))
             {
                 result = "GeenIBSEnterpriseServer";
             }
