@@ -225,8 +225,7 @@ namespace ObriZa
                     using (OdbcConnection myCon = new OdbcConnection(ConnectionString))
                     {
                         myCon.Open();
-                        OdbcCommand myCmd = new OdbcCommand("SELECT count(*) FROM xnl510aflc.anoskd", myCon);
-                        OdbcDataReader myReader = myCmd.ExecuteReader();
+                        DataTable schema = myCon.GetSchema("Tables");
                     }
                 }
                 catch
