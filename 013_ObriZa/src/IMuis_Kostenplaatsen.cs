@@ -176,9 +176,10 @@ namespace ObriZa
                 totPeriode = 14;
             }
 
-            // This reads formulier.Valuta, so the form must already have been created through
-            // Formulier before Inlezen is called.
-            var valutaFilter = !string.IsNullOrEmpty(formulier.Valuta) ? "AND GRB.VAL = @valuta " : "";
+            // This reads formulier.Valuta when the form exists; without a form no currency
+            // filter is applied.
+            var valuta = formulier != null ? formulier.Valuta : null;
+            var valutaFilter = !string.IsNullOrEmpty(valuta) ? "AND GRB.VAL = @valuta " : "";
 
             // The database name, year and period are formatted into the text. Only the currency
             // filter is passed as a parameter. Amounts are divided by VALXU.KOERS to convert each
@@ -194,9 +195,9 @@ namespace ObriZa
 
                     var command = new SqlCommand(cmd, connection);
                     command.CommandTimeout = SQLTimeout;
-                    if (!string.IsNullOrEmpty(formulier.Valuta))
+                    if (!string.IsNullOrEmpty(valuta))
                     {
-                        command.Parameters.AddWithValue("@valuta", formulier.Valuta);
+                        command.Parameters.AddWithValue("@valuta", valuta);
                     }
                     // Reader columns 0 to 5 become the codes a to f. The KlantRelatie layout
                     // strings combine these codes into the account and cost-center fields, so a
