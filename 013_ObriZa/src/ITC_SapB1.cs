@@ -261,18 +261,20 @@ namespace ObriZa
                                 // This builder is reused for each database; only the initial
                                 // catalog changes from one to the next.
                                 builderdb.InitialCatalog = db;
-                                SqlConnection con = new SqlConnection(builderdb.ConnectionString);
-                                if (con.State == ConnectionState.Closed)
+                                using (SqlConnection con = new SqlConnection(builderdb.ConnectionString))
                                 {
-                                    con.Open();
-                                }
-                                SqlCommand com = new SqlCommand("SELECT compnyname FROM oadm", con) { CommandTimeout = SQLTimeout };
-                                SqlDataReader read = com.ExecuteReader();
-                                // When oadm has several rows, the last name wins; when it has
-                                // none, the display text starts with an empty name.
-                                while (read.Read())
-                                {
-                                    compName = read[0].ToString().Trim();
+                                    if (con.State == ConnectionState.Closed)
+                                    {
+                                        con.Open();
+                                    }
+                                    SqlCommand com = new SqlCommand("SELECT compnyname FROM oadm", con) { CommandTimeout = SQLTimeout };
+                                    SqlDataReader read = com.ExecuteReader();
+                                    // When oadm has several rows, the last name wins; when it has
+                                    // none, the display text starts with an empty name.
+                                    while (read.Read())
+                                    {
+                                        compName = read[0].ToString().Trim();
+                                    }
                                 }
                                 
                                 // A database is added only after its oadm query succeeds; a
