@@ -367,54 +367,56 @@ namespace ObriZa
 
                                     sbDatabase.InitialCatalog = databaseNaam;
 
-                                    System.Data.SqlClient.SqlConnection cnnDatabase = new System.Data.SqlClient.SqlConnection(sbDatabase.ConnectionString);
-
-                                    if (cnnDatabase.State == ConnectionState.Closed)
+                                    using (System.Data.SqlClient.SqlConnection cnnDatabase = new System.Data.SqlClient.SqlConnection(sbDatabase.ConnectionString))
                                     {
-                                        cnnDatabase.Open();
-                                    }
 
-                                    // Administratie ophalen
-                                    System.Data.SqlClient.SqlCommand cmndAdm = new System.Data.SqlClient.SqlCommand("SELECT compnyname FROM oadm", cnnDatabase);
-                                    cmndAdm.CommandTimeout = this.SQLTimeout;
-
-                                    using (cmndAdm)
-                                    {
-                                        System.Data.SqlClient.SqlDataReader dread = cmndAdm.ExecuteReader();
-                                        while (dread.Read())
+                                        if (cnnDatabase.State == ConnectionState.Closed)
                                         {
-                                            // If oadm has several rows, the last company name read
-                                            // wins.
-                                            administratie = dread[0].ToString().Trim();
+                                            cnnDatabase.Open();
                                         }
 
-                                        dread.Close();
-                                    }
+                                        // Administratie ophalen
+                                        System.Data.SqlClient.SqlCommand cmndAdm = new System.Data.SqlClient.SqlCommand("SELECT compnyname FROM oadm", cnnDatabase);
+                                        cmndAdm.CommandTimeout = this.SQLTimeout;
 
-                                    #region "Begroting"
-                                    // Begroting ophalen
-                                    System.Data.SqlClient.SqlCommand cmndBegroting = new System.Data.SqlClient.SqlCommand("SELECT absid, name FROM obgs", cnnDatabase);
-                                    #endregion
-                                    cmndBegroting.CommandTimeout = this.SQLTimeout;
-
-                                    using (cmndBegroting)
-                                    {
-                                        System.Data.SqlClient.SqlDataReader dread = cmndBegroting.ExecuteReader();
-
-                                        while (dread.Read())
+                                        using (cmndAdm)
                                         {
-                                            string instance = dread[0].ToString();
-                                            string begroting = dread[1].ToString();
-                                            // One entry per budget. The key "database/absid" is
-                                            // split again by ConnectionString and Inlezen, so the
-                                            // database name must not contain a slash.
-                                            string key = string.Format("{0}/{1}", databaseNaam, instance);
-                                            // Add throws on a duplicate key, which aborts the rest
-                                            // of this database through the inner catch.
-                                            administraties.Add(key, string.Format("{0} ({1}/{2})", administratie, databaseNaam, begroting));
+                                            System.Data.SqlClient.SqlDataReader dread = cmndAdm.ExecuteReader();
+                                            while (dread.Read())
+                                            {
+                                                // If oadm has several rows, the last company name read
+                                                // wins.
+                                                administratie = dread[0].ToString().Trim();
+                                            }
+
+                                            dread.Close();
                                         }
 
-                                        dread.Close();
+                                        #region "Begroting"
+                                        // Begroting ophalen
+                                        System.Data.SqlClient.SqlCommand cmndBegroting = new System.Data.SqlClient.SqlCommand("SELECT absid, name FROM obgs", cnnDatabase);
+                                        #endregion
+                                        cmndBegroting.CommandTimeout = this.SQLTimeout;
+
+                                        using (cmndBegroting)
+                                        {
+                                            System.Data.SqlClient.SqlDataReader dread = cmndBegroting.ExecuteReader();
+
+                                            while (dread.Read())
+                                            {
+                                                string instance = dread[0].ToString();
+                                                string begroting = dread[1].ToString();
+                                                // One entry per budget. The key "database/absid" is
+                                                // split again by ConnectionString and Inlezen, so the
+                                                // database name must not contain a slash.
+                                                string key = string.Format("{0}/{1}", databaseNaam, instance);
+                                                // Add throws on a duplicate key, which aborts the rest
+                                                // of this database through the inner catch.
+                                                administraties.Add(key, string.Format("{0} ({1}/{2})", administratie, databaseNaam, begroting));
+                                            }
+
+                                            dread.Close();
+                                        }
                                     }
                                 }
                                 catch (Exception exception)
