@@ -190,6 +190,8 @@ namespace ObriZa {
                     }
                 }
 
+                reader.Close();
+
                 // 2014-02-28 05:30 Als je de journaalregels wel inleest, komt er een fout omdat je dan bestaande grootboeken
                 //  wederom tevoorschijn haalt (als je journaalregels hebt). 
                 #region Journaalregels 
