@@ -245,24 +245,28 @@ namespace ObriZa
 							try
 							{
 								builder.InitialCatalog = database;
-								SqlConnection conn2 = new SqlConnection(builder.ConnectionString);
-								if (conn2.State == ConnectionState.Closed)
+								using (SqlConnection conn2 = new SqlConnection(builder.ConnectionString))
 								{
-									conn2.Open();
-								}
-								SqlCommand cmd2 = new SqlCommand("SELECT FinancialCompanyCd, CompanyDescription FROM T_FinCompany", conn2);
-								cmd2.CommandTimeout = SQLTimeout;
-								SqlDataReader reader2 = cmd2.ExecuteReader();
-								while (reader2.Read())
-								{
-									string code = reader2[0].ToString().Trim();
-									string naam = reader2[1].ToString().Trim();
-									// The database name makes the key unique across databases that
-									// use the same company code. The key is also repeated in the
-									// display name, which the Administratie lookups require to be
-									// unique.
-									string sleutel = string.Format("{0}/{1}", database, code);
-									administraties.Add(sleutel, string.Format("{0} ({1})", naam, sleutel));
+									if (conn2.State == ConnectionState.Closed)
+									{
+										conn2.Open();
+									}
+									SqlCommand cmd2 = new SqlCommand("SELECT FinancialCompanyCd, CompanyDescription FROM T_FinCompany", conn2);
+									cmd2.CommandTimeout = SQLTimeout;
+									using (SqlDataReader reader2 = cmd2.ExecuteReader())
+									{
+										while (reader2.Read())
+										{
+											string code = reader2[0].ToString().Trim();
+											string naam = reader2[1].ToString().Trim();
+											// The database name makes the key unique across databases that
+											// use the same company code. The key is also repeated in the
+											// display name, which the Administratie lookups require to be
+											// unique.
+											string sleutel = string.Format("{0}/{1}", database, code);
+											administraties.Add(sleutel, string.Format("{0} ({1})", naam, sleutel));
+										}
+									}
 								}
 							}
 							catch (Exception ex)
