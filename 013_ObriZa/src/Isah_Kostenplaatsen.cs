@@ -204,6 +204,7 @@ namespace ObriZa {
                     }
                 }
             } catch {
+                result.Rows.Clear();
                 // Fallback that finds the fiscal year and period by matching the transaction date
                 // against the period start and end dates in T_FinCompFYPeriod.
                 sql = string.Format("(SELECT t1.LedgerCode, t2.LedgerDescription, t1.CostCenterCode, t4.Description, SUM(t1.TransactionAmount) FROM T_FinCompFYJournal t1 JOIN T_FinCompFYLedger t2 ON t2.FinancialCompanyCd = t1.FinancialCompanyCd  AND t2.FiscalYear = t1.FiscalYear AND t2.LedgerCode = t1.LedgerCode JOIN T_FinCompFYPeriod t3 ON t3.FinancialCompanyCd = t1.FinancialCompanyCd AND t1.TransactionDate >= t3.PeriodStartDate AND t1.TransactionDate <= t3.PeriodEndDate LEFT JOIN T_CostCenter t4 ON t4.CostCenterCode = t1.CostCenterCode WHERE t1.FinancialCompanyCd = @domein AND ((t2.AccountType = 1 AND t3.FiscalYear < {1}) OR (t3.FiscalYear = {1} AND t3.PeriodNr <= {2})) GROUP BY t1.LedgerCode, t2.LedgerDescription, t1.CostCenterCode, t4.Description) UNION ALL (SELECT t1.UnprocessedResult, t2.LedgerDescription, NULL, NULL, ( SELECT SUM(s1.TransactionAmount) FROM T_FinCompFYJournal s1 JOIN T_FinCompFYLedger s2 ON s2.FinancialCompanyCd = s1.FinancialCompanyCd  AND s2.FiscalYear = s1.FiscalYear AND s2.LedgerCode = s1.LedgerCode WHERE s1.FinancialCompanyCd = @domein AND s1.FiscalYear = {1} - 1 AND s2.AccountType = 2 ) FROM T_FinCompFYSettings t1 JOIN T_FinCompFYLedger t2 ON t2.FinancialCompanyCd = t1.FinancialCompanyCd  AND t2.FiscalYear = t1.FiscalYear AND t2.LedgerCode = t1.UnprocessedResult WHERE t1.FinancialCompanyCd = @domein AND t1.FiscalYear = {1})", domein, jaar, periode);
@@ -288,39 +289,41 @@ namespace ObriZa {
                     builder.ConnectTimeout = SQLTimeout;
                     databaseBuilder.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection connection = new SqlConnection(builder.ConnectionString);
-                    connection.Open();
-                    SqlCommand command = new SqlCommand("sp_databases", connection) {
-                        CommandTimeout = SQLTimeout,
-                        CommandType = CommandType.StoredProcedure
-                    };
-                    SqlDataReader dataReader = command.ExecuteReader();
-                    while (dataReader.Read()) {
-                        String databaseNaam = dataReader[0].ToString();
+                    using (SqlConnection connection = new SqlConnection(builder.ConnectionString)) {
+                        connection.Open();
+                        SqlCommand command = new SqlCommand("sp_databases", connection) {
+                            CommandTimeout = SQLTimeout,
+                            CommandType = CommandType.StoredProcedure
+                        };
+                        SqlDataReader dataReader = command.ExecuteReader();
+                        while (dataReader.Read()) {
+                            String databaseNaam = dataReader[0].ToString();
 
-                        // System databases never hold a company table.
-                        if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) && !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)) {
-                            try {
-                                databaseBuilder.InitialCatalog = databaseNaam;
-                                SqlConnection databaseConnection = new SqlConnection(databaseBuilder.ConnectionString);
-                                if (databaseConnection.State == ConnectionState.Closed)
-                                    databaseConnection.Open();
+                            // System databases never hold a company table.
+                            if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) && !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)) {
+                                try {
+                                    databaseBuilder.InitialCatalog = databaseNaam;
+                                    using (SqlConnection databaseConnection = new SqlConnection(databaseBuilder.ConnectionString)) {
+                                        if (databaseConnection.State == ConnectionState.Closed)
+                                            databaseConnection.Open();
                                 
-                                SqlCommand databaseCommand = new SqlCommand("SELECT FinancialCompanyCd, CompanyDescription FROM T_FinCompany", databaseConnection) {
-                                    CommandTimeout = SQLTimeout
-                                };
-                                SqlDataReader databaseReader = databaseCommand.ExecuteReader();
-                                while (databaseReader.Read()) {
-                                    String administratieCode = databaseReader[0].ToString().Trim();
-                                    String administratieNaam = databaseReader[1].ToString().Trim();
-                                    String administratie = String.Format("{0}/{1}", databaseNaam, administratieCode);
+                                        SqlCommand databaseCommand = new SqlCommand("SELECT FinancialCompanyCd, CompanyDescription FROM T_FinCompany", databaseConnection) {
+                                            CommandTimeout = SQLTimeout
+                                        };
+                                        SqlDataReader databaseReader = databaseCommand.ExecuteReader();
+                                        while (databaseReader.Read()) {
+                                            String administratieCode = databaseReader[0].ToString().Trim();
+                                            String administratieNaam = databaseReader[1].ToString().Trim();
+                                            String administratie = String.Format("{0}/{1}", databaseNaam, administratieCode);
                                     
-                                    // Add throws on a duplicate key; the inner catch then logs it
-                                    // and skips the rest of that database.
-                                    administraties.Add(administratie, String.Format("{0} ({1})", administratieNaam, administratie));
+                                            // Add throws on a duplicate key; the inner catch then logs it
+                                            // and skips the rest of that database.
+                                            administraties.Add(administratie, String.Format("{0} ({1})", administratieNaam, administratie));
+                                        }
+                                    }
+                                } catch (Exception e) {
+                                    Logger.Write(e);
                                 }
-                            } catch (Exception e) {
-                                Logger.Write(e);
                             }
                         }
                     }
