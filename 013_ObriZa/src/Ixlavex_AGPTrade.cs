@@ -28,12 +28,6 @@ namespace ObriZa
                     formulier = new FrmAGPTrade_Ixlavex();
                     formulier.Disposed += new EventHandler(formulier_Disposed);
                     formulier.OnSettingsChanged += formulier_OnSettingsChanged;
-                    if (!string.IsNullOrEmpty(Administratie))
-                    {
-                        // The current administration is passed to the form as its DSN field when
-                        // the form is made.
-                        formulier.AGPTradeDSN = Administratie;
-                    }
                 }
                 return formulier;
             }
