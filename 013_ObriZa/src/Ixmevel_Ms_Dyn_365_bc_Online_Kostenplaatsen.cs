@@ -23,11 +23,11 @@ namespace ObriZa
     public class Ixmevel_Ms_Dyn_365_bc_Online_Kostenplaatsen : PakketKoppelingBaseKostenplaatsen
     {
         /// <summary>
-        /// Maps each company to the text shown in the picker, "company (environment)". It is null
+        /// Maps each company to the text shown in the picker, "company (environment)". It is empty
         /// until GetAdministraties has run, so Administraties and AdministratieID depend on that
         /// call.
         /// </summary>
-        Dictionary<MS_Dyn_365bc_Administratie, string> administraties = null;
+        Dictionary<MS_Dyn_365bc_Administratie, string> administraties = new Dictionary<MS_Dyn_365bc_Administratie, string>();
         protected FrmMs_Dyn_365_bc_Online_Ixmevel_Kp formulier;
 
         public List<Kostenplaats> Kostenplaatsen;
