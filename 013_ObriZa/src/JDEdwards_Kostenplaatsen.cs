@@ -184,8 +184,9 @@ namespace ObriZa
             int iBoekjaar = jaar % 100;
 
             // Looks up the GLG6 account boundary for this company or for the default company
-            // '00000'; only the first row read is used, and with no row the boundary stays empty.
-            string sQuery = "SELECT kgobj FROM f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?)";
+            // '00000'; the company's own row is read first and only the first row read is used,
+            // and with no row the boundary stays empty.
+            string sQuery = "SELECT kgobj FROM f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?) ORDER BY CASE WHEN kgco = '00000' THEN 1 ELSE 0 END";
             string sValCorr = "";
             using (OdbcConnection conn = new OdbcConnection(ConnectionString))
             {
