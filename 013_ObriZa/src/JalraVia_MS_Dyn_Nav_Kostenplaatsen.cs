@@ -303,7 +303,7 @@ namespace ObriZa
       FROM [{0}$G_L Account]  
       LEFT JOIN [{0}$G_L Entry] E ON  
         [{0}$G_L Account].[No_] = E.[G_L Account No_] 
-        AND E.[Posting Date] >= CASE [{0}$G_L Account].[Income_Balance] WHEN 1 THEN E.[Posting Date] ELSE	CONVERT(Datetime, '{2:yyyy-MM-dd}') END 
+        AND E.[Posting Date] >= CASE [{0}$G_L Account].[Income_Balance] WHEN 1 THEN E.[Posting Date] ELSE	CONVERT(Datetime, '{2:yyyy-MM-dd}', 121) END 
         AND E.[Posting Date] < CONVERT(Datetime, '{1:yyyy-MM-dd} 23:59:59', 121) 
       LEFT JOIN [{0}$Dimension Set Entry] DSE_DIV ON E.[Dimension Set ID] = DSE_DIV.[Dimension Set ID] 
         AND DSE_DIV.[Dimension Code] = 'DIV' AND DSE_DIV.[Dimension Value Code] = @DivisionCode 
