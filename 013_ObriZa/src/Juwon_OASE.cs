@@ -73,12 +73,13 @@ namespace ObriZa
         {
             get
             {
-                // Built from the form's current DSN, user name and password, so the form must
-                // exist before any connection is made.
+                // Built from the form's current DSN, user name and password, so the form is
+                // created first when it does not exist yet.
+                FrmOASE form = (FrmOASE)Formulier;
                 return
-                    "DSN=" + formulier.OASEDSN + ";" + 
-                    "UID=" + formulier.OASEGebruikersnaam + ";" + 
-                    "PWD=" + formulier.OASEWachtwoord + ";";
+                    "DSN=" + form.OASEDSN + ";" + 
+                    "UID=" + form.OASEGebruikersnaam + ";" + 
+                    "PWD=" + form.OASEWachtwoord + ";";
             }
         }
 
@@ -142,10 +143,9 @@ namespace ObriZa
                     new DataColumn("Credit", typeof (string)),
                 });
 
-            // Throws when the current administration is not in the list, so Inlezen requires the
-            // list to have been filled first. The key found is not used further; the connection
-            // always uses the form's DSN.
-            string dsnNaam = administraties.First(a => a.Value.Equals(Administratie)).Key;
+            // Gives null when the current administration is not in the list. The key found is
+            // not used further; the connection always uses the form's DSN.
+            string dsnNaam = administraties.FirstOrDefault(a => a.Value.Equals(Administratie)).Key;
 
             // Unlike FINPAK there is no lower period bound and the year is compared as a number;
             // the sum is still cumulative up to the requested period.
@@ -190,7 +190,7 @@ namespace ObriZa
             string result = null;
 
             // A missing DSN is reported before any connection attempt.
-            if (string.IsNullOrEmpty(result) && string.IsNullOrEmpty(formulier.OASEDSN))
+            if (string.IsNullOrEmpty(result) && string.IsNullOrEmpty(((FrmOASE)Formulier).OASEDSN))
             {
                 result = "GeenOASEServer";
             }
