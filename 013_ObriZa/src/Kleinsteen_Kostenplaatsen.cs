@@ -125,7 +125,7 @@ namespace ObriZa
 
             string adminID = GetRelIDFromAdministratieNaam(Administratie);
             string requestUri = string.Format("{0}/login.php?user_name={1}&password={2}&vp2={3}&vp3=sb&rt=fin_data&month_from=1&month_until={4}&year_from={5}&year_until={5}&group=month&spec=1",
-                urlKleisteen, Uri.EscapeDataString(formulier.Gebruikersnaam), Uri.EscapeDataString(formulier.Wachtwoord), Uri.EscapeDataString(adminID), periode, jaar);
+                urlKleisteen, Uri.EscapeDataString(((FrmKleisteen)Formulier).Gebruikersnaam), Uri.EscapeDataString(((FrmKleisteen)Formulier).Wachtwoord), Uri.EscapeDataString(adminID), periode, jaar);
 
             string responseUri = string.Empty;
 
@@ -182,7 +182,7 @@ namespace ObriZa
 
 
             string validatieFout = null;
-            if (string.IsNullOrEmpty(formulier.Gebruikersnaam) || string.IsNullOrEmpty(formulier.Wachtwoord))
+            if (string.IsNullOrEmpty(((FrmKleisteen)Formulier).Gebruikersnaam) || string.IsNullOrEmpty(((FrmKleisteen)Formulier).Wachtwoord))
             {
                 validatieFout = "AccountRequiered";
             }
@@ -341,7 +341,7 @@ namespace ObriZa
         {
             cookies = new CookieContainer();
             String reqString = String.Format("_UserName_={0}&_Password_={1}",
-                Uri.EscapeDataString(formulier.Gebruikersnaam), Uri.EscapeDataString(formulier.Wachtwoord));
+                Uri.EscapeDataString(((FrmKleisteen)Formulier).Gebruikersnaam), Uri.EscapeDataString(((FrmKleisteen)Formulier).Wachtwoord));
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUrl);
             request.ContentType = "application/x-www-form-urlencoded";
