@@ -109,9 +109,8 @@ namespace ObriZa
 
             // Single throws if the chosen display name is missing or appears more than once.
             var key = administraties.Single(x => x.Value == Administratie).Key;
-            // This uses the form's domain, so the form must exist. If Formulier was never
-            // accessed, formulier is null and this throws.
-            KOMASLanleRix wsKomas = new KOMASLanleRix(formulier.KomasDomein);
+            // This uses the form's domain when the form exists, else the stored domain.
+            KOMASLanleRix wsKomas = new KOMASLanleRix(formulier != null ? formulier.KomasDomein : SettingsDBKoppeling.KomasDomein);
             LanleRixResult saldiJaar = wsKomas.Aanvraag(new LanleRixRequest()
             {
                 Bedrijfsnummer = key,
