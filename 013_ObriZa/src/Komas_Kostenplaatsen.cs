@@ -108,8 +108,8 @@ namespace ObriZa {
             
             // Single throws when the display text is missing or occurs twice.
             String administratieCode = administraties.Single(x => x.Value == Administratie).Key;
-            // Uses the open form's domain, so the form must have been created.
-            KOMASLanleRix service = new KOMASLanleRix(formulier.KomasDomein);
+            // Uses the open form's domain, or the stored setting when no form is open.
+            KOMASLanleRix service = new KOMASLanleRix(formulier != null ? formulier.KomasDomein : SettingsDBKoppeling.KomasDomein);
             LanleRixResult serviceResult = service.Aanvraag(new LanleRixRequest{
                 Bedrijfsnummer = administratieCode,
                 Boekjaar = jaar.ToString(),
