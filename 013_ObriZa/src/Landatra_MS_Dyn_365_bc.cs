@@ -334,36 +334,38 @@ namespace ObriZa
 							{
 								var Bedrijfsnaam = string.Empty;
 								var AdministratieNummer = string.Empty;
-								var cnAdmin = new SqlConnection(GetConnectionString(Server, dbName, Username, Password));
-								if (cnAdmin.State == ConnectionState.Closed)
+								using (var cnAdmin = new SqlConnection(GetConnectionString(Server, dbName, Username, Password)))
 								{
-									cnAdmin.Open();
-								}
-								var cmdAdmin = new SqlCommand("SELECT * FROM Company", cnAdmin)
-								{
-									CommandTimeout = SQLTimeout
-								};
-								var rdAdmin = cmdAdmin.ExecuteReader();
-								dblist.Add(dbName);
-								while (rdAdmin.Read())
-								{
-									Bedrijfsnaam = rdAdmin["Name"].ToString().Trim();
-									// The Relatienr_ column can be absent, and then the previous
-									// value or an empty string stays in use.
-									try
+									if (cnAdmin.State == ConnectionState.Closed)
 									{
-										AdministratieNummer = rdAdmin["Relatienr_"].ToString().Trim();
+										cnAdmin.Open();
 									}
-									catch
+									var cmdAdmin = new SqlCommand("SELECT * FROM Company", cnAdmin)
 									{
-									}
-									var administratie = new MS_Dyn_Nav_Administatie()
-									{
-										AdministratieNummer = AdministratieNummer,
-										Bedrijfsnaam = Bedrijfsnaam,
-										Database = dbName
+										CommandTimeout = SQLTimeout
 									};
-									administraties.Add(administratie, administratie.ToString());
+									var rdAdmin = cmdAdmin.ExecuteReader();
+									dblist.Add(dbName);
+									while (rdAdmin.Read())
+									{
+										Bedrijfsnaam = rdAdmin["Name"].ToString().Trim();
+										// The Relatienr_ column can be absent, and then the previous
+										// value or an empty string stays in use.
+										try
+										{
+											AdministratieNummer = rdAdmin["Relatienr_"].ToString().Trim();
+										}
+										catch
+										{
+										}
+										var administratie = new MS_Dyn_Nav_Administatie()
+										{
+											AdministratieNummer = AdministratieNummer,
+											Bedrijfsnaam = Bedrijfsnaam,
+											Database = dbName
+										};
+										administraties.Add(administratie, administratie.ToString());
+									}
 								}
 
 							}
