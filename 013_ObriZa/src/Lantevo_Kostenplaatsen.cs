@@ -136,6 +136,13 @@ namespace ObriZa
 
             //Select company
             SelectCompanyResult result = session.SelectCompany(AdministratieID);
+            if (result != SelectCompanyResult.Ok)
+            {
+                string selectMelding = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, result.ToString());
+                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(selectMelding);
+                MessageBox.Show(selectMelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return tabel;
+            }
 
             //Create the proxy
             ProcessXml processXml = new ProcessXml();
