@@ -156,9 +156,9 @@ namespace ObriZa
             using (SqlConnection cn = new SqlConnection(ConnectionString))
             {
                 // Builds the last day of the closing month as yyyy-MM-dd for style 121 below, e.g.
-                // 2024 and 2 give "2024-02- 29"; the query then takes postings before 23:59:59 on
+                // 2024 and 2 give "2024-02-29"; the query then takes postings before 23:59:59 on
                 // that day.
-                string einde = jaartm.ToString() + "-" + maandtm.ToString("00") + @"- " + DateTime.DaysInMonth(jaartm, maandtm).ToString("00");
+                string einde = jaartm.ToString() + "-" + maandtm.ToString("00") + @"-" + DateTime.DaysInMonth(jaartm, maandtm).ToString("00");
 
                 // Balance sheet rows (Income_Balance = 1) count every entry up to the period end;
                 // profit and loss rows count only entries with a zero hour part, so entries posted
