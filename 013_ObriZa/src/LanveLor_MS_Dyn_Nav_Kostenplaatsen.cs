@@ -176,9 +176,9 @@ namespace ObriZa
             rekeningschema = new List<Rekening>();
             kostenplaatsen = new List<Kostenplaats>();
             conversietabel = new List<Conversierecord>();
-            // Both bounds use the last day of their month. start is the lower bound of the second
-            // query and eind is the upper bound of both queries.
-            var start = jaarstart + "-" + maandstart + "- " + DateTime.DaysInMonth(jaarstart, maandstart) ;
+            // start is the first day of its month and eind the last day of its month. start is the
+            // lower bound of the second query and eind is the upper bound of both queries.
+            var start = jaarstart + "-" + maandstart + "-01";
             var eind = jaartm + "-" + maandtm + "- " + DateTime.DaysInMonth(jaartm, maandtm);
             // Has no lower date bound. It returns every account's monthly totals up to the end
             // date, without any dimension split.
@@ -415,24 +415,25 @@ namespace ObriZa
                             try {
                                 string naam = string.Empty;
                                 string kostenplaats = string.Empty;
-                                var temp = new SqlConnection(GetConnectionString(Server, database, Username, Password));
-                                if (temp.State == ConnectionState.Closed) {
-                                    temp.Open();
-                                }
-                                var tempcmd = new SqlCommand("SELECT * FROM Company", temp);
-                                tempcmd.CommandTimeout = SQLTimeout;
-                                var tempr = tempcmd.ExecuteReader();
-                                // A database is listed only after its Company query succeeded.
-                                databases.Add(database);
-                                while (tempr.Read()) {
-                                    naam = tempr["Name"].ToString().Trim();
-                                    var admin = new MS_Dyn_Nav_Administatie_Kostenplaats()
-                                    {
-                                        Bedrijfsnaam = naam,
-                                        Database = database,
-                                        Kostenplaats = formulier.Diminsie.Text
-                                    };
-                                    administraties.Add(admin, admin.ToString());
+                                using (var temp = new SqlConnection(GetConnectionString(Server, database, Username, Password))) {
+                                    if (temp.State == ConnectionState.Closed) {
+                                        temp.Open();
+                                    }
+                                    var tempcmd = new SqlCommand("SELECT * FROM Company", temp);
+                                    tempcmd.CommandTimeout = SQLTimeout;
+                                    var tempr = tempcmd.ExecuteReader();
+                                    // A database is listed only after its Company query succeeded.
+                                    databases.Add(database);
+                                    while (tempr.Read()) {
+                                        naam = tempr["Name"].ToString().Trim();
+                                        var admin = new MS_Dyn_Nav_Administatie_Kostenplaats()
+                                        {
+                                            Bedrijfsnaam = naam,
+                                            Database = database,
+                                            Kostenplaats = formulier.Diminsie.Text
+                                        };
+                                        administraties.Add(admin, admin.ToString());
+                                    }
                                 }
                             } catch (Exception ex) {
                                 Logger.Write(ex);
