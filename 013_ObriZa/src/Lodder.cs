@@ -245,47 +245,55 @@ ORDER BY tab1.grootboeknummer, tab2.rekeningnaam ", (jaar % 100).ToString().PadL
                     csb.ConnectTimeout = SQLTimeout;
                     csb2.ConnectTimeout = SQLTimeout;
 
-                    var con = new SqlConnection(csb.ConnectionString);
-                    con.Open();
-                    var cmd = new SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-
-                    var reader = cmd.ExecuteReader();
-                    while (reader.Read())
+                    using (var con = new SqlConnection(csb.ConnectionString))
                     {
-                        string dbName = reader[0].ToString();
-                        if (!dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                            && !dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                            && !dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                            && !dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
-                        {
-                            try
-                            {
-                                string bedrijfsnaam = string.Empty;
-                                // csb2 is reused for each database with only the catalog changed.
-                                csb2.InitialCatalog = dbName;
-                                var conDb = new SqlConnection(csb2.ConnectionString);
-                                if (conDb.State == ConnectionState.Closed)
-                                {
-                                    conDb.Open();
-                                }
+                        con.Open();
+                        var cmd = new SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
 
-                                var cmdDb = new SqlCommand("SELECT licentiehouder FROM lice", conDb) { CommandTimeout = SQLTimeout };
-                                var readerDb = cmdDb.ExecuteReader();
-                                
-                                // With several licence rows the last one wins; with none the name
-                                // stays empty but the database is still listed.
-                                while (readerDb.Read())
-                                {
-                                    bedrijfsnaam = readerDb[0].ToString().Trim();
-                                }
-                                // Add throws for a duplicate key; the inner catch then logs it and
-                                // the database is skipped.
-                                administraties.Add(dbName, string.Format("{0} ({1})", bedrijfsnaam, dbName));
-                            }
-                            catch (Exception ex)
+                        using (var reader = cmd.ExecuteReader())
+                        {
+                            while (reader.Read())
                             {
-                                Logger.Write(ex);
+                                string dbName = reader[0].ToString();
+                                if (!dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                    && !dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                    && !dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                    && !dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                                {
+                                    try
+                                    {
+                                        string bedrijfsnaam = string.Empty;
+                                        // csb2 is reused for each database with only the catalog changed.
+                                        csb2.InitialCatalog = dbName;
+                                        using (var conDb = new SqlConnection(csb2.ConnectionString))
+                                        {
+                                            if (conDb.State == ConnectionState.Closed)
+                                            {
+                                                conDb.Open();
+                                            }
+
+                                            var cmdDb = new SqlCommand("SELECT licentiehouder FROM lice", conDb) { CommandTimeout = SQLTimeout };
+                                
+                                            // With several licence rows the last one wins; with none the name
+                                            // stays empty but the database is still listed.
+                                            using (var readerDb = cmdDb.ExecuteReader())
+                                            {
+                                                while (readerDb.Read())
+                                                {
+                                                    bedrijfsnaam = readerDb[0].ToString().Trim();
+                                                }
+                                            }
+                                            // Add throws for a duplicate key; the inner catch then logs it and
+                                            // the database is skipped.
+                                            administraties.Add(dbName, string.Format("{0} ({1})", bedrijfsnaam, dbName));
+                                        }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        Logger.Write(ex);
+                                    }
+                                }
                             }
                         }
                     }
