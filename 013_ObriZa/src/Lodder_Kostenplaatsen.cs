@@ -331,27 +331,29 @@ namespace ObriZa
 
                                 string adminName = string.Empty;
                                 nonMasterConnectionBuilder.InitialCatalog = databasename;
-                                SqlConnection tempConnection = new SqlConnection(nonMasterConnectionBuilder.ConnectionString);
-                                if (tempConnection.State == ConnectionState.Closed)
+                                using (SqlConnection tempConnection = new SqlConnection(nonMasterConnectionBuilder.ConnectionString))
                                 {
-                                    tempConnection.Open();
-                                }
+                                    if (tempConnection.State == ConnectionState.Closed)
+                                    {
+                                        tempConnection.Open();
+                                    }
 
-                                // If lice has several rows, the last one read supplies the display
-                                // name. If it has none, the name stays empty.
-                                SqlCommand adminNameCommand = new SqlCommand(@"SELECT licentiehouder FROM lice", tempConnection)
-                                {
-                                    CommandTimeout = SQLTimeout
-                                };
-                                SqlDataReader adminNameReader = adminNameCommand.ExecuteReader();
-                                while (adminNameReader.Read())
-                                {
-                                    adminName = adminNameReader[0].ToString().Trim();
-                                }
+                                    // If lice has several rows, the last one read supplies the display
+                                    // name. If it has none, the name stays empty.
+                                    SqlCommand adminNameCommand = new SqlCommand(@"SELECT licentiehouder FROM lice", tempConnection)
+                                    {
+                                        CommandTimeout = SQLTimeout
+                                    };
+                                    SqlDataReader adminNameReader = adminNameCommand.ExecuteReader();
+                                    while (adminNameReader.Read())
+                                    {
+                                        adminName = adminNameReader[0].ToString().Trim();
+                                    }
 
-                                // Databases without a lice table throw here, are logged, and are
-                                // left out of the list.
-                                administraties.Add(databasename, string.Format("{0} ({1})", adminName, databasename));
+                                    // Databases without a lice table throw here, are logged, and are
+                                    // left out of the list.
+                                    administraties.Add(databasename, string.Format("{0} ({1})", adminName, databasename));
+                                }
 
                             }
                             catch (Exception ex) // lege databases niet laden
