@@ -51,6 +51,10 @@ namespace ObriZa
 
         private void formulier_settingsChanged(object sender, EventArgs e)
         {
+            // Kept here, because a form built again after a dispose has the stored URL but no
+            // credentials.
+            Username = formulier.Gebruikersnaam;
+            Password = formulier.Wachtwoord;
             GetAdministraties();
             AdministratiesChanged();
         }
@@ -104,9 +108,10 @@ namespace ObriZa
                 WS_Lordeno ws_Lordeno = new WS_Lordeno();
                 // The selected company name goes straight into the URL path as the service
                 // instance.
-                ws_Lordeno.Url = string.Format("{0}/{1}/Codeunit/WS_Lordeno", formulier.URL, Administratie);
+                var frm = (FrmNavisionLordeno)Formulier;
+                ws_Lordeno.Url = string.Format("{0}/{1}/Codeunit/WS_Lordeno", frm.URL, Administratie);
 
-                ws_Lordeno.Credentials = new System.Net.NetworkCredential(formulier.Gebruikersnaam, formulier.Wachtwoord);
+                ws_Lordeno.Credentials = new System.Net.NetworkCredential(Username, Password);
 
                 // The range runs from 1 January to the end of the chosen month, so the balances
                 // are year-to-date, e.g. periode 3, jaar 2024 gives 2024-01-01 to 2024-03-31.
