@@ -195,7 +195,7 @@ namespace ObriZa
       public string dateFilter { get; set; }
     }
 
-    private Dictionary<MS_Dyn_365bc_Administratie, string> administraties = null;
+    private Dictionary<MS_Dyn_365bc_Administratie, string> administraties = new Dictionary<MS_Dyn_365bc_Administratie, string>();
 
     private void GetAdministraties()
     {
