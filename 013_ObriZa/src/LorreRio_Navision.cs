@@ -55,6 +55,10 @@ namespace ObriZa
         /// </summary>
         void formulier_settingsChanged(object sender, EventArgs e)
         {
+            // Kept here, because a form built again after a dispose has the stored server URL but
+            // no credentials.
+            Username = formulier.Gebruikersnaam;
+            Password = formulier.Wachtwoord;
             GetAdministraties();
             AdministratiesChanged();
         }
@@ -130,13 +134,12 @@ namespace ObriZa
                     SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, ref datumVan, ref datumTot);
                 }
                 var url = "{0}/api/beta/companies({1})/trialBalance?$filter=dateFilter ge {2} and dateFilter le {3}";
-                // formulier is read directly, not through Formulier, so it is null unless the form
-                // was created and not disposed; the resulting exception is logged and an empty
-                // table is returned.
-                url = string.Format(url, formulier.ServerUrl, AdministratieID, datumVan.Value.ToString("yyyy-MM-dd"), datumTot.Value.ToString("yyyy-MM-dd"));
+                // The form is obtained through Formulier, which creates it when it was never
+                // opened or has been disposed.
+                url = string.Format(url, ((FrmMS_Dyn_Nav_BA)Formulier).ServerUrl, AdministratieID, datumVan.Value.ToString("yyyy-MM-dd"), datumTot.Value.ToString("yyyy-MM-dd"));
                 var request = (HttpWebRequest)HttpWebRequest.Create(url);
                 request.Method = "GET";
-                request.Credentials = new NetworkCredential(formulier.Gebruikersnaam, formulier.Wachtwoord);
+                request.Credentials = new NetworkCredential(Username, Password);
                 using (var response = (HttpWebResponse)request.GetResponse())
                 {
                     // Any non-OK status is logged and raised so the table stays empty rather than
