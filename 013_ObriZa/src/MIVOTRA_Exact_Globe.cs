@@ -408,57 +408,60 @@ namespace ObriZa
                 b.ConnectTimeout = SQLTimeout;
 
                 #region Ophalen administraties
-                SqlConnection conn = new SqlConnection(bMaster.ConnectionString);
-                conn.Open();
-                SqlCommand cmdUser = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
-                cmdUser.CommandType = CommandType.StoredProcedure;
-                SqlDataReader data = cmdUser.ExecuteReader();
-                int count = 0;
-                string foundDBNames = "gevonden databases: ";
-                while (data.Read())
+                using (SqlConnection conn = new SqlConnection(bMaster.ConnectionString))
                 {
-                    count++;
-                    string databaseName = data[0].ToString();
-                    foundDBNames += databaseName + ", ";
-
-                    // The system databases are skipped because they hold no company data.
-                    if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                        !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                        !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                        !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                    conn.Open();
+                    SqlCommand cmdUser = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
+                    cmdUser.CommandType = CommandType.StoredProcedure;
+                    SqlDataReader data = cmdUser.ExecuteReader();
+                    int count = 0;
+                    string foundDBNames = "gevonden databases: ";
+                    while (data.Read())
                     {
-                        try
+                        count++;
+                        string databaseName = data[0].ToString();
+                        foundDBNames += databaseName + ", ";
+
+                        // The system databases are skipped because they hold no company data.
+                        if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                            !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                            !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                            !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            #region Ophalen te synchroniseren administraties
-                            string bedrijfNaam = string.Empty;
-
-                            b.InitialCatalog = databaseName;
-
-                            SqlConnection connLanlerix = new SqlConnection(b.ConnectionString);
-                            if (connLanlerix.State == ConnectionState.Closed)
+                            try
                             {
-                                connLanlerix.Open();
-                            }
-                            SqlCommand cmdUserDb = new SqlCommand("SELECT bedrnm FROM bedryf", connLanlerix) { CommandTimeout = SQLTimeout };
-                            SqlDataReader dataDb = cmdUserDb.ExecuteReader();
-                            while (dataDb.Read())
-                            {
-                                // When bedryf has more than one row, the last name read is kept;
-                                // with no rows the name stays empty.
-                                bedrijfNaam = dataDb[0].ToString().Trim();
-                            }
+                                #region Ophalen te synchroniseren administraties
+                                string bedrijfNaam = string.Empty;
 
-                            administraties.Add(databaseName, string.Format("{0} ({1})", bedrijfNaam, databaseName));
-                            #endregion
+                                b.InitialCatalog = databaseName;
+
+                                using (SqlConnection connLanlerix = new SqlConnection(b.ConnectionString))
+                                {
+                                    if (connLanlerix.State == ConnectionState.Closed)
+                                    {
+                                        connLanlerix.Open();
+                                    }
+                                    SqlCommand cmdUserDb = new SqlCommand("SELECT bedrnm FROM bedryf", connLanlerix) { CommandTimeout = SQLTimeout };
+                                    SqlDataReader dataDb = cmdUserDb.ExecuteReader();
+                                    while (dataDb.Read())
+                                    {
+                                        // When bedryf has more than one row, the last name read is kept;
+                                        // with no rows the name stays empty.
+                                        bedrijfNaam = dataDb[0].ToString().Trim();
+                                    }
+                                }
+
+                                administraties.Add(databaseName, string.Format("{0} ({1})", bedrijfNaam, databaseName));
+                                #endregion
+                            }
+                            catch (Exception ex)
+                            {
+                                Logger.Write(ex);
+                            }
                         }
-                        catch (Exception ex)
-                        {
-                            Logger.Write(ex);
-                        }
+
                     }
-
                 }
-
                 #endregion
             }
             catch (Exception ex)
