@@ -164,7 +164,7 @@ namespace ObriZa
         private void GetAdministraties()
         {
             administraties.Clear();
-            if (!string.IsNullOrEmpty(formulier.MKBoekDataDirectory))
+            if (formulier != null && !string.IsNullOrEmpty(formulier.MKBoekDataDirectory))
             {
                 string[] databases = System.IO.Directory.GetFiles(formulier.MKBoekDataDirectory, "*.mdb");
 
