@@ -261,7 +261,7 @@ ORDER BY T1.STARTDATE ", jaar - 1, jaar + 1);
 
             string Query = "";
             object kostenplaatsIndex = DBNull.Value;
-            // The column from the form is placed into the SQL text, because a column name cannot
+            // The column from the settings is placed into the SQL text, because a column name cannot
             // be passed as a parameter; the dates are placed in as text as well.
             if(!String.IsNullOrEmpty(AdministratieID.RecId))
             {
@@ -277,9 +277,9 @@ WHERE  A.DATAAREAID = @administratie
        AND TRANSDATE <= CONVERT(Datetime, '{0:yyyy-MM-dd} 23:59:59', 121) 
        AND TRANSDATE >= CONVERT(Datetime, '{1:yyyy-MM-dd} 00:00:00', 121) 
 GROUP BY A.ACCOUNTNUM, L.ACCOUNTNAME, D.NUM, D.DESCRIPTION 
-ORDER BY A.ACCOUNTNUM, D.NUM", einddatum, startdatum, formulier.Kostenplaatskolom);
+ORDER BY A.ACCOUNTNUM, D.NUM", einddatum, startdatum, KostenplaatsKolom);
                 // Null on the form becomes DBNull so the parameter is still sent to SQL Server.
-                kostenplaatsIndex = (object)formulier.KostenplaatsIndex ?? DBNull.Value;
+                kostenplaatsIndex = (object)((FrmMS_Dyn_Ax_Kostenplaatsen)Formulier).KostenplaatsIndex ?? DBNull.Value;
                 
             } else {
                 // This branch has no cost centre description, so column 3 is an empty string and
@@ -430,11 +430,15 @@ GROUP BY T4.MAINACCOUNTID, T4.NAME, T1.LEDGERACCOUNT ORDER BY T4.MAINACCOUNTID, 
                 MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
             }
-            // The first company found is chosen only when none has been set yet, so an existing
-            // choice is kept.
+            // The first company found in the configured database is chosen only when none has
+            // been set yet, so an existing choice is kept.
             if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                string eerste = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault();
+                if (eerste != null)
+                {
+                    Administratie = eerste;
+                }
             }
         }
         private string GetConnectionString(string server, string database, string username = null, string password = null)
