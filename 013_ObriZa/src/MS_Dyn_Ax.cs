@@ -331,48 +331,51 @@ GROUP BY T4.MAINACCOUNTID, T4.NAME ORDER BY T4.MAINACCOUNTID",
                                     var lNaam = string.Empty;
                                     var lRecId = string.Empty;
 
-                                    var cnn_d = new SqlConnection(GetConnectionString(Server, databasename, Username, Password));
-                                    if (cnn_d.State == ConnectionState.Closed)
-                                        cnn_d.Open();
-
-                                    SqlCommand lCommand_d = null;
-
-                                    SqlDataReader dtr_d = null;
-                                    bool temp_tabel_exist = false;
-                                    // COMPANYINFO is tried first; if it fails, LEDGER is queried
-                                    // with an empty third column so that RecId comes out empty and
-                                    // later code picks the LEDGER based queries.
-                                    try
+                                    using (var cnn_d = new SqlConnection(GetConnectionString(Server, databasename, Username, Password)))
                                     {
-                                        lCommand_d = new SqlCommand("SELECT [DATAAREAID], [NAME], [RECID] FROM [COMPANYINFO]", cnn_d);
-                                        lCommand_d.CommandTimeout = SQLTimeout;
+                                        if (cnn_d.State == ConnectionState.Closed)
+                                            cnn_d.Open();
 
-                                        dtr_d = lCommand_d.ExecuteReader();
-                                        temp_tabel_exist = true;
-                                    }
-                                    catch
-                                    {
+                                        SqlCommand lCommand_d = null;
+
+                                        SqlDataReader dtr_d = null;
+                                        bool temp_tabel_exist = false;
+                                        // COMPANYINFO is tried first; if it fails, LEDGER is queried
+                                        // with an empty third column so that RecId comes out empty and
+                                        // later code picks the LEDGER based queries.
                                         try
                                         {
-                                            lCommand_d = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", cnn_d);
+                                            lCommand_d = new SqlCommand("SELECT [DATAAREAID], [NAME], [RECID] FROM [COMPANYINFO]", cnn_d);
                                             lCommand_d.CommandTimeout = SQLTimeout;
 
                                             dtr_d = lCommand_d.ExecuteReader();
                                             temp_tabel_exist = true;
                                         }
-                                        catch { }
-                                    }
-                                    if (temp_tabel_exist)
-                                    {
-                                        databases.Add(databasename);
-                                        while (dtr_d.Read())
+                                        catch
                                         {
-                                            lBedrijfsNummer = dtr_d[0].ToString().Trim();
-                                            lNaam = dtr_d[1].ToString().Trim();
-                                            lRecId = dtr_d[2].ToString().Trim();
-                                            var lAdministratie = new MS_Dyn_Ax_Administatie() { Id = lBedrijfsNummer, Bedrijfsnaam = lNaam, RecId = lRecId, Database = databasename };
-                                            administraties.Add(lAdministratie, lAdministratie.ToString());
+                                            try
+                                            {
+                                                lCommand_d = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", cnn_d);
+                                                lCommand_d.CommandTimeout = SQLTimeout;
+
+                                                dtr_d = lCommand_d.ExecuteReader();
+                                                temp_tabel_exist = true;
+                                            }
+                                            catch { }
                                         }
+                                        if (temp_tabel_exist)
+                                        {
+                                            databases.Add(databasename);
+                                            while (dtr_d.Read())
+                                            {
+                                                lBedrijfsNummer = dtr_d[0].ToString().Trim();
+                                                lNaam = dtr_d[1].ToString().Trim();
+                                                lRecId = dtr_d[2].ToString().Trim();
+                                                var lAdministratie = new MS_Dyn_Ax_Administatie() { Id = lBedrijfsNummer, Bedrijfsnaam = lNaam, RecId = lRecId, Database = databasename };
+                                                administraties.Add(lAdministratie, lAdministratie.ToString());
+                                            }
+                                        }
+                                        dtr_d?.Dispose();
                                     }
 
                                 }
