@@ -339,58 +339,62 @@ ORDER BY [{0}$G_L Account].[No_]"
                 // candidate database is probed for a Company table.
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
-                    var con = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    con.Open();
-
-                    var cmd = new SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-
-                    var reader = cmd.ExecuteReader();
-                    var databases = new List<string>();
-                    while (reader.Read())
+                    using (var con = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string dbName = reader[0].ToString();
-                        if (!dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                            && !dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                            && !dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                            && !dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
-                        {
-                            try
-                            {
-                                string bedrijfsnaam = string.Empty;
-                                string relatienr = string.Empty;
-                                var conDb = new SqlConnection(GetConnectionString(Server, dbName, Username, Password));
-                                if (conDb.State == ConnectionState.Closed)
-                                {
-                                    conDb.Open();
-                                }
+                        con.Open();
 
-                                var cmdDb = new SqlCommand("SELECT * FROM Company", conDb) { CommandTimeout = SQLTimeout };
-                                var readerDb = cmdDb.ExecuteReader();
-                                // A database is only listed once its Company query has run;
-                                // databases without that table are logged and skipped.
-                                databases.Add(dbName);
-                                while (readerDb.Read())
-                                {
-                                    bedrijfsnaam = readerDb["Name"].ToString().Trim();
-                                    // The Relatienr_ column may be absent; its value then stays
-                                    // empty or keeps the previous row's value.
-                                    try
-                                    {
-                                        relatienr = readerDb["Relatienr_"].ToString().Trim();
-                                    }
-                                    catch { }
-                                    var admin = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = bedrijfsnaam, Database = dbName };
-                                    administraties.Add(admin, admin.ToString());
-                                }
-                            }
-                            catch (Exception ex)
+                        var cmd = new SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+
+                        var reader = cmd.ExecuteReader();
+                        var databases = new List<string>();
+                        while (reader.Read())
+                        {
+                            string dbName = reader[0].ToString();
+                            if (!dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                && !dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                && !dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                && !dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                Logger.Write(ex);
+                                try
+                                {
+                                    string bedrijfsnaam = string.Empty;
+                                    string relatienr = string.Empty;
+                                    using (var conDb = new SqlConnection(GetConnectionString(Server, dbName, Username, Password)))
+                                    {
+                                        if (conDb.State == ConnectionState.Closed)
+                                        {
+                                            conDb.Open();
+                                        }
+
+                                        var cmdDb = new SqlCommand("SELECT * FROM Company", conDb) { CommandTimeout = SQLTimeout };
+                                        var readerDb = cmdDb.ExecuteReader();
+                                        // A database is only listed once its Company query has run;
+                                        // databases without that table are logged and skipped.
+                                        databases.Add(dbName);
+                                        while (readerDb.Read())
+                                        {
+                                            bedrijfsnaam = readerDb["Name"].ToString().Trim();
+                                            // The Relatienr_ column may be absent; its value then stays
+                                            // empty or keeps the previous row's value.
+                                            try
+                                            {
+                                                relatienr = readerDb["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch { }
+                                            var admin = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = bedrijfsnaam, Database = dbName };
+                                            administraties.Add(admin, admin.ToString());
+                                        }
+                                    }
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
+                        formulier.Databases = databases;
                     }
-                    formulier.Databases = databases;
                 }
 
                 if (!string.IsNullOrEmpty(Database))
