@@ -174,6 +174,11 @@ namespace ObriZa
 
             #region Periode informatie bepalen
 
+            if (AdministratieID == null)
+            {
+                throw new Exception("Selecteer eerst een administratie");
+            }
+
             // Company tables are named "<company>$<table>"; doubling "]" keeps the bracketed
             // identifier intact. Fetching one year either side lets the fiscal year start in the
             // previous calendar year and lets the last period run past year end.
