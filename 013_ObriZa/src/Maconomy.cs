@@ -82,10 +82,10 @@ namespace ObriZa
                 sqlConnectionStringBuilder.PersistSecurityInfo = true;
                 // Uses SQL login only when both name and password are filled in; otherwise Windows
                 // authentication is used.
-                if (!string.IsNullOrEmpty(formulier.Gebruikersnaam) && !string.IsNullOrEmpty(formulier.Wachtwoord))
+                if (!string.IsNullOrEmpty(Username) && !string.IsNullOrEmpty(Password))
                 {
-                    sqlConnectionStringBuilder.UserID = formulier.Gebruikersnaam;
-                    sqlConnectionStringBuilder.Password = formulier.Wachtwoord;
+                    sqlConnectionStringBuilder.UserID = Username;
+                    sqlConnectionStringBuilder.Password = Password;
                 }
                 else
                 {
