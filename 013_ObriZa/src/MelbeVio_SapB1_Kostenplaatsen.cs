@@ -258,59 +258,63 @@ namespace ObriZa
                     msServersb.ConnectTimeout = SQLTimeout;
                     sb.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection msSqlConnection = new SqlConnection(msServersb.ConnectionString);
-                    msSqlConnection.Open();
-
-                    // sp_databases in master lists every database on the server; each one is then
-                    // tried as a company database.
-                    SqlCommand msCommand = new SqlCommand("sp_databases", msSqlConnection);
-                    msCommand.CommandTimeout = SQLTimeout;
-                    msCommand.CommandType = CommandType.StoredProcedure;
-
-                    SqlDataReader msReader = msCommand.ExecuteReader();
-
-                    int databaseCount = 0;
-                    string databases = "gevonden databases: ";
-
-                    while (msReader.Read())
+                    using (SqlConnection msSqlConnection = new SqlConnection(msServersb.ConnectionString))
                     {
-                        databaseCount++;
-                        string databeseName = msReader[0].ToString();
-                        databases += databeseName + ", ";
+                        msSqlConnection.Open();
 
-                        // The system databases have no oadm table and are skipped.
-                        if (!databeseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databeseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databeseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databeseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        // sp_databases in master lists every database on the server; each one is then
+                        // tried as a company database.
+                        SqlCommand msCommand = new SqlCommand("sp_databases", msSqlConnection);
+                        msCommand.CommandTimeout = SQLTimeout;
+                        msCommand.CommandType = CommandType.StoredProcedure;
+
+                        SqlDataReader msReader = msCommand.ExecuteReader();
+
+                        int databaseCount = 0;
+                        string databases = "gevonden databases: ";
+
+                        while (msReader.Read())
                         {
-                            // A database without an oadm table, or one that cannot be opened, only
-                            // gets logged and is left out of the list, so one bad database does
-                            // not stop the scan.
-                            try
-                            {
-                                string administratieNaam = string.Empty;
-                                sb.InitialCatalog = databeseName;
-                                SqlConnection sqlConnection = new SqlConnection(sb.ConnectionString);
-                                if (sqlConnection.State == ConnectionState.Closed)
-                                    sqlConnection.Open();
+                            databaseCount++;
+                            string databeseName = msReader[0].ToString();
+                            databases += databeseName + ", ";
 
-                                SqlCommand comm = new SqlCommand("SELECT compnyname FROM oadm", sqlConnection);
-                                comm.CommandTimeout = SQLTimeout;
-                                
-                                SqlDataReader reader = comm.ExecuteReader();
-                                // If oadm holds more than one row, the last company name read is
-                                // the one used; with no rows the name stays empty and only the
-                                // database name is shown between brackets.
-                                while (reader.Read())
-                                {
-                                    administratieNaam = reader[0].ToString().Trim();
-                                }
-                                administraties.Add(databeseName, string.Format("{0} ({1})", administratieNaam, databeseName));
-                            }
-                            catch (Exception e)
+                            // The system databases have no oadm table and are skipped.
+                            if (!databeseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databeseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databeseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databeseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                Logger.Write(e);
+                                // A database without an oadm table, or one that cannot be opened, only
+                                // gets logged and is left out of the list, so one bad database does
+                                // not stop the scan.
+                                try
+                                {
+                                    string administratieNaam = string.Empty;
+                                    sb.InitialCatalog = databeseName;
+                                    using (SqlConnection sqlConnection = new SqlConnection(sb.ConnectionString))
+                                    {
+                                        if (sqlConnection.State == ConnectionState.Closed)
+                                            sqlConnection.Open();
+
+                                        SqlCommand comm = new SqlCommand("SELECT compnyname FROM oadm", sqlConnection);
+                                        comm.CommandTimeout = SQLTimeout;
+                                    
+                                        SqlDataReader reader = comm.ExecuteReader();
+                                        // If oadm holds more than one row, the last company name read is
+                                        // the one used; with no rows the name stays empty and only the
+                                        // database name is shown between brackets.
+                                        while (reader.Read())
+                                        {
+                                            administratieNaam = reader[0].ToString().Trim();
+                                        }
+                                    }
+                                    administraties.Add(databeseName, string.Format("{0} ({1})", administratieNaam, databeseName));
+                                }
+                                catch (Exception e)
+                                {
+                                    Logger.Write(e);
+                                }
                             }
                         }
                     }
