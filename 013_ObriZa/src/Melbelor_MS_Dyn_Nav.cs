@@ -350,34 +350,36 @@ namespace ObriZa
                 {
                   string bedrijfsnaam = string.Empty;
                   string administratieNummer = string.Empty;
-                  var connLanguage = new SqlConnection(GetConnectionString(Server, databasename, Username, Password));
-                  if (connLanguage.State == ConnectionState.Closed)
+                  using (var connLanguage = new SqlConnection(GetConnectionString(Server, databasename, Username, Password)))
                   {
-                    connLanguage.Open();
-                  }
-                  var commandLanguage = new SqlCommand("SELECT * FROM Company", connLanguage) { CommandTimeout = SQLTimeout };
-                  var readerLanguage = commandLanguage.ExecuteReader();
-                  // A database is added only after its Company query succeeded. Databases without
-                  // that table end in the catch, which logs the error and moves on.
-                  databases.Add(databasename);
-                  while (readerLanguage.Read())
-                  {
-                    bedrijfsnaam = readerLanguage["Name"].ToString().Trim();
-                    // Relatienr_ is optional. When the column is absent, the number stays empty.
-                    try
+                    if (connLanguage.State == ConnectionState.Closed)
                     {
-                      administratieNummer = readerLanguage["Relatienr_"].ToString().Trim();
+                      connLanguage.Open();
                     }
-                    catch
+                    var commandLanguage = new SqlCommand("SELECT * FROM Company", connLanguage) { CommandTimeout = SQLTimeout };
+                    var readerLanguage = commandLanguage.ExecuteReader();
+                    // A database is added only after its Company query succeeded. Databases without
+                    // that table end in the catch, which logs the error and moves on.
+                    databases.Add(databasename);
+                    while (readerLanguage.Read())
                     {
+                      bedrijfsnaam = readerLanguage["Name"].ToString().Trim();
+                      // Relatienr_ is optional. When the column is absent, the number stays empty.
+                      try
+                      {
+                        administratieNummer = readerLanguage["Relatienr_"].ToString().Trim();
+                      }
+                      catch
+                      {
+                      }
+                      var nieuweAdministratie = new MS_Dyn_Nav_Administatie()
+                      {
+                        AdministratieNummer = administratieNummer,
+                        Bedrijfsnaam = bedrijfsnaam,
+                        Database = databasename,
+                      };
+                      administraties.Add(nieuweAdministratie, nieuweAdministratie.ToString());
                     }
-                    var nieuweAdministratie = new MS_Dyn_Nav_Administatie()
-                    {
-                      AdministratieNummer = administratieNummer,
-                      Bedrijfsnaam = bedrijfsnaam,
-                      Database = databasename,
-                    };
-                    administraties.Add(nieuweAdministratie, nieuweAdministratie.ToString());
                   }
                 }
                 catch (Exception ex)
@@ -393,30 +395,32 @@ namespace ObriZa
         {
           string bedrijfsnaam = string.Empty;
           string administratieNummer = string.Empty;
-          var conn = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
-          if (conn.State == ConnectionState.Closed)
+          using (var conn = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
           {
-            conn.Open();
-          }
-          var command = new SqlCommand("SELECT * FROM Company", conn) { CommandTimeout = SQLTimeout };
-          var reader = command.ExecuteReader();
-          while (reader.Read())
-          {
-            bedrijfsnaam = reader["Name"].ToString().Trim();
-            try
+            if (conn.State == ConnectionState.Closed)
             {
-              administratieNummer = reader["Relatienr_"].ToString().Trim();
+              conn.Open();
             }
-            catch
+            var command = new SqlCommand("SELECT * FROM Company", conn) { CommandTimeout = SQLTimeout };
+            var reader = command.ExecuteReader();
+            while (reader.Read())
             {
+              bedrijfsnaam = reader["Name"].ToString().Trim();
+              try
+              {
+                administratieNummer = reader["Relatienr_"].ToString().Trim();
+              }
+              catch
+              {
+              }
+              var nieuweAdministratie = new MS_Dyn_Nav_Administatie()
+              {
+                AdministratieNummer = administratieNummer,
+                Bedrijfsnaam = bedrijfsnaam,
+                Database = Database,
+              };
+              administraties.Add(nieuweAdministratie, nieuweAdministratie.ToString());
             }
-            var nieuweAdministratie = new MS_Dyn_Nav_Administatie()
-            {
-              AdministratieNummer = administratieNummer,
-              Bedrijfsnaam = bedrijfsnaam,
-              Database = Database,
-            };
-            administraties.Add(nieuweAdministratie, nieuweAdministratie.ToString());
           }
         }
       }
