@@ -401,61 +401,65 @@ namespace ObriZa
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
 
-                    SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    conn.Open();
-                    SqlCommand command = new SqlCommand("sp_databases", conn);
-                    command.CommandTimeout = this.SQLTimeout;
-                    command.CommandType = System.Data.CommandType.StoredProcedure;
-                    SqlDataReader rdr = command.ExecuteReader();
-                    while (rdr.Read())
+                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string db = rdr[0].ToString();
-
-                        //Exclude Server Databases
-                        if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                            && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                            && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                            && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        conn.Open();
+                        SqlCommand command = new SqlCommand("sp_databases", conn);
+                        command.CommandTimeout = this.SQLTimeout;
+                        command.CommandType = System.Data.CommandType.StoredProcedure;
+                        SqlDataReader rdr = command.ExecuteReader();
+                        while (rdr.Read())
                         {
-                            try
+                            string db = rdr[0].ToString();
+
+                            //Exclude Server Databases
+                            if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string bedrijfsnaam = string.Empty;
-                                string administratieno = string.Empty;
-                                SqlConnection connection = new SqlConnection(GetConnectionString(Server, db, Username, Password));
-                                if (connection.State == ConnectionState.Closed)
-                                    connection.Open();
-
-                                SqlCommand dataCommand = new SqlCommand(@"SELECT * FROM Company", connection);
-                                dataCommand.CommandTimeout = this.SQLTimeout;
-                                SqlDataReader dataReader = dataCommand.ExecuteReader();
-                                
-                                // A database is listed only after its Company query succeeds.
-                                // Databases without that table fail, are logged, and are skipped.
-                                databases.Add(db);
-
-                                while (dataReader.Read())
+                                try
                                 {
-                                    bedrijfsnaam = dataReader["Name"].ToString().Trim();
-                                    // A Company table without Relatienr_ is tolerated, and the
-                                    // company is still added.
-                                    try { administratieno = dataReader["Relatienr_"].ToString().Trim(); }
-                                    catch { };
-
-                                    MS_Dyn_Nav_Administatie nav = new MS_Dyn_Nav_Administatie()
+                                    string bedrijfsnaam = string.Empty;
+                                    string administratieno = string.Empty;
+                                    using (SqlConnection connection = new SqlConnection(GetConnectionString(Server, db, Username, Password)))
                                     {
-                                        AdministratieNummer = administratieno,
-                                        Bedrijfsnaam = bedrijfsnaam,
-                                        Database = db
-                                    };
+                                        if (connection.State == ConnectionState.Closed)
+                                            connection.Open();
 
-                                    administraties.Add(nav, nav.ToString());
+                                        SqlCommand dataCommand = new SqlCommand(@"SELECT * FROM Company", connection);
+                                        dataCommand.CommandTimeout = this.SQLTimeout;
+                                        SqlDataReader dataReader = dataCommand.ExecuteReader();
+                                
+                                        // A database is listed only after its Company query succeeds.
+                                        // Databases without that table fail, are logged, and are skipped.
+                                        databases.Add(db);
+
+                                        while (dataReader.Read())
+                                        {
+                                            bedrijfsnaam = dataReader["Name"].ToString().Trim();
+                                            // A Company table without Relatienr_ is tolerated, and the
+                                            // company is still added.
+                                            try { administratieno = dataReader["Relatienr_"].ToString().Trim(); }
+                                            catch { };
+
+                                            MS_Dyn_Nav_Administatie nav = new MS_Dyn_Nav_Administatie()
+                                            {
+                                                AdministratieNummer = administratieno,
+                                                Bedrijfsnaam = bedrijfsnaam,
+                                                Database = db
+                                            };
+
+                                            administraties.Add(nav, nav.ToString());
+                                        }
+                                    }
                                 }
-                            }
-                            catch (Exception exc)
-                            {
-                                // One failing database is logged and does not stop the scan of the
-                                // others.
-                                Logger.Write(exc);
+                                catch (Exception exc)
+                                {
+                                    // One failing database is logged and does not stop the scan of the
+                                    // others.
+                                    Logger.Write(exc);
+                                }
                             }
                         }
                     }
