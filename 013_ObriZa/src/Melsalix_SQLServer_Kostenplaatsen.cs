@@ -156,6 +156,8 @@ namespace ObriZa
             // beginning in that calendar year.
             string BegindatumPeriodeQ = "SELECT MIN(BeginDate) FROM [BookkeepingPeriod] WHERE PeriodType = 1 and YEAR(BeginDate)=" + jaar;
             DateTime? Begindatum = null, Einddatum = null;
+            if (formulier == null)
+                return dt;
             using (SqlConnection conn = new SqlConnection(ConnectionString))
             {
                 conn.Open();
@@ -360,17 +362,21 @@ namespace ObriZa
                                 {
                                     string omschrijving = string.Empty;
                                     seeRelease.InitialCatalog = naam;
-                                    SqlConnection checkConn = new SqlConnection(seeRelease.ConnectionString);
-                                    if (checkConn.State == ConnectionState.Closed)
+                                    using (SqlConnection checkConn = new SqlConnection(seeRelease.ConnectionString))
                                     {
-                                        checkConn.Open();
-                                    }
-                                    SqlCommand lookupCmd = new SqlCommand("SELECT description FROM systemsettings", checkConn) { CommandTimeout = SQLTimeout };
-                                    SqlDataReader lookupReader = lookupCmd.ExecuteReader();
-                                    while (lookupReader.Read())
-                                    {
-                                        // If there are several rows, the last description wins.
-                                        omschrijving = lookupReader[0].ToString().Trim();
+                                        if (checkConn.State == ConnectionState.Closed)
+                                        {
+                                            checkConn.Open();
+                                        }
+                                        SqlCommand lookupCmd = new SqlCommand("SELECT description FROM systemsettings", checkConn) { CommandTimeout = SQLTimeout };
+                                        using (SqlDataReader lookupReader = lookupCmd.ExecuteReader())
+                                        {
+                                            while (lookupReader.Read())
+                                            {
+                                                // If there are several rows, the last description wins.
+                                                omschrijving = lookupReader[0].ToString().Trim();
+                                            }
+                                        }
                                     }
 
                                     // Add throws on a duplicate database name, and the inner catch
