@@ -48,7 +48,7 @@ namespace ObriZa {
         private MS_Dyn_Nav_Administatie AdministratieID {
             get {
                 // Yields null when the selected name matches no company in the current database;
-                // Inlezen then fails on Bedrijfsnaam.
+                // Inlezen then asks for a company to be selected.
                 return administraties.Where(admin => admin.Value.Equals(Administratie) && admin.Key.Database.Equals(Database)).Select(admin => admin.Key).FirstOrDefault();
             }
         }
@@ -128,6 +128,7 @@ namespace ObriZa {
             });
 
             //Opvragen perioden
+            if (AdministratieID == null) throw new Exception("Selecteer eerst een administratie");
             var sqlperiodes = string.Format(@"SELECT [Starting Date]        ,[New Fiscal Year] FROM   [{0}$Accounting Period] WHERE Year([Starting Date]) >= {1} AND Year([Starting Date]) <= {2} ORDER BY [Starting Date] ",
                                             AdministratieID.Bedrijfsnaam.Replace(".", "_").Replace("]", "]]"),
                                             jaar - 1,
