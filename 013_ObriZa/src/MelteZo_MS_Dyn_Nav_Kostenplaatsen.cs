@@ -23,7 +23,7 @@ namespace ObriZa
 
         /// <summary>
         /// Finds the company key from the chosen label and the configured database. This is null
-        /// when nothing matches, and Inlezen then fails on Bedrijfsnaam.
+        /// when nothing matches, and Inlezen then asks for a company to be selected.
         /// </summary>
         protected MS_Dyn_Nav_Administatie AdministratieID
         {
@@ -51,11 +51,10 @@ namespace ObriZa
 
                     //Disminsies
                     formulier.Diminsie.Items.Clear();
-                    // Dimension choices 1 to 3 are put into the "Global Dimension {n} Code" column
+                    // Dimension choices 1 and 2 are put into the "Global Dimension {n} Code" column
                     // name in the ledger query.
                     formulier.Diminsie.Items.Add("1");
                     formulier.Diminsie.Items.Add("2");
-                    formulier.Diminsie.Items.Add("3");
                 }
 
                 return formulier;
@@ -170,6 +169,11 @@ namespace ObriZa
                 new DataColumn("Kostenplaatsomschrijving", typeof(string)),
                 new DataColumn("Debet", typeof(string)),
                 new DataColumn("Credit", typeof(string))});
+
+            if (AdministratieID == null)
+            {
+                throw new Exception("Selecteer eerst een administratie");
+            }
 
             // Reads periods from a year before until a year after the chosen year, so that fiscal
             // years that do not follow the calendar year are covered. Dots in company names become
