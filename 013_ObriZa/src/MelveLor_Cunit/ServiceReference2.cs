@@ -331,6 +331,7 @@ namespace ObriZa.MelveLor_Cunit {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="urn:com.exact.efe:cunit:cunit")]
     public interface cunitObj {
         
         [System.ServiceModel.OperationContractAttribute(Action="cunit#cunit.assign", ReplyAction="cunit#cunit.assignResponse")]
