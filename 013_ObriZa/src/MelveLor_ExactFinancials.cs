@@ -233,7 +233,7 @@ namespace ObriZa
                     {
                         // The description comes from the ledger lookup; an account missing from
                         // the ledger gets an empty description.
-                        MelveLor_Ledger.po_dscontext3OtmpLedger ledger = Ledger.otmpLedger.FirstOrDefault(x => x.acc_nr == balsht.acc_nr);
+                        MelveLor_Ledger.po_dscontext3OtmpLedger ledger = Ledger == null ? null : Ledger.otmpLedger.FirstOrDefault(x => x.acc_nr == balsht.acc_nr);
 
                         Conversietabel.Add(new Conversierecord()
                         {
