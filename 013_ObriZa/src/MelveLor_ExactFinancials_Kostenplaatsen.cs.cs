@@ -156,9 +156,9 @@ namespace ObriZa
 
             MelveLor_Ledger.po_dscontext3 outparams36;
             y.search(this.Beveiligingscode, inparams36, out outparams36, out valid);
-            // A failed or missing ledger result ends the preparation before the conversion table
-            // is rebuilt, so any table from an earlier run stays as it was.
-            if (!valid.HasValue || valid == false) return;
+            // A failed or missing ledger result ends the preparation with an exception before the
+            // conversion table is rebuilt.
+            if (!valid.HasValue || valid == false) throw new InvalidOperationException("Grootboeken konden niet worden opgehaald.");
             this.Ledger = outparams36;
 
             // Balans
@@ -250,9 +250,9 @@ namespace ObriZa
 
                     var learrc = new MelveLor_Ccent.po_dscontext3();
                     leacc.search(this.Beveiligingscode, learc, out learrc, out valid);
-                    // A failure here ends the whole method in the middle of the year loop. Years
-                    // already processed stay in the table, and later years are missing.
-                    if (!valid.HasValue || valid.Value == false) return;
+                    // False means no cost centres were found: this year has no cost-centre rows,
+                    // and the later years are still read.
+                    if (!valid.HasValue || valid.Value == false) continue;
                     this.Ccents = learrc;
 
                     var ez_in2 = new MelveLor_Balcen.pi_dscontext2
@@ -312,9 +312,8 @@ namespace ObriZa
 
                     var ldc = new MelveLor_Cunit.po_dscontext3();
                     lda.search(this.Beveiligingscode, ldb, out ldc, out valid);
-                    // As with cost centres, a failure here stops processing of the current year
-                    // and all later years.
-                    if (!valid.HasValue || valid.Value == false) return;
+                    // As with cost centres, no cost units skips only this year's cost-unit rows.
+                    if (!valid.HasValue || valid.Value == false) continue;
                     this.Cunits = ldc;
 
                     var ez_in2 = new MelveLor_Balcun.pi_dscontext2
