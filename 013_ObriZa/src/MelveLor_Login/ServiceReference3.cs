@@ -42,6 +42,7 @@ namespace ObriZa.MelveLor_Login {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="urn:com.exact.efe:login:login")]
     public interface loginObj {
         
         [System.ServiceModel.OperationContractAttribute(Action="login#login.login", ReplyAction="login#login.loginResponse")]
