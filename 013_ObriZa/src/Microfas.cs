@@ -69,13 +69,14 @@ namespace ObriZa
             {
                 // Without a user name the DSN's own credentials are used; otherwise they are added
                 // to the connection string.
-                if (string.IsNullOrEmpty(formulier.Gebruikersnaam))
+                Forms.FrmMicrofas form = (Forms.FrmMicrofas)Formulier;
+                if (string.IsNullOrEmpty(form.Gebruikersnaam))
                 {
-                    return "DSN=" + formulier.MicrofasDSN + ";";
+                    return "DSN=" + form.MicrofasDSN + ";";
                 }
                 else
                 {
-                    return "DSN=" + formulier.MicrofasDSN + ";UID=" + formulier.Gebruikersnaam + ";PWD=" + formulier.Wachtwoord + ";";
+                    return "DSN=" + form.MicrofasDSN + ";UID=" + form.Gebruikersnaam + ";PWD=" + form.Wachtwoord + ";";
                 }
             }
         }
