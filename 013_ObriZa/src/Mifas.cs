@@ -117,7 +117,7 @@ namespace ObriZa
                 conn.Open();
 
                 // Grootboekschema en mutaties direct op rekening
-                string aDatum = new DateTime(jaar, periode, DateTime.DaysInMonth(jaar, periode)).ToString("MM/dd/yyyy");
+                string aDatum = new DateTime(jaar, periode, DateTime.DaysInMonth(jaar, periode)).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // Totals for accounts used as a journal account of journal type 6: entries of
                 // booking type 4 for the whole year with no date limit, plus header mutations and
                 // booking type 2 lines up to the cut-off date, summed per account and joined to
