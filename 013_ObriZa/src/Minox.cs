@@ -323,6 +323,7 @@ namespace ObriZa
             }
             catch
             {
+                throw;
             }
             return dtSource;
         }
