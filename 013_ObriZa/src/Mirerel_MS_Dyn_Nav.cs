@@ -350,67 +350,71 @@ namespace ObriZa
                 if (!string.IsNullOrEmpty(Server))
                 {
 
-                    SqlConnection connection = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    connection.Open();
-                    SqlCommand command = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
-                    command.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = command.ExecuteReader();
-                    List<string> databases = new List<string>();
-                    while (reader.Read())
+                    using (SqlConnection connection = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string db = reader[0].ToString();
-                        // System databases are skipped. Any other database without a Company table
-                        // fails inside the inner try and is only logged.
-                        if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                        && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                        && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                        && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        connection.Open();
+                        SqlCommand command = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
+                        command.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = command.ExecuteReader();
+                        List<string> databases = new List<string>();
+                        while (reader.Read())
                         {
-                            try
+                            string db = reader[0].ToString();
+                            // System databases are skipped. Any other database without a Company table
+                            // fails inside the inner try and is only logged.
+                            if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                            && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                            && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                            && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                var Bedrijfsnaam = string.Empty;
-                                var AdministratieNummer = string.Empty;
-                                var con = new SqlConnection(GetConnectionString(Server, db, Username, Password));
-                                if (con.State == ConnectionState.Closed)
+                                try
                                 {
-                                    con.Open();
-                                }
-                                SqlCommand com = new SqlCommand("SELECT * FROM Company", con) { CommandTimeout = SQLTimeout };
-                                var adminreader = com.ExecuteReader();
-                                // Added only after the Company query succeeds, so the form lists
-                                // only databases that look like NAV.
-                                databases.Add(db);
-                                while (adminreader.Read())
-                                {
-                                    Bedrijfsnaam = adminreader["Name"].ToString().Trim();
-                                    // Relatienr_ is an optional column. When it is missing, the
-                                    // value from the previous company row is kept, or the empty
-                                    // string if none.
-                                    try
+                                    var Bedrijfsnaam = string.Empty;
+                                    var AdministratieNummer = string.Empty;
+                                    using (var con = new SqlConnection(GetConnectionString(Server, db, Username, Password)))
                                     {
-                                        AdministratieNummer = adminreader["Relatienr_"].ToString().Trim();
-                                    }
-                                    catch { }
+                                        if (con.State == ConnectionState.Closed)
+                                        {
+                                            con.Open();
+                                        }
+                                        SqlCommand com = new SqlCommand("SELECT * FROM Company", con) { CommandTimeout = SQLTimeout };
+                                        var adminreader = com.ExecuteReader();
+                                        // Added only after the Company query succeeds, so the form lists
+                                        // only databases that look like NAV.
+                                        databases.Add(db);
+                                        while (adminreader.Read())
+                                        {
+                                            Bedrijfsnaam = adminreader["Name"].ToString().Trim();
+                                            // Relatienr_ is an optional column. When it is missing, the
+                                            // value from the previous company row is kept, or the empty
+                                            // string if none.
+                                            try
+                                            {
+                                                AdministratieNummer = adminreader["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch { }
 
-                                    var adinfo = new MS_Dyn_Nav_Administatie()
-                                    {
-                                        AdministratieNummer = AdministratieNummer,
-                                        Bedrijfsnaam = Bedrijfsnaam,
-                                        Database = db
-                                    };
-                                    administraties.Add(adinfo, adinfo.ToString());
+                                            var adinfo = new MS_Dyn_Nav_Administatie()
+                                            {
+                                                AdministratieNummer = AdministratieNummer,
+                                                Bedrijfsnaam = Bedrijfsnaam,
+                                                Database = db
+                                            };
+                                            administraties.Add(adinfo, adinfo.ToString());
+                                        }
+                                    }
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
+                        // Throws NullReferenceException if the form has not been created. That
+                        // exception lands in the outer catch, which creates the form through
+                        // Formulier.
+                        formulier.Databases = databases;
                     }
-                    // Throws NullReferenceException if the form has not been created. That
-                    // exception lands in the outer catch, which creates the form through
-                    // Formulier.
-                    formulier.Databases = databases;
                 }
             }
             catch (Exception ex)
