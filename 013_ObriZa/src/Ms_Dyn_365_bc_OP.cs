@@ -433,7 +433,7 @@ namespace ObriZa
                                                             {
                                                                 AdministratieNummer = relatieNr,
                                                                 Bedrijfsnaam = bedrijfsnaam,
-                                                                Database = this.Database,
+                                                                Database = database,
                                                                 ExtensionId = extensionId
                                                             };
                                                             String value = key.ToString();
