@@ -164,6 +164,7 @@ namespace ObriZa
                             " WHERE Year([Starting Date]) >= {2} AND Year([Starting Date]) <= {3}" +
                             " ORDER BY [Starting Date] ";
 
+            if (AdministratieID == null) throw new Exception("Selecteer eerst een administratie");
             string queryPeriod = string.Format(query, AdministratieID.BedrijfsnaamDB, AdministratieID.ExtensionId,  jaar - 1, jaar + 1);
 
             // Both dates must be set before the second query, which reads .Value on each.
@@ -336,206 +337,219 @@ namespace ObriZa
                 // scanned in the block below.
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
-                    SqlConnection myConnection = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    myConnection.Open();
-
-                    SqlCommand comm = new SqlCommand("sp_databases", myConnection) { CommandTimeout = SQLTimeout };
-                    comm.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = comm.ExecuteReader();
-
-                    List<string> lstDatabases = new List<string>();
-                    while (reader.Read())
+                    using (SqlConnection myConnection = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string databasenaam = reader[0].ToString();
-                        // System databases are skipped because they hold no company tables.
-                        if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        myConnection.Open();
+
+                        SqlCommand comm = new SqlCommand("sp_databases", myConnection) { CommandTimeout = SQLTimeout };
+                        comm.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = comm.ExecuteReader();
+
+                        List<string> lstDatabases = new List<string>();
+                        while (reader.Read())
                         {
-                            try
+                            string databasenaam = reader[0].ToString();
+                            // System databases are skipped because they hold no company tables.
+                            if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string companyname = string.Empty;
-                                string administratieNummer = string.Empty;
-                                SqlConnection connGLA = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password));
-                                if (connGLA.State == ConnectionState.Closed)
+                                SqlConnection connGLA = null, connCom = null;
+                                try
                                 {
-                                    connGLA.Open();
-                                }
-                                string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
-                                SqlCommand commGLA = new SqlCommand(sql, connGLA) { CommandTimeout = SQLTimeout };
-                                SqlDataReader readerTables = commGLA.ExecuteReader();
-                                List<string> extensionIDs = new List<string>();
-                                while (readerTables.Read())
-                                {
-                                    string table = readerTables["Name"].ToString().Trim();
-                                    // A name such as Company$G_L Account$<id> splits into exactly
-                                    // three parts. The last part, prefixed with $, becomes the
-                                    // suffix appended to every table name for that extension.
-                                    // Names with any other number of $ are ignored.
-                                    if (table.Split('$').Count() == 3)
+                                    string companyname = string.Empty;
+                                    string administratieNummer = string.Empty;
+                                    connGLA = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password));
+                                    if (connGLA.State == ConnectionState.Closed)
                                     {
-                                        string extensionId = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
-                                        if(!extensionIDs.Contains(extensionId)) { extensionIDs.Add(extensionId); }
+                                        connGLA.Open();
                                     }
-                                }
-                                readerTables.Close();
-
-                                SqlConnection connCom = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password));
-                                if (connCom.State == ConnectionState.Closed)
-                                {
-                                    connCom.Open();
-                                }
-
-                                // The company reader runs on connGLA, which is free again because
-                                // readerTables is closed. The budget queries run on connCom,
-                                // because a connection without MARS allows only one open reader at
-                                // a time, and readerCompany stays open during the loop.
-                                SqlCommand commCom = new SqlCommand("SELECT * FROM Company", connGLA) { CommandTimeout = SQLTimeout };
-                                SqlDataReader readerCompany = commCom.ExecuteReader();
-
-                                // A database appears in the list only if the table and company
-                                // queries above succeeded. A failure skips it and is only logged.
-                                lstDatabases.Add(databasenaam);
-
-                                while (readerCompany.Read())
-                                {
-                                    companyname = readerCompany["Name"].ToString().Trim();
-                                    try
+                                    string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
+                                    SqlCommand commGLA = new SqlCommand(sql, connGLA) { CommandTimeout = SQLTimeout };
+                                    SqlDataReader readerTables = commGLA.ExecuteReader();
+                                    List<string> extensionIDs = new List<string>();
+                                    while (readerTables.Read())
                                     {
-                                        // The Relatienr_ column is optional. When reading it
-                                        // fails, the error is swallowed and administratieNummer is
-                                        // not reset for this row.
-                                        administratieNummer = readerCompany["Relatienr_"].ToString().Trim();
+                                        string table = readerTables["Name"].ToString().Trim();
+                                        // A name such as Company$G_L Account$<id> splits into exactly
+                                        // three parts. The last part, prefixed with $, becomes the
+                                        // suffix appended to every table name for that extension.
+                                        // Names with any other number of $ are ignored.
+                                        if (table.Split('$').Count() == 3)
+                                        {
+                                            string extensionId = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
+                                            if(!extensionIDs.Contains(extensionId)) { extensionIDs.Add(extensionId); }
+                                        }
                                     }
-                                    catch { }
+                                    readerTables.Close();
 
-                                    // One entry is produced for each combination of company,
-                                    // extension and budget name. A company or extension without
-                                    // budget entries adds nothing.
-                                    foreach (var extensionId in extensionIDs)
+                                    connCom = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password));
+                                    if (connCom.State == ConnectionState.Closed)
                                     {
-                                        var administratie = new MS_Dyn_Nav_Administatie()
-                                        {
-                                            AdministratieNummer = administratieNummer,
-                                            Bedrijfsnaam = companyname,
-                                            Database = databasenaam,
-                                            ExtensionId = extensionId,
-                                        };
+                                        connCom.Open();
+                                    }
 
-                                        string query = string.Format(@"SELECT [{0}$G_L Budget Entry{1}].[Budget Name] FROM   [{0}$G_L Budget Entry{1}] GROUP BY [{0}$G_L Budget Entry{1}].[Budget Name] ORDER BY [{0}$G_L Budget Entry{1}].[Budget Name]", administratie.BedrijfsnaamDB, administratie.ExtensionId);
-                                        SqlCommand commBudget = new SqlCommand(query, connCom) { CommandTimeout = SQLTimeout  };
-                                        SqlDataReader readerBudget = commBudget.ExecuteReader();
+                                    // The company reader runs on connGLA, which is free again because
+                                    // readerTables is closed. The budget queries run on connCom,
+                                    // because a connection without MARS allows only one open reader at
+                                    // a time, and readerCompany stays open during the loop.
+                                    SqlCommand commCom = new SqlCommand("SELECT * FROM Company", connGLA) { CommandTimeout = SQLTimeout };
+                                    SqlDataReader readerCompany = commCom.ExecuteReader();
 
-                                        while (readerBudget.Read())
+                                    // A database appears in the list only if the table and company
+                                    // queries above succeeded. A failure skips it and is only logged.
+                                    lstDatabases.Add(databasenaam);
+
+                                    while (readerCompany.Read())
+                                    {
+                                        companyname = readerCompany["Name"].ToString().Trim();
+                                        try
                                         {
-                                            administratie = new MS_Dyn_Nav_Administatie()
+                                            // The Relatienr_ column is optional. When reading it
+                                            // fails, the error is swallowed and administratieNummer is
+                                            // not reset for this row.
+                                            administratieNummer = readerCompany["Relatienr_"].ToString().Trim();
+                                        }
+                                        catch { }
+
+                                        // One entry is produced for each combination of company,
+                                        // extension and budget name. A company or extension without
+                                        // budget entries adds nothing.
+                                        foreach (var extensionId in extensionIDs)
+                                        {
+                                            var administratie = new MS_Dyn_Nav_Administatie()
                                             {
                                                 AdministratieNummer = administratieNummer,
                                                 Bedrijfsnaam = companyname,
                                                 Database = databasenaam,
-                                                Budgetcode = readerBudget[0].ToString(),
                                                 ExtensionId = extensionId,
                                             };
 
-                                            var administratieString = administratie.ToString();
+                                            string query = string.Format(@"SELECT [{0}$G_L Budget Entry{1}].[Budget Name] FROM   [{0}$G_L Budget Entry{1}] GROUP BY [{0}$G_L Budget Entry{1}].[Budget Name] ORDER BY [{0}$G_L Budget Entry{1}].[Budget Name]", administratie.BedrijfsnaamDB, administratie.ExtensionId);
+                                            SqlCommand commBudget = new SqlCommand(query, connCom) { CommandTimeout = SQLTimeout  };
+                                            SqlDataReader readerBudget = commBudget.ExecuteReader();
 
-                                            // The extension id is added to the label only when the
-                                            // database has more than one extension, so the labels
-                                            // stay distinguishable.
-                                            if(extensionIDs.Count > 1)
-                                                administratieString += " (" + extensionId.Replace("$", "") + ")";
+                                            while (readerBudget.Read())
+                                            {
+                                                administratie = new MS_Dyn_Nav_Administatie()
+                                                {
+                                                    AdministratieNummer = administratieNummer,
+                                                    Bedrijfsnaam = companyname,
+                                                    Database = databasenaam,
+                                                    Budgetcode = readerBudget[0].ToString(),
+                                                    ExtensionId = extensionId,
+                                                };
+
+                                                var administratieString = administratie.ToString();
+
+                                                // The extension id is added to the label only when the
+                                                // database has more than one extension, so the labels
+                                                // stay distinguishable.
+                                                if(extensionIDs.Count > 1)
+                                                    administratieString += " (" + extensionId.Replace("$", "") + ")";
                                                 
-                                            administraties.Add(administratie, administratieString);
+                                                administraties.Add(administratie, administratieString);
+                                            }
+                                            readerBudget.Close();
                                         }
-                                        readerBudget.Close();
                                     }
                                 }
-                            }
-                            catch (Exception e)
-                            {
-                                //add to log
-                                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e);
-                            }
+                                catch (Exception e)
+                                {
+                                    //add to log
+                                    Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e);
+                                }
+                                finally
+                                {
+                                    if (connGLA != null) connGLA.Dispose();
+                                    if (connCom != null) connCom.Dispose();
+                                }
 
+                            }
                         }
-                    }
 
-                    this.formulier.Databases = lstDatabases;
+                        this.formulier.Databases = lstDatabases;
+                    }
 
                 }
                 if (!string.IsNullOrEmpty(Database))
                 {
                     string companyname = string.Empty;
                     string administratieNummer = string.Empty;
-                    SqlConnection connGLA = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
-                    if (connGLA.State == ConnectionState.Closed)
+                    using (SqlConnection connGLA = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
                     {
-                        connGLA.Open();
-                    }
-                    string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
-                    SqlCommand commGLA = new SqlCommand(sql, connGLA) { CommandTimeout = SQLTimeout };
-                    SqlDataReader readerTables = commGLA.ExecuteReader();
-                    List<string> extensionIDs = new List<string>();
-                    while (readerTables.Read())
-                    {
-                        string table = readerTables["Name"].ToString().Trim();
-                        if (table.Split('$').Count() == 3)
+                        if (connGLA.State == ConnectionState.Closed)
                         {
-                            string extensionId = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
-                            if(!extensionIDs.Contains(extensionId)) { extensionIDs.Add(extensionId); }
+                            connGLA.Open();
                         }
-                    }
-                    readerTables.Close();
-
-                    SqlConnection connCom = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
-                    if (connCom.State == ConnectionState.Closed)
-                    {
-                        connCom.Open();
-                    }
-
-                    SqlCommand commCom = new SqlCommand("SELECT * FROM Company", connGLA) { CommandTimeout = SQLTimeout };
-                    SqlDataReader readerCompany = commCom.ExecuteReader();
-
-                    while (readerCompany.Read())
-                    {
-                        companyname = readerCompany["Name"].ToString().Trim();
-                        try
+                        string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
+                        SqlCommand commGLA = new SqlCommand(sql, connGLA) { CommandTimeout = SQLTimeout };
+                        SqlDataReader readerTables = commGLA.ExecuteReader();
+                        List<string> extensionIDs = new List<string>();
+                        while (readerTables.Read())
                         {
-                            administratieNummer = readerCompany["Relatienr_"].ToString().Trim();
-                        }
-                        catch { }
-
-                        foreach (var extensionId in extensionIDs)
-                        {
-                            var administratie = new MS_Dyn_Nav_Administatie()
+                            string table = readerTables["Name"].ToString().Trim();
+                            if (table.Split('$').Count() == 3)
                             {
-                                AdministratieNummer = administratieNummer,
-                                Bedrijfsnaam = companyname,
-                                Database = Database,
-                                ExtensionId = extensionId,
-                            };
-
-                            string query = string.Format(@"SELECT [{0}$G_L Budget Entry{1}].[Budget Name] FROM   [{0}$G_L Budget Entry{1}] GROUP BY [{0}$G_L Budget Entry{1}].[Budget Name] ORDER BY [{0}$G_L Budget Entry{1}].[Budget Name]", administratie.BedrijfsnaamDB, administratie.ExtensionId);
-                            SqlCommand commBudget = new SqlCommand(query, connCom) { CommandTimeout = SQLTimeout };
-                            SqlDataReader readerBudget = commBudget.ExecuteReader();
-
-                            while (readerBudget.Read())
-                            {
-                                administratie = new MS_Dyn_Nav_Administatie()
-                                {
-                                    AdministratieNummer = administratieNummer,
-                                    Bedrijfsnaam = companyname,
-                                    Database = Database,
-                                    Budgetcode = readerBudget[0].ToString(),
-                                    ExtensionId = extensionId,
-                                };
-
-                                var administratieString = administratie.ToString();
-
-                                if(extensionIDs.Count > 1)
-                                    administratieString += " (" + extensionId.Replace("$", "") + ")";
-
-                                administraties.Add(administratie, administratieString);
+                                string extensionId = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
+                                if(!extensionIDs.Contains(extensionId)) { extensionIDs.Add(extensionId); }
                             }
-                            readerBudget.Close();
+                        }
+                        readerTables.Close();
+
+                        using (SqlConnection connCom = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
+                        {
+                            if (connCom.State == ConnectionState.Closed)
+                            {
+                                connCom.Open();
+                            }
+
+                            SqlCommand commCom = new SqlCommand("SELECT * FROM Company", connGLA) { CommandTimeout = SQLTimeout };
+                            SqlDataReader readerCompany = commCom.ExecuteReader();
+
+                            while (readerCompany.Read())
+                            {
+                                companyname = readerCompany["Name"].ToString().Trim();
+                                try
+                                {
+                                    administratieNummer = readerCompany["Relatienr_"].ToString().Trim();
+                                }
+                                catch { }
+
+                                foreach (var extensionId in extensionIDs)
+                                {
+                                    var administratie = new MS_Dyn_Nav_Administatie()
+                                    {
+                                        AdministratieNummer = administratieNummer,
+                                        Bedrijfsnaam = companyname,
+                                        Database = Database,
+                                        ExtensionId = extensionId,
+                                    };
+
+                                    string query = string.Format(@"SELECT [{0}$G_L Budget Entry{1}].[Budget Name] FROM   [{0}$G_L Budget Entry{1}] GROUP BY [{0}$G_L Budget Entry{1}].[Budget Name] ORDER BY [{0}$G_L Budget Entry{1}].[Budget Name]", administratie.BedrijfsnaamDB, administratie.ExtensionId);
+                                    SqlCommand commBudget = new SqlCommand(query, connCom) { CommandTimeout = SQLTimeout };
+                                    SqlDataReader readerBudget = commBudget.ExecuteReader();
+
+                                    while (readerBudget.Read())
+                                    {
+                                        administratie = new MS_Dyn_Nav_Administatie()
+                                        {
+                                            AdministratieNummer = administratieNummer,
+                                            Bedrijfsnaam = companyname,
+                                            Database = Database,
+                                            Budgetcode = readerBudget[0].ToString(),
+                                            ExtensionId = extensionId,
+                                        };
+
+                                        var administratieString = administratie.ToString();
+
+                                        if(extensionIDs.Count > 1)
+                                            administratieString += " (" + extensionId.Replace("$", "") + ")";
+
+                                        administraties.Add(administratie, administratieString);
+                                    }
+                                    readerBudget.Close();
+                                }
+                            }
+                            readerCompany.Close();
                         }
                     }
                 }
