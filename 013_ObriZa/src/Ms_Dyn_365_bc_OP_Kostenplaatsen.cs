@@ -399,102 +399,106 @@ ORDER BY [{0}$G_L Account{1}].[No_], [{0}$G_L Entry{1}].[Global Dimension 1 Code
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
                     // Verkrijg lijst met databases
-                    var connMaster = new System.Data.SqlClient.SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    connMaster.Open();
-                    System.Data.SqlClient.SqlCommand cmMaster = new System.Data.SqlClient.SqlCommand("sp_databases", connMaster) { CommandTimeout = SQLTimeout };
-                    cmMaster.CommandType = System.Data.CommandType.StoredProcedure;
-                    var rdMaster = cmMaster.ExecuteReader();
-                    List<string> databases = new List<string>();
-                    while (rdMaster.Read())
+                    using (var connMaster = new System.Data.SqlClient.SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string dtbs = rdMaster[0].ToString();
-                        // Skip default databases
-                        if (!dtbs.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dtbs.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dtbs.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dtbs.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        connMaster.Open();
+                        System.Data.SqlClient.SqlCommand cmMaster = new System.Data.SqlClient.SqlCommand("sp_databases", connMaster) { CommandTimeout = SQLTimeout };
+                        cmMaster.CommandType = System.Data.CommandType.StoredProcedure;
+                        var rdMaster = cmMaster.ExecuteReader();
+                        List<string> databases = new List<string>();
+                        while (rdMaster.Read())
                         {
-                            try
+                            string dtbs = rdMaster[0].ToString();
+                            // Skip default databases
+                            if (!dtbs.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dtbs.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dtbs.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dtbs.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string databasenaam = string.Empty;
-                                string relatienr = string.Empty;
-
-                                SqlConnection conn = new System.Data.SqlClient.SqlConnection(GetConnectionString(Server, dtbs, Username, Password));
-                                if (conn.State == ConnectionState.Closed)
+                                try
                                 {
-                                    conn.Open();
-                                }
-                                string queryTables = @"SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
-                                SqlCommand cmdTables = new SqlCommand(queryTables, conn) { CommandTimeout = SQLTimeout };
-                                var readerTables = cmdTables.ExecuteReader();
-                                List<string> tables = new List<string>();
-                                while (readerTables.Read())
-                                {
-                                    string table = readerTables["Name"].ToString().Trim();
-                                    // Only names with exactly two '$' separators count, so the
-                                    // last part is the table suffix. Names without a suffix give
-                                    // an empty final part, and the entry becomes just "$".
-                                    // Distinct suffixes lead to one administration per company and
-                                    // suffix.
-                                    if (table.Split('$').Count() == 3)
-                                    {
-                                        string table2 = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
-                                        if (!tables.Contains(table2))
-                                            tables.Add(table2);
-                                    }
-                                }
-                                readerTables.Close();
+                                    string databasenaam = string.Empty;
+                                    string relatienr = string.Empty;
 
-                                SqlCommand cmdBedrijf = new SqlCommand("SELECT * FROM Company", conn) { CommandTimeout = SQLTimeout };
-                                var readerBedrijf = cmdBedrijf.ExecuteReader();
-                                // A database is listed only after its Company table query
-                                // succeeds. Databases without one end up in the catch and are only
-                                // logged.
-                                databases.Add(dtbs);
-                                while (readerBedrijf.Read())
-                                {
-                                    databasenaam = readerBedrijf["Name"].ToString().Trim();
-                                    try
+                                    using (SqlConnection conn = new System.Data.SqlClient.SqlConnection(GetConnectionString(Server, dtbs, Username, Password)))
                                     {
-
-                                        // The Relatienr_ column may not exist. Any read error is
-                                        // ignored, and relatienr keeps its previous value.
-                                        relatienr = readerBedrijf["Relatienr_"].ToString().Trim();
-                                    }
-                                    catch
-                                    {
-
-                                    }
-                                    foreach (var table in tables)
-                                    {
-                                        try
+                                        if (conn.State == ConnectionState.Closed)
                                         {
-                                            var nav_bedrijf = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = databasenaam, Database = Database, ExtensionId = table };
-                                            string bedrijfsnaam = nav_bedrijf.ToString();
-                                            // The suffix is appended only when there is more than
-                                            // one, so display names stay unique per company.
-                                            if (tables.Count > 1)
-                                                bedrijfsnaam += " (" + table.Replace("$", "") + ")";
-                                            // Adding an existing key throws. The catch below
-                                            // swallows that, so duplicates are dropped silently.
-                                            administraties.Add(nav_bedrijf, bedrijfsnaam);
+                                            conn.Open();
                                         }
-                                        catch
+                                        string queryTables = @"SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
+                                        SqlCommand cmdTables = new SqlCommand(queryTables, conn) { CommandTimeout = SQLTimeout };
+                                        var readerTables = cmdTables.ExecuteReader();
+                                        List<string> tables = new List<string>();
+                                        while (readerTables.Read())
                                         {
+                                            string table = readerTables["Name"].ToString().Trim();
+                                            // Only names with exactly two '$' separators count, so the
+                                            // last part is the table suffix. Names without a suffix give
+                                            // an empty final part, and the entry becomes just "$".
+                                            // Distinct suffixes lead to one administration per company and
+                                            // suffix.
+                                            if (table.Split('$').Count() == 3)
+                                            {
+                                                string table2 = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
+                                                if (!tables.Contains(table2))
+                                                    tables.Add(table2);
+                                            }
+                                        }
+                                        readerTables.Close();
+
+                                        SqlCommand cmdBedrijf = new SqlCommand("SELECT * FROM Company", conn) { CommandTimeout = SQLTimeout };
+                                        var readerBedrijf = cmdBedrijf.ExecuteReader();
+                                        // A database is listed only after its Company table query
+                                        // succeeds. Databases without one end up in the catch and are only
+                                        // logged.
+                                        databases.Add(dtbs);
+                                        while (readerBedrijf.Read())
+                                        {
+                                            databasenaam = readerBedrijf["Name"].ToString().Trim();
+                                            try
+                                            {
+
+                                                // The Relatienr_ column may not exist. Any read error is
+                                                // ignored, and relatienr keeps its previous value.
+                                                relatienr = readerBedrijf["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch
+                                            {
+
+                                            }
+                                            foreach (var table in tables)
+                                            {
+                                                try
+                                                {
+                                                    var nav_bedrijf = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = databasenaam, Database = dtbs, ExtensionId = table };
+                                                    string bedrijfsnaam = nav_bedrijf.ToString();
+                                                    // The suffix is appended only when there is more than
+                                                    // one, so display names stay unique per company.
+                                                    if (tables.Count > 1)
+                                                        bedrijfsnaam += " (" + table.Replace("$", "") + ")";
+                                                    // Adding an existing key throws. The catch below
+                                                    // swallows that, so duplicates are dropped silently.
+                                                    administraties.Add(nav_bedrijf, bedrijfsnaam);
+                                                }
+                                                catch
+                                                {
+
+                                                }
+                                            }
 
                                         }
+                                        readerBedrijf.Close();
                                     }
-
                                 }
-                                readerBedrijf.Close();
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
+                        formulier.Databases = databases;
                     }
-                    formulier.Databases = databases;
                 }
                 if (!string.IsNullOrEmpty(Database))
                 {
