@@ -264,10 +264,11 @@ namespace ObriZa
 
             string foutmelding = string.Empty;
 
-            // Unlike the other service calls, no proxy is set on this client.
+            // As with the other service calls, the proxy is set on this client when configured.
             ws1 ws;
             ws = new ws1();
             ws.Url = processXmlServiceUrl;
+            if (ProxyData.Instance.UseProxy) ws.Proxy = ProxyData.Instance.Proxy;
 
             int qperiode = periode;
             // In the final period the service is queried with period 14. Queried that way, the
