@@ -203,51 +203,55 @@ namespace ObriZa
                     connectionStringMaster.ConnectTimeout = SQLTimeout;
                     connectionStringOthers.ConnectTimeout = SQLTimeout;
 
-                    var sqlConnection = new SqlConnection(connectionStringMaster.ConnectionString);
-                    sqlConnection.Open();
-                    var command = new SqlCommand("sp_databases", sqlConnection) { CommandTimeout = SQLTimeout };
-                    command.CommandType = CommandType.StoredProcedure;
-
-                    var dataReader = command.ExecuteReader();
-
-                    while (dataReader.Read())
+                    using (var sqlConnection = new SqlConnection(connectionStringMaster.ConnectionString))
                     {
-                        string database = dataReader[0].ToString();
+                        sqlConnection.Open();
+                        var command = new SqlCommand("sp_databases", sqlConnection) { CommandTimeout = SQLTimeout };
+                        command.CommandType = CommandType.StoredProcedure;
 
-                        // System databases are skipped. Any database without an administrations
-                        // table fails inside the try block below, and the error is only logged.
-                        if (!(database.Equals("master", StringComparison.InvariantCultureIgnoreCase) || database.Equals("model", StringComparison.InvariantCultureIgnoreCase) || database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) || database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)))
+                        var dataReader = command.ExecuteReader();
+
+                        while (dataReader.Read())
                         {
-                            try
+                            string database = dataReader[0].ToString();
+
+                            // System databases are skipped. Any database without an administrations
+                            // table fails inside the try block below, and the error is only logged.
+                            if (!(database.Equals("master", StringComparison.InvariantCultureIgnoreCase) || database.Equals("model", StringComparison.InvariantCultureIgnoreCase) || database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) || database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)))
                             {
-                                string administratieNummer = "";
-                                string omschrijving = "";
-
-                                connectionStringOthers.InitialCatalog = database;
-
-                                var sqlConnection2 = new SqlConnection(connectionStringOthers.ConnectionString);
-                                if (sqlConnection2.State == ConnectionState.Closed)
+                                try
                                 {
-                                    sqlConnection2.Open();
-                                }
+                                    string administratieNummer = "";
+                                    string omschrijving = "";
 
-                                var command2 = new SqlCommand("SELECT id, description FROM administrations", sqlConnection2) { CommandTimeout = SQLTimeout };
-                                var dataReader2 = command2.ExecuteReader();
-                                while (dataReader2.Read())
+                                    connectionStringOthers.InitialCatalog = database;
+
+                                    using (var sqlConnection2 = new SqlConnection(connectionStringOthers.ConnectionString))
+                                    {
+                                        if (sqlConnection2.State == ConnectionState.Closed)
+                                        {
+                                            sqlConnection2.Open();
+                                        }
+
+                                        var command2 = new SqlCommand("SELECT id, description FROM administrations", sqlConnection2) { CommandTimeout = SQLTimeout };
+                                        var dataReader2 = command2.ExecuteReader();
+                                        while (dataReader2.Read())
+                                        {
+                                            administratieNummer = dataReader2[0].ToString().Trim();
+                                            omschrijving = dataReader2[1].ToString().Trim();
+
+                                            string key = string.Format("{0}/{1}", database, administratieNummer);
+                                            // Add throws on a duplicate key. That would skip the rest of
+                                            // this database's administrations, but the error is only
+                                            // logged.
+                                            administraties.Add(key, string.Format("{0} ({1})", omschrijving, key));
+                                        }
+                                    }
+                                }
+                                catch (Exception ex)
                                 {
-                                    administratieNummer = dataReader2[0].ToString().Trim();
-                                    omschrijving = dataReader2[1].ToString().Trim();
-
-                                    string key = string.Format("{0}/{1}", database, administratieNummer);
-                                    // Add throws on a duplicate key. That would skip the rest of
-                                    // this database's administrations, but the error is only
-                                    // logged.
-                                    administraties.Add(key, string.Format("{0} ({1})", omschrijving, key));
+                                    Logger.Write(ex);
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
                             }
                         }
                     }
