@@ -105,7 +105,7 @@ namespace ObriZa
             string admId = GetRelIDFromAdministratieNaam(Administratie);
             
 
-            string queryString = string.Format(@"{0}/login.php?user_name={1}&password={2}&vp2={3}&vp3=sb&rt=fin_data&month_from=1&month_until={4}&year_from={5}&year_until={5}&group=month", urlKleisteen, Uri.EscapeDataString(formulier.Gebruikersnaam), Uri.EscapeDataString(formulier.Wachtwoord), admId, periode, jaar);
+            string queryString = string.Format(@"{0}/login.php?user_name={1}&password={2}&vp2={3}&vp3=sb&rt=fin_data&month_from=1&month_until={4}&year_from={5}&year_until={5}&group=month", urlKleisteen, Uri.EscapeDataString(((FrmKleisteen)Formulier).Gebruikersnaam), Uri.EscapeDataString(((FrmKleisteen)Formulier).Wachtwoord), admId, periode, jaar);
 
             string responseUri = string.Empty;
             if (Login(queryString, ref responseUri))
@@ -148,7 +148,7 @@ namespace ObriZa
             }
             else
             {
-                string foutmelding = ValbeVel.Taalmodule.GetInstance().Foutmelding(formulier.NaamFormulier, "Login_Kleisteen_Failed");
+                string foutmelding = ValbeVel.Taalmodule.GetInstance().Foutmelding(((FrmKleisteen)Formulier).NaamFormulier, "Login_Kleisteen_Failed");
                 MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
@@ -210,7 +210,7 @@ namespace ObriZa
             foreach (string line in lines)
             {
                 string[] items = line.Split(new string[] { "\"," }, StringSplitOptions.None);
-                if (items.Count() > 1)
+                if (items.Count() > 4)
                 {
                     string gbsNr = items[0].Trim(new char[] { '\\', '"' });
                     string relNaam = items[1].Trim(new char[] { '\\', '"' });
@@ -292,7 +292,7 @@ namespace ObriZa
         private bool Login(string requestUrl, ref string responseUri)
         {
             this.cookies = new CookieContainer();
-            string loginPostData = string.Format("_UserName_={0}&_Password_={1}", Uri.EscapeDataString(this.formulier.Gebruikersnaam), Uri.EscapeDataString(this.formulier.Wachtwoord));
+            string loginPostData = string.Format("_UserName_={0}&_Password_={1}", Uri.EscapeDataString(((FrmKleisteen)Formulier).Gebruikersnaam), Uri.EscapeDataString(((FrmKleisteen)Formulier).Wachtwoord));
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUrl);
             request.ContentType = "application/x-www-form-urlencoded";
