@@ -133,9 +133,9 @@ namespace ObriZa
                 if (inerrors == true)
                 {
                     Logger.Write(inErrorsData[0].errortext);
-                    // After a service error, this year and all later years are skipped. Records
-                    // already loaded are kept.
-                    break;
+                    // After a service error the load stops, so no incomplete balances are
+                    // exported.
+                    throw new InvalidOperationException(inErrorsData[0].errortext);
                 }
 
                 foreach (System.Xml.XmlNode node in inreturnvalue.SelectNodes("//Item"))
