@@ -238,88 +238,93 @@ namespace ObriZa
 
             frm.Initialiseer(formulier, "Filters", false, false, false);
 
-            double x = 0;
-            double d = 3;
-            double procent = 0;
-
-            procent = x / d;
-            frm.ToonProgressie(procent, "", "Kostenplaatsen");
-
-            System.Xml.XmlElement antwoord = null;
-            bool? antwoordError = null;
-            ObriZa.MetacomMetadata.gettable_ErrorsRow[] antwoordErrors = null;
-
-            // SID comes from the login in GetAdministraties, so this call depends on settings
-            // having been changed with credentials filled in.
-            metaservice.gettable(SID, formulier.Bedrijf, formulier.Gebruikersnaam, "Lanlerix", "Kostenplaatsen", "", "", out antwoord, out antwoordError, out antwoordErrors);
-
-            // A null error flag counts as success. On failure only the first error is logged and
-            // no saldi are read.
-            if (antwoordError ?? false)
+            try
             {
+                double x = 0;
+                double d = 3;
+                double procent = 0;
 
-                Logger.Write(antwoordErrors[0].errortext);
+                procent = x / d;
+                frm.ToonProgressie(procent, "", "Kostenplaatsen");
 
-            }
+                System.Xml.XmlElement antwoord = null;
+                bool? antwoordError = null;
+                ObriZa.MetacomMetadata.gettable_ErrorsRow[] antwoordErrors = null;
 
-            else
+                // SID comes from the login in GetAdministraties, so this call depends on settings
+                // having been changed with credentials filled in.
+                metaservice.gettable(SID, formulier.Bedrijf, formulier.Gebruikersnaam, "Lanlerix", "Kostenplaatsen", "", "", out antwoord, out antwoordError, out antwoordErrors);
 
-            {
-
-                foreach (XmlNode n in antwoord.SelectNodes($"//Item"))
+                // A null error flag counts as success. On failure only the first error is logged and
+                // no saldi are read.
+                if (antwoordError ?? false)
                 {
 
-                    var kostenplaatscode = n["kostendr"].InnerText.Trim();
-                    var omschrijving = n["oms_t"].InnerText.Trim();
+                    Logger.Write(antwoordErrors[0].errortext);
 
-                    int kostencode = 0;
-                    // Codes that are not integers are skipped, because the lookup is keyed by int
-                    // to match Conversierecord.Kostenplaatscode.
-                    if (!int.TryParse(kostenplaatscode, out kostencode))
+                }
+
+                else
+
+                {
+
+                    foreach (XmlNode n in antwoord.SelectNodes($"//Item"))
                     {
-                        continue;
+
+                        var kostenplaatscode = n["kostendr"].InnerText.Trim();
+                        var omschrijving = n["oms_t"].InnerText.Trim();
+
+                        int kostencode = 0;
+                        // Codes that are not integers are skipped, because the lookup is keyed by int
+                        // to match Conversierecord.Kostenplaatscode.
+                        if (!int.TryParse(kostenplaatscode, out kostencode))
+                        {
+                            continue;
+                        }
+
+                        if (!Kostenplaatsen.ContainsKey(kostencode))
+
+                        Kostenplaatsen.Add(kostencode, omschrijving);
+
                     }
 
-                    if (!Kostenplaatsen.ContainsKey(kostencode))
+                    x++;
+                    procent = x / d;
+                    frm.ToonProgressie(procent, "", "Saldi balans");
 
-                    Kostenplaatsen.Add(kostencode, omschrijving);
+
+                    // The "B" filter keeps rows without cost centre, section or sublevel. The "K"
+                    // filter below requires zknaam, rubriek and srt-zknaam to be filled.
+                    string filter = "kode = '" + AdministratieID + "' and jaar >= " + jaarstart + " and jaar <= " + jaartm + " and zknaam = '' and rubriek = '' and subniveau = '' and srt-zknaam = ''";
+
+                    string iResult = LeesSaldi(metaservice, "B", filter);
+                    if (!string.IsNullOrEmpty(iResult))
+                    {
+                        Logger.Write(iResult);
+                        MessageBox.Show(iResult);
+                    }
+
+
+                    x++;
+                    procent = x / d;
+                    frm.ToonProgressie(procent, "", "Saldi kostenplaatsen");
+
+                    filter = "kode = '" + AdministratieID + "' and jaar >= " + jaarstart + " and jaar <= " + jaartm + " and zknaam <> '' and rubriek <> '' and subniveau = '' and srt-zknaam <> ''";
+
+                    iResult = LeesSaldi(metaservice, "K", filter);
+                    if (!string.IsNullOrEmpty(iResult))
+                    {
+                        Logger.Write(iResult);
+                        MessageBox.Show(iResult);
+                    }
 
                 }
-
-                x++;
-                procent = x / d;
-                frm.ToonProgressie(procent, "", "Saldi balans");
-
-
-                // The "B" filter keeps rows without cost centre, section or sublevel. The "K"
-                // filter below requires zknaam, rubriek and srt-zknaam to be filled.
-                string filter = "kode = '" + AdministratieID + "' and jaar >= " + jaarstart + " and jaar <= " + jaartm + " and zknaam = '' and rubriek = '' and subniveau = '' and srt-zknaam = ''";
-
-                string iResult = LeesSaldi(metaservice, "B", filter);
-                if (!string.IsNullOrEmpty(iResult))
-                {
-                    Logger.Write(iResult);
-                    MessageBox.Show(iResult);
-                }
-
-
-                x++;
-                procent = x / d;
-                frm.ToonProgressie(procent, "", "Saldi kostenplaatsen");
-
-                filter = "kode = '" + AdministratieID + "' and jaar >= " + jaarstart + " and jaar <= " + jaartm + " and zknaam <> '' and rubriek <> '' and subniveau = '' and srt-zknaam <> ''";
-
-                iResult = LeesSaldi(metaservice, "K", filter);
-                if (!string.IsNullOrEmpty(iResult))
-                {
-                    Logger.Write(iResult);
-                    MessageBox.Show(iResult);
-                }
-
+            }
+            finally
+            {
                 frm.Afsluiten();
 
                 frm.Close();
-
             }
 
         }
