@@ -95,8 +95,8 @@ namespace ObriZa.OdooService
                     var response = client.PostAsync(apiurl + "/jsonrpc", httpContent).Result;
 
                     string responsejson = response.Content.ReadAsStringAsync().Result;
-                    // Errors are found by text match; only a message in error.data is thrown,
-                    // after the client has been disposed.
+                    // Errors are found by text match; an error reply is thrown after the client
+                    // has been disposed, with the message in error.data when there is one.
                     if (responsejson.Contains("\"error\":"))
                     {
                         var odooerror = JsonConvert.DeserializeObject<OdooErrorResponse>(responsejson);
@@ -105,6 +105,11 @@ namespace ObriZa.OdooService
                         {
                             errorstring = odooerror.Error.Data.Message;
                         }
+                        if (odooerror != null && odooerror.Error != null
+                            && string.IsNullOrEmpty(errorstring))
+                        {
+                            errorstring = "The server returned an error.";
+                        }
                     }
 
                     var odooresponse = JsonConvert.DeserializeObject<odoo.OdooResponse<T>>(responsejson);
@@ -112,10 +117,12 @@ namespace ObriZa.OdooService
                     results = odooresponse.Result;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                throw new Exception(string.IsNullOrEmpty(errorstring) ? ex.Message : errorstring, ex);
+            }
 
-            // Network and parse failures are swallowed, so only server-reported errors with a
-            // message reach the caller.
+            // Network and parse failures are thrown above; server-reported errors are thrown here.
             if (!string.IsNullOrEmpty(errorstring))
             {
                 throw new Exception(errorstring);
