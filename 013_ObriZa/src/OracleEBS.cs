@@ -167,7 +167,8 @@ namespace ObriZa
             var segAdm = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentAdministraties.Text);
             var segRek = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentRekeningnummers.Text);
 
-            if ((segAdm != null) && (segRek != null))
+            if ((segAdm != null) && (segRek != null) &&
+                !string.IsNullOrEmpty(segAdm.Segment) && !string.IsNullOrEmpty(segRek.Segment))
             {
                 // Segment column names and the value-set id are spliced into the SQL text, and
                 // only the administration value goes in as the positional "?" parameter.
