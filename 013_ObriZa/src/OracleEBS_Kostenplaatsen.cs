@@ -167,17 +167,17 @@ namespace ObriZa
             var kostendragerSegment = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentKostendragers.Text);
             var locatieSegment = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentLocaties.Text);
 
-            // The location segment is not in this check. If it is not found and not "-",
-            // locatieSegment stays null and the Format call throws on locatieSegment.Id.
+            // An empty location is handled like "-"; a location that is not found gives an
+            // empty result.
             if (administratieSegment != null && rekeningSegment != null &&
-                kostenplaatsSegment != null && kostendragerSegment != null)
+                kostenplaatsSegment != null && kostendragerSegment != null && locatieSegment != null)
             {
                 // A "-" choice is swapped for the entity segment, so the query always has a real
                 // column and value set to join on; the values read from it are blanked again when
                 // the row is built.
                 if (formulier.SegmentKostenplaatsen.Text == "-") kostenplaatsSegment = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentAdministraties.Text);
                 if (formulier.SegmentKostendragers.Text == "-") kostendragerSegment = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentAdministraties.Text);
-                if (formulier.SegmentLocaties.Text == "-") locatieSegment = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentAdministraties.Text);
+                if (string.IsNullOrEmpty(formulier.SegmentLocaties.Text) || formulier.SegmentLocaties.Text == "-") locatieSegment = OracleEBSRoutines.Opvragen_Segmenten().FirstOrDefault(x => x.Naam == formulier.SegmentAdministraties.Text);
 
                 // Column map for the query: {0} is the entity segment column, {1}/{2} the account
                 // value set id and column, {3}/{4} cost centre, {5}/{6} cost unit, {10}/{11}
@@ -244,8 +244,8 @@ namespace ObriZa
                                 if (reader[6].ToString().Trim() != "000")
                                 {
                                     // Locatie opmaakgegeven
-                                    mgLijst.Add(new Opmaakgegeven { Code = "g", Waarde = (formulier.SegmentLocaties.Text == "-" ? "" : reader[6].ToString().Trim()) });
-                                    mgLijst.Add(new Opmaakgegeven { Code = "h", Waarde = (formulier.SegmentLocaties.Text == "-" ? "" : reader[7].ToString().Trim()) });
+                                    mgLijst.Add(new Opmaakgegeven { Code = "g", Waarde = (string.IsNullOrEmpty(formulier.SegmentLocaties.Text) || formulier.SegmentLocaties.Text == "-" ? "" : reader[6].ToString().Trim()) });
+                                    mgLijst.Add(new Opmaakgegeven { Code = "h", Waarde = (string.IsNullOrEmpty(formulier.SegmentLocaties.Text) || formulier.SegmentLocaties.Text == "-" ? "" : reader[7].ToString().Trim()) });
                                 }
                                     else
                                 {
@@ -389,10 +389,15 @@ namespace ObriZa
                     formulier.SegmentKostenplaatsen.ValueMember = "Id";
                     formulier.SegmentKostenplaatsen.SelectedIndex = -1;
 
-                    formulier.SegmentKostenplaatsen.DataSource = OracleEBSRoutines.Opvragen_Segmenten();
-                    formulier.SegmentKostenplaatsen.DisplayMember = "Naam";
-                    formulier.SegmentKostenplaatsen.ValueMember = "Id";
-                    formulier.SegmentKostenplaatsen.SelectedIndex = -1;
+                    formulier.SegmentKostendragers.DataSource = OracleEBSRoutines.Opvragen_Segmenten();
+                    formulier.SegmentKostendragers.DisplayMember = "Naam";
+                    formulier.SegmentKostendragers.ValueMember = "Id";
+                    formulier.SegmentKostendragers.SelectedIndex = -1;
+
+                    formulier.SegmentLocaties.DataSource = OracleEBSRoutines.Opvragen_Segmenten();
+                    formulier.SegmentLocaties.DisplayMember = "Naam";
+                    formulier.SegmentLocaties.ValueMember = "Id";
+                    formulier.SegmentLocaties.SelectedIndex = -1;
                 }
                 catch (Exception ex)
                 {
