@@ -151,10 +151,10 @@ namespace ObriZa
             {
                 service = new ObriZa.PMT_BusinessintelApi.BusinessintelApiService();
                 service.AuthHeaderElement = new ObriZa.PMT_BusinessintelApi.AuthHeader();
-                service.AuthHeaderElement.username = formulier.Gebruikersnaam;
-                service.AuthHeaderElement.password = formulier.Wachtwoord;
+                service.AuthHeaderElement.username = ((Forms.FrmPMT_Vos)Formulier).Gebruikersnaam;
+                service.AuthHeaderElement.password = ((Forms.FrmPMT_Vos)Formulier).Wachtwoord;
 
-                sales = service.ReportPlannedAndActual(formulier.Winkelnummer, jaar, week);
+                sales = service.ReportPlannedAndActual(((Forms.FrmPMT_Vos)Formulier).Winkelnummer, jaar, week);
                 // A week with no result or no departments adds nothing to the totals, and the
                 // remaining weeks are still read.
                 if (sales != null && sales.departments != null)
