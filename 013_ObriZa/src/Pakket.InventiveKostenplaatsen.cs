@@ -171,8 +171,10 @@ namespace ObriZa
                     jaar, periodeString);
 
             // Five untyped string columns hold, in order, account, account text, cost centre,
-            // cost-centre text and amount. Every query fills them in that order.
+            // cost-centre text and amount. Every query fills them in that order. A sixth column
+            // marks rows from the journal queries and stays empty for ledger rows.
             DataTable dtTemp = new DataTable();
+            dtTemp.Columns.Add();
             dtTemp.Columns.Add();
             dtTemp.Columns.Add();
             dtTemp.Columns.Add();
@@ -218,7 +220,7 @@ namespace ObriZa
                     {
                         dtTemp.Rows.Add(
                             readerJRNL[0].ToString().Replace("\0", "").Trim(), readerJRNL[1].ToString().Replace("\0", "").Trim(), readerJRNL[2].ToString().Replace("\0", "").Trim(), readerJRNL[3].ToString().Replace("\0", "").Trim(),
-                            readerJRNL[4].ToString().Replace("\0", "").Trim()
+                            readerJRNL[4].ToString().Replace("\0", "").Trim(), "J"
                         );
                     }
                     OdbcCommand commandKPLJRNL = new OdbcCommand(sqlKPLJRNL, connection);
@@ -228,7 +230,7 @@ namespace ObriZa
                     {
                         dtTemp.Rows.Add(
                             readerKPLJRNL[0].ToString().Replace("\0", "").Trim(), readerKPLJRNL[1].ToString().Replace("\0", "").Trim(), readerKPLJRNL[2].ToString().Replace("\0", "").Trim(), readerKPLJRNL[3].ToString().Replace("\0", "").Trim(),
-                            readerKPLJRNL[4].ToString().Replace("\0", "").Trim()
+                            readerKPLJRNL[4].ToString().Replace("\0", "").Trim(), "J"
                             );
                     }
                 }
@@ -260,10 +262,9 @@ namespace ObriZa
                     // 600 and 300 leaves 100 without a cost centre.
                     if (string.IsNullOrEmpty(kostenplaatsnr))
                     {
-                        // The sum runs over every row of the account that has a cost centre, from
-                        // both ledger and journal queries. When journal lines are included, each
-                        // total row therefore subtracts the cost-centre amounts of both sources.
-                        var gbr = (from x in sorted where x.Field<string>(0) == grootboeknr && !string.IsNullOrEmpty(x.Field<string>(2)) select x);
+                        // The sum runs over every row of the account that has a cost centre and
+                        // comes from the same source, ledger or journal, as this total row.
+                        var gbr = (from x in sorted where x.Field<string>(0) == grootboeknr && !string.IsNullOrEmpty(x.Field<string>(2)) && Equals(x[5], dr[5]) select x);
                         Decimal aantal = gbr.Sum(x =>
                             {
                                 Decimal da = 0;
