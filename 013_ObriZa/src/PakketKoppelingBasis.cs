@@ -493,8 +493,7 @@ namespace ObriZa
             // placed in the text directly and are numbers or generated from digits.
             bool metValuta = !string.IsNullOrEmpty(formulier.Valuta);
             // Amounts are divided by the currency rate to convert them before summing. The group
-            // includes period and currency, so one account can yield several rows, one per period
-            // and currency.
+            // is per account, so each account yields one summed balance over the chosen periods.
             string queryTekst = String.Format(
            "use {0} " +
             "SELECT GRB.NR NR, GRBXU.OMSCHR GRBOMSCHR, SUM(GRB.SALDO / VALXU.KOERS) SALDO " +
@@ -504,8 +503,8 @@ namespace ObriZa
             "WHERE (GRB.JR = {1}) " + 
             "AND (GRB.PN BETWEEN 0 AND {2}) " +
             (metValuta ? "AND GRB.VAL = @valuta " : String.Empty) + 
-            "GROUP BY GRB.NR, GRB.JR, GRB.PN, GRB.VAL, GRBXU.OMSCHR, VALXU.ZKSL " +
-            "ORDER BY GRB.NR, GRB.VAL, GRB.JR, GRB.PN"
+            "GROUP BY GRB.NR, GRBXU.OMSCHR " +
+            "ORDER BY GRB.NR"
             , admintatieID, jaar, periode2);
 
             try
