@@ -96,6 +96,7 @@ namespace ObriZa.Pakketkoppeling
             var CB = contextBranch.Split('/');
             string context = CB[0];
             string branch = CB[1];            
+            ((Forms.FrmGalbemex_Net)Formulier).CONTEXTID = context;
             int pageNr = 0;
 
             // Pages start at 1 and the loop runs until an empty page comes back. A page is never
@@ -108,9 +109,8 @@ namespace ObriZa.Pakketkoppeling
                     sPeriod,
                     branch);                                          
                 
-                // The form is used without a null check, so Formulier must have been opened before
-                // reading.
-                List<GeneralLedgerBalance> glBalances = formulier.Inlezen<GeneralLedgerBalance>(requestPath, queryString, pageNr);
+                // The form is obtained through Formulier, which recreates it when it has been closed.
+                List<GeneralLedgerBalance> glBalances = ((Forms.FrmGalbemex_Net)Formulier).Inlezen<GeneralLedgerBalance>(requestPath, queryString, pageNr);
 
                 if (glBalances.Count == 0) break; //if no records where selected, exit the while loop.
 
