@@ -133,13 +133,15 @@ namespace ObriZa.Pakketkoppeling
             Accounts = new List<ObriZa.Galbemex_eAccounting.Models.Account>();
 
             double eerste = 0, maximum = 1;
+            var verwerkteFiscaleJaren = new List<ObriZa.Galbemex_eAccounting.Models.FiscalYear>();
             for(int j = jaarstart; j<= jaartm;j++)
             {
                 // The first fiscal year whose start or end year covers this calendar year is used;
                 // a year with no fiscal year is skipped entirely.
                 var fiscalyear = FiscalYears.FirstOrDefault(x => j >= x.StartDate.Year && j <= x.EndDate.Year);
-                if (fiscalyear == null)
+                if (fiscalyear == null || verwerkteFiscaleJaren.Contains(fiscalyear))
                     continue;
+                verwerkteFiscaleJaren.Add(fiscalyear);
 
                 //Rekeningschema
                 if(Accounts.Any(x=>x.FiscalYearId == fiscalyear.Id) == false)
