@@ -131,7 +131,7 @@ namespace ObriZa
             // the positional ODBC parameter "?". The opening balance is joined from period 0 of
             // the same year and ledger. Because it is joined per mutation row, its amount is
             // summed once per matching row.
-            var query = string.Format("SELECT t1.grootboekcode + t1.afdelingcode, t2.omschrijving, SUM(t1.bedragdebet) - SUM(t1.bedragcredit) + SUM(t3.bedragdebet) - SUM(t3.bedragcredit) as Saldo " +
+            var query = string.Format("SELECT t1.grootboekcode + t1.afdelingcode, t2.omschrijving, SUM(t1.bedragdebet) - SUM(t1.bedragcredit) + COALESCE(SUM(t3.bedragdebet) - SUM(t3.bedragcredit), 0) as Saldo " +
                                       "FROM zmutatie  t1 " +
                                       "JOIN zgrootboek t2 ON t2.administratiecode = t1.administratiecode AND t2.code = t1.grootboekcode " +
                                       "LEFT JOIN zgrootboeksaldo t3 ON t3.administratiecode = t1.administratiecode AND t3.grootboekcode = t1.grootboekcode AND t3.boekjaar = t1.boekjaar AND t3.boekingsperiode = 0 " +
