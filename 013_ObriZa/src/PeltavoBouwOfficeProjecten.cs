@@ -206,10 +206,10 @@ namespace ObriZa
 
                 while (rdr.Read())
                 {                    
-                    string sGrootboekcode = rdr[0].ToString().Trim().Replace("\0", "");
-                    string sOmschrijving = rdr[1].ToString().Trim().Replace("\0", "");                    
-                    string sKstplcode = rdr[2].ToString().Trim().Replace("\0", "");
-                    string sKstpldesc = rdr[3].ToString().Trim().Replace("\0", "");
+                    string sGrootboekcode = rdr[2].ToString().Trim().Replace("\0", "");
+                    string sOmschrijving = rdr[3].ToString().Trim().Replace("\0", "");                    
+                    string sKstplcode = rdr[0].ToString().Trim().Replace("\0", "");
+                    string sKstpldesc = rdr[1].ToString().Trim().Replace("\0", "");
 
                     decimal decSaldo = 0;
                     string sSaldo = rdr[4].ToString().Trim().Replace("\0", "");
