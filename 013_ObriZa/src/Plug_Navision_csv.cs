@@ -123,9 +123,10 @@ namespace ObriZa
 
             // A missing file leaves the table empty rather than failing, and Inlezen then returns
             // only the header columns.
-            if (File.Exists(formulier.Importbestand))
+            var importbestand = formulier != null ? formulier.Importbestand : this.Administratie;
+            if (File.Exists(importbestand))
             {
-                var lijnen = File.ReadAllLines(formulier.Importbestand);
+                var lijnen = File.ReadAllLines(importbestand);
 
                 foreach (var lijn in lijnen)
                 {
