@@ -170,9 +170,10 @@ namespace ObriZa
             // holding stale rows.
             Conversietabel = new List<Conversierecord>();
 
-            if (File.Exists(formulier.Importbestand))
+            String importbestand = formulier != null ? formulier.Importbestand : Administratie;
+            if (File.Exists(importbestand))
             {
-                String[] Data = File.ReadAllLines(formulier.Importbestand);
+                String[] Data = File.ReadAllLines(importbestand);
 
                 foreach (String s in Data)
                 {
