@@ -166,12 +166,12 @@ namespace ObriZa
             {
                 // Net amount (debet minus kredit) per account and cost centre, over bookings dated
                 // inside periods up to the chosen one. The period is zero-padded and compared as
-                // text, so 3 becomes '03'. The account description fills both description columns.
-                string querystr = String.Format("SELECT t1.grbnr, t2.omschr, t1.kostenpl, t2.omschr, SUM (t1.debet - t1.kredit) " +
+                // text, so 3 becomes '03'. The cost-centre description comes from the cost-centre table.
+                string querystr = String.Format("SELECT t1.grbnr, t2.omschr, t1.kostenpl, t3.omschr, SUM (t1.debet - t1.kredit) " +
                        " FROM (((mutreg t1 INNER JOIN grtboek t2 ON t2.grbnr = t1.grbnr) " +
                        " INNER JOIN periodes t4 ON t1.datum >= t4.vandat AND t1.datum <= t4.totdat) " +
                        " LEFT JOIN kstplts t3 ON t3.kstplts = t1.kostenpl) WHERE t4.periode <= '{0}' " +
-                       "GROUP BY t1.grbnr, t2.omschr, t1.kostenpl, t2.omschr " +
+                       "GROUP BY t1.grbnr, t2.omschr, t1.kostenpl, t3.omschr " +
                        "ORDER BY t1.grbnr, t1.kostenpl", periode.ToString("00"));
                        
                 con.Open();
