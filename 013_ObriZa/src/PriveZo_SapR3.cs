@@ -163,10 +163,9 @@ namespace ObriZa
             var database_client_array = database_client.Split('/');
             var mandant = database_client_array[1];
             var bukrs = database_client_array[2];
-            // Reads straight from the form field, so this throws NullReferenceException if the
-            // form was never opened or has been disposed.
-            var Language = formulier.Taalcode;
-            var ch_ka = formulier.Rekeningschema;
+            // Reads through the Formulier property, which creates the form when it does not exist.
+            var Language = ((Forms.FrmSapR3)Formulier).Taalcode;
+            var ch_ka = ((Forms.FrmSapR3)Formulier).Rekeningschema;
             
 
             int aantalPeriodes = periode;
@@ -291,57 +290,61 @@ namespace ObriZa
                     builder.ConnectTimeout = SQLTimeout;
                     builder2.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection connection = new SqlConnection(builder.ConnectionString);
-                    connection.Open();
-                    SqlCommand command = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
-                    command.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = command.ExecuteReader();
-
-                    while (reader.Read())
+                    using (SqlConnection connection = new SqlConnection(builder.ConnectionString))
                     {
-                        string db = reader[0].ToString();
+                        connection.Open();
+                        SqlCommand command = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
+                        command.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = command.ExecuteReader();
 
-                        // System databases are skipped. Any other database without prd.T001 fails
-                        // inside the try and is only logged.
-                        if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                        && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                        && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                        && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        while (reader.Read())
                         {
-                            try
+                            string db = reader[0].ToString();
+
+                            // System databases are skipped. Any other database without prd.T001 fails
+                            // inside the try and is only logged.
+                            if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                            && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                            && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                            && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                String administratie = string.Empty;
-                                String bedrijfsnaam = string.Empty;
-
-                                builder2.InitialCatalog = db;
-                                var con = new SqlConnection(builder2.ConnectionString);
-
-                                if (con.State == ConnectionState.Closed)
+                                try
                                 {
-                                    con.Open();
+                                    String administratie = string.Empty;
+                                    String bedrijfsnaam = string.Empty;
+
+                                    builder2.InitialCatalog = db;
+                                    using (var con = new SqlConnection(builder2.ConnectionString))
+                                    {
+
+                                        if (con.State == ConnectionState.Closed)
+                                        {
+                                            con.Open();
+                                        }
+
+                                        SqlCommand com2 = new SqlCommand("SELECT MANDT, BUKRS, BUTXT FROM prd.T001", con){ CommandTimeout = SQLTimeout };
+                                        var r = com2.ExecuteReader();
+
+
+
+                                        while (r.Read())
+                                        {
+                                            String mandant = r[0].ToString().Trim();
+                                            String bukrs = r[1].ToString().Trim();
+
+                                            administratie = String.Format("{0}/{1}/{2}", db, mandant, bukrs );
+                                            bedrijfsnaam = r[2].ToString().Trim();
+
+                                            // Each client and company code pair becomes its own selectable
+                                            // company.
+                                            administraties.Add(administratie, String.Format("{0} ({1})", bedrijfsnaam, administratie));
+                                        }
+                                    }
                                 }
-
-                                SqlCommand com2 = new SqlCommand("SELECT MANDT, BUKRS, BUTXT FROM prd.T001", con){ CommandTimeout = SQLTimeout };
-                                var r = com2.ExecuteReader();
-
-
-
-                                while (r.Read())
+                                catch (Exception ex)
                                 {
-                                    String mandant = r[0].ToString().Trim();
-                                    String bukrs = r[1].ToString().Trim();
-
-                                    administratie = String.Format("{0}/{1}/{2}", db, mandant, bukrs );
-                                    bedrijfsnaam = r[2].ToString().Trim();
-
-                                    // Each client and company code pair becomes its own selectable
-                                    // company.
-                                    administraties.Add(administratie, String.Format("{0} ({1})", bedrijfsnaam, administratie));
+                                    Logger.Write(ex);
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
                             }
                         }
                     }
