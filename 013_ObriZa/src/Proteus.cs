@@ -35,7 +35,7 @@ namespace ObriZa
 			get
 			{
 				OdbcConnectionStringBuilder builder = new OdbcConnectionStringBuilder();
-				builder.Dsn = formulier.DSN;
+				builder.Dsn = ((FrmProteus)Formulier).DSN;
 				builder.Add("UID", Username);
 				builder.Add("PWD", Password);
 				return builder.ConnectionString;
