@@ -660,15 +660,17 @@ namespace ObriZa
                         }
                     }
                     // Writes the last cost centre and the last period total, which the loop never
-                    // closes. It always starts with "},", so if no earlier block was written, the
-                    // array opens with a stray comma and closing brace.
+                    // closes. It starts with "}," only when an earlier block was written.
                     if (!String.IsNullOrEmpty(kostenplaats))
                     {
                         var year = int.Parse(kostenplaats.Substring(0, 4));
                         var month = int.Parse(kostenplaats.Substring(4, 2));
                         var costCenterCode = kostenplaats.Substring(6);
                         var costCenter = kostenplaatsen.FirstOrDefault(x => x.CostCenterCode == costCenterCode);
-                        builder.AppendLine("  },");
+                        if (!eerste)
+                        {
+                            builder.AppendLine("  },");
+                        }
                         builder.AppendLine("  {");
                         ToevoegenWaarde(builder, "Jaar", year.ToString());
                         ToevoegenWaarde(builder, "Periode", month.ToString());
