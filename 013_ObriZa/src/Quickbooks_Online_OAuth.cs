@@ -99,8 +99,7 @@ namespace ObriZa
 			request.Headers.Add("Authorization", "Bearer " + formulier.AccessToken);
 			var proxyData = ProxyData.Instance;
 			if (proxyData.UseProxy) request.Proxy = (IWebProxy)proxyData.Proxy;
-			// Stays null when the request or parsing fails; the error is only logged and an empty
-			// table is returned.
+			// Stays null when the request or parsing fails; the error is logged and rethrown.
 			Quickbooks_Online.TableResponse res = null;
 			try
 			{
@@ -124,6 +123,7 @@ namespace ObriZa
 			catch (Exception e)
 			{
 				Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e);
+				throw;
 			}
 
 			DataTable tabel = new DataTable();
