@@ -215,46 +215,48 @@ namespace ObriZa {
           csb.ConnectTimeout = SQLTimeout;
           csbDatabase.ConnectTimeout = SQLTimeout;
 
-          SqlConnection con = new SqlConnection(csb.ConnectionString);
-          con.Open();
-          SqlCommand cmdGetDatabases = new SqlCommand("sp_databases", con)
-                                         {
-                                           CommandTimeout = SQLTimeout
-                                         };
-          cmdGetDatabases.CommandType = CommandType.StoredProcedure;
-          SqlDataReader reader = cmdGetDatabases.ExecuteReader();
+          using (SqlConnection con = new SqlConnection(csb.ConnectionString)) {
+            con.Open();
+            SqlCommand cmdGetDatabases = new SqlCommand("sp_databases", con)
+                                           {
+                                             CommandTimeout = SQLTimeout
+                                           };
+            cmdGetDatabases.CommandType = CommandType.StoredProcedure;
+            SqlDataReader reader = cmdGetDatabases.ExecuteReader();
 
-          while (reader.Read()) {
-            string databaseName = reader[0].ToString();
-            // System databases are skipped because they never hold a company.
-            if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)) {
-              // Each database has its own try, so one without a basgadm table is logged and
-              // skipped while the rest are still listed.
-              try {
-                string bedrijfsnaam = string.Empty;
+            while (reader.Read()) {
+              string databaseName = reader[0].ToString();
+              // System databases are skipped because they never hold a company.
+              if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                  !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                  !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                  !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)) {
+                // Each database has its own try, so one without a basgadm table is logged and
+                // skipped while the rest are still listed.
+                try {
+                  string bedrijfsnaam = string.Empty;
 
-                csbDatabase.InitialCatalog = databaseName;
+                  csbDatabase.InitialCatalog = databaseName;
 
-                var con1 = new SqlConnection(csbDatabase.ConnectionString);
-                if (con1.State == ConnectionState.Closed) con1.Open();
+                  using (var con1 = new SqlConnection(csbDatabase.ConnectionString)) {
+                    if (con1.State == ConnectionState.Closed) con1.Open();
 
-                var cmd = new SqlCommand("SELECT bedrijfsnaam FROM basgadm", con1)
-                                 {
-                                   CommandTimeout = SQLTimeout
-                                 };
-                var basgadm = cmd.ExecuteReader();
-                // When basgadm holds several rows the last name wins; with none, the name is empty
-                // and the entry reads " (database)".
-                while (basgadm.Read()) {
-                  bedrijfsnaam = basgadm[0].ToString().Trim();
+                    var cmd = new SqlCommand("SELECT bedrijfsnaam FROM basgadm", con1)
+                                     {
+                                       CommandTimeout = SQLTimeout
+                                     };
+                    var basgadm = cmd.ExecuteReader();
+                    // When basgadm holds several rows the last name wins; with none, the name is empty
+                    // and the entry reads " (database)".
+                    while (basgadm.Read()) {
+                      bedrijfsnaam = basgadm[0].ToString().Trim();
+                    }
+                  }
+
+                  administraties.Add(databaseName, string.Format("{0} ({1})", bedrijfsnaam, databaseName));
+                } catch (Exception ex) {
+                  Logger.Write(ex);
                 }
-
-                administraties.Add(databaseName, string.Format("{0} ({1})", bedrijfsnaam, databaseName));
-              } catch (Exception ex) {
-                Logger.Write(ex);
               }
             }
           }
