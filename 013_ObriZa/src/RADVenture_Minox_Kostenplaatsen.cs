@@ -281,18 +281,20 @@ t1.kostenplaatsnr, t1.kostensoortnr", van.ToString("yyyy-MM-dd"), tot.ToString("
                                 var administratieNaam = string.Empty;
 
                                 metaBuilder.InitialCatalog = databaseNaam;
-                                var con2 = new System.Data.SqlClient.SqlConnection(metaBuilder.ConnectionString);
-
-                                if (con2.State == ConnectionState.Closed)
-                                    con2.Open();
-                                var cmd2 = new System.Data.SqlClient.SqlCommand("SELECT bedrijfsnaam FROM basgadm", con2) { CommandTimeout = SQLTimeout };
-                                var reader2 = cmd2.ExecuteReader();
-
-                                // If basgadm holds several rows the last one wins. With no rows
-                                // the name becomes " (database)".
-                                while (reader2.Read())
+                                using (var con2 = new System.Data.SqlClient.SqlConnection(metaBuilder.ConnectionString))
                                 {
-                                    administratieNaam = reader2[0].ToString().Trim();
+                                    if (con2.State == ConnectionState.Closed)
+                                        con2.Open();
+                                    var cmd2 = new System.Data.SqlClient.SqlCommand("SELECT bedrijfsnaam FROM basgadm", con2) { CommandTimeout = SQLTimeout };
+                                    using (var reader2 = cmd2.ExecuteReader())
+                                    {
+                                        // If basgadm holds several rows the last one wins. With no rows
+                                        // the name becomes " (database)".
+                                        while (reader2.Read())
+                                        {
+                                            administratieNaam = reader2[0].ToString().Trim();
+                                        }
+                                    }
                                 }
 
                                 administraties.Add(databaseNaam, string.Format("{0} ({1})", administratieNaam, databaseNaam));
