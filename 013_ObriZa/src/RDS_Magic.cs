@@ -70,16 +70,17 @@ namespace ObriZa
         {
             get
             {
-                // Reads formulier directly, so this throws if the form was never opened or has
-                // been disposed in the meantime.
+                // Reads the form through Formulier, so it is created again if it was never opened
+                // or has been disposed in the meantime.
                 if (string.IsNullOrEmpty(Administratie)) throw (new Exception("Selecteer eerst een administratie"));
-                if (string.IsNullOrEmpty(formulier.PervasiveServer)) throw (new Exception("Er is geen Pervasive-server opgegeven"));
+                var frm = (ObriZa.Forms.FrmMagic_RDS)Formulier;
+                if (string.IsNullOrEmpty(frm.PervasiveServer)) throw (new Exception("Er is geen Pervasive-server opgegeven"));
 
                 // The database name is the dictionary key whose display value matches the selected
                 // administration; First throws when no value matches.
                 var builder = new PsqlConnectionStringBuilder
                 {
-                    Host = formulier.PervasiveServer,
+                    Host = frm.PervasiveServer,
                     DatabaseName = administraties.Where(a => a.Value.Equals(Administratie)).First().Key
                 };
 
@@ -142,8 +143,8 @@ namespace ObriZa
             var query = string.Format("SELECT t1.gs_rekeningnummer, t2.rs_omschrijving, SUM(t1.gs_mutatiedebet - t1.gs_mutatiecredit) FROM saldiperrekening t1 JOIN rekeningschema t2 ON t2.rs_rekeningnummer = t1.gs_rekeningnummer WHERE YEAR(gs_boekjaar) = {0} AND gs_boekperiode <= {1} GROUP BY t1.gs_rekeningnummer, t2.rs_omschrijving ORDER BY t1.gs_rekeningnummer ", jaar, periode);
             try
             {
-                // Any failure here, including a missing administration or server, is swallowed,
-                // and an empty or partially filled table is returned.
+                // Any failure here, including a missing administration or server, is logged and
+                // passed on to the caller.
                 using (var con = new PsqlConnection(ConnectionString))
                 {
                     con.Open();
@@ -175,7 +176,11 @@ namespace ObriZa
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                throw;
+            }
 
             return dt;
         }
