@@ -77,15 +77,16 @@ namespace ObriZa
                 {
                     throw new Exception("Selecteer eerst een administratie");
                 }
-                // This property expects the form to exist already, because the server is read from
-                // it.
-                if (String.IsNullOrEmpty(formulier.PervasiveServer))
+                // The server is read from the form, which is created again if it has been
+                // closed.
+                FrmMagic_RDS form = (FrmMagic_RDS)Formulier;
+                if (String.IsNullOrEmpty(form.PervasiveServer))
                 {
                     throw new Exception("Er is geen Pervasive-server opgegeven");
                 }
                 return new PsqlConnectionStringBuilder()
                 {
-                    Host = formulier.PervasiveServer,
+                    Host = form.PervasiveServer,
                     DatabaseName = administraties.First(a => a.Value.Equals(Administratie)).Key
                 }.ConnectionString;
             }
