@@ -329,72 +329,76 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 2 Code]", Ad
                 //haal alle databases op op de server en lever ze aan het formulier
                 if (!string.IsNullOrEmpty(Server))
                 {
-                    SqlConnection cn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    cn.Open();
-                    SqlCommand cmd = new SqlCommand("sp_databases", cn) { CommandTimeout = this.SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = cmd.ExecuteReader();
-
-                    List<string> databases = new List<string>();
-                    while (reader.Read())
+                    using (SqlConnection cn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string dbName = reader[0].ToString();
-                        // System databases are skipped. Every other database is probed for a
-                        // Company table.
-                        if (!dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        cn.Open();
+                        SqlCommand cmd = new SqlCommand("sp_databases", cn) { CommandTimeout = this.SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = cmd.ExecuteReader();
+
+                        List<string> databases = new List<string>();
+                        while (reader.Read())
                         {
-                            try
+                            string dbName = reader[0].ToString();
+                            // System databases are skipped. Every other database is probed for a
+                            // Company table.
+                            if (!dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-
-                                string bedrijfsnaam = string.Empty;
-                                string administratienummer = string.Empty;                               
-
-                                // Any database that cannot be opened or has no Company table is
-                                // logged and skipped. It is also left out of the form's database
-                                // list, because Add comes after the query.
-                                SqlConnection cn2 = new SqlConnection(GetConnectionString(Server, dbName, Username, Password));
-                                if (cn2.State == ConnectionState.Closed)
+                                try
                                 {
-                                    cn2.Open();
-                                }
 
-                                SqlCommand cmd2 = new SqlCommand("SELECT * FROM Company", cn2) {CommandTimeout = this.SQLTimeout };
-                                SqlDataReader reader2 = cmd2.ExecuteReader();
+                                    string bedrijfsnaam = string.Empty;
+                                    string administratienummer = string.Empty;                               
 
-                                databases.Add(dbName);
-                                while (reader2.Read())
-                                {
-                                    bedrijfsnaam = reader2["Name"].ToString().Trim();
-                                    // The Relatienr_ column is optional. When it is missing, the
-                                    // value stays as it was before this row.
-                                    try
+                                    // Any database that cannot be opened or has no Company table is
+                                    // logged and skipped. It is also left out of the form's database
+                                    // list, because Add comes after the query.
+                                    using (SqlConnection cn2 = new SqlConnection(GetConnectionString(Server, dbName, Username, Password)))
                                     {
-                                        administratienummer = reader2["Relatienr_"].ToString().Trim();
+                                        if (cn2.State == ConnectionState.Closed)
+                                        {
+                                            cn2.Open();
+                                        }
+
+                                        SqlCommand cmd2 = new SqlCommand("SELECT * FROM Company", cn2) {CommandTimeout = this.SQLTimeout };
+                                        SqlDataReader reader2 = cmd2.ExecuteReader();
+
+                                        databases.Add(dbName);
+                                        while (reader2.Read())
+                                        {
+                                            bedrijfsnaam = reader2["Name"].ToString().Trim();
+                                            // The Relatienr_ column is optional. When it is missing, the
+                                            // value stays as it was before this row.
+                                            try
+                                            {
+                                                administratienummer = reader2["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch { }
+                                            MS_Dyn_Nav_Administatie administratie = new MS_Dyn_Nav_Administatie
+                                            {
+                                                AdministratieNummer = administratienummer,
+                                                Bedrijfsnaam = bedrijfsnaam,
+                                                Database = dbName
+                                            };
+                                            // Keys are MS_Dyn_Nav_Administatie objects and values come
+                                            // from ToString. These values are the display texts matched in
+                                            // AdministratieID.
+                                            administraties.Add(administratie, administratie.ToString());
+                                        }
                                     }
-                                    catch { }
-                                    MS_Dyn_Nav_Administatie administratie = new MS_Dyn_Nav_Administatie
-                                    {
-                                        AdministratieNummer = administratienummer,
-                                        Bedrijfsnaam = bedrijfsnaam,
-                                        Database = dbName
-                                    };
-                                    // Keys are MS_Dyn_Nav_Administatie objects and values come
-                                    // from ToString. These values are the display texts matched in
-                                    // AdministratieID.
-                                    administraties.Add(administratie, administratie.ToString());
                                 }
-                            }
-                            catch (Exception x)
-                            {
-                                //Uiteraard kunnen we niet alle databases op de sql-server opvragen, Microsoft gebruikt deze zelf helaas ook (en ook nog wel met hetzelfde gebruikersnaam als de onze na de upgrade van SQL2008 naar SQL2008R2
-                                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(x);
+                                catch (Exception x)
+                                {
+                                    //Uiteraard kunnen we niet alle databases op de sql-server opvragen, Microsoft gebruikt deze zelf helaas ook (en ook nog wel met hetzelfde gebruikersnaam als de onze na de upgrade van SQL2008 naar SQL2008R2
+                                    Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(x);
+                                }
                             }
                         }
+                        formulier.Databases = databases;
                     }
-                    formulier.Databases = databases;
                 }
             }
             catch (Exception x)
