@@ -185,13 +185,13 @@ namespace ObriZa
                     if (json.StartsWith("{\"value\":"))
                         json = json.TrimStart("{\"value\":".ToCharArray()).TrimEnd("}".ToCharArray());
 
-                    // Parse errors are swallowed by the empty catch. The list then stays empty,
-                    // its count falls below the page size, and paging stops as if the data had run
-                    // out.
+                    // Parse and read errors are passed on to the caller, so an incomplete chart
+                    // is never taken for the last page.
                     rekeningen = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Account>>(json);
                 }
                 catch
                 {
+                    throw;
                 }
 
                 foreach (Account account in rekeningen)
@@ -247,6 +247,7 @@ namespace ObriZa
                 }
                 catch
                 {
+                    throw;
                 }
 
                 foreach (Period bronperiode in bronperiodes)
@@ -273,9 +274,9 @@ namespace ObriZa
             string startPeriod = "";
             string endPeriod = "";
             if (periodes.Any())
-                startPeriod = periodes.Where(x => x.Jaar <= jaar && x.Volgnummer == 1).Last().Id;
+                startPeriod = periodes.Where(x => x.Jaar <= jaar && x.Volgnummer == 1).Select(x => x.Id).LastOrDefault();
             if (periodes.Any())
-                endPeriod = periodes.Where(x => x.Jaar <= jaar && x.Volgnummer <= periode).Last().Id;
+                endPeriod = periodes.Where(x => x.Jaar <= jaar && x.Volgnummer <= periode).Select(x => x.Id).LastOrDefault();
 
             // lees data
             conversietabel.Clear();
@@ -308,6 +309,7 @@ namespace ObriZa
                     }
                     catch
                     {
+                        throw;
                     }
 
                     foreach (Financial saldo in saldi)
@@ -403,6 +405,7 @@ namespace ObriZa
                 }
                 catch
                 {
+                    throw;
                 }
 
                 foreach (Administration admin in bronadmins)
