@@ -232,7 +232,7 @@ namespace ObriZa
                                     "JOIN GENERALJOURNALENTRY T2 ON T2.RECID = T1.GENERALJOURNALENTRY " +
                                     "JOIN DIMENSIONATTRIBUTEVALUECOMBINATION T3 ON T3.RECID = T1.LEDGERDIMENSION " +
                                     "JOIN MAINACCOUNT T4 ON T4.RECID = T3.MAINACCOUNT " +
-                                    "JOIN FISCALCALENDARPERIOD T5 ON T5.PARTITION = T1.PARTITION AND T2.ACCOUNTINGDATE >= T5.STARTDATE AND T2.ACCOUNTINGDATE <= T5.ENDDATE AND T5.TYPE = 1 " +
+                                    "JOIN FISCALCALENDARPERIOD T5 ON T5.PARTITION = T1.PARTITION AND T5.FISCALCALENDAR = (SELECT L.FISCALCALENDAR FROM LEDGER L WHERE L.RECID = T2.LEDGER) AND T2.ACCOUNTINGDATE >= T5.STARTDATE AND T2.ACCOUNTINGDATE <= T5.ENDDATE AND T5.TYPE = 1 " +
                                     "JOIN FISCALCALENDARYEAR T6 ON T6.RECID = T5.FISCALCALENDARYEAR " +
                                     "WHERE T2.LEDGER = @ledger AND T2.ACCOUNTINGDATE <= @einddatum AND T2.ACCOUNTINGDATE >= @begindatum AND T2.POSTINGLAYER = 0 " +
                                     "GROUP BY T4.MAINACCOUNTID, T4.NAME, T6.NAME, T5.MONTH ORDER BY T4.MAINACCOUNTID, T6.NAME, T5.MONTH";
@@ -387,49 +387,51 @@ namespace ObriZa
                                 string bedrijfsnaam = string.Empty;
                                 string appCode = string.Empty;
 
-                                SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password));
-
-                                if (conn.State == ConnectionState.Closed)
+                                using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
                                 {
-                                    conn.Open();
-                                }
 
-                                SqlCommand myCommand2 = null;
-                                SqlDataReader myReader2 = null;
-                                    
-                                try
-                                {
-                                    myCommand2 = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", conn) { CommandTimeout = SQLTimeout };
-                                    myReader2 = myCommand2.ExecuteReader();
-                                }
-                                catch
-                                {
-                                    
-                                }
-
-                                // The database is added to the form's list before its ledgers are
-                                // read. If the LEDGER query failed, myReader2 is null, Read
-                                // throws, and the exception is logged by the catch below.
-                                databases.Add(database);
-
-                                while (myReader2.Read())
-                                {
-                                    recId = myReader2[0].ToString().Trim(); 
-                                    bedrijfsnaam = myReader2[1].ToString().Trim();
-                                    appCode = myReader2[2].ToString().Trim();
-
-                                    var administratie = new MS_Dyn_Ax_Administatie
+                                    if (conn.State == ConnectionState.Closed)
                                     {
-                                        Id = recId,
-                                        Bedrijfsnaam = bedrijfsnaam,
-                                        RecId = appCode,
-                                        Database = database
-                                    };
+                                        conn.Open();
+                                    }
 
-                                    // The display string is the dictionary value, and selection
-                                    // matches on it. Adding the same key twice throws into the
-                                    // catch below, which skips the rest of that database.
-                                    administraties.Add(administratie, administratie.ToString());
+                                    SqlCommand myCommand2 = null;
+                                    SqlDataReader myReader2 = null;
+                                    
+                                    try
+                                    {
+                                        myCommand2 = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", conn) { CommandTimeout = SQLTimeout };
+                                        myReader2 = myCommand2.ExecuteReader();
+                                    }
+                                    catch
+                                    {
+                                    
+                                    }
+
+                                    // The database is added to the form's list before its ledgers are
+                                    // read. If the LEDGER query failed, myReader2 is null, Read
+                                    // throws, and the exception is logged by the catch below.
+                                    databases.Add(database);
+
+                                    while (myReader2.Read())
+                                    {
+                                        recId = myReader2[0].ToString().Trim(); 
+                                        bedrijfsnaam = myReader2[1].ToString().Trim();
+                                        appCode = myReader2[2].ToString().Trim();
+
+                                        var administratie = new MS_Dyn_Ax_Administatie
+                                        {
+                                            Id = recId,
+                                            Bedrijfsnaam = bedrijfsnaam,
+                                            RecId = appCode,
+                                            Database = database
+                                        };
+
+                                        // The display string is the dictionary value, and selection
+                                        // matches on it. Adding the same key twice throws into the
+                                        // catch below, which skips the rest of that database.
+                                        administraties.Add(administratie, administratie.ToString());
+                                    }
                                 }
                             }
                             catch (Exception E)
