@@ -320,7 +320,8 @@ namespace ObriZa
                                          "JOIN GENERALJOURNALENTRY T2 ON T2.RECID = T1.GENERALJOURNALENTRY " +
                                          "JOIN DIMENSIONATTRIBUTEVALUECOMBINATION T3 ON T3.RECID = T1.LEDGERDIMENSION " +
                                          "JOIN MAINACCOUNT T4 ON T4.RECID = T3.MAINACCOUNT " +
-                                         "JOIN FISCALCALENDARPERIOD T5 ON T5.PARTITION = T1.PARTITION AND T2.ACCOUNTINGDATE >= T5.STARTDATE AND T2.ACCOUNTINGDATE <= T5.ENDDATE AND T5.TYPE = 1 " +
+                                         "JOIN LEDGER T9 ON T9.RECID = T2.LEDGER " +
+                                         "JOIN FISCALCALENDARPERIOD T5 ON T5.PARTITION = T1.PARTITION AND T5.FISCALCALENDAR = T9.FISCALCALENDAR AND T2.ACCOUNTINGDATE >= T5.STARTDATE AND T2.ACCOUNTINGDATE <= T5.ENDDATE AND T5.TYPE = 1 " +
                                          "JOIN FISCALCALENDARYEAR T6 ON T6.RECID = T5.FISCALCALENDARYEAR " +
                                          "LEFT JOIN ( " +
                                          "SELECT T1.RECID, T6.DISPLAYVALUE " +
