@@ -128,6 +128,12 @@ namespace ObriZa {
                 new DataColumn("Credit", typeof(string))
             });
 
+            // Fills the list and opens the connection when the settings form was not confirmed
+            // in this session.
+            if (con == null) {
+                GetAdministraties();
+            }
+
             // First throws if no entry's display text equals Administratie, for example when
             // GetAdministraties has not filled the list.
             String administratieNaam = administraties.First(a => a.Value.Equals(Administratie)).Key;
