@@ -219,7 +219,7 @@ namespace ObriZa
             // columns; any other value selects the system currency columns.
             var sqlBal = string.Format(
                 "SELECT t2.actid, t2.acctName, " +
-                (formulier.Valuta == 0 ? "SUM(ISNULL(t1.debit, 0) - ISNULL(t1.credit, 0)) " : "SUM(ISNULL(t1.sysdeb, 0) - ISNULL(t1.syscred, 0)) ") +
+                (((FrmSapB1_SELROBEX)this.Formulier).Valuta == 0 ? "SUM(ISNULL(t1.debit, 0) - ISNULL(t1.credit, 0)) " : "SUM(ISNULL(t1.sysdeb, 0) - ISNULL(t1.syscred, 0)) ") +
                 "FROM jdt1 t1 JOIN oact t2 ON t2.acctcode = t1.Account JOIN ofpr t3 ON t3.absentry = t1.finncpriod WHERE (LEFT(t2.actid, 1) IN ('1', '2', '3') AND t3.code <= '{1}') OR (NOT LEFT(t2.actid, 1) IN ('1', '2', '3') AND t3.code >= '{0}' AND t3.code <= '{1}' AND t1.transtype > 0) GROUP BY t2.actid, t2.acctname ORDER BY t2.actid", 
                 datVan, datTot);
 
@@ -368,21 +368,24 @@ namespace ObriZa
 
                                 connectionStringBuilderWerk.InitialCatalog = databasenaam;
 
-                                var conn2 = new SqlConnection(connectionStringBuilderWerk.ConnectionString);
-                                // A new connection is always closed here, so it is always opened.
-                                if (conn2.State == ConnectionState.Closed)
+                                using (var conn2 = new SqlConnection(connectionStringBuilderWerk.ConnectionString))
                                 {
-                                    conn2.Open();
-                                }
+                                    // A new connection is always closed here, so it is always opened.
+                                    if (conn2.State == ConnectionState.Closed)
+                                    {
+                                        conn2.Open();
+                                    }
 
-                                // Maak een query aan die de bedrijfsnaam van de administratie opvraagt
-                                var cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = this.SQLTimeout };
-                                var dr2 = cmd2.ExecuteReader();
-
-                                // Zolang de leesopdracht data meeneemt, resulteert het in de bedrijfsnaam
-                                while (dr2.Read())
-                                {
-                                    administratienaam = dr2[0].ToString().Trim();
+                                    // Maak een query aan die de bedrijfsnaam van de administratie opvraagt
+                                    var cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = this.SQLTimeout };
+                                    using (var dr2 = cmd2.ExecuteReader())
+                                    {
+                                        // Zolang de leesopdracht data meeneemt, resulteert het in de bedrijfsnaam
+                                        while (dr2.Read())
+                                        {
+                                            administratienaam = dr2[0].ToString().Trim();
+                                        }
+                                    }
                                 }
 
                                 // Voeg deze database met administratienaam toe aan de lijst met administraties
