@@ -234,18 +234,20 @@ namespace ObriZa
                             {
                                 string omschrijving = string.Empty;
                                 builder2.InitialCatalog = databasenaam;
-                                SqlConnection conn2 = new SqlConnection(builder2.ConnectionString);
-                                if (conn2.State == ConnectionState.Closed)
+                                using (SqlConnection conn2 = new SqlConnection(builder2.ConnectionString))
                                 {
-                                    conn2.Open();
-                                }
-                                SqlCommand cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = SQLTimeout };
-                                SqlDataReader reader2 = cmd2.ExecuteReader();
-                                // If oadm has several rows, the last name read is used; if it has
-                                // none, the name stays empty.
-                                while (reader2.Read())
-                                {
-                                    omschrijving = reader2[0].ToString().Trim();
+                                    if (conn2.State == ConnectionState.Closed)
+                                    {
+                                        conn2.Open();
+                                    }
+                                    SqlCommand cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = SQLTimeout };
+                                    SqlDataReader reader2 = cmd2.ExecuteReader();
+                                    // If oadm has several rows, the last name read is used; if it has
+                                    // none, the name stays empty.
+                                    while (reader2.Read())
+                                    {
+                                        omschrijving = reader2[0].ToString().Trim();
+                                    }
                                 }
                                 // The display name includes the database name, which keeps it
                                 // unique even when two companies share a name.
