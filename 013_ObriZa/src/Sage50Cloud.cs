@@ -159,7 +159,7 @@ namespace ObriZa
                             datum = sqlreader[0].ToString();
                             Saldo s = new Saldo()
                             {
-                                Datum = DateTime.ParseExact(sqlreader[0].ToString(), "d-M-yyyy h:m:s", CultureInfo.InvariantCulture),
+                                Datum = sqlreader[0] is DateTime ? (DateTime)sqlreader[0] : DateTime.ParseExact(sqlreader[0].ToString(), "d-M-yyyy H:m:s", CultureInfo.InvariantCulture),
                                 Code = sqlreader[1].ToString(),
                                 Bedrag = decimal.Parse(sqlreader[2].ToString())
                             };
@@ -171,6 +171,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Logger.Write(ex);
+                throw;
             }
         }
 
