@@ -257,7 +257,7 @@ namespace ObriZa
                                 string naam = string.Empty;
 
                                 sqlConnectionBuilderCommon.InitialCatalog = database;
-                                var sqlConnectionDatabase = new SqlConnection(sqlConnectionBuilderCommon.ConnectionString);
+                                using (var sqlConnectionDatabase = new SqlConnection(sqlConnectionBuilderCommon.ConnectionString))
                                 {
                                     if (sqlConnectionDatabase.State == System.Data.ConnectionState.Closed)
                                     {
