@@ -59,7 +59,7 @@ namespace ObriZa
 
         private string ConnectionString
         {
-            get { return "DSN=" + formulier.SapB1HanaDSN + ";UID=" + formulier.Gebruiker + ";PWD=" + formulier.Wachtwoord + ";"; }
+            get { FrmSapB1Hana form = (FrmSapB1Hana)Formulier; return "DSN=" + form.SapB1HanaDSN + ";UID=" + form.Gebruiker + ";PWD=" + form.Wachtwoord + ";"; }
         }
 
         public override string Administratie
