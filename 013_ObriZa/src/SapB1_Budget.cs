@@ -347,88 +347,93 @@ namespace ObriZa
 					connectionStringBuilder.ConnectTimeout = SQLTimeout;
 					connectionStringBuilder2.ConnectTimeout = SQLTimeout;
 
-					var connection = new SqlConnection(connectionStringBuilder.ConnectionString);
-
-					connection.Open();
-
-					// Systeem-procedure om de namen van de databases op te halen
-					var command = new SqlCommand("sp_databases", connection)
-					{ CommandTimeout = SQLTimeout };
-
-					command.CommandType = System.Data.CommandType.StoredProcedure;
-
-					var reader = command.ExecuteReader();
-
-					while (reader.Read())
+					using (var connection = new SqlConnection(connectionStringBuilder.ConnectionString))
 					{
-						string database_naam = reader[0].ToString();
 
-						// De volgende databases moeten genegeerd worden:
-						if (!database_naam.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-							&& !database_naam.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-							&& !database_naam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-							&& !database_naam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+						connection.Open();
+
+						// Systeem-procedure om de namen van de databases op te halen
+						var command = new SqlCommand("sp_databases", connection)
+						{ CommandTimeout = SQLTimeout };
+
+						command.CommandType = System.Data.CommandType.StoredProcedure;
+
+						using (var reader = command.ExecuteReader())
 						{
-							try
+							while (reader.Read())
 							{
-								string administratieNaam = string.Empty;
+								string database_naam = reader[0].ToString();
 
-								// Sla onderstaande instaties over als de 
-								// relevante tabellen niet gevonden kunnen worden.
+								// De volgende databases moeten genegeerd worden:
+								if (!database_naam.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+									&& !database_naam.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+									&& !database_naam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+									&& !database_naam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+								{
+									try
+									{
+										string administratieNaam = string.Empty;
 
-								connectionStringBuilder2.InitialCatalog = database_naam;
+										// Sla onderstaande instaties over als de 
+										// relevante tabellen niet gevonden kunnen worden.
+
+										connectionStringBuilder2.InitialCatalog = database_naam;
 							
-								var connection2 = new SqlConnection(connectionStringBuilder2.ConnectionString );
+										using (var connection2 = new SqlConnection(connectionStringBuilder2.ConnectionString ))
+										{
 
-								if (connection2.State == ConnectionState.Closed)
-									connection2.Open();
+											if (connection2.State == ConnectionState.Closed)
+												connection2.Open();
 
-								var command2 = new SqlCommand("SELECT compnyname FROM oadm", connection2) { CommandTimeout = SQLTimeout };
+											var command2 = new SqlCommand("SELECT compnyname FROM oadm", connection2) { CommandTimeout = SQLTimeout };
 
-								using (command2)
-								{
-									var reader2 = command2.ExecuteReader();
+											using (command2)
+											{
+												var reader2 = command2.ExecuteReader();
 
-									// When oadm has more than one row, the last company name read
-									// wins.
-									while (reader2.Read())
-									{
-										administratieNaam = reader2[0].ToString().Trim();
+												// When oadm has more than one row, the last company name read
+												// wins.
+												while (reader2.Read())
+												{
+													administratieNaam = reader2[0].ToString().Trim();
+												}
+												reader2.Close();
+											}
+
+											// Haal alle gevonden sapframeworks op...
+											var command3 = new SqlCommand("SELECT absid, name FROM obgs", connection2) { CommandTimeout = SQLTimeout };
+
+											using (command3)
+											{
+												var reader3 = command3.ExecuteReader();
+
+												while (reader3.Read())
+												{
+													string administratieNr = reader3[0].ToString();
+													string sapFramework = reader3[1].ToString();
+
+													// An absid is only unique within its own database, so the
+													// key combines database and absid; Add throws on a
+													// duplicate key, which the catch below logs.
+													string databaseVanAdministratie = string.Format("{0}/{1}", database_naam, administratieNr);
+
+													// Toevoegen aan de gedefinieerde subdictionary-variable
+													administraties.Add(databaseVanAdministratie, string.Format("{0} ({1}/{2})", administratieNaam, database_naam, sapFramework));
+												}
+												reader3.Close();
+											}
+										}
 									}
-									reader2.Close();
+									catch (Exception ex)
+									{
+										// De gekozen database is een database zonder de juiste SAPB1-tabellen,
+		                                // negeer de fout in zo'n geval.
+										Logger.Write(ex);
+									}
 								}
 
-								// Haal alle gevonden sapframeworks op...
-								var command3 = new SqlCommand("SELECT absid, name FROM obgs", connection2) { CommandTimeout = SQLTimeout };
-
-								using (command3)
-								{
-									var reader3 = command3.ExecuteReader();
-
-									while (reader3.Read())
-									{
-										string administratieNr = reader3[0].ToString();
-										string sapFramework = reader3[1].ToString();
-
-										// An absid is only unique within its own database, so the
-										// key combines database and absid; Add throws on a
-										// duplicate key, which the catch below logs.
-										string databaseVanAdministratie = string.Format("{0}/{1}", database_naam, administratieNr);
-
-										// Toevoegen aan de gedefinieerde subdictionary-variable
-										administraties.Add(databaseVanAdministratie, string.Format("{0} ({1}/{2})", administratieNaam, database_naam, sapFramework));
-									}
-									reader3.Close();
-								}
-							}
-							catch (Exception ex)
-							{
-								// De gekozen database is een database zonder de juiste SAPB1-tabellen,
-                                // negeer de fout in zo'n geval.
-								Logger.Write(ex);
 							}
 						}
-
 					}
 				}
 			}
