@@ -278,18 +278,22 @@ namespace ObriZa
                             {
                                 string companyname = string.Empty;
                                 builder1.InitialCatalog = databasename;
-                                var conn1 = new SqlConnection(builder1.ConnectionString);
-                                if (conn1.State == System.Data.ConnectionState.Closed)
+                                using (var conn1 = new SqlConnection(builder1.ConnectionString))
                                 {
-                                    conn1.Open();
-                                }
-                                SqlCommand command1 = new SqlCommand("SELECT compnyname FROM oadm", conn1) { CommandTimeout = SQLTimeout };
-                                SqlDataReader reader1 = command1.ExecuteReader();
-                                // If oadm holds more than one row, the last one read gives the
-                                // company name.
-                                while (reader1.Read())
-                                {
-                                    companyname = reader1[0].ToString().Trim();
+                                    if (conn1.State == System.Data.ConnectionState.Closed)
+                                    {
+                                        conn1.Open();
+                                    }
+                                    SqlCommand command1 = new SqlCommand("SELECT compnyname FROM oadm", conn1) { CommandTimeout = SQLTimeout };
+                                    using (SqlDataReader reader1 = command1.ExecuteReader())
+                                    {
+                                        // If oadm holds more than one row, the last one read gives the
+                                        // company name.
+                                        while (reader1.Read())
+                                        {
+                                            companyname = reader1[0].ToString().Trim();
+                                        }
+                                    }
                                 }
 
                                 // The name of the database is added to the display text, so two
