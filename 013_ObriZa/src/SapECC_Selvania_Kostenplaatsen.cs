@@ -199,9 +199,9 @@ namespace ObriZa
                 " AND t4.HKONT = t1.RACCT AND t4.BUZEI = t1.BUZEI" +
                 " LEFT JOIN {0}.CSKT t5 ON t5.MANDT = t1.RCLNT AND t5.SPRAS = ? " +
                 "AND t5.KOSTL = t4.KOSTL " +
-                "WHERE t1.RCLNT = ? AND t1.RBUKRS = ? AND t1.RYEAR = {3} AND t4.KOSTL <> '' GROUP BY t1.RACCT, t3.TXT50, t4.KOSTL, t5.KTEXT ORDER BY t1.RACCT, t4.KOSTL";
+                "WHERE t1.RCLNT = ? AND t1.RBUKRS = ? AND t1.RYEAR = {3} AND t1.POPER <= '{5}' AND t4.KOSTL <> '' GROUP BY t1.RACCT, t3.TXT50, t4.KOSTL, t5.KTEXT ORDER BY t1.RACCT, t4.KOSTL";
 
-            sql2 = string.Format(sql2, mandant, bedrijfscode, omschr, jaar, formulier.Taal);
+            sql2 = string.Format(sql2, mandant, bedrijfscode, omschr, jaar, formulier.Taal, aantalPeriodes.ToString("000"));
 
             using (OdbcConnection conn = new OdbcConnection(ConnectionString))
             {
