@@ -158,7 +158,7 @@ LEFT JOIN [{0}$G_L Entry] ON
    [{0}$G_L Entry].[Posting Date] >= CASE [{0}$G_L Account].[Income_Balance] WHEN 1 THEN [{0}$G_L Entry].[Posting Date] ELSE	CONVERT(Datetime, '{2:yyyy-MM-dd}', 121) END 
    AND [{0}$G_L Entry].[Posting Date] < CONVERT(Datetime, '{1:yyyy-MM-dd} 23:59:59', 121) 
 LEFT JOIN [{0}$Posted Document Dimension] PDD on [{0}$G_L Entry].[Document No_] = PDD.[Document No_] and PDD.[Dimension Code]='AFDELING' and PDD.[Table ID]=122 
-LEFT JOIN [{0}$Dimension Value] DV ON (PDD.[Dimension Value Code] = DV.[Code]) 
+LEFT JOIN [{0}$Dimension Value] DV ON (PDD.[Dimension Value Code] = DV.[Code] AND DV.[Dimension Code] = PDD.[Dimension Code]) 
 LEFT JOIN [{0}$Dimension Value] DV2 ON ([{0}$G_L Entry].[Global Dimension 2 Code] = DV2.[Code] AND [DV2].[Global Dimension No_]=2) 
 WHERE [{0}$G_L Account].[Account Type] = 0 
 GROUP BY [{0}$G_L Account].[No_], [{0}$G_L Account].[Name] ,PDD.[Dimension Value Code],DV.Name, DV2.Code, DV2.Name 
