@@ -2917,6 +2917,7 @@ namespace ObriZa
                 // Rolls forward 364 days, which is 52 whole weeks, per year. For example, a start
                 // on 2021-01-04 for year 2023 gives 2021-01-04 plus 728 days, which is 2023-01-02.
                 amperiode = new KalenderItem() { Kalenderjaar = jaar, Kalendertype = amperiode.Kalendertype, StartPeriode1 = amdag.AddDays(364 * (jaar - amperiode.Kalenderjaar.Value)).ToString() };
+                DateTime.TryParse(amperiode.StartPeriode1, out amdag);
             }
 
             // For the SnelStart calendar type no range is computed.
