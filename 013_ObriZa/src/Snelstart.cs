@@ -140,9 +140,9 @@ namespace ObriZa
 
         public override DataTable Inlezen(int periode, int jaar)
         {
-            // formulier is read directly, so Formulier must have been created before reading. An
+            // Without a form the stored datasource setting is used. An
             // unknown datasource returns null.
-            switch (formulier.Datasource)
+            switch (formulier?.Datasource ?? SettingsDBKoppeling.SnelstartDatasource)
             {
                 case (SnelstartDatasource.SQLServer):
                    return InlezenSQL(periode, jaar);
@@ -173,7 +173,7 @@ namespace ObriZa
         private void GetAdministraties()
         {
             administraties.Clear();
-            if (formulier.Datasource == SnelstartDatasource.Access)
+            if ((formulier?.Datasource ?? SettingsDBKoppeling.SnelstartDatasource) == SnelstartDatasource.Access)
             {
                 if (!string.IsNullOrEmpty(SettingsDBKoppeling.SnelstartAdminstratieMap))
                 {
@@ -188,7 +188,7 @@ namespace ObriZa
                     }
                 }
             }
-            else if (formulier.Datasource == SnelstartDatasource.SQLServer && formulier.AllowConnect)
+            else if (formulier != null && formulier.Datasource == SnelstartDatasource.SQLServer && formulier.AllowConnect)
             {
                 if (!string.IsNullOrEmpty(SettingsDBKoppeling.SnelstartSQLServer))
                 {
