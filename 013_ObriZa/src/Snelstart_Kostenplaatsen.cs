@@ -457,7 +457,7 @@ namespace ObriZa
                         eind = eind.AddDays(1-(int)begin.Value.DayOfWeek);
                     else
                         // Correctie. De begin_datum moet een Maandag worden. (ISO rekenmethode)
-                        eind = eind.AddDays(+2);
+                        eind = eind.AddDays(8-(int)begin.Value.DayOfWeek);
                     break;
                 case (int)AantalPeriodes.Kwartalen:
                     eind = begin.Value.AddMonths(3 * periode).AddDays(-1);
