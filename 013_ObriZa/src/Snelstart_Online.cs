@@ -319,7 +319,7 @@ namespace ObriZa {
                         einddatumTmp = einddatumTmp.AddDays(1);
                     } else {
                         if (begin.Value.DayOfWeek >= DayOfWeek.Friday) {
-                            einddatumTmp = einddatumTmp.AddDays(3);
+                            einddatumTmp = einddatumTmp.AddDays(8 - (int)begin.Value.DayOfWeek);
                         } else {
                             // Shifts the end date back toward the weekday before the start. For
                             // example, a Wednesday start (value 3) moves it back 2 days.
