@@ -310,7 +310,7 @@ namespace ObriZa
                         eind = eind.AddDays(1 - (int)begin.Value.DayOfWeek);
                     else
                         // Correctie. De begin_datum moet een Maandag worden. (ISO rekenmethode)
-                        eind = eind.AddDays(+2);
+                        eind = eind.AddDays(8 - (int)begin.Value.DayOfWeek);
                     break;
                 case (int)AantalPeriodes.Kwartalen:
                     // For example, a start of 1-1-2023 with period 2 gives 30-6-2023.
