@@ -293,7 +293,7 @@ namespace ObriZa
                     // Thirteen periods of four weeks: 28 days per period, then moved by weekday.
                     // For example, a Monday start with periode 1 gives begin + 27 − 1 = begin + 26
                     // days.
-                    eindjaar = begin.Value.AddDays(4 * 28 * periode);
+                    eindjaar = begin.Value.AddDays(4 * 7 * periode);
                     enddate = eindjaar.AddDays(-1);
                     if (begin.Value.DayOfWeek == DayOfWeek.Sunday)
                         enddate = enddate.AddDays(1);
