@@ -257,7 +257,7 @@ namespace ObriZa {
                     "FROM   [{0}$G_L Entry] WITH (NOLOCK) " +
                     "JOIN   [{0}$G_L Account] WITH (NOLOCK) ON [{0}$G_L Entry].[G_L Account No_] = [{0}$G_L Account].[No_] " +
                     "WHERE  [{0}$G_L Entry].[G_L Account No_] = @closingAccount " +
-                    "       AND [{0}$G_L Entry].[Posting Date] < CONVERT(Datetime, '{1:yyyy-MM-dd}', 121) " +
+                    "       AND [{0}$G_L Entry].[Posting Date] < DATEADD(day, 1, CONVERT(Datetime, '{1:yyyy-MM-dd}', 121)) " +
                     "        AND DATEPART(hh, [{0}$G_L Entry].[Posting Date]) <> 0 " +
                     "GROUP BY [{0}$G_L Entry].[G_L Account No_], [{0}$G_L Account].[Name]", this.AdministratieID.BedrijfsnaamDB, start.Value.AddDays(-1));
                 myCommand = new SqlCommand(query, connection) { CommandTimeout = this.SQLTimeout };
@@ -359,7 +359,7 @@ namespace ObriZa {
              * Als er administraties zijn gevonden en er nog geen administratie is gekozen, wordt de eerste ingesteld
              */
             if (administraties.Count > 0 && string.IsNullOrEmpty(this.Administratie))
-                this.Administratie = administraties.Values.First();
+                this.Administratie = administraties.Where(admin => admin.Key.Database.Equals(this.Database)).Select(admin => admin.Value).FirstOrDefault();
         }
 
         private string GetConnectionString(string server, string database, string username = null, string password = null) {
