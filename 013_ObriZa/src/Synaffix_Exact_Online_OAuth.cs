@@ -238,7 +238,7 @@ namespace ObriZa
             int pagesize = 1000;
             do
             {
-                HttpWebRequest request1 = (HttpWebRequest)HttpWebRequest.Create(url);
+                HttpWebRequest request1 = (HttpWebRequest)HttpWebRequest.Create(string.IsNullOrEmpty(timestamp) ? url : url + "&TSPaging=" + timestamp);
                 request1.Method = "GET";
                 request1.Headers.Add("Authorization", "Bearer " + formulier.Authorizationstate.AccessToken);
                 result = formulier.GetResponse(request1);
@@ -315,6 +315,11 @@ namespace ObriZa
                         }
                     }
                 }
+                else
+                {
+                    Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(message);
+                    throw new DBException(new Exception(message), "ExactOnlineMessage");
+                }
             } while (!string.IsNullOrEmpty(timestamp) && (count >= pagesize));
 
             return table;
@@ -329,7 +334,7 @@ namespace ObriZa
             int pagesize = 1000;
             do
             {
-                HttpWebRequest request1 = (HttpWebRequest)HttpWebRequest.Create(url);
+                HttpWebRequest request1 = (HttpWebRequest)HttpWebRequest.Create(string.IsNullOrEmpty(timestamp) ? url : url + "&TSPaging=" + timestamp);
                 request1.Method = "GET";
                 request1.Headers.Add("Authorization", "Bearer " + formulier.Authorizationstate.AccessToken);
                 string result = formulier.GetResponse(request1);
