@@ -405,12 +405,10 @@ namespace ObriZa
                 // MaatwerkProject
                 xmlPath = DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("MW_OverzichtProjecten", KlantRelatie);
                 String xmlPathDestination = DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("MW_OverzichtProjecten_vergelijkend", KlantRelatie);
-                File.Copy(xmlPath, xmlPathDestination, true);
+                if (File.Exists(xmlPath))
+                    File.Copy(xmlPath, xmlPathDestination, true);
                 serializer = null;
                 serializer = new XmlSerializer(typeof(List<MaatwerkProject>));
-
-                using (XmlWriter writer = XmlWriter.Create(xmlPath, settings))
-                    serializer.Serialize(writer, maatwerkProjecten);
 
                 List<MaatwerkProject> ReadAdministratieTabelKlantrelatemaatwerkProjecten = new List<MaatwerkProject>();
                 if (File.Exists(xmlPath))
@@ -462,13 +460,8 @@ namespace ObriZa
                 using (XmlWriter writer = XmlWriter.Create(xmlPath, settings))
                     serializer.Serialize(writer, ReadAdministratieTabelKlantrelatemaatwerkMeerwerken);
 
-                // Here the copy is made after the merged history is written, and the overview file
-                // is then overwritten with only the current month's extra work.
+                // Here the copy is made after the merged history is written.
                 File.Copy(xmlPath, xmlPathDestination, true);
-
-                serializer = new XmlSerializer(typeof(List<MaatwerkMeerwerk>));
-                using (XmlWriter writer = XmlWriter.Create(xmlPath, settings))
-                    serializer.Serialize(writer, maatwerkMeerwerken);
                 
                 // Verplichtingen
                 xmlPath = DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("MW_OverzichtVerplichtingen", KlantRelatie);
@@ -494,7 +487,8 @@ namespace ObriZa
 
                 // This copy happens before writing. The file ends up with the merged history
                 // because the second write below replaces the first.
-                File.Copy(xmlPath, xmlPathDestination, true);
+                if (File.Exists(xmlPath))
+                    File.Copy(xmlPath, xmlPathDestination, true);
 
                 ReadAdministratieTabelKlantrelateVerplichtingen.AddRange(verplichtingen);
 
