@@ -766,9 +766,10 @@ namespace ObriZa
                 // HoofdProject sorts first.
                 foreach (var item in nacalculatiebedragen.OrderBy(x => x.HoofdProject))
                 {
-                    // Rows with an empty or null HoofdProject never trigger a flush of themselves.
-                    // Their amounts carry over into the totals of the first real top project that
-                    // follows.
+                    // Rows with an empty or null HoofdProject belong to no top project in the
+                    // overview, so their amounts are not added to any project's totals.
+                    if (String.IsNullOrEmpty(item.HoofdProject))
+                        continue;
                     if (!String.IsNullOrEmpty(onthproject) && item.HoofdProject != onthproject)
                     {
                         var maatwerkitem = overzicht.FirstOrDefault(x => x.Project == onthproject);
