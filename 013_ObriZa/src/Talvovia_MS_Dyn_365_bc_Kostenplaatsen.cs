@@ -381,44 +381,45 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
                                 // Haal administratienaam op
                                 string naam = string.Empty;
                                 string NavAdministratieID = string.Empty;
-                                var connAdmin = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password));
-
-                                if (connAdmin.State == ConnectionState.Closed)
+                                using (var connAdmin = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password)))
                                 {
-                                    connAdmin.Open();
-                                }
-
-                                // Get the names of the administrations (Company table)
-                                var cmdAdmin = new SqlCommand("SELECT * FROM Company", connAdmin) { CommandTimeout = SQLTimeout };
-                                SqlDataReader rdrAdmin = cmdAdmin.ExecuteReader();
-
-                                databases.Add(databaseNaam);
-
-                                while (rdrAdmin.Read())
-                                {
-                                    naam = rdrAdmin["Name"].ToString().Trim();
-
-                                    try
+                                    if (connAdmin.State == ConnectionState.Closed)
                                     {
-                                        // Reading the column throws if it does not exist. The
-                                        // swallowed exception keeps the previous row's value,
-                                        // which starts out empty.
-                                        NavAdministratieID = rdrAdmin["Relatienr_"].ToString().Trim();
+                                        connAdmin.Open();
                                     }
-                                    catch { }
 
-                                    MS_Dyn_Nav_Administatie admin =
-                                        new MS_Dyn_Nav_Administatie
+                                    // Get the names of the administrations (Company table)
+                                    var cmdAdmin = new SqlCommand("SELECT * FROM Company", connAdmin) { CommandTimeout = SQLTimeout };
+                                    SqlDataReader rdrAdmin = cmdAdmin.ExecuteReader();
+
+                                    databases.Add(databaseNaam);
+
+                                    while (rdrAdmin.Read())
+                                    {
+                                        naam = rdrAdmin["Name"].ToString().Trim();
+
+                                        try
                                         {
-                                            AdministratieNummer = NavAdministratieID,
-                                            Bedrijfsnaam = naam,
-                                            Database = databaseNaam
-                                        };
+                                            // Reading the column throws if it does not exist. The
+                                            // swallowed exception keeps the previous row's value,
+                                            // which starts out empty.
+                                            NavAdministratieID = rdrAdmin["Relatienr_"].ToString().Trim();
+                                        }
+                                        catch { }
 
-                                    // The dictionary key is a new object per row. Duplicate
-                                    // display names can therefore coexist, and AdministratieID
-                                    // picks the first match.
-                                    administraties.Add(admin, admin.ToString());
+                                        MS_Dyn_Nav_Administatie admin =
+                                            new MS_Dyn_Nav_Administatie
+                                            {
+                                                AdministratieNummer = NavAdministratieID,
+                                                Bedrijfsnaam = naam,
+                                                Database = databaseNaam
+                                            };
+
+                                        // The dictionary key is a new object per row. Duplicate
+                                        // display names can therefore coexist, and AdministratieID
+                                        // picks the first match.
+                                        administraties.Add(admin, admin.ToString());
+                                    }
                                 }
                             }
                             catch (Exception exc)
