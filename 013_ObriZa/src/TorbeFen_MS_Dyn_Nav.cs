@@ -366,36 +366,38 @@ namespace ObriZa
                                 // controlleer de database op administratieve data
                                 string adminnaam = string.Empty;
                                 string adminnr = string.Empty;
-                                var userconnection = new SqlConnection(GetConnectionString(Server, db, Username, Password));
-                                if (userconnection.State == ConnectionState.Closed) 
-                                    userconnection.Open();
-                                var usercommand = new SqlCommand("SELECT * FROM Bedrijf", userconnection);
-                                usercommand.CommandTimeout = SQLTimeout;
-                                var userreader = usercommand.ExecuteReader();
-                                // A database is listed only when the Bedrijf query succeeds. A
-                                // database without the table is logged and skipped without
-                                // stopping the scan.
-                                databases.Add(db);
-                                while (userreader.Read())
-                                {        
-                                    adminnaam = userreader["Naam"].ToString().Trim();
-                                    // A missing Code column leaves the number from the previous
-                                    // row, or empty on the first row.
-                                    try
-                                    {
-                                        adminnr = userreader["Code"].ToString().Trim();
-                                    }
-                                    catch { }
+                                using (var userconnection = new SqlConnection(GetConnectionString(Server, db, Username, Password)))
+                                {
+                                    if (userconnection.State == ConnectionState.Closed) 
+                                        userconnection.Open();
+                                    var usercommand = new SqlCommand("SELECT * FROM Bedrijf", userconnection);
+                                    usercommand.CommandTimeout = SQLTimeout;
+                                    var userreader = usercommand.ExecuteReader();
+                                    // A database is listed only when the Bedrijf query succeeds. A
+                                    // database without the table is logged and skipped without
+                                    // stopping the scan.
+                                    databases.Add(db);
+                                    while (userreader.Read())
+                                    {        
+                                        adminnaam = userreader["Naam"].ToString().Trim();
+                                        // A missing Code column leaves the number from the previous
+                                        // row, or empty on the first row.
+                                        try
+                                        {
+                                            adminnr = userreader["Code"].ToString().Trim();
+                                        }
+                                        catch { }
                                     
-                                    MS_Dyn_Nav_Administatie admin = new MS_Dyn_Nav_Administatie
-                                    {
-                                        AdministratieNummer = adminnr,
-                                        Bedrijfsnaam = adminnaam,
-                                        Database = db
-                                    };
-                                    // Add throws on a duplicate key. That ends the database's loop
-                                    // through the inner catch and drops its remaining companies.
-                                    administraties.Add(admin, admin.ToString());
+                                        MS_Dyn_Nav_Administatie admin = new MS_Dyn_Nav_Administatie
+                                        {
+                                            AdministratieNummer = adminnr,
+                                            Bedrijfsnaam = adminnaam,
+                                            Database = db
+                                        };
+                                        // Add throws on a duplicate key. That ends the database's loop
+                                        // through the inner catch and drops its remaining companies.
+                                        administraties.Add(admin, admin.ToString());
+                                    }
                                 }
                             }
                             catch (Exception ex)
@@ -415,11 +417,11 @@ namespace ObriZa
                 Logger.Write(ex);
             }
 
-            // If nothing is selected yet, the first company found is selected so that
-            // Administratie is never empty while companies exist.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // If nothing is selected yet, the first company of the chosen database is selected so
+            // that Administratie is never empty while that database has companies.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
             
         }
