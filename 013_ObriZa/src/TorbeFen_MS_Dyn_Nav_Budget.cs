@@ -226,7 +226,7 @@ namespace ObriZa
             // fiscal year start onward. The upper bound is the day before the next period start,
             // up to 23:59:59.
             string queryInkoop =
-"SELECT [G_L Account].[No_] AS [GrootboekNr]        ,[G_L Account].[Name] AS [Omschrijving]        ,ROUND(SUM([{0}$G_L Budget Entry].[Amount]),2) AS [Saldo] FROM   [{0}$G_L Budget Entry] JOIN   [G_L Account] ON [{0}$G_L Budget Entry].[G_L Account No_] = [G_L Account].[No_] WHERE  [{0}$G_L Budget Entry].[Date] >= CASE [G_L Account].[Income_Balance] WHEN 1 THEN [{0}$G_L Budget Entry].[Date] ELSE\tCONVERT(Datetime, '{2:yyyy-MM-dd}', 121) END        AND [{0}$G_L Budget Entry].[Date] < CONVERT(Datetime, '{1:yyyy-MM-dd} 23:59:59', 121)        AND [{0}$G_L Budget Entry].[Budget Name] = @budgetnaam GROUP BY [G_L Account].[No_], [G_L Account].[Name] ORDER BY [G_L Account].[No_]";
+"SELECT [G_L Account].[No_] AS [GrootboekNr]        ,[G_L Account].[Name] AS [Omschrijving]        ,ROUND(SUM([{0}$G_L Budget Entry].[Amount]),2) AS [Saldo] FROM   [{0}$G_L Budget Entry] JOIN   [{0}$G_L Account] AS [G_L Account] ON [{0}$G_L Budget Entry].[G_L Account No_] = [G_L Account].[No_] WHERE  [{0}$G_L Budget Entry].[Date] >= CASE [G_L Account].[Income_Balance] WHEN 1 THEN [{0}$G_L Budget Entry].[Date] ELSE\tCONVERT(Datetime, '{2:yyyy-MM-dd}', 121) END        AND [{0}$G_L Budget Entry].[Date] < CONVERT(Datetime, '{1:yyyy-MM-dd} 23:59:59', 121)        AND [{0}$G_L Budget Entry].[Budget Name] = @budgetnaam GROUP BY [G_L Account].[No_], [G_L Account].[Name] ORDER BY [G_L Account].[No_]";
 
             // Argument 1 is the day before PeriodeDatum, so the sum is cumulative up to and
             // including the requested period.
@@ -292,12 +292,13 @@ namespace ObriZa
                     string dbnaam = rdr[0].ToString();
                     if (!dbnaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !dbnaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) && !dbnaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !dbnaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                     {
+                        SqlConnection conn2 = null;
                         try
                         {
                             string bedrijfsnaam = string.Empty;
                             string bedrijfsnummer = string.Empty;
 
-                            SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, dbnaam, Username, Password));
+                            conn2 = new SqlConnection(GetConnectionString(Server, dbnaam, Username, Password));
                             if (conn2.State == ConnectionState.Closed) conn2.Open();
                             SqlCommand cmd2 = new SqlCommand("SELECT * FROM Bedrijf", conn2) {CommandTimeout = SQLTimeout};
                             SqlDataReader rdr2 = cmd2.ExecuteReader();
@@ -345,12 +346,20 @@ namespace ObriZa
                                 {
                                     Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
                                 }
+                                finally
+                                {
+                                    conn3.Close();
+                                }
                             }
                         }
                         catch (Exception ex)
                         {
                             // tabel niet gevonden
                             Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                        }
+                        finally
+                        {
+                            if (conn2 != null) conn2.Close();
                         }
                     }
                 }
