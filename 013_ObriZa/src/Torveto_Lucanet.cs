@@ -283,93 +283,96 @@ namespace ObriZa
                     ConnectionStringBuilderMaster.ConnectTimeout = this.SQLTimeout;
                     ConnectionStringBuilder.ConnectTimeout = this.SQLTimeout;
 
-                    SqlConnection Connection = new SqlConnection(ConnectionStringBuilderMaster.ConnectionString);
-                    Connection.Open();
-
-                    SqlCommand StoredProcedure = new SqlCommand("sp_databases", Connection);
-                    StoredProcedure.CommandTimeout = this.SQLTimeout;
-                    StoredProcedure.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader Reader = StoredProcedure.ExecuteReader();
-
-                    int i = 0;
-                    string Log = "gevonden databases: ";
-                    while(Reader.Read())
+                    using (SqlConnection Connection = new SqlConnection(ConnectionStringBuilderMaster.ConnectionString))
                     {
-                        i++;
-                        string DatabaseName = Reader[0].ToString();
-                        Log += DatabaseName + ", ";
+                        Connection.Open();
 
-                        // System databases are skipped; any other database that lacks an
-                        // OrganisationStructure table fails in the inner try and is only logged.
-                        if(!DatabaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                                !DatabaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                                !DatabaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                                !DatabaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        SqlCommand StoredProcedure = new SqlCommand("sp_databases", Connection);
+                        StoredProcedure.CommandTimeout = this.SQLTimeout;
+                        StoredProcedure.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader Reader = StoredProcedure.ExecuteReader();
+
+                        int i = 0;
+                        string Log = "gevonden databases: ";
+                        while(Reader.Read())
                         {
-                            try
+                            i++;
+                            string DatabaseName = Reader[0].ToString();
+                            Log += DatabaseName + ", ";
+
+                            // System databases are skipped; any other database that lacks an
+                            // OrganisationStructure table fails in the inner try and is only logged.
+                            if(!DatabaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                    !DatabaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                    !DatabaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                    !DatabaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                ConnectionStringBuilder.InitialCatalog = DatabaseName;
-
-                                SqlConnection maatwerkConnection = new SqlConnection(ConnectionStringBuilder.ConnectionString);
-
-                                if(maatwerkConnection.State == ConnectionState.Closed)
+                                try
                                 {
-                                    maatwerkConnection.Open();
-                                }
+                                    ConnectionStringBuilder.InitialCatalog = DatabaseName;
 
-                                // The GROUP BY gives each distinct combination of the eight levels
-                                // once, so each unit path is read a single time.
-                                string SQl = @"SELECT OrganisationLevel1CI, OrganisationLevel1, OrganisationLevel2CI, OrganisationLevel2, OrganisationLevel3CI, OrganisationLevel3, OrganisationLevel4CI, OrganisationLevel4, 
+                                    using (SqlConnection maatwerkConnection = new SqlConnection(ConnectionStringBuilder.ConnectionString))
+                                    {
+                                        if(maatwerkConnection.State == ConnectionState.Closed)
+                                        {
+                                            maatwerkConnection.Open();
+                                        }
+
+                                        // The GROUP BY gives each distinct combination of the eight levels
+                                        // once, so each unit path is read a single time.
+                                        string SQl = @"SELECT OrganisationLevel1CI, OrganisationLevel1, OrganisationLevel2CI, OrganisationLevel2, OrganisationLevel3CI, OrganisationLevel3, OrganisationLevel4CI, OrganisationLevel4, 
                                         OrganisationLevel5CI, OrganisationLevel5, OrganisationLevel6CI, OrganisationLevel6, OrganisationLevel7CI, OrganisationLevel7, OrganisationLevel8CI, OrganisationLevel8 
                                         FROM OrganisationStructure GROUP BY OrganisationLevel1CI, OrganisationLevel1, OrganisationLevel2CI, OrganisationLevel2, OrganisationLevel3CI, OrganisationLevel3, OrganisationLevel4CI, 
                                         OrganisationLevel4, OrganisationLevel5CI, OrganisationLevel5, OrganisationLevel6CI, OrganisationLevel6, OrganisationLevel7CI, OrganisationLevel7, OrganisationLevel8CI, OrganisationLevel8";
 
-                                List<MaatwerkItem> maatwerkItems = new List<MaatwerkItem>();
-                                MWConsolidatie ConsolidatieOverzicht = new MWConsolidatie { Naam = DatabaseName };
+                                        List<MaatwerkItem> maatwerkItems = new List<MaatwerkItem>();
+                                        MWConsolidatie ConsolidatieOverzicht = new MWConsolidatie { Naam = DatabaseName, Index = DatabaseName };
 
-                                SqlCommand maatwerkCommand = new SqlCommand(SQl, maatwerkConnection);
-                                maatwerkCommand.CommandTimeout = this.SQLTimeout;
+                                        SqlCommand maatwerkCommand = new SqlCommand(SQl, maatwerkConnection);
+                                        maatwerkCommand.CommandTimeout = this.SQLTimeout;
 
-                                SqlDataReader maatwerkReader = maatwerkCommand.ExecuteReader();
-                                while(maatwerkReader.Read())
-                                {
-                                    maatwerkItems.Add(new MaatwerkItem
-                                    {
-                                        OrganisationLevel1CI = maatwerkReader[0].ToString(),
-                                        OrganisationLevel1 = maatwerkReader[1].ToString(),
-                                        OrganisationLevel2CI = maatwerkReader[2].ToString(),
-                                        OrganisationLevel2 = maatwerkReader[3].ToString(),
-                                        OrganisationLevel3CI = maatwerkReader[4].ToString(),
-                                        OrganisationLevel3 = maatwerkReader[5].ToString(),
-                                        OrganisationLevel4CI = maatwerkReader[6].ToString(),
-                                        OrganisationLevel4 = maatwerkReader[7].ToString(),
-                                        OrganisationLevel5CI = maatwerkReader[8].ToString(),
-                                        OrganisationLevel5 = maatwerkReader[9].ToString(),
-                                        OrganisationLevel6CI = maatwerkReader[10].ToString(),
-                                        OrganisationLevel6 = maatwerkReader[11].ToString(),
-                                        OrganisationLevel7CI = maatwerkReader[12].ToString(),
-                                        OrganisationLevel7 = maatwerkReader[13].ToString(),
-                                        OrganisationLevel8CI = maatwerkReader[14].ToString(),
-                                        OrganisationLevel8 = maatwerkReader[15].ToString()
-                                    });
+                                        SqlDataReader maatwerkReader = maatwerkCommand.ExecuteReader();
+                                        while(maatwerkReader.Read())
+                                        {
+                                            maatwerkItems.Add(new MaatwerkItem
+                                            {
+                                                OrganisationLevel1CI = maatwerkReader[0].ToString(),
+                                                OrganisationLevel1 = maatwerkReader[1].ToString(),
+                                                OrganisationLevel2CI = maatwerkReader[2].ToString(),
+                                                OrganisationLevel2 = maatwerkReader[3].ToString(),
+                                                OrganisationLevel3CI = maatwerkReader[4].ToString(),
+                                                OrganisationLevel3 = maatwerkReader[5].ToString(),
+                                                OrganisationLevel4CI = maatwerkReader[6].ToString(),
+                                                OrganisationLevel4 = maatwerkReader[7].ToString(),
+                                                OrganisationLevel5CI = maatwerkReader[8].ToString(),
+                                                OrganisationLevel5 = maatwerkReader[9].ToString(),
+                                                OrganisationLevel6CI = maatwerkReader[10].ToString(),
+                                                OrganisationLevel6 = maatwerkReader[11].ToString(),
+                                                OrganisationLevel7CI = maatwerkReader[12].ToString(),
+                                                OrganisationLevel7 = maatwerkReader[13].ToString(),
+                                                OrganisationLevel8CI = maatwerkReader[14].ToString(),
+                                                OrganisationLevel8 = maatwerkReader[15].ToString()
+                                            });
+                                        }
+                                        maatwerkReader.Close();
+
+                                        // The sort by CI codes puts child nodes in code order, because
+                                        // nodes are appended in the order they are first met.
+                                        foreach (MaatwerkItem maatwerkitem in maatwerkItems.OrderBy(x => x.OrganisationLevel1CI).ThenBy(x => x.OrganisationLevel2CI)
+                                            .ThenBy(x => x.OrganisationLevel3CI).ThenBy(x => x.OrganisationLevel4CI).ThenBy(x => x.OrganisationLevel5CI).ThenBy(x => x.OrganisationLevel6CI).ThenBy(x => x.OrganisationLevel7CI)
+                                            .ThenBy(x => x.OrganisationLevel8CI))
+                                        {
+                                            MWConsolidatie huidigeConsolidatie = ConsolidatieOverzicht;
+                                            for (int nivo = 0; nivo < 8; nivo++)
+                                                huidigeConsolidatie = BijwerkenConsolidatie(maatwerkitem, nivo, huidigeConsolidatie);
+                                        }
+                                        AanmakenAdministraties(ConsolidatieOverzicht);
+                                    }
                                 }
-                                maatwerkReader.Close();
-
-                                // The sort by CI codes puts child nodes in code order, because
-                                // nodes are appended in the order they are first met.
-                                foreach (MaatwerkItem maatwerkitem in maatwerkItems.OrderBy(x => x.OrganisationLevel1CI).ThenBy(x => x.OrganisationLevel2CI)
-                                    .ThenBy(x => x.OrganisationLevel3CI).ThenBy(x => x.OrganisationLevel4CI).ThenBy(x => x.OrganisationLevel5CI).ThenBy(x => x.OrganisationLevel6CI).ThenBy(x => x.OrganisationLevel7CI)
-                                    .ThenBy(x => x.OrganisationLevel8CI))
+                                catch(System.Exception ex)
                                 {
-                                    MWConsolidatie huidigeConsolidatie = ConsolidatieOverzicht;
-                                    for (int nivo = 0; nivo < 8; nivo++)
-                                        huidigeConsolidatie = BijwerkenConsolidatie(maatwerkitem, nivo, huidigeConsolidatie);
+                                    Logger.Write(ex);
                                 }
-                                AanmakenAdministraties(ConsolidatieOverzicht);
-                            }
-                            catch(System.Exception ex)
-                            {
-                                Logger.Write(ex);
                             }
                         }
                     }
@@ -466,10 +469,10 @@ namespace ObriZa
                 string IndexOmgekeerd = row.Index;
                 string NaamOmgekeerd = row.Naam;
                 MWConsolidatie OuderElement = row.Parent;
-                // Builds the path from the node up to the root. The root is the database node with
-                // an empty-or-null Index, so the key starts with the database name's slot, e.g.
-                // root "Cons" plus levels "10" and "20" give the name "Cons|A|B" and a key of the
-                // form "<root index>|10|20".
+                // Builds the path from the node up to the root. The root is the database node whose
+                // Index is the database name, so the key starts with the database name, e.g.
+                // root "Cons" plus levels "10" and "20" give the name "Cons|A|B" and the key
+                // "Cons|10|20".
                 while(OuderElement != null)
                 {
                     IndexOmgekeerd = OuderElement.Index + "|" + IndexOmgekeerd;
