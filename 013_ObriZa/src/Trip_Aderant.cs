@@ -89,9 +89,9 @@ namespace ObriZa
 
                 SqlConnectionStringBuilder b = new SqlConnectionStringBuilder();
                 b.DataSource = DBServer;
-                // First throws if the selected name is no longer in the list, for example after a
-                // reload failed.
-                b.InitialCatalog = administraties.Where(a => a.Value.Equals(Administratie)).First().Key;
+                // If the selected name is not in the list, for example before the list was loaded,
+                // the name itself is used as the database name.
+                b.InitialCatalog = administraties.Where(a => a.Value.Equals(Administratie)).Select(a => a.Key).DefaultIfEmpty(Administratie).First();
                 b.PersistSecurityInfo = true;
 
                 // SQL login is used only when both user name and password are filled in; otherwise
@@ -346,15 +346,18 @@ namespace ObriZa
                                 string code = string.Empty;
 
                                 adminConnection.InitialCatalog = database;
-                                SqlConnection adminConn = new SqlConnection(adminConnection.ConnectionString);
-                                if (adminConn.State == System.Data.ConnectionState.Closed)
+                                using (SqlConnection adminConn = new SqlConnection(adminConnection.ConnectionString))
                                 {
-                                    adminConn.Open();
+                                    if (adminConn.State == System.Data.ConnectionState.Closed)
+                                    {
+                                        adminConn.Open();
+                                    }
+                                    SqlCommand adminCommand = new SqlCommand("SELECT offc_code, offc_desc FROM hbl_office", adminConn) { CommandTimeout = SQLTimeout };
+                                    using (SqlDataReader adminReader = adminCommand.ExecuteReader())
+                                    {
+                                        if (adminReader.Read()) administraties.Add(database, database);
+                                    }
                                 }
-                                SqlCommand adminCommand = new SqlCommand("SELECT offc_code, offc_desc FROM hbl_office", adminConn) { CommandTimeout = SQLTimeout };
-                                SqlDataReader adminReader = adminCommand.ExecuteReader();
-
-                                if (adminReader.Read()) administraties.Add(database, database);
                             }
                             catch (Exception ex)
                             {
