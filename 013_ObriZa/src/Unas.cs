@@ -164,7 +164,7 @@ namespace ObriZa
           + CASE WHEN {2} >= 13 THEN askpdj.astd13 - askpdj.astc13 ELSE 0 END
           )
 FROM askpdj
-INNER JOIN grootb BY askpdj.grbknr = grootb.grbknr
+INNER JOIN grootb ON askpdj.grbknr = grootb.grbknr
 WHERE askpdj.asdivk = {0}
       AND askpdj.asjaar = '{1}'
 GROUP BY askpdj.asdivk,
