@@ -135,23 +135,23 @@ namespace ObriZa
                                           "       askpdj.kplnr, " +
                                           "       kstpls.kstpl, " +
                                           "       SUM( askpdj.beginb " +
-                                          "         + CASE WHEN {1} >= 1 THEN askpdj.astd01 - askpdj.astc01 END " +
-                                          "         + CASE WHEN {1} >= 2 THEN askpdj.astd02 - askpdj.astc02 END " +
-                                          "         + CASE WHEN {1} >= 3 THEN askpdj.astd03 - askpdj.astc03 END " +
-                                          "         + CASE WHEN {1} >= 4 THEN askpdj.astd04 - askpdj.astc04 END " +
-                                          "         + CASE WHEN {1} >= 5 THEN askpdj.astd05 - askpdj.astc05 END " +
-                                          "         + CASE WHEN {1} >= 6 THEN askpdj.astd06 - askpdj.astc06 END " +
-                                          "         + CASE WHEN {1} >= 7 THEN askpdj.astd07 - askpdj.astc07 END " +
-                                          "         + CASE WHEN {1} >= 8 THEN askpdj.astd08 - askpdj.astc08 END " +
-                                          "         + CASE WHEN {1} >= 9 THEN askpdj.astd09 - askpdj.astc09 END " +
-                                          "         + CASE WHEN {1} >= 10 THEN askpdj.astd10 - askpdj.astc10 END " +
-                                          "         + CASE WHEN {1} >= 11 THEN askpdj.astd11 - askpdj.astc11 END " +
-                                          "         + CASE WHEN {1} >= 12 THEN askpdj.astd12 - askpdj.astc12 END " +
-                                          "         + CASE WHEN {1} >= 13 THEN askpdj.astd13 - askpdj.astc13 END " +
+                                          "         + CASE WHEN {1} >= 1 THEN askpdj.astd01 - askpdj.astc01 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 2 THEN askpdj.astd02 - askpdj.astc02 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 3 THEN askpdj.astd03 - askpdj.astc03 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 4 THEN askpdj.astd04 - askpdj.astc04 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 5 THEN askpdj.astd05 - askpdj.astc05 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 6 THEN askpdj.astd06 - askpdj.astc06 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 7 THEN askpdj.astd07 - askpdj.astc07 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 8 THEN askpdj.astd08 - askpdj.astc08 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 9 THEN askpdj.astd09 - askpdj.astc09 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 10 THEN askpdj.astd10 - askpdj.astc10 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 11 THEN askpdj.astd11 - askpdj.astc11 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 12 THEN askpdj.astd12 - askpdj.astc12 ELSE 0 END " +
+                                          "         + CASE WHEN {1} >= 13 THEN askpdj.astd13 - askpdj.astc13 ELSE 0 END " +
                                           "       ) " +
                                           "FROM askpdj " +
-                                          "INNER JOIN grootb BY askpdj.grbknr = grootb.grbknr " +
-                                          "LEFT OUTER kstpls BY askpdj.kplnr  = kstpls.kplnr " +
+                                          "INNER JOIN grootb ON askpdj.grbknr = grootb.grbknr " +
+                                          "LEFT OUTER JOIN kstpls ON askpdj.kplnr  = kstpls.kplnr " +
                                           "WHERE askpdj.asdivk = ? AND " +
                                           "      askpdj.asjaar = '{0}' " +
                                           "GROUP BY askpdj.asdivk, askpdj.grbknr, askpdj.asjaar, grootb.oms, askpdj.kplnr, kstpls.kstpl";
