@@ -127,6 +127,10 @@ namespace ObriZa
                                 );
             // AdministratieID has the form "administration number/company kind", as built in
             // GetAdministraties.
+            if (administraties.Count == 0)
+            {
+                GetAdministraties();
+            }
             string[] parts = AdministratieID.Split('/');
 
             #region query vormen en uivoeren
@@ -137,8 +141,8 @@ namespace ObriZa
             string fromperiod = jaar.ToString() + "00";
             string toPeriod = jaar.ToString() + periode.ToString("00");
 
-            // The administration and company kind values are placed directly into the SQL text,
-            // without quotes.
+            // The administration value is placed directly into the SQL text; the company kind
+            // value is placed as a quoted text value.
             string query = string.Format(
             //alle gbtransacties vastleggen tussen perioden
             "SELECT " +
@@ -152,13 +156,13 @@ namespace ObriZa
             "AND t2.gb_rekening_nummer = t1.gb_rekening_nummer " +
             "WHERE " +
             "t1.fin_administratie_nu = {0} " + // adminstratie nummer
-            "AND t2.aand_soort_bedrijf = {1} " + // aand soort bedrijf GL.002 GL.007 ...
+            "AND t2.aand_soort_bedrijf = '{1}' " + // aand soort bedrijf GL.002 GL.007 ...
             "AND t1.boekperiode >= {2} " + // periode from
             "AND t1.boekperiode <= {3} " + // periode to
             "GROUP BY " +
             "t1.gb_rekening_nummer, t2.omschrijving " +
             "ORDER BY " +
-            "t1.gb_rekening_nummer", adminstratie, aandsoort, fromperiod, toPeriod
+            "t1.gb_rekening_nummer", adminstratie, aandsoort.Replace("'", "''"), fromperiod, toPeriod
             );
 
             using (OdbcConnection conn = new OdbcConnection(ConnectionString))
@@ -203,8 +207,8 @@ namespace ObriZa
                 return "Dias_ODBC_Requiered";
             }
 
-            // This reads the form directly, so Validate relies on the form having been created.
-            if (string.IsNullOrEmpty(formulier.Gebruikersnaam))
+            // The open form is checked when present; otherwise the stored user name is checked.
+            if (string.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : this.Username))
             {
                 return "AccountRequiered";
             }
