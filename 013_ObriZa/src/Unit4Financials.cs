@@ -112,11 +112,13 @@ namespace ObriZa
       // Default query is gebaseerd op hoofd administraties
       String sqlSelect = @"SELECT t1.el1, t3.name, SUM(t1.full_value) FROM oas_balance t1 JOIN oas_company t2 ON t2.code = t1.cmpcode JOIN oas_element t3 ON t3.cmpcode = t1.cmpcode AND t3.code = t1.el1 AND t3.elmlevel = 1 WHERE t1.cmpcode = ? AND t1.yr = ? AND t1.period <= ? AND t1.repbasis = 0 AND t1.curcode = ? AND t1.balcode = t2.actual GROUP BY t1.el1, t3.name ORDER BY t1.el1";
       String sqlExecute = sqlSelect;
-      object[] parameters = new object[] { AdministratieID, jaar, periode, formulier.Valuta };
+      Forms.FrmUnit4Financials instellingen = (Forms.FrmUnit4Financials)Formulier;
+      object[] parameters = new object[] { AdministratieID, jaar, periode, instellingen.Valuta };
 
-      if (formulier.Vestiging)
+      if (instellingen.Vestiging)
       {
         // Selecteer vestigingen
+        if (AdministratieID == null) return output;
         String[] ID = AdministratieID.Split('/');
         // A branch selection must have the form "company/element"; anything else returns an empty
         // table instead of querying.
@@ -129,7 +131,7 @@ namespace ObriZa
         sqlExecute = sqlSelectVestiging;
         // Parameter order must match the ? placeholders: company, year, period, currency, then the
         // level-1 element.
-        parameters = new object[] { administratie, jaar, periode, formulier.Valuta, vestiging };
+        parameters = new object[] { administratie, jaar, periode, instellingen.Valuta, vestiging };
       }
 
       // Initialize the ODBC connection
