@@ -178,7 +178,7 @@ namespace ObriZa
 			{
 				// The key has the form company code, slash, level-1 element code, as built when
 				// the list is filled in branch mode; any other shape yields an empty table.
-				var admCodes = AdministratieID.Split(new char[] { '/' });
+				var admCodes = (AdministratieID ?? string.Empty).Split(new char[] { '/' });
 				if (admCodes.Count() != 2)
 				{
 					return table;
