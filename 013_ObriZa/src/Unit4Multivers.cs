@@ -53,6 +53,10 @@ namespace ObriZa
         {
             get
             {
+                if (administraties.Count == 0)
+                {
+                    GetAdministraties();
+                }
                 return administraties.Where(admin => admin.Value.Equals(Administratie)).Select(admin => admin.Key).FirstOrDefault();
             }
         }
@@ -206,8 +210,8 @@ namespace ObriZa
         public override string Validate()
         {
             string validatie = null;
-            // formulier is dereferenced, so Validate assumes the form has already been opened.
-            if (string.IsNullOrEmpty(formulier.Gebruikersnaam))
+            // The open form is checked when present; otherwise the stored user name is checked.
+            if (string.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : Username))
             {
                 validatie = "AccountRequiered";
             }
