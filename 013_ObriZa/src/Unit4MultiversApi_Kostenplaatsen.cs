@@ -127,9 +127,8 @@ namespace ObriZa
             progressvenster.Initialiseer(formulier, melding, false, false, false);
 
             double i = 0;
-            // With a single year this is 0, so the first progress step divides 0 by 0 and gives
-            // NaN.
-            var aantaljaren = jaartm - jaarstart;
+            // With a single year this is raised to 1, so the progress step shows 0%.
+            var aantaljaren = Math.Max(1, jaartm - jaarstart);
 
             try
             {
