@@ -184,9 +184,9 @@ namespace ObriZa
                     // Convert.ToDecimal throws on a DBNull sum, which aborts the whole read.
                     decimal bBedrag = Convert.ToDecimal(odrProefBalans[5]);
 
-                    // Filter inserts the debtor code unquoted, so it is compared as a number; a
-                    // code containing letters makes Select throw.
-                    string sFilter = string.Format("GrootboekNr = {0} AND Kostenplaatscode = ''", sGrootboekCode);
+                    // Filter inserts the debtor code and article group quoted, so they are compared
+                    // as text; only a row of the same debtor and article group is updated.
+                    string sFilter = string.Format("GrootboekNr = '{0}' AND Kostenplaatscode = '{1}'", sGrootboekCode.Replace("'", "''"), odrProefBalans[3].ToString().Trim().Replace("'", "''"));
                     DataRow[] drKostenplaatsen = dtGegevens.Select(sFilter);
                     
                     // bestaande rekening bijwerken
@@ -200,15 +200,15 @@ namespace ObriZa
                             decimal bDebet = decimal.Parse(dr["Debet"].ToString());
                             decimal bCredit = decimal.Parse(dr["Credit"].ToString());
 
-                            // The existing row only changes when a matching row with an empty
-                            // department code exists.
+                            // The amount is added to the existing row of the same debtor and
+                            // article group.
                             if (bBedrag > 0)
                             {
-                                bDebet -= bBedrag;
+                                bDebet += bBedrag;
                             }
                             else
                             {
-                                bCredit += bBedrag;
+                                bCredit -= bBedrag;
                             }
                             dr["Debet"] = bDebet;
                             dr["Credit"] = bCredit;
@@ -219,21 +219,23 @@ namespace ObriZa
                             dr.CancelEdit();
                         }
                     }
-
-                    // rekening toevoegen
-                    dtGegevens.Rows.Add(new object[] { 
-                        // [0] Grootboeknummer
-                        odrProefBalans[0].ToString().Trim(), 
-                        // [1] Omschrijving
-                        odrProefBalans[1].ToString().Trim() + " / " + odrProefBalans[2].ToString().Trim(),
-                        // [2] Kostenplaatscode
-                        odrProefBalans[3].ToString().Trim(),
-                        // [3] Kostenplaatsomschrijving
-                        odrProefBalans[4].ToString().Trim(),
-                        // [4] Debet
-                        bBedrag > 0 ? bBedrag.ToString().Trim() : "0", 
-                        // [5] Credit
-                        bBedrag < 0 ? (bBedrag * -1).ToString().Trim() : "0" });
+                    else
+                    {
+                        // rekening toevoegen
+                        dtGegevens.Rows.Add(new object[] { 
+                            // [0] Grootboeknummer
+                            odrProefBalans[0].ToString().Trim(), 
+                            // [1] Omschrijving
+                            odrProefBalans[1].ToString().Trim() + " / " + odrProefBalans[2].ToString().Trim(),
+                            // [2] Kostenplaatscode
+                            odrProefBalans[3].ToString().Trim(),
+                            // [3] Kostenplaatsomschrijving
+                            odrProefBalans[4].ToString().Trim(),
+                            // [4] Debet
+                            bBedrag > 0 ? bBedrag.ToString().Trim() : "0", 
+                            // [5] Credit
+                            bBedrag < 0 ? (bBedrag * -1).ToString().Trim() : "0" });
+                    }
                 }
             }
 
