@@ -172,6 +172,7 @@ namespace ObriZa
                 {
                     dt.Rows.Add(new object[] { rdr[0].ToString().Trim(), rdr[1].ToString().Trim(), string.Empty, string.Empty, rdr[2].ToString().Trim(), rdr[3].ToString().Trim() });
                 }
+                rdr.Close();
 
                 // Lees nu de kost_data in
                 OdbcCommand cmd2 = new OdbcCommand(sqlKpl, cn);
