@@ -184,7 +184,7 @@ namespace ObriZa
                     myReader.Close(); myReader = null;
                     // Invoice lines count as positive quantities and credit note lines as
                     // negative, for target types -1 and 14 only. The inner joins drop lines
-                    // without both distribution rule codes. Dates are written month-first.
+                    // without both distribution rule codes. Dates are written as yyyyMMdd.
                     sql = string.Format("SELECT itmsgrpcod, itmsgrpnam, prccode, prcname, prccode2, prcname2, SUM(aantal) "
                                     + "FROM (SELECT t2.itmsgrpcod, t3.itmsgrpnam, t5.prccode, t6.prcname, t7.prccode AS prccode2, t8.prcname AS prcname2, "
                                     + "t1.quantity AS aantal "
@@ -212,8 +212,8 @@ namespace ObriZa
                                     + "AS totaal "
                                     + "GROUP BY itmsgrpcod, itmsgrpnam, prccode, prcname, prccode2, prcname2 "
                                     + "ORDER BY itmsgrpcod, prccode, prccode2"
-                                    , minimalDateReferenceDate.ToString("MM/dd/yyyy")
-                                    , maximumDateReferenceDate.ToString("MM/dd/yyyy"));
+                                    , minimalDateReferenceDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)
+                                    , maximumDateReferenceDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture));
 
                     myCmd = new SqlCommand(sql, myCon) { CommandTimeout = SQLTimeout };
 
@@ -378,19 +378,23 @@ namespace ObriZa
                             {
                                 string naam = string.Empty;
                                 builder2.InitialCatalog = dbnaam;
-                                SqlConnection conn2 = new SqlConnection(builder2.ConnectionString);
-                                if (conn2.State == ConnectionState.Closed)
+                                using (SqlConnection conn2 = new SqlConnection(builder2.ConnectionString))
                                 {
-                                    conn2.Open();
-                                }
-                                SqlCommand command2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = SQLTimeout };
+                                    if (conn2.State == ConnectionState.Closed)
+                                    {
+                                        conn2.Open();
+                                    }
+                                    SqlCommand command2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = SQLTimeout };
 
-                                SqlDataReader reader2 = command2.ExecuteReader();
-                                while (reader2.Read())
-                                {
-                                    // If oadm has several rows, the last one read gives the name.
-                                    // If it has none, the name stays empty.
-                                    naam = reader2[0].ToString().Trim();
+                                    using (SqlDataReader reader2 = command2.ExecuteReader())
+                                    {
+                                        while (reader2.Read())
+                                        {
+                                            // If oadm has several rows, the last one read gives the name.
+                                            // If it has none, the name stays empty.
+                                            naam = reader2[0].ToString().Trim();
+                                        }
+                                    }
                                 }
                                 // The key is the database name, and the display value shows the
                                 // company name with the database name in brackets.
