@@ -115,7 +115,7 @@ namespace ObriZa
       try
       {
         // First throws when the selected name is not among the loaded administrations; the catch
-        // below only logs it, leaving the previous tables in place.
+        // below logs it and passes it on to the caller.
         string adm_nr = administraties.First(x => x.Value == Administratie).Key;
         //** rekeningschema bepalen ***************************************************
         rekeningschema = new List<Rekening>();
@@ -161,6 +161,7 @@ namespace ObriZa
       catch (Exception ex)
       {
         Logger.Write(ex);
+        throw;
       }
 
     }
@@ -284,20 +285,24 @@ namespace ObriZa
       {
         if (!string.IsNullOrEmpty(DBServer) && !string.IsNullOrEmpty(Database))
         {
-          SqlConnection Connection = new SqlConnection(ConnectionString);
-          if (Connection.State == ConnectionState.Closed)
+          using (SqlConnection Connection = new SqlConnection(ConnectionString))
           {
-            Connection.Open();
-          }
-          SqlCommand command = new SqlCommand("SELECT adm_nr, adm_name FROM exact.admdat", Connection) { CommandTimeout = SQLTimeout };
-          SqlDataReader reader = command.ExecuteReader();
-          while (reader.Read())
-          {
-            string adm_nr = reader[0].ToString().Trim();
-            string adm_name = reader[1].ToString().Trim();
-            // The display text carries the number in brackets so that administrations with the
-            // same name stay distinct; a repeated adm_nr makes Add throw and ends the loading.
-            administraties.Add(adm_nr, string.Format("{0} ({1})", adm_name, adm_nr));
+            if (Connection.State == ConnectionState.Closed)
+            {
+              Connection.Open();
+            }
+            SqlCommand command = new SqlCommand("SELECT adm_nr, adm_name FROM exact.admdat", Connection) { CommandTimeout = SQLTimeout };
+            using (SqlDataReader reader = command.ExecuteReader())
+            {
+              while (reader.Read())
+              {
+                string adm_nr = reader[0].ToString().Trim();
+                string adm_name = reader[1].ToString().Trim();
+                // The display text carries the number in brackets so that administrations with the
+                // same name stay distinct; a repeated adm_nr makes Add throw and ends the loading.
+                administraties.Add(adm_nr, string.Format("{0} ({1})", adm_name, adm_nr));
+              }
+            }
           }
         }
       }
