@@ -109,7 +109,7 @@ namespace ObriZa
         {
             get
             {
-                return formulier.SQLServer;
+                return ((FrmDatawarehouse_VELROTEC)Formulier).SQLServer;
             }
         }
 
@@ -117,7 +117,7 @@ namespace ObriZa
         {
             get
             {
-                return formulier.SQLDatabase;
+                return ((FrmDatawarehouse_VELROTEC)Formulier).SQLDatabase;
             }
         }
 
@@ -243,8 +243,9 @@ namespace ObriZa
             }
             catch (Exception ex)
             {
-                // Errors are only logged. A failure before the lists are created leaves them null,
-                // so Inlezen returns null.
+                // Errors are only logged. Any failure leaves the conversion data null, so Inlezen
+                // returns null.
+                conversietabel = null;
                 Logger.Write(ex);
             }
         }
