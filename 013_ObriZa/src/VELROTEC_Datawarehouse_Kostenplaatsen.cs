@@ -77,7 +77,7 @@ namespace ObriZa
         {
             get
             {
-                // These throw before any connection attempt. VoorbereidenInlezen catches and logs
+                // These throw before any connection attempt. VoorbereidenInlezen logs and rethrows
                 // them, while GetAdministraties checks the same values beforehand.
                 if (string.IsNullOrEmpty(DBServer)) throw new Exception("Er is geen Sql-server opgegeven");
                 if (string.IsNullOrEmpty(Database)) throw new Exception("Er is geen database opgegeven");
@@ -179,8 +179,7 @@ namespace ObriZa
             try
             {
                 // First throws if the selected name is not among the loaded administrations. The
-                // catch below only logs this, and the lists then keep their earlier contents, or
-                // stay null if nothing was loaded before.
+                // catch below logs this and passes the exception on to the caller.
                 var administratieID = administraties.First(x => x.Value == Administratie).Key;
 
                 rekeningschema = new List<Rekening>();
@@ -241,17 +240,17 @@ namespace ObriZa
 
                     // Saldi per jaar, periode, rekening, kostenplaats en kostendrager
                     commandtext = "SELECT fin_yr, period, acc_nr, cost_center, cost_unit, SUM(amt_def_cur) " +
-                    "FROM [exact].[ledtrs] WHERE adm_nr = @adm_nr AND fin_yr = @fin_yr and period <= @period " +
+                    "FROM [exact].[ledtrs] WHERE adm_nr = @adm_nr AND fin_yr >= @fin_yr AND fin_yr <= @fin_yr_tm " +
                     "GROUP BY fin_yr, period, acc_nr, cost_center, cost_unit " +
                     "ORDER BY fin_yr, period, acc_nr, cost_center, cost_unit";
-                    // Only rows for the chosen administration and start year are loaded here.
+                    // Only rows for the chosen administration and the years from start to end are loaded here.
                     // Inlezen then filters this table in memory for each period.
                     conversietabel = new List<Conversierecord>();
                     command = new SqlCommand(commandtext, connection) { CommandTimeout = SQLTimeout };
                     command.Parameters.AddWithValue("@adm_nr", administratieID);
                     command.Parameters.AddWithValue("@fin_yr", jaarstart);
-                    // The upper bound for period is bound to jaartm.
-                    command.Parameters.AddWithValue("@period", jaartm);
+                    // The upper bound for the year is bound to jaartm.
+                    command.Parameters.AddWithValue("@fin_yr_tm", jaartm);
                     sr = command.ExecuteReader();
                     while (sr.Read())
                     {
@@ -271,6 +270,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Logger.Write(ex);
+                throw;
             }
         }
 
