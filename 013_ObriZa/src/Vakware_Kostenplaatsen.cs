@@ -190,7 +190,7 @@ namespace ObriZa
 							+ "WHERE t1.org_bedrijf = ? AND t5.boj_boekjr = {0} AND t4.bop_periode <= {1} AND t2.bok_rek_kode = 'B' " +
 							"GROUP BY t2.bok_rekening, t2.bok_omschrijving " +
 
-							"UNION " +
+							"UNION ALL " +
 
 							"SELECT t2.bok_rekening AS reknr, t2.bok_omschrijving AS rekoms, ISNULL(t8.bkr_code, '') AS kplcode, ISNULL(t8.bkr_omschrijving, '') AS kploms, SUM(ISNULL(t7.bkk_debet, t1.bov_debet) - ISNULL(t7.bkk_credit,t1.bov_credit)) AS bedrag "+
 							"FROM dba.boek_runreg t1 " +
@@ -204,7 +204,7 @@ namespace ObriZa
 							"WHERE t1.org_bedrijf = ? AND t5.boj_boekjr = {0} AND t4.bop_periode <= {1} AND t2.bok_rek_kode <> 'B' " +
 							"GROUP BY t2.bok_rekening, t2.bok_omschrijving, t8.bkr_code, t8.bkr_omschrijving " +
 
-							"UNION " +
+							"UNION ALL " +
 
 							"SELECT t1.bok_rekening AS reknr, t1.bok_omschrijving AS rekoms, '' AS kplcode, '' AS kploms, t1.bok_begbal AS bedrag " +
 							"FROM dba.boek_grbk t1 " +
