@@ -141,9 +141,9 @@ namespace ObriZa
 			// Splits the year into two JDE fields: 2024 gives 20 for gbctry and 24 for gbfy.
 			int bedrijf = Int32.Parse(jaar.ToString().Substring(0, 2));
 			int fiscalyear = jaar % 100;
-			// Company '00000' holds the default, so the first row read may be either the default
-			// or the company's own value.
-			string query = "SELECT kgobj FROM f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?)";
+			// Company '00000' holds the default, so the company's own value is read first when
+			// both rows exist.
+			string query = "SELECT kgobj FROM f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?) ORDER BY kgco DESC";
 			string startAccount = "";
 			using (var verbinding = new OdbcConnection(ConnectionString))
 			{
