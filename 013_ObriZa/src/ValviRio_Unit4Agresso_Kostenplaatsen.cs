@@ -165,6 +165,7 @@ namespace ObriZa
                     result.Rows.Add(reader[0].ToString().Trim(), reader[1].ToString().Trim(), string.Empty, string.Empty, reader[2].ToString().Trim(), reader[3].ToString().Trim());
                 }
                 
+                reader.Close();
                 cmd = new OdbcCommand(query_krekening, con);
                 cmd.Parameters.AddWithValue("@cdadmin", AdministratieID ?? string.Empty);
                 reader = cmd.ExecuteReader();
@@ -185,7 +186,7 @@ namespace ObriZa
                     // Finds the account's total row. The branch part is subtracted from it, so the
                     // total row keeps only what is not booked on a branch. For example, debet 1000
                     // with a 300 branch part leaves 700, and a separate 300 row is added.
-                    var filter = string.Format("GrootboekNr = {0} AND Kostenplaatscode = ''", grbnr);
+                    var filter = string.Format("GrootboekNr = '{0}' AND Kostenplaatscode = ''", grbnr.Replace("'", "''"));
                     var rows = result.Select(filter);
                     if (rows.Count() > 0)
                     {
