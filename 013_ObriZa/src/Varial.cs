@@ -167,9 +167,15 @@ namespace ObriZa
                     if (rdr.Read())
                     {
                         // Style 105 gives dd-mm-yyyy. A NULL MIN comes back as an empty string,
-                        // and Substring then throws.
-                        string datum = rdr[0].ToString().Trim().Replace("\0", "").Substring(0, 10);
-                        aanvang = DateTime.ParseExact(datum, "dd-MM-yyyy", new System.Globalization.CultureInfo("nl-NL"));
+                        // and the start date of the financial year itself is then used.
+                        string datum = rdr[0].ToString().Trim().Replace("\0", "");
+                        if (datum.Length == 0)
+                        {
+                            rdr.Close();
+                            SqlCommand jaarCmd = new SqlCommand(string.Format("SELECT CONVERT(nvarchar, MIN(validfrom), 105) FROM varial.financialyearb_v WHERE code ='{0}'", jaar), conn) { CommandTimeout = SQLTimeout };
+                            datum = Convert.ToString(jaarCmd.ExecuteScalar()).Trim().Replace("\0", "");
+                        }
+                        aanvang = DateTime.ParseExact(datum.Substring(0, 10), "dd-MM-yyyy", new System.Globalization.CultureInfo("nl-NL"));
                     }
 
                 // The end date is the end of the chosen period. For example, jaar 2023 with
@@ -346,26 +352,30 @@ namespace ObriZa
 
                                     db2.InitialCatalog = dbName;
 
-                                    // conn2 and its reader are never disposed here, so one
-                                    // connection stays open for each database scanned.
-                                    SqlConnection conn2 = new SqlConnection(db2.ConnectionString);
-
-                                    if (conn2.State == ConnectionState.Closed)
-                                        conn2.Open();
-
-                                    string qry = "SELECT t1.code, t2.name FROM varial.company_t t1 JOIN varial.companyaddress_t t2 ON t2.oidcompany = t1.objectid";
-                                    SqlCommand cmd = new SqlCommand(qry, conn2) { CommandTimeout = SQLTimeout };
-
-                                    SqlDataReader rdr2 = cmd.ExecuteReader();
-                                    while (rdr2.Read())
+                                    // conn2 and its reader are disposed after each database
+                                    // scanned.
+                                    using (SqlConnection conn2 = new SqlConnection(db2.ConnectionString))
                                     {
-                                        code = rdr2[0].ToString().Trim();
-                                        naam = rdr2[1].ToString().Trim();
+                                        if (conn2.State == ConnectionState.Closed)
+                                            conn2.Open();
 
-                                        string administratieKey = String.Format("{0}/{1}", dbName, code);
-                                        // Add throws on a duplicate key. The inner catch only logs
-                                        // it, and the rest of that database is skipped.
-                                        administraties.Add(administratieKey, String.Format("{0} ({1})", naam, administratieKey));
+                                        string qry = "SELECT t1.code, t2.name FROM varial.company_t t1 JOIN varial.companyaddress_t t2 ON t2.oidcompany = t1.objectid";
+                                        SqlCommand cmd = new SqlCommand(qry, conn2) { CommandTimeout = SQLTimeout };
+
+                                        using (SqlDataReader rdr2 = cmd.ExecuteReader())
+                                        {
+                                            while (rdr2.Read())
+                                            {
+                                                code = rdr2[0].ToString().Trim();
+                                                naam = rdr2[1].ToString().Trim();
+
+                                                string administratieKey = String.Format("{0}/{1}", dbName, code);
+                                                // A company with several address rows keeps the name of
+                                                // its first row.
+                                                if (!administraties.ContainsKey(administratieKey))
+                                                    administraties.Add(administratieKey, String.Format("{0} ({1})", naam, administratieKey));
+                                            }
+                                        }
                                     }
                                 }
                                 catch (Exception ex)
