@@ -381,40 +381,42 @@ namespace ObriZa
                                     string bedrijfsnaam = string.Empty;
                                     string nr = string.Empty;
 
-                                    SqlConnection sqlConn1 = new SqlConnection(GetConnectionString(this.Server, database, this.Username,this.Password));
-                                    if (sqlConn1.State == System.Data.ConnectionState.Closed)
+                                    using (SqlConnection sqlConn1 = new SqlConnection(GetConnectionString(this.Server, database, this.Username,this.Password)))
                                     {
-                                        sqlConn1.Open();
-                                    }
-                                    SqlCommand cmd1 = new SqlCommand("SELECT * FROM Company", sqlConn1)
-                                    {
-                                        CommandTimeout = SQLTimeout,      
-                                    };
-                                    SqlDataReader reader1 = cmd1.ExecuteReader();
-
-                                    // A database is added to the list only after its Company query
-                                    // succeeds.
-                                    databases.Add(database);
-                                    while (reader1.Read())
-                                    {
-                                        bedrijfsnaam = reader1["Name"].ToString().Trim();
-                                        // Relatienr_ is an optional column. When it is missing, nr
-                                        // keeps its previous value, which is either empty or the
-                                        // value from the previous company.
-                                        try
+                                        if (sqlConn1.State == System.Data.ConnectionState.Closed)
                                         {
-                                            nr = reader1["Relatienr_"].ToString().Trim();
+                                            sqlConn1.Open();
                                         }
-                                        catch { }
-
-                                        var administratie = new MS_Dyn_Nav_Administatie
+                                        SqlCommand cmd1 = new SqlCommand("SELECT * FROM Company", sqlConn1)
                                         {
-                                            AdministratieNummer = nr,
-                                            Bedrijfsnaam = bedrijfsnaam,
-                                            Database = database
+                                            CommandTimeout = SQLTimeout,      
                                         };
+                                        SqlDataReader reader1 = cmd1.ExecuteReader();
 
-                                        administraties.Add(administratie, administratie.ToString());
+                                        // A database is added to the list only after its Company query
+                                        // succeeds.
+                                        databases.Add(database);
+                                        while (reader1.Read())
+                                        {
+                                            bedrijfsnaam = reader1["Name"].ToString().Trim();
+                                            // Relatienr_ is an optional column. When it is missing, nr
+                                            // keeps its previous value, which is either empty or the
+                                            // value from the previous company.
+                                            try
+                                            {
+                                                nr = reader1["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch { }
+
+                                            var administratie = new MS_Dyn_Nav_Administatie
+                                            {
+                                                AdministratieNummer = nr,
+                                                Bedrijfsnaam = bedrijfsnaam,
+                                                Database = database
+                                            };
+
+                                            administraties.Add(administratie, administratie.ToString());
+                                        }
                                     }
                                 }
                                 catch (Exception exc)
@@ -436,9 +438,9 @@ namespace ObriZa
                 Logger.Write(exc);
             }
             // The first administration is selected only when none has been chosen yet.
-            if (administraties.Count > 0 && String.IsNullOrEmpty(Administratie))
+            if (Administraties.Count > 0 && String.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
