@@ -178,6 +178,9 @@ namespace ObriZa
             result.Columns.AddRange(new[] { new DataColumn("GrootboekNr", typeof(String)), new DataColumn("Omschrijving", typeof(String)),
                 new DataColumn("Kostenplaatscode", typeof(String)), new DataColumn("Kostenplaatsomschrijving", typeof(String)), new DataColumn("Debet", typeof(String)), new DataColumn("Credit", typeof(String)) });
 
+            if (administraties.Count == 0)
+                GetAdministraties();
+
             // Collects accounting period start dates from the year before to the year after, so a
             // fiscal year that starts in an earlier calendar year and the period that follows the
             // last one asked for can both be found.
@@ -282,8 +285,8 @@ namespace ObriZa
 
                 using (var SqlCmd = new SqlCommand(sqlSelect, SqlConn) { CommandTimeout = this.SQLTimeout })
                 {
-                    SqlCmd.Parameters.AddWithValue("@kostenplaats", formulier.DiminsieKostenplaatsen.Text);
-                    SqlCmd.Parameters.AddWithValue("@kostendrager", formulier.DiminsieKostendragers.Text);
+                    SqlCmd.Parameters.AddWithValue("@kostenplaats", formulier != null ? formulier.DiminsieKostenplaatsen.Text : DimensieCode(true));
+                    SqlCmd.Parameters.AddWithValue("@kostendrager", formulier != null ? formulier.DiminsieKostendragers.Text : DimensieCode(false));
                     SqlDataReader dR = SqlCmd.ExecuteReader();
                     while (dR.Read())
                     {
@@ -380,8 +383,9 @@ namespace ObriZa
                                                 {
                                                     bedrijfsnaam = readerBedrijfsnaam["Name"].ToString().Trim();
                                                     // Every company gets the dimension codes currently
-                                                    // chosen in the form.
-                                                    var admin = new MS_Dyn_Nav_Administatie_Kostenplaats { Bedrijfsnaam = bedrijfsnaam, Database = dbNaam, Kostenplaats = formulier.DiminsieKostenplaatsen.Text, Kostendrager = formulier.DiminsieKostendragers.Text };
+                                                    // chosen in the form, or those of the selected
+                                                    // administration when there is no form.
+                                                    var admin = new MS_Dyn_Nav_Administatie_Kostenplaats { Bedrijfsnaam = bedrijfsnaam, Database = dbNaam, Kostenplaats = formulier != null ? formulier.DiminsieKostenplaatsen.Text : DimensieCode(true), Kostendrager = formulier != null ? formulier.DiminsieKostendragers.Text : DimensieCode(false) };
                                                     this.administraties.Add(admin, admin.ToString());
                                                 }
                                             }
@@ -393,7 +397,8 @@ namespace ObriZa
                                     }
                                 }
                             }
-                            this.formulier.Databases = databases;
+                            if (this.formulier != null)
+                                this.formulier.Databases = databases;
                         }
                     }
                 }
@@ -404,8 +409,19 @@ namespace ObriZa
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
             }
             // When nothing was selected yet, the first company found becomes the selection.
-            if (administraties.Count > 0 && String.IsNullOrEmpty(Administratie))
-                Administratie = administraties.Values.First();
+            if (Administraties.Count > 0 && String.IsNullOrEmpty(Administratie))
+                Administratie = Administraties.First();
+        }
+
+        /// <summary>
+        /// Reads a dimension code from the text in the last parentheses of the selected
+        /// administration: the part before the slash or the part after it (empty when there is
+        /// no slash, as ToString leaves out an empty cost unit).
+        /// </summary>
+        private string DimensieCode(bool kostenplaats)
+        {
+            var codes = this.Administratie.Split('(').Last().Split(')').First().Split('/');
+            return kostenplaats ? codes[0] : (codes.Length > 1 ? codes[1] : string.Empty);
         }
 
         /// <summary>
