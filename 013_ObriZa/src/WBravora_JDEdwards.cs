@@ -135,7 +135,7 @@ namespace ObriZa
 
             // This looks up the first equity account for the company or the default company
             // '00000'. Accounts that sort below it are treated as balance-sheet accounts.
-            string sCommand = "SELECT kgobj FROM proddta.f0012 WHERE kgitem = 'GLG5' AND (kgco = '00000' OR kgco = ?)";
+            string sCommand = "SELECT kgobj FROM proddta.f0012 WHERE kgitem = 'GLG5' AND (kgco = '00000' OR kgco = ?) ORDER BY CASE WHEN kgco = '00000' THEN 1 ELSE 0 END";
             string sEigenVermogen = "";
 
             using (OdbcConnection conn = new OdbcConnection(ConnectionString))
