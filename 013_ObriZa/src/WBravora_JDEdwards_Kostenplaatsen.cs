@@ -119,7 +119,8 @@ namespace ObriZa
             /// Begin lezen
             string tsAfgesloten = "SELECT kgobj " +
                                   "FROM proddta.f0012 " +
-                                  "WHERE kgitem = 'GLG5' AND (kgco = '00000' OR kgco = ?)";
+                                  "WHERE kgitem = 'GLG5' AND (kgco = '00000' OR kgco = ?) " +
+                                  "ORDER BY CASE WHEN kgco = '00000' THEN 1 ELSE 0 END";
 
             string afgesloten = "";
             using (OdbcConnection myODBCConnection = new OdbcConnection(ConnectionString))
@@ -129,8 +130,8 @@ namespace ObriZa
                 myODBCCommand.CommandTimeout = SettingsDBKoppeling.ODBCCommandTimeout;
                 myODBCCommand.Parameters.AddWithValue("@kgco", subadministratie);
                 OdbcDataReader myODBCDataReader = myODBCCommand.ExecuteReader();
-                // Only the first row is used, and it may be the company-specific row or the
-                // '00000' row.
+                // Only the first row is used, which is the company-specific row when present and
+                // otherwise the '00000' row.
                 if (myODBCDataReader.Read())
                     afgesloten = myODBCDataReader[0].ToString().Trim();
             }
