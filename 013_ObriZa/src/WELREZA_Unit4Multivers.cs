@@ -268,7 +268,7 @@ namespace ObriZa
                             Medewerker = reader[9].ToString(), 
                             FSCPEFC = reader[10].ToString(), 
                             FSCPEFC_Mix = reader[11].ToString(), 
-                            VerwachteMarge = decimal.Parse(reader[12].ToString()).ToString("0.00", new CultureInfo("nl-NL")), 
+                            VerwachteMarge = reader.IsDBNull(12) ? "" : decimal.Parse(reader[12].ToString()).ToString("0.00", new CultureInfo("nl-NL")), 
                             OHW_Opbrengsten = decimal.Parse(reader[13].ToString()).ToString("0.00", new CultureInfo("nl-NL")), 
                             WN_Opbrengsten = decimal.Parse(reader[14].ToString()).ToString("0.00", new CultureInfo("nl-NL")), 
                             OHW_Kosten = decimal.Parse(reader[15].ToString()).ToString("0.00", new CultureInfo("nl-NL")), 
