@@ -66,6 +66,7 @@ namespace ObriZa
     {
       get
       {
+        FrmXGram formulier = (FrmXGram)Formulier;
         string stringBuilder = "DSN=" + formulier.XGramDSN + ";";
         if (!string.IsNullOrEmpty(formulier.Gebruiker))
         {
@@ -214,6 +215,7 @@ namespace ObriZa
     public override string Validate()
     {
       string ret = null;
+      FrmXGram formulier = (FrmXGram)Formulier;
 
       if (string.IsNullOrEmpty(ret) && string.IsNullOrEmpty(formulier.XGramDSN))
       {
