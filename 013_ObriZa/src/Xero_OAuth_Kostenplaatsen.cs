@@ -338,8 +338,8 @@ namespace ObriZa
                 string firstDateString = new DateTime(jaar, 1, 1).ToString("yyyy-MM-dd");
                 string lastDateString = new DateTime(jaar, periode, DateTime.DaysInMonth(jaar, periode)).ToString("yyyy-MM-dd");
 
-                string trackingCategoryID = RootTrackingCategories.TrackingCategories.First().TrackingCategoryID;
-                string trackingCategoryID2 = RootTrackingCategories.TrackingCategories.Last().TrackingCategoryID;
+                string trackingCategoryID = RootTrackingCategories.TrackingCategories.Last().TrackingCategoryID;
+                string trackingCategoryID2 = RootTrackingCategories.TrackingCategories.First().TrackingCategoryID;
                 string trackingOptionID2 = option.TrackingOptionID;
 
                 RootReports = formulier.Inlezen<RootobjectReports>(AdministratieID, string.Format("Reports/ProfitAndLoss?fromDate={0}&toDate={1}&trackingCategoryID={2}&trackingCategoryID2={3}&trackingOptionID2={4}", firstDateString, lastDateString, trackingCategoryID, trackingCategoryID2, trackingOptionID2));
