@@ -224,46 +224,50 @@ namespace ObriZa
             {
                 if (!String.IsNullOrEmpty(Server))
                 {
-                    SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    conn.Open();
-                    SqlCommand cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    var dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        String databaseNaam = dr[0].ToString();
-
-                        if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        conn.Open();
+                        SqlCommand cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        var dr = cmd.ExecuteReader();
+                        while (dr.Read())
                         {
-                            // Each database gets its own try. Databases without a dimBedrijf table
-                            // are logged and skipped, and the scan goes on.
-                            try
-                            {
-                                SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password));
-                                if (conn2.State == ConnectionState.Closed)
-                                {
-                                    conn2.Open();
-                                }
-                                var cmd2 = new SqlCommand("SELECT bedrijfsId, bedrijfsNaam, bedrijfsNaamImport FROM dimBedrijf", conn2) { CommandTimeout = SQLTimeout };
-                                var dr2 = cmd2.ExecuteReader();
+                            String databaseNaam = dr[0].ToString();
 
-                                while (dr2.Read())
-                                {
-                                    // The key combines database and company, so the same company
-                                    // id can appear in several databases.
-                                    string database = String.Format("{0}/{1}", databaseNaam, dr2[0].ToString().Trim());
-                                    string naam = String.Format("{0} ({1})", dr2[1].ToString().Trim(), database);
-                                    // A duplicate key throws and is caught below; the remaining
-                                    // rows of that database are then skipped.
-                                    administraties.Add(database, naam);
-                                }
-                            }
-                            catch (Exception ex)
+                            if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                Logger.Write(ex);
+                                // Each database gets its own try. Databases without a dimBedrijf table
+                                // are logged and skipped, and the scan goes on.
+                                try
+                                {
+                                    using (SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password)))
+                                    {
+                                        if (conn2.State == ConnectionState.Closed)
+                                        {
+                                            conn2.Open();
+                                        }
+                                        var cmd2 = new SqlCommand("SELECT bedrijfsId, bedrijfsNaam, bedrijfsNaamImport FROM dimBedrijf", conn2) { CommandTimeout = SQLTimeout };
+                                        var dr2 = cmd2.ExecuteReader();
+
+                                        while (dr2.Read())
+                                        {
+                                            // The key combines database and company, so the same company
+                                            // id can appear in several databases.
+                                            string database = String.Format("{0}/{1}", databaseNaam, dr2[0].ToString().Trim());
+                                            string naam = String.Format("{0} ({1})", dr2[1].ToString().Trim(), database);
+                                            // A duplicate key throws and is caught below; the remaining
+                                            // rows of that database are then skipped.
+                                            administraties.Add(database, naam);
+                                        }
+                                    }
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
                     }
