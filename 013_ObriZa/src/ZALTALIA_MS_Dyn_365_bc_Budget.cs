@@ -229,11 +229,11 @@ ORDER BY [stagingG_L Account{"$d809cdc6-44fd-485c-b9ed-2841276bbf32"}].[No_], [s
 
                     SqlCommand cmd = new SqlCommand(strbudget, con);
                     cmd.CommandTimeout = SQLTimeout;
-                    // formulier is used directly here, so Formulier must have been created before
-                    // Inlezen is called. A null dimension code becomes an empty string, so the
+                    // The form is obtained through Formulier, which creates it again when it has
+                    // been disposed. A null dimension code becomes an empty string, so the
                     // join matches only entries with an empty dimension code.
-                    cmd.Parameters.AddWithValue("@dimensieKostenplaats", formulier.DimensieKostenplaats ?? string.Empty);
-                    cmd.Parameters.AddWithValue("@dimensieKostendrager", formulier.DimensieKostendrager ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@dimensieKostenplaats", ((Forms.FrmMS_Dyn_365_bc_ZALTALIA_Kostenplaatsen)Formulier).DimensieKostenplaats ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@dimensieKostendrager", ((Forms.FrmMS_Dyn_365_bc_ZALTALIA_Kostenplaatsen)Formulier).DimensieKostendrager ?? string.Empty);
                     cmd.Parameters.AddWithValue("@bedrijfsId", database);
                     cmd.Parameters.AddWithValue("@budgetName", budget_name);
                     SqlDataReader reader = cmd.ExecuteReader();
@@ -353,26 +353,28 @@ ORDER BY [stagingG_L Account{"$d809cdc6-44fd-485c-b9ed-2841276bbf32"}].[No_], [s
                         {
                             try
                             {
-                                SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password));
-                                if (conn.State == ConnectionState.Closed)
+                                using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
                                 {
-                                    conn.Open();
-                                }
+                                    if (conn.State == ConnectionState.Closed)
+                                    {
+                                        conn.Open();
+                                    }
 
-                                SqlCommand cmd1 = new SqlCommand(
-                                    string.Format("SELECT DISTINCT bedrijfsId, [Budget Name] FROM [stagingYear Budget Allocation Line{0}]", "$d809cdc6-44fd-485c-b9ed-2841276bbf32")
-                                    , conn);
+                                    SqlCommand cmd1 = new SqlCommand(
+                                        string.Format("SELECT DISTINCT bedrijfsId, [Budget Name] FROM [stagingYear Budget Allocation Line{0}]", "$d809cdc6-44fd-485c-b9ed-2841276bbf32")
+                                        , conn);
 
-                                cmd1.CommandTimeout = SQLTimeout;
-                                SqlDataReader reader1 = cmd1.ExecuteReader();
-                                while (reader1.Read())
-                                {
-                                    string key = $"{database}/{reader1[0].ToString().Trim()}/{reader1[1].ToString().Trim()}";
-                                    string value = $"{reader1[1].ToString().Trim()} ({key})";
-                                    // Dictionary.Add throws on a duplicate key. That exception is
-                                    // caught by the per-database handler, so the rest of that
-                                    // database is skipped.
-                                    administraties.Add(key, value);
+                                    cmd1.CommandTimeout = SQLTimeout;
+                                    SqlDataReader reader1 = cmd1.ExecuteReader();
+                                    while (reader1.Read())
+                                    {
+                                        string key = $"{database}/{reader1[0].ToString().Trim()}/{reader1[1].ToString().Trim()}";
+                                        string value = $"{reader1[1].ToString().Trim()} ({key})";
+                                        // Dictionary.Add throws on a duplicate key. That exception is
+                                        // caught by the per-database handler, so the rest of that
+                                        // database is skipped.
+                                        administraties.Add(key, value);
+                                    }
                                 }
                             }
                             catch (Exception exc)
