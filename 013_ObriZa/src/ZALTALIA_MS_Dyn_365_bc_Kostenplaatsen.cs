@@ -173,15 +173,16 @@ namespace ObriZa
             // name; {1} and {2} take the start and end dates as yyyy-MM-dd. The remaining
             // arguments are unused by the text, and the company id and dimension codes travel as
             // SQL parameters instead.
-            var query = String.Format(sql, bedrijfsId, van, tot, formulier.DimensieKostenplaats, formulier.DimensieKostendrager, "$d809cdc6-44fd-485c-b9ed-2841276bbf32");
+            var instellingen = (ObriZa.Forms.FrmMS_Dyn_365_bc_ZALTALIA_Kostenplaatsen)Formulier;
+            var query = String.Format(sql, bedrijfsId, van, tot, instellingen.DimensieKostenplaats, instellingen.DimensieKostendrager, "$d809cdc6-44fd-485c-b9ed-2841276bbf32");
 
 			using (var cnn = new SqlConnection(ConnectionString))
 			{
 				cnn.Open();
 			    var cmd = new SqlCommand(query, cnn) {CommandTimeout = SQLTimeout};
 			    cmd.Parameters.AddWithValue("@bedrijfsId", bedrijfsId);
-			    cmd.Parameters.AddWithValue("@dimensieKostenplaats", String.Format("{0}", formulier.DimensieKostenplaats));
-			    cmd.Parameters.AddWithValue("@dimensieKostendrager", String.Format("{0}", formulier.DimensieKostendrager));
+			    cmd.Parameters.AddWithValue("@dimensieKostenplaats", String.Format("{0}", instellingen.DimensieKostenplaats));
+			    cmd.Parameters.AddWithValue("@dimensieKostendrager", String.Format("{0}", instellingen.DimensieKostendrager));
                 SqlDataReader drd = cmd.ExecuteReader();
 				while (drd.Read())
 				{
