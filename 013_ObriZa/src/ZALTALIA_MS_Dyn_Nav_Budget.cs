@@ -219,6 +219,11 @@ namespace ObriZa
 
             #region "Ophalen verdelingspercentages"
 
+            if (this.administraties.Count == 0)
+            {
+                this.GetAdministraties();
+            }
+
             // A key that does not split into exactly three parts yields an empty table and not an
             // error. A budget or company name containing a slash therefore produces no data.
             string databaseBedrijfBudgetnaam = this.administraties.First(a => a.Value.Equals(Administratie)).Key;
@@ -295,8 +300,9 @@ WHERE [stagingYear Budget Department].bedrijfsId = @bedrijfsId AND [stagingYear 
                 sql_cmnd.CommandTimeout = this.SQLTimeout;
                 // The dimension codes are read from the form. A null code becomes an empty string,
                 // which matches no dimension, so the joined columns stay empty.
-                sql_cmnd.Parameters.AddWithValue("@dimensieKostenplaats", (object)this.formulier.DimensieKostenplaats ?? string.Empty);
-                sql_cmnd.Parameters.AddWithValue("@dimensieKostendrager", (object)this.formulier.DimensieKostendrager ?? string.Empty);
+                Forms.FrmMS_Dyn_Nav_ZALTALIA_Kostenplaatsen instellingen = (Forms.FrmMS_Dyn_Nav_ZALTALIA_Kostenplaatsen)this.Formulier;
+                sql_cmnd.Parameters.AddWithValue("@dimensieKostenplaats", (object)instellingen.DimensieKostenplaats ?? string.Empty);
+                sql_cmnd.Parameters.AddWithValue("@dimensieKostendrager", (object)instellingen.DimensieKostendrager ?? string.Empty);
                 sql_cmnd.Parameters.AddWithValue("@bedrijfsId", bedrijfsId);
                 sql_cmnd.Parameters.AddWithValue("@budgetnaam", budgetnaam);
 
@@ -430,28 +436,30 @@ WHERE [stagingYear Budget Department].bedrijfsId = @bedrijfsId AND [stagingYear 
                             {
                                 try
                                 {
-                                    System.Data.SqlClient.SqlConnection cnnDatabase = new System.Data.SqlClient.SqlConnection(GetConnectionString(this.Server, databaseNaam, Username, Password));
-                                    if (cnnDatabase.State == ConnectionState.Closed)
+                                    using (System.Data.SqlClient.SqlConnection cnnDatabase = new System.Data.SqlClient.SqlConnection(GetConnectionString(this.Server, databaseNaam, Username, Password)))
                                     {
-                                        cnnDatabase.Open();
-                                    }
+                                        if (cnnDatabase.State == ConnectionState.Closed)
+                                        {
+                                            cnnDatabase.Open();
+                                        }
 
-                                    // Each distinct combination of company and budget name becomes
-                                    // one entry. Databases without the staging table throw, and
-                                    // the inner catch only logs that error.
-                                    System.Data.SqlClient.SqlCommand cmndAdm = new System.Data.SqlClient.SqlCommand("SELECT DISTINCT bedrijfsId, [Budget Name] FROM [stagingYear Budget Allocation Line]", cnnDatabase);
-                                    cmndAdm.CommandTimeout = this.SQLTimeout;
+                                        // Each distinct combination of company and budget name becomes
+                                        // one entry. Databases without the staging table throw, and
+                                        // the inner catch only logs that error.
+                                        System.Data.SqlClient.SqlCommand cmndAdm = new System.Data.SqlClient.SqlCommand("SELECT DISTINCT bedrijfsId, [Budget Name] FROM [stagingYear Budget Allocation Line]", cnnDatabase);
+                                        cmndAdm.CommandTimeout = this.SQLTimeout;
 
-                                    System.Data.SqlClient.SqlDataReader dread = cmndAdm.ExecuteReader();
+                                        System.Data.SqlClient.SqlDataReader dread = cmndAdm.ExecuteReader();
 
-                                    while (dread.Read())
-                                    {
-                                        string key = string.Format("{0}/{1}/{2}", databaseNaam, dread[0].ToString().Trim(), dread[1].ToString().Trim());
-                                        string value = string.Format("{0} ({1})", dread[1].ToString().Trim(), key);
+                                        while (dread.Read())
+                                        {
+                                            string key = string.Format("{0}/{1}/{2}", databaseNaam, dread[0].ToString().Trim(), dread[1].ToString().Trim());
+                                            string value = string.Format("{0} ({1})", dread[1].ToString().Trim(), key);
 
-                                        // Add throws on a duplicate key. Because of DISTINCT, that
-                                        // happens only when two rows become equal after trimming.
-                                        administraties.Add(key, value);
+                                            // Add throws on a duplicate key. Because of DISTINCT, that
+                                            // happens only when two rows become equal after trimming.
+                                            administraties.Add(key, value);
+                                        }
                                     }
                                 }
                                 catch (Exception exception)
