@@ -196,8 +196,9 @@ namespace ObriZa
                 // A null dimension is sent as an empty string, so the parameter always has a
                 // value. An empty code matches no dimension rows, which leaves the code columns
                 // empty.
-                cmd.Parameters.AddWithValue("@kostenplaats", (object)formulier.DimensieKostenplaats ?? string.Empty);
-                cmd.Parameters.AddWithValue("@kostendrager", (object)formulier.DimensieKostendrager ?? string.Empty);
+                var instellingen = (FrmMS_Dyn_Nav_ZALTALIA_Kostenplaatsen)Formulier;
+                cmd.Parameters.AddWithValue("@kostenplaats", (object)instellingen.DimensieKostenplaats ?? string.Empty);
+                cmd.Parameters.AddWithValue("@kostendrager", (object)instellingen.DimensieKostendrager ?? string.Empty);
                 var dr = cmd.ExecuteReader();
 
                 while (dr.Read())
