@@ -76,12 +76,12 @@ namespace ObriZa
                 // example after the list was reloaded and the selection is gone.
                 hs.InitialCatalog = administraties.First(a => a.Value.Equals(this.Administratie)).Key;
                 hs.PersistSecurityInfo = true;
-                // Uses the credentials on the form, so the form must already exist. When either
+                // Uses the stored credentials. When either
                 // credential is empty, Windows authentication is used instead.
-                if (!string.IsNullOrEmpty(formulier.Gebruikersnaam) && !string.IsNullOrEmpty(formulier.Wachtwoord))
+                if (!string.IsNullOrEmpty(this.Username) && !string.IsNullOrEmpty(this.Password))
                 {
-                    hs.UserID = formulier.Gebruikersnaam;
-                    hs.Password = formulier.Wachtwoord;
+                    hs.UserID = this.Username;
+                    hs.Password = this.Password;
                 }
                 else
                 {
