@@ -333,7 +333,7 @@ namespace ObriZa
 
             string InlezenQuery = string.Empty;
             //Datum rapportage
-            switch (formulier.DatumType)
+            switch (((FrmExactGlobe)Formulier).DatumType)
             {
                 case ExactGlobeDatum.Rapportagedatum:
                     // Debet and Credit come back as text with two decimals; a positive balance is
@@ -506,25 +506,27 @@ namespace ObriZa
                             {
                                 string name = string.Empty;
                                 cs2.InitialCatalog = database;
-                                SqlConnection cn = new SqlConnection(cs2.ConnectionString);
-                                if (cn.State == ConnectionState.Closed)
+                                using (SqlConnection cn = new SqlConnection(cs2.ConnectionString))
                                 {
-                                    cn.Open();
-                                }
-                                SqlCommand sqlExecAdmin = new SqlCommand("SELECT bedrnm FROM bedryf", cn);
-                                sqlExecAdmin.CommandTimeout = this.SQLTimeout;
-                                SqlDataReader rdrAdmin = sqlExecAdmin.ExecuteReader();
+                                    if (cn.State == ConnectionState.Closed)
+                                    {
+                                        cn.Open();
+                                    }
+                                    SqlCommand sqlExecAdmin = new SqlCommand("SELECT bedrnm FROM bedryf", cn);
+                                    sqlExecAdmin.CommandTimeout = this.SQLTimeout;
+                                    SqlDataReader rdrAdmin = sqlExecAdmin.ExecuteReader();
 
-                                // When the company table has more than one row, the last name read
-                                // is used.
-                                while (rdrAdmin.Read())
-                                {
-                                    name = rdrAdmin[0].ToString().Trim();
-                                }
+                                    // When the company table has more than one row, the last name read
+                                    // is used.
+                                    while (rdrAdmin.Read())
+                                    {
+                                        name = rdrAdmin[0].ToString().Trim();
+                                    }
 
-                                // Key is the database name and value is the display text used as
-                                // the Administratie selection.
-                                administraties.Add(database, string.Format("{0} ({1})", name, database));
+                                    // Key is the database name and value is the display text used as
+                                    // the Administratie selection.
+                                    administraties.Add(database, string.Format("{0} ({1})", name, database));
+                                }
                             }
                             catch (Exception exc2)
                             {
