@@ -295,7 +295,8 @@ namespace ObriZa
           // shifting again.
           if (BepaalBoekjaar(jaar, ref exactJaar))
           {
-            if (BepaalBoekjaar(jaar, ref exactJaar))
+            int controleJaar = exactJaar;
+            if (BepaalBoekjaar(jaar, ref controleJaar))
             {
               throw new DBException(null, "StartMaand_Onjuist");
             }
@@ -338,7 +339,7 @@ namespace ObriZa
           SqlCommand cmdTr = new SqlCommand(SQL_SELECT_TM, connection);
           cmdTr.CommandTimeout = SQLTimeout;
           var result = cmdTr.ExecuteScalar();
-          if (result != null)
+          if (result != null && result != DBNull.Value)
             datTm = DateTime.Parse(result.ToString());
 
           connection.Close();
@@ -375,7 +376,7 @@ namespace ObriZa
 
       //Er zijn twee datumtypen waarop beide een event is gebouwd die verschillen
 
-      switch (formulier.DatumType)
+      switch (((Forms.FrmExactGlobe)Formulier).DatumType)
       {
         // In both queries, 'B' ledgers (balance) add the opening balance built from all mutations
         // before datVan. 'W' ledgers only sum the current range.
