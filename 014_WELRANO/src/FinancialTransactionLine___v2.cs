@@ -9,7 +9,7 @@ namespace WELRANO
     /// Hidden, dispatch-only COM interface for a transaction line. The Guid and every DispId must
     /// match the type library exactly, or calls bind to the wrong member or fail at run time.
     /// </summary>
-    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden), Guid("426BC7B7-667A-11D5-8400-00A0C9CA15AD")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("426BC7B7-667A-11D5-8400-00A0C9CA15AD")]
     public interface FinancialTransactionLine___v2
     {
         /// <summary>
