@@ -185,10 +185,32 @@ namespace WELRANO
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)aContainer;
         }
         /// <summary>
-        /// Suppresses finalization of this provider.
+        /// Unadvises all sink helpers, releases the connection point and suppresses finalization of this provider.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int anEvCount = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < anEvCount; i++)
+                    {
+                        __CustomerInvoice_SinkHelper aHelper = (__CustomerInvoice_SinkHelper)m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(aHelper.m_dwCookie);
+                    }
+
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
