@@ -164,6 +164,11 @@ namespace ObriZa
             // periode must lie between 1 and 12 or DaysInMonth throws.
             string dit = String.Format("{0}-{1}-{2}", jaar, periode.ToString("00"), DateTime.DaysInMonth(jaar, periode).ToString("00"));
 
+            if (AdministratieID == null)
+            {
+                throw new Exception("Selecteer eerst een administratie");
+            }
+
             // Account type 1 compares the posting date with itself, so every entry up to the end
             // date counts; other types count only from January 1 of the year, so their balance
             // covers just the current year.
