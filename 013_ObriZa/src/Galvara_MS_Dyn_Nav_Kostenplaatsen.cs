@@ -394,11 +394,11 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
                 MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
             }
-            // Preselects the first company found when none is chosen yet. Dictionary order is
-            // insertion order only in practice, not by contract.
-            if (administraties.Count > 0 && String.IsNullOrEmpty(Administratie))
+            // Preselects the first listed company of the configured database when none is chosen
+            // yet.
+            if (Administraties.Count > 0 && String.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First<string>();
+                Administratie = Administraties.First<string>();
             }
         }
 
