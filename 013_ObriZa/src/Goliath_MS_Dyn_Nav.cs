@@ -188,8 +188,8 @@ namespace ObriZa
               huidigeperiode = 1;
             }
           }
-          // The last period has no following start date; its end is the day before its own start,
-          // because huidige equals vorige at that point.
+          // The last period has no following start date, so it runs from its own start date up to
+          // the day before the same date one month later.
           if (huidigjaar != 0)
           {
             var pi = new Periodeitem();
@@ -197,7 +197,7 @@ namespace ObriZa
             pi.Jaar = huidigjaar;
             pi.Periode = huidigeperiode;
             pi.Begindatum = vorige;
-            pi.Einddatum = huidige.AddDays(-1d);
+            pi.Einddatum = vorige.AddMonths(1).AddDays(-1d);
 
             this.Periodetabel.Add(pi);
           }
