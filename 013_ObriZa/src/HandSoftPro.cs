@@ -71,12 +71,12 @@ namespace ObriZa
 				// among the loaded administrations.
 				builder.InitialCatalog = administraties.First(a => a.Value.Equals(this.Administratie)).Key;
 				builder.PersistSecurityInfo = true;
-				// Credentials come from the form, so the form must exist here. Name and password
+				// Credentials come from the stored Username and Password. Name and password
 				// are both required; otherwise Windows authentication is used.
-				if (!String.IsNullOrEmpty(formulier.Gebruikersnaam) && !String.IsNullOrEmpty(formulier.Wachtwoord))
+				if (!String.IsNullOrEmpty(this.Username) && !String.IsNullOrEmpty(this.Password))
 				{
-					builder.UserID = formulier.Gebruikersnaam;
-					builder.Password = formulier.Wachtwoord;
+					builder.UserID = this.Username;
+					builder.Password = this.Password;
 				}
 				else
 				{
