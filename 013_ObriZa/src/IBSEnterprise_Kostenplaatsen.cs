@@ -79,16 +79,16 @@ namespace ObriZa
         }
 
         /// <summary>
-        /// Reads the form fields, so the form must have been created through Formulier before this
-        /// is used.
+        /// Reads the form fields; Formulier makes the form again when it was disposed.
         /// </summary>
         private string ConnectionString
         {
             get
             {
-                return "DSN=" + formulier.IBSEnterpriseDSN + ";UID=" +
-                                formulier.Gebruiker + ";PWD=" +
-                                formulier.Wachtwoord + ";";
+                FrmIBSEnterprise form = (FrmIBSEnterprise)Formulier;
+                return "DSN=" + form.IBSEnterpriseDSN + ";UID=" +
+                                form.Gebruiker + ";PWD=" +
+                                form.Wachtwoord + ";";
             }
         }
 
@@ -214,11 +214,12 @@ namespace ObriZa
         public override string Validate()
         {
             string result = null;
+            FrmIBSEnterprise form = (FrmIBSEnterprise)Formulier;
             // Each check runs only while no earlier one has failed, so the first error key wins.
-            if (string.IsNullOrEmpty(result) && string.IsNullOrEmpty(formulier.IBSEnterpriseDSN)) result = "GeenIBSEnterpriseServer";
+            if (string.IsNullOrEmpty(result) && string.IsNullOrEmpty(form.IBSEnterpriseDSN)) result = "GeenIBSEnterpriseServer";
             // The connection is tested only when both user and password are filled in. Otherwise
             // null is returned without a test.
-            if (string.IsNullOrEmpty(result) && !string.IsNullOrEmpty(formulier.Gebruiker) && !string.IsNullOrEmpty(formulier.Wachtwoord))
+            if (string.IsNullOrEmpty(result) && !string.IsNullOrEmpty(form.Gebruiker) && !string.IsNullOrEmpty(form.Wachtwoord))
             {
                 try
                 {
