@@ -22,7 +22,7 @@ namespace ObriZa
     public class Ixmevel_Ms_Dyn_365_bc_Online : PakketKoppelingBase
     {
         protected FrmMs_Dyn_365_bc_Online_Ixmevel formulier;
-        private Dictionary<MS_Dyn_365bc_Administratie, string> administraties = null;
+        private Dictionary<MS_Dyn_365bc_Administratie, string> administraties = new Dictionary<MS_Dyn_365bc_Administratie, string>();
         /// <summary>
         /// Looks up the administration key whose display text equals Administratie. Returns null
         /// when nothing matches, so Inlezen then fails on TenantId.
@@ -84,8 +84,6 @@ namespace ObriZa
         {
             get
             {
-                // Throws if GetAdministraties has not run yet, because the dictionary starts as
-                // null.
                 return administraties.OrderBy(admin => admin.Value).Select(admin => admin.Value).ToList();
             }
         }
