@@ -151,6 +151,7 @@ namespace ObriZa
 			}
 			catch
 			{
+				tabel.Rows.Clear();
 				sql = string.Format(@"(SELECT t1.LedgerCode, t2.LedgerDescription, SUM(t1.TransactionAmount) FROM T_FinCompFYJournal t1 JOIN T_FinCompFYLedger t2 ON t2.FinancialCompanyCd = t1.FinancialCompanyCd  AND t2.FiscalYear = t1.FiscalYear AND t2.LedgerCode = t1.LedgerCode JOIN T_FinCompFYPeriod t3 ON t3.FinancialCompanyCd = t1.FinancialCompanyCd AND t1.TransactionDate >= t3.PeriodStartDate AND t1.TransactionDate <= t3.PeriodEndDate WHERE t1.FinancialCompanyCd = @bedrijf AND ((t2.AccountType = 1 AND t3.FiscalYear < {0}) OR (t3.FiscalYear = {0} AND t3.PeriodNr <= {1})) GROUP BY t1.LedgerCode, t2.LedgerDescription) UNION ALL (SELECT t1.UnprocessedResult, t2.LedgerDescription, ( SELECT SUM(s1.TransactionAmount) FROM T_FinCompFYJournal s1 JOIN T_FinCompFYLedger s2 ON s2.FinancialCompanyCd = s1.FinancialCompanyCd  AND s2.FiscalYear = s1.FiscalYear AND s2.LedgerCode = s1.LedgerCode WHERE s1.FinancialCompanyCd = @bedrijf AND s1.FiscalYear = {0} - 1 AND s2.AccountType = 2 ) FROM T_FinCompFYSettings t1 JOIN T_FinCompFYLedger t2 ON t2.FinancialCompanyCd = t1.FinancialCompanyCd  AND t2.FiscalYear = t1.FiscalYear AND t2.LedgerCode = t1.UnprocessedResult WHERE t1.FinancialCompanyCd = @bedrijf AND t1.FiscalYear = {0})", jaar, periode);
 				using (conn = new SqlConnection(ConnectionString))
 				{
@@ -220,59 +221,61 @@ namespace ObriZa
 					builderMaster.ConnectTimeout = SQLTimeout;
 					builder.ConnectTimeout = SQLTimeout;
 
-					SqlConnection conn = new SqlConnection(builderMaster.ConnectionString);
-					conn.Open();
-					SqlCommand cmd = new SqlCommand("sp_databases", conn);
-					cmd.CommandTimeout = SQLTimeout;
-					cmd.CommandType = CommandType.StoredProcedure;
-					SqlDataReader reader = cmd.ExecuteReader();
-					int aantal = 0;
-					string debugString = "gevonden databases: ";
-					while (reader.Read())
+					using (SqlConnection conn = new SqlConnection(builderMaster.ConnectionString))
 					{
-						aantal++;
-
-						string database = reader[0].ToString();
-						debugString += database + ", ";
-
-						// The system databases are skipped; every other database is probed for a
-						// T_FinCompany table.
-						if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-							 !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+						conn.Open();
+						SqlCommand cmd = new SqlCommand("sp_databases", conn);
+						cmd.CommandTimeout = SQLTimeout;
+						cmd.CommandType = CommandType.StoredProcedure;
+						SqlDataReader reader = cmd.ExecuteReader();
+						int aantal = 0;
+						string debugString = "gevonden databases: ";
+						while (reader.Read())
 						{
-							// A database without the Isah tables or without access rights throws
-							// here, and it is only logged so the scan continues.
-							try
+							aantal++;
+
+							string database = reader[0].ToString();
+							debugString += database + ", ";
+
+							// The system databases are skipped; every other database is probed for a
+							// T_FinCompany table.
+							if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+								 !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
 							{
-								builder.InitialCatalog = database;
-								using (SqlConnection conn2 = new SqlConnection(builder.ConnectionString))
+								// A database without the Isah tables or without access rights throws
+								// here, and it is only logged so the scan continues.
+								try
 								{
-									if (conn2.State == ConnectionState.Closed)
+									builder.InitialCatalog = database;
+									using (SqlConnection conn2 = new SqlConnection(builder.ConnectionString))
 									{
-										conn2.Open();
-									}
-									SqlCommand cmd2 = new SqlCommand("SELECT FinancialCompanyCd, CompanyDescription FROM T_FinCompany", conn2);
-									cmd2.CommandTimeout = SQLTimeout;
-									using (SqlDataReader reader2 = cmd2.ExecuteReader())
-									{
-										while (reader2.Read())
+										if (conn2.State == ConnectionState.Closed)
 										{
-											string code = reader2[0].ToString().Trim();
-											string naam = reader2[1].ToString().Trim();
-											// The database name makes the key unique across databases that
-											// use the same company code. The key is also repeated in the
-											// display name, which the Administratie lookups require to be
-											// unique.
-											string sleutel = string.Format("{0}/{1}", database, code);
-											administraties.Add(sleutel, string.Format("{0} ({1})", naam, sleutel));
+											conn2.Open();
+										}
+										SqlCommand cmd2 = new SqlCommand("SELECT FinancialCompanyCd, CompanyDescription FROM T_FinCompany", conn2);
+										cmd2.CommandTimeout = SQLTimeout;
+										using (SqlDataReader reader2 = cmd2.ExecuteReader())
+										{
+											while (reader2.Read())
+											{
+												string code = reader2[0].ToString().Trim();
+												string naam = reader2[1].ToString().Trim();
+												// The database name makes the key unique across databases that
+												// use the same company code. The key is also repeated in the
+												// display name, which the Administratie lookups require to be
+												// unique.
+												string sleutel = string.Format("{0}/{1}", database, code);
+												administraties.Add(sleutel, string.Format("{0} ({1})", naam, sleutel));
+											}
 										}
 									}
 								}
-							}
-							catch (Exception ex)
-							{
-								Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
-								// Omdat het hier niet mag mislukken, is geen MsgBox getoond
+								catch (Exception ex)
+								{
+									Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+									// Omdat het hier niet mag mislukken, is geen MsgBox getoond
+								}
 							}
 						}
 					}
