@@ -457,10 +457,10 @@ namespace ObriZa
                 System.Windows.Forms.MessageBox.Show(Formulier, e.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e);
             }
-            // The first loaded company becomes the selection only when none is chosen yet.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // The first listed company becomes the selection only when none is chosen yet.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
