@@ -412,11 +412,10 @@ namespace ObriZa
                 MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Logger.Write(ex);
             }
-            // When nothing was chosen yet, the first company found is selected. Dictionary order
-            // is not sorted, so this need not be the first name in the list.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // When nothing was chosen yet, the first name in the list is selected.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                this.Administratie = administraties.Values.First();
+                this.Administratie = Administraties.First();
             }
         }
         #endregion
