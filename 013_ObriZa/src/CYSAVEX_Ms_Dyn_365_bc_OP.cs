@@ -493,9 +493,9 @@ namespace ObriZa
             }
             // Selects the first company only when none is chosen yet, so an existing choice is
             // kept.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
