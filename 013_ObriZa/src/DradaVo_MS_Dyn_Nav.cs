@@ -383,9 +383,9 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
 				Logger.Write(ex);
 			}
 
-			// The first company found is selected only when none is selected yet.
-			if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie)) {
-				Administratie = administraties.Values.First();
+			// The first listed company is selected only when none is selected yet.
+			if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie)) {
+				Administratie = Administraties.First();
 			}
 		}
 
