@@ -442,9 +442,9 @@ namespace ObriZa
         Logger.Write(ex);
       }
 
-      // The first company found becomes the default only when none was chosen yet.
-      if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
-        Administratie = administraties.Values.First();
+      // The first listed company becomes the default only when none was chosen yet.
+      if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+        Administratie = Administraties.First();
     }
 
     private string GetConnectionString(string server, string database, string username = null, string password = null)
