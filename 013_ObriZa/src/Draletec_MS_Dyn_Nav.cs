@@ -329,9 +329,8 @@ namespace ObriZa
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
             }
 
-            // Only picks a default when none is chosen yet; the first value in dictionary order,
-            // not the first alphabetically.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie)) Administratie = administraties.Values.First();
+            // Only picks a default when none is chosen yet: the first listed company.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie)) Administratie = Administraties.First();
         }
 
         private string GetConnectionString(string server, string database, string username = null, string password = null)
