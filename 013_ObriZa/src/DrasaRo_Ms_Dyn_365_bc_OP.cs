@@ -482,9 +482,9 @@ ORDER BY [{0}$G_L Account{1}].[No_]";
                 Logger.Write(ex);
             }
 
-            // When nothing is selected yet, the first company found becomes the default.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
-                Administratie = administraties.Values.First();
+            // When nothing is selected yet, the first listed company becomes the default.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+                Administratie = Administraties.First();
 
         }
 
