@@ -360,10 +360,9 @@ namespace ObriZa {
                 MessageBox.Show(this.Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
             }
-            // The first company is selected automatically when nothing is selected yet, in
-            // dictionary order, not in the sorted order of Administraties.
-            if (this.administraties.Count > 0 && string.IsNullOrEmpty(this.Administratie)) {
-                this.Administratie = this.administraties.Values.First();
+            // The first listed company is selected automatically when nothing is selected yet.
+            if (this.Administraties.Count > 0 && string.IsNullOrEmpty(this.Administratie)) {
+                this.Administratie = this.Administraties.First();
             }
         }
         private string GetConnectionString(string server, string database, string username = null, string password = null) {
