@@ -407,5 +407,20 @@ namespace Lanlerix.Tests
                 koppeling.Formulier.Dispose();
             }
         }
+
+        /// <summary>Galvetro (Navision csv): the ledger file may come before the chart file in the folder; result accounts still count this year only.</summary>
+        [Fact]
+        public void GalvetroNavisionCsv_BoekingenVoorHetRekeningschema_ResultaatrekeningenAlleenDitJaar()
+        {
+            string map = Path.GetDirectoryName(Bestand("rekeningschema_t15.csv", "Nr;Naam;a;b;c;d;Soort\n0100;Kas;;;;;Balans\n8000;Omzet;;;;;Resultatenrekening\n"));
+            File.WriteAllText(Path.Combine(map, "boekingen_t17.csv"), "Volgnr;Nr;Datum;a;b;c;d;Bedrag\n1;0100;15-12-23;;;;;1000\n2;8000;15-12-23;;;;;-1000\n3;0100;10-01-24;;;;;250\n4;8000;10-01-24;;;;;-250\n");
+            var koppeling = new Galvetro_Navision_csv();
+            koppeling.Formulier.Controls["txtImportmap"].Text = map;
+
+            DataTable tabel = Inlezen(koppeling, "Leeg", 2, 2024);
+
+            Assert.Equal("Kas;1250;0", Rij(tabel, "0100"));
+            Assert.Equal("Omzet;0;250", Rij(tabel, "8000"));
+        }
     }
 }
