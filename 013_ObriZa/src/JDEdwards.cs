@@ -133,7 +133,7 @@ namespace ObriZa
             int yy = jaar % 100;
 
             // resultaatrekening ophalen
-            string qry = "SELECT kgobj FROM f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?)";
+            string qry = "SELECT kgobj FROM f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?) ORDER BY CASE WHEN kgco = '00000' THEN 1 ELSE 0 END";
             string resAccount = "";
 
             using (OdbcConnection conn = new OdbcConnection(ConnectionString))
