@@ -179,7 +179,7 @@ namespace ObriZa
             // start is the first day of its month and eind the last day of its month. start is the
             // lower bound of the second query and eind is the upper bound of both queries.
             var start = jaarstart + "-" + maandstart + "-01";
-            var eind = jaartm + "-" + maandtm + "- " + DateTime.DaysInMonth(jaartm, maandtm);
+            var eind = jaartm + "-" + maandtm + "-" + DateTime.DaysInMonth(jaartm, maandtm);
             // Has no lower date bound. It returns every account's monthly totals up to the end
             // date, without any dimension split.
             var sql = string.Format(
