@@ -304,63 +304,65 @@ namespace ObriZa
                     masterConnectionBuilder.ConnectTimeout = SQLTimeout;
                     nonMasterConnectionBuilder.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection masterConnection = new SqlConnection(masterConnectionBuilder.ConnectionString);
-                    masterConnection.Open();
-                    SqlCommand databaseListCommand = new SqlCommand("sp_databases", masterConnection)
+                    using (SqlConnection masterConnection = new SqlConnection(masterConnectionBuilder.ConnectionString))
                     {
-                        CommandTimeout = SQLTimeout
-                    };
-                    databaseListCommand.CommandType = CommandType.StoredProcedure;
-
-                    SqlDataReader databaseListReader = databaseListCommand.ExecuteReader();
-
-                    while (databaseListReader.Read())
-                    {
-                        // Databasenamen zijn inconsistent in kleine/hoofdletters
-                        string databasename = databaseListReader[0].ToString();
-
-                        // Names are compared case-insensitively, because the casing of database
-                        // names varies.
-                        if (!databasename.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databasename.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databasename.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databasename.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        masterConnection.Open();
+                        SqlCommand databaseListCommand = new SqlCommand("sp_databases", masterConnection)
                         {
-                            try
+                            CommandTimeout = SQLTimeout
+                        };
+                        databaseListCommand.CommandType = CommandType.StoredProcedure;
+
+                        SqlDataReader databaseListReader = databaseListCommand.ExecuteReader();
+
+                        while (databaseListReader.Read())
+                        {
+                            // Databasenamen zijn inconsistent in kleine/hoofdletters
+                            string databasename = databaseListReader[0].ToString();
+
+                            // Names are compared case-insensitively, because the casing of database
+                            // names varies.
+                            if (!databasename.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databasename.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databasename.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databasename.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-
-                                string adminName = string.Empty;
-                                nonMasterConnectionBuilder.InitialCatalog = databasename;
-                                using (SqlConnection tempConnection = new SqlConnection(nonMasterConnectionBuilder.ConnectionString))
+                                try
                                 {
-                                    if (tempConnection.State == ConnectionState.Closed)
+
+                                    string adminName = string.Empty;
+                                    nonMasterConnectionBuilder.InitialCatalog = databasename;
+                                    using (SqlConnection tempConnection = new SqlConnection(nonMasterConnectionBuilder.ConnectionString))
                                     {
-                                        tempConnection.Open();
+                                        if (tempConnection.State == ConnectionState.Closed)
+                                        {
+                                            tempConnection.Open();
+                                        }
+
+                                        // If lice has several rows, the last one read supplies the display
+                                        // name. If it has none, the name stays empty.
+                                        SqlCommand adminNameCommand = new SqlCommand(@"SELECT licentiehouder FROM lice", tempConnection)
+                                        {
+                                            CommandTimeout = SQLTimeout
+                                        };
+                                        SqlDataReader adminNameReader = adminNameCommand.ExecuteReader();
+                                        while (adminNameReader.Read())
+                                        {
+                                            adminName = adminNameReader[0].ToString().Trim();
+                                        }
+
+                                        // Databases without a lice table throw here, are logged, and are
+                                        // left out of the list.
+                                        administraties.Add(databasename, string.Format("{0} ({1})", adminName, databasename));
                                     }
 
-                                    // If lice has several rows, the last one read supplies the display
-                                    // name. If it has none, the name stays empty.
-                                    SqlCommand adminNameCommand = new SqlCommand(@"SELECT licentiehouder FROM lice", tempConnection)
-                                    {
-                                        CommandTimeout = SQLTimeout
-                                    };
-                                    SqlDataReader adminNameReader = adminNameCommand.ExecuteReader();
-                                    while (adminNameReader.Read())
-                                    {
-                                        adminName = adminNameReader[0].ToString().Trim();
-                                    }
-
-                                    // Databases without a lice table throw here, are logged, and are
-                                    // left out of the list.
-                                    administraties.Add(databasename, string.Format("{0} ({1})", adminName, databasename));
+                                }
+                                catch (Exception ex) // lege databases niet laden
+                                {
+                                    Logger.Write(ex);
                                 }
 
                             }
-                            catch (Exception ex) // lege databases niet laden
-                            {
-                                Logger.Write(ex);
-                            }
-
                         }
                     }
                 }
