@@ -472,28 +472,30 @@ namespace ObriZa
                 {
                     string bedrijfsnaam = string.Empty;
                     string administratieno = string.Empty;
-                    SqlConnection connection = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
-                    if (connection.State == ConnectionState.Closed)
-                        connection.Open();
-
-                    SqlCommand dataCommand = new SqlCommand(@"SELECT * FROM Company", connection);
-                    dataCommand.CommandTimeout = this.SQLTimeout;
-                    SqlDataReader dataReader = dataCommand.ExecuteReader();
-
-                    while (dataReader.Read())
+                    using (SqlConnection connection = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
                     {
-                        bedrijfsnaam = dataReader["Name"].ToString().Trim();
-                        try { administratieno = dataReader["Relatienr_"].ToString().Trim(); }
-                        catch { };
+                        if (connection.State == ConnectionState.Closed)
+                            connection.Open();
 
-                        MS_Dyn_Nav_Administatie nav = new MS_Dyn_Nav_Administatie()
+                        SqlCommand dataCommand = new SqlCommand(@"SELECT * FROM Company", connection);
+                        dataCommand.CommandTimeout = this.SQLTimeout;
+                        SqlDataReader dataReader = dataCommand.ExecuteReader();
+
+                        while (dataReader.Read())
                         {
-                            AdministratieNummer = administratieno,
-                            Bedrijfsnaam = bedrijfsnaam,
-                            Database = this.Database
-                        };
+                            bedrijfsnaam = dataReader["Name"].ToString().Trim();
+                            try { administratieno = dataReader["Relatienr_"].ToString().Trim(); }
+                            catch { };
 
-                        administraties.Add(nav, nav.ToString());
+                            MS_Dyn_Nav_Administatie nav = new MS_Dyn_Nav_Administatie()
+                            {
+                                AdministratieNummer = administratieno,
+                                Bedrijfsnaam = bedrijfsnaam,
+                                Database = this.Database
+                            };
+
+                            administraties.Add(nav, nav.ToString());
+                        }
                     }
                 }
                 #endregion
