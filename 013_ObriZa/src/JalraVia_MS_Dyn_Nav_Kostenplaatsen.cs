@@ -410,99 +410,105 @@ namespace ObriZa
             {
                 if (!string.IsNullOrEmpty(Server))
                 {
-                    SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    conn.Open();
-                    SqlCommand command = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
-                    command.CommandType = System.Data.CommandType.StoredProcedure;
-                    SqlDataReader reader = command.ExecuteReader();
-                    List<string> databases = new List<string>();
-
-                    while (reader.Read())
+                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string databaseName = reader[0].ToString();
-                        if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                             && !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                             && !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                             && !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        conn.Open();
+                        SqlCommand command = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
+                        command.CommandType = System.Data.CommandType.StoredProcedure;
+                        SqlDataReader reader = command.ExecuteReader();
+                        List<string> databases = new List<string>();
+
+                        while (reader.Read())
                         {
-                            try
+                            string databaseName = reader[0].ToString();
+                            if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                 && !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                 && !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                 && !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string naam = string.Empty;
-                                string relatienr = string.Empty;
-                                SqlConnection compConn = new SqlConnection(GetConnectionString(Server, databaseName, Username, Password));
-
-                                if (compConn.State == ConnectionState.Closed)
+                                try
                                 {
-                                    compConn.Open();
-                                }
-
-                                SqlCommand compCommand = new SqlCommand("SELECT * FROM Company", compConn) { CommandTimeout = SQLTimeout };
-                                SqlDataReader compReader = compCommand.ExecuteReader();
-                                databases.Add(databaseName);
-
-                                while (compReader.Read())
-                                {
-                                    naam = compReader["Name"].ToString().Trim();
-                                    // The Relatienr_ column is not present in every database. When
-                                    // it is missing, the value from the previous company, or an
-                                    // empty string, is kept.
-                                    try
+                                    string naam = string.Empty;
+                                    string relatienr = string.Empty;
+                                    using (SqlConnection compConn = new SqlConnection(GetConnectionString(Server, databaseName, Username, Password)))
                                     {
-                                        relatienr = compReader["Relatienr_"].ToString().Trim();
-                                    }
-                                    catch
-                                    {                                        
-                                        //niet bij elke administratie gevuld
-                                    }
-                                    try
-                                    {
-                                        SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, databaseName, Username, Password));
 
-                                        if (conn2.State == ConnectionState.Closed)
+                                        if (compConn.State == ConnectionState.Closed)
                                         {
-                                            conn2.Open();
+                                            compConn.Open();
                                         }
 
-                                        string sqlQuery = string.Format(@"SELECT  DV_DIV.[Code] AS DivisionCode, 
+                                        SqlCommand compCommand = new SqlCommand("SELECT * FROM Company", compConn) { CommandTimeout = SQLTimeout };
+                                        SqlDataReader compReader = compCommand.ExecuteReader();
+                                        databases.Add(databaseName);
+
+                                        while (compReader.Read())
+                                        {
+                                            naam = compReader["Name"].ToString().Trim();
+                                            // The Relatienr_ column is not present in every database. When
+                                            // it is missing, the value from the previous company, or an
+                                            // empty string, is kept.
+                                            try
+                                            {
+                                                relatienr = compReader["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch
+                                            {                                        
+                                                //niet bij elke administratie gevuld
+                                            }
+                                            try
+                                            {
+                                                using (SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, databaseName, Username, Password)))
+                                                {
+
+                                                    if (conn2.State == ConnectionState.Closed)
+                                                    {
+                                                        conn2.Open();
+                                                    }
+
+                                                    string sqlQuery = string.Format(@"SELECT  DV_DIV.[Code] AS DivisionCode, 
         DV_DIV.Name as Division 
 FROM [{0}$Dimension Value] DV_DIV 
 WHERE DV_DIV.[Dimension Code] = 'DIV'",
-                                                               naam.Replace(".", "_").Replace("]", "]]")
-                                                               );
+                                                                           naam.Replace(".", "_").Replace("]", "]]")
+                                                                           );
 
-                                        SqlCommand comd = new SqlCommand(sqlQuery, conn2) { CommandTimeout = SQLTimeout};
-                                        SqlDataReader read = comd.ExecuteReader();
-                                        while (read.Read())
-                                        {
-                                            MS_Dyn_Nav_Administratie_BL admin = new MS_Dyn_Nav_Administratie_BL()
+                                                    SqlCommand comd = new SqlCommand(sqlQuery, conn2) { CommandTimeout = SQLTimeout};
+                                                    SqlDataReader read = comd.ExecuteReader();
+                                                    while (read.Read())
+                                                    {
+                                                        MS_Dyn_Nav_Administratie_BL admin = new MS_Dyn_Nav_Administratie_BL()
+                                                        {
+                                                            AdministratieNummer = relatienr,
+                                                            Bedrijfsnaam = naam,
+                                                            Database = databaseName,
+                                                            DivisionCode = read[0].ToString(),
+                                                            DivisionName = read[1].ToString(),
+                                                        };
+
+                                                        administraties.Add(admin, admin.ToString());
+                                                    }
+                                                }
+                                            }
+                                            catch (Exception ex)
                                             {
-                                                AdministratieNummer = relatienr,
-                                                Bedrijfsnaam = naam,
-                                                Database = databaseName,
-                                                DivisionCode = read[0].ToString(),
-                                                DivisionName = read[1].ToString(),
-                                            };
-
-                                            administraties.Add(admin, admin.ToString());
+                                                Logger.Write(ex);
+                                            }
                                         }
-                                    }
-                                    catch (Exception ex)
-                                    {
-                                        Logger.Write(ex);
+
                                     }
                                 }
-
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
-                    }
 
-                    // This runs only when a server is set. Without a server, the form keeps its
-                    // earlier list of databases.
-                    formulier.Databases = databases;
+                        // This runs only when a server is set. Without a server, the form keeps its
+                        // earlier list of databases.
+                        formulier.Databases = databases;
+                    }
                 }
             }
             catch (Exception ex)
