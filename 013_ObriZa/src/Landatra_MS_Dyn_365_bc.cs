@@ -309,75 +309,77 @@ namespace ObriZa
 			{
 				if (!string.IsNullOrEmpty(Server))
 				{
-					SqlConnection cn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-					cn.Open();
-					System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("sp_databases", cn)
+					using (SqlConnection cn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
 					{
-						CommandTimeout = SQLTimeout
-					};
-					cmd.CommandType = System.Data.CommandType.StoredProcedure;
-					SqlDataReader reader = cmd.ExecuteReader();
-					var dblist = new List<string>();
-					while (reader.Read())
-					{
-						var dbName = reader[0].ToString();
-
-						// SQL Server system databases are skipped. Every other database is tried
-						// as a company database and is only listed when its Company table can be
-						// read.
-						if (!(dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase) ||
-							  dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase) ||
-							  dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) ||
-							  dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)))
+						cn.Open();
+						System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("sp_databases", cn)
 						{
-							try
-							{
-								var Bedrijfsnaam = string.Empty;
-								var AdministratieNummer = string.Empty;
-								using (var cnAdmin = new SqlConnection(GetConnectionString(Server, dbName, Username, Password)))
-								{
-									if (cnAdmin.State == ConnectionState.Closed)
-									{
-										cnAdmin.Open();
-									}
-									var cmdAdmin = new SqlCommand("SELECT * FROM Company", cnAdmin)
-									{
-										CommandTimeout = SQLTimeout
-									};
-									var rdAdmin = cmdAdmin.ExecuteReader();
-									dblist.Add(dbName);
-									while (rdAdmin.Read())
-									{
-										Bedrijfsnaam = rdAdmin["Name"].ToString().Trim();
-										// The Relatienr_ column can be absent, and then the previous
-										// value or an empty string stays in use.
-										try
-										{
-											AdministratieNummer = rdAdmin["Relatienr_"].ToString().Trim();
-										}
-										catch
-										{
-										}
-										var administratie = new MS_Dyn_Nav_Administatie()
-										{
-											AdministratieNummer = AdministratieNummer,
-											Bedrijfsnaam = Bedrijfsnaam,
-											Database = dbName
-										};
-										administraties.Add(administratie, administratie.ToString());
-									}
-								}
+							CommandTimeout = SQLTimeout
+						};
+						cmd.CommandType = System.Data.CommandType.StoredProcedure;
+						SqlDataReader reader = cmd.ExecuteReader();
+						var dblist = new List<string>();
+						while (reader.Read())
+						{
+							var dbName = reader[0].ToString();
 
-							}
-							catch (Exception ex)
+							// SQL Server system databases are skipped. Every other database is tried
+							// as a company database and is only listed when its Company table can be
+							// read.
+							if (!(dbName.Equals("master", StringComparison.InvariantCultureIgnoreCase) ||
+								  dbName.Equals("model", StringComparison.InvariantCultureIgnoreCase) ||
+								  dbName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) ||
+								  dbName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)))
 							{
-								// A database without a readable Company table is logged and
-								// skipped, so the search of the remaining databases goes on.
-								Logger.Write(ex);
+								try
+								{
+									var Bedrijfsnaam = string.Empty;
+									var AdministratieNummer = string.Empty;
+									using (var cnAdmin = new SqlConnection(GetConnectionString(Server, dbName, Username, Password)))
+									{
+										if (cnAdmin.State == ConnectionState.Closed)
+										{
+											cnAdmin.Open();
+										}
+										var cmdAdmin = new SqlCommand("SELECT * FROM Company", cnAdmin)
+										{
+											CommandTimeout = SQLTimeout
+										};
+										var rdAdmin = cmdAdmin.ExecuteReader();
+										dblist.Add(dbName);
+										while (rdAdmin.Read())
+										{
+											Bedrijfsnaam = rdAdmin["Name"].ToString().Trim();
+											// The Relatienr_ column can be absent, and then the previous
+											// value or an empty string stays in use.
+											try
+											{
+												AdministratieNummer = rdAdmin["Relatienr_"].ToString().Trim();
+											}
+											catch
+											{
+											}
+											var administratie = new MS_Dyn_Nav_Administatie()
+											{
+												AdministratieNummer = AdministratieNummer,
+												Bedrijfsnaam = Bedrijfsnaam,
+												Database = dbName
+											};
+											administraties.Add(administratie, administratie.ToString());
+										}
+									}
+
+								}
+								catch (Exception ex)
+								{
+									// A database without a readable Company table is logged and
+									// skipped, so the search of the remaining databases goes on.
+									Logger.Write(ex);
+								}
 							}
 						}
+						formulier.Databases = dblist;
 					}
-					formulier.Databases = dblist;
 				}
 			}
 			catch (Exception ex)
