@@ -394,55 +394,56 @@ namespace ObriZa
             try {
                 if (!string.IsNullOrEmpty(Server)) {
                     // Connects to master only to enumerate databases through sp_databases.
-                    var conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    conn.Open();
-                    var cmd = new SqlCommand("sp_databases", conn);
-                    cmd.CommandTimeout = SQLTimeout;
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    var r = cmd.ExecuteReader();
-                    List<string> databases = new List<string>();
-                    while (r.Read()) {
-                        var database = r[0].ToString();
-                        // System databases are skipped by name, without regard to case.
-                        if (!(
-                        database.Equals("master", StringComparison.InvariantCultureIgnoreCase) 
-                        || database.Equals("model", StringComparison.InvariantCultureIgnoreCase) 
-                        || database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) 
-                        || database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))) {
-                            // Each database is probed separately. One without a Company table, or
-                            // one that cannot be opened, is logged and skipped without stopping
-                            // the scan.
-                            try {
-                                string naam = string.Empty;
-                                string kostenplaats = string.Empty;
-                                using (var temp = new SqlConnection(GetConnectionString(Server, database, Username, Password))) {
-                                    if (temp.State == ConnectionState.Closed) {
-                                        temp.Open();
+                    using (var conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password))) {
+                        conn.Open();
+                        var cmd = new SqlCommand("sp_databases", conn);
+                        cmd.CommandTimeout = SQLTimeout;
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        var r = cmd.ExecuteReader();
+                        List<string> databases = new List<string>();
+                        while (r.Read()) {
+                            var database = r[0].ToString();
+                            // System databases are skipped by name, without regard to case.
+                            if (!(
+                            database.Equals("master", StringComparison.InvariantCultureIgnoreCase) 
+                            || database.Equals("model", StringComparison.InvariantCultureIgnoreCase) 
+                            || database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) 
+                            || database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))) {
+                                // Each database is probed separately. One without a Company table, or
+                                // one that cannot be opened, is logged and skipped without stopping
+                                // the scan.
+                                try {
+                                    string naam = string.Empty;
+                                    string kostenplaats = string.Empty;
+                                    using (var temp = new SqlConnection(GetConnectionString(Server, database, Username, Password))) {
+                                        if (temp.State == ConnectionState.Closed) {
+                                            temp.Open();
+                                        }
+                                        var tempcmd = new SqlCommand("SELECT * FROM Company", temp);
+                                        tempcmd.CommandTimeout = SQLTimeout;
+                                        var tempr = tempcmd.ExecuteReader();
+                                        // A database is listed only after its Company query succeeded.
+                                        databases.Add(database);
+                                        while (tempr.Read()) {
+                                            naam = tempr["Name"].ToString().Trim();
+                                            var admin = new MS_Dyn_Nav_Administatie_Kostenplaats()
+                                            {
+                                                Bedrijfsnaam = naam,
+                                                Database = database,
+                                                Kostenplaats = formulier.Diminsie.Text
+                                            };
+                                            administraties.Add(admin, admin.ToString());
+                                        }
                                     }
-                                    var tempcmd = new SqlCommand("SELECT * FROM Company", temp);
-                                    tempcmd.CommandTimeout = SQLTimeout;
-                                    var tempr = tempcmd.ExecuteReader();
-                                    // A database is listed only after its Company query succeeded.
-                                    databases.Add(database);
-                                    while (tempr.Read()) {
-                                        naam = tempr["Name"].ToString().Trim();
-                                        var admin = new MS_Dyn_Nav_Administatie_Kostenplaats()
-                                        {
-                                            Bedrijfsnaam = naam,
-                                            Database = database,
-                                            Kostenplaats = formulier.Diminsie.Text
-                                        };
-                                        administraties.Add(admin, admin.ToString());
-                                    }
+                                } catch (Exception ex) {
+                                    Logger.Write(ex);
                                 }
-                            } catch (Exception ex) {
-                                Logger.Write(ex);
                             }
                         }
+                        // This assignment and the Diminsie read above both use the form field
+                        // directly, so they depend on the form already existing.
+                        formulier.Databases = databases;
                     }
-                    // This assignment and the Diminsie read above both use the form field
-                    // directly, so they depend on the form already existing.
-                    formulier.Databases = databases;
                 }
             } catch (Exception ex) {
                 MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
