@@ -139,6 +139,14 @@ namespace ObriZa
             // because the query carries only the session id and no company code. AdministratieID
             // is null when the displayed name has no match.
             SelectCompanyResult selectCompanieResult = session.SelectCompany(AdministratieID);
+            if (selectCompanieResult != SelectCompanyResult.Ok)
+            {
+                string SelectCompanyFailed = ValbeVel.Taalmodule.GetInstance().Melding(formulier.NaamFormulier, selectCompanieResult.ToString());
+                Logger.Write(SelectCompanyFailed);
+                MessageBox.Show(SelectCompanyFailed, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+
+                return dTable;
+            }
 
             ProcessXml processXml = new ProcessXml();
             // The session id and cluster come from the last successful Login, so Inlezen depends
