@@ -259,6 +259,12 @@ namespace ObriZa
             // Selects the office on the session before the budget query, which only passes the
             // administration code and the session id.
             LantevoServices.SelectCompanyResult selectCompanyResult = session.SelectCompany(office);
+            if (selectCompanyResult != LantevoServices.SelectCompanyResult.Ok)
+            {
+                string msgSelectCompanyFailed = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, selectCompanyResult.ToString());
+                MessageBox.Show(msgSelectCompanyFailed, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return resultaatTabel;
+            }
 
             System.ServiceModel.BasicHttpSecurity basSecurity = new System.ServiceModel.BasicHttpSecurity();
             // Transport mode means the binding only works over HTTPS endpoints.
