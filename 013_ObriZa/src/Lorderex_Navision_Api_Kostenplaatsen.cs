@@ -53,6 +53,11 @@ namespace ObriZa
 
         private void formulier_settingsChanged(object sender, EventArgs e)
         {
+            // Kept here, because a form built again after a dispose has the stored URL but no
+            // credentials.
+            this.Username = this.formulier.Gebruikersnaam;
+            this.Password = this.formulier.Wachtwoord;
+
             // The list is refilled before AdministratiesChanged fires, so listeners see the new
             // companies.
             this.GetAdministraties();
@@ -108,10 +113,12 @@ namespace ObriZa
                
                 var service = new WS_Lordeno();
 
-                // Inlezen reads URL and credentials from the form field, so Formulier must have
-                // been accessed first or this throws inside the try and yields an empty table.
-                service.Url = $"{this.formulier.URL}/{this.Administratie}/Codeunit/WS_Lordeno";
-                service.Credentials = new NetworkCredential(this.formulier.Gebruikersnaam, this.formulier.Wachtwoord);
+                // The URL comes from the form, which Formulier creates with the stored URL when it
+                // was never opened or has been disposed; the credentials were kept when the
+                // settings last changed.
+                var frm = (FrmNavisionLordeno)this.Formulier;
+                service.Url = $"{frm.URL}/{this.Administratie}/Codeunit/WS_Lordeno";
+                service.Credentials = new NetworkCredential(this.Username, this.Password);
 
                 // The range always starts on 1 January and ends on the last day of the period
                 // month, e.g. periode 2, jaar 2024 gives 2024-01-01 to 2024-02-29. A periode
