@@ -422,5 +422,32 @@ namespace Lanlerix.Tests
             Assert.Equal("Kas;1250;0", Rij(tabel, "0100"));
             Assert.Equal("Omzet;0;250", Rij(tabel, "8000"));
         }
+
+        /// <summary>JD Edwards per cost centre where f0012 holds the GLG6 boundary of the default company 00000 before that
+        /// of the chosen company: the company's own boundary decides which accounts take the carried-forward balance.</summary>
+        [Fact]
+        public void JDEdwardsKostenplaatsen_EigenGrensVanHetBedrijf_GaatVoorDieVanHetStandaardbedrijf()
+        {
+            string oud = Dsn("JDE proef", "jde.db", "CREATE TABLE f0010 (ccco TEXT, ccname TEXT)", "CREATE TABLE f0012 (kgitem TEXT, kgco TEXT, kgobj TEXT)",
+                "CREATE TABLE f0901 (gmaid TEXT, gmobj TEXT, gmdl01 TEXT)", "CREATE TABLE f0025 (lhlt TEXT, lhglga TEXT)", "CREATE TABLE f0006 (mcmcu TEXT, mcdc TEXT)",
+                "CREATE TABLE f0902 (gbaid TEXT, gbmcu TEXT, gbco TEXT, gbctry INTEGER, gbfy INTEGER, gblt TEXT, gbapyc INTEGER, gban01 INTEGER, gban02 INTEGER)",
+                "INSERT INTO f0010 VALUES ('00100', 'Bakker')", "INSERT INTO f0012 VALUES ('GLG6', '00000', '4000'), ('GLG6', '00100', '5000')",
+                "INSERT INTO f0901 VALUES ('1', '4500', 'Voorraad')", "INSERT INTO f0025 VALUES ('AA', '1')", "INSERT INTO f0006 VALUES ('KP1', 'Winkel')",
+                "INSERT INTO f0902 VALUES ('1', 'KP1', '00100', 20, 24, 'AA', 100000, 2500, 0)");
+            try
+            {
+                var koppeling = new JDEdwards_Kostenplaatsen();
+                ((ObriZa.Forms.FrmJDEdwards)koppeling.Formulier).JDEdwardsDSN = "JDE proef";
+                ((ObriZa.Forms.BaseFormDatabase)koppeling.Formulier).SettingChanged();
+
+                DataTable tabel = Inlezen(koppeling, "Bakker (JDE proef/00100)", 2, 2024);
+
+                Assert.Equal("Voorraad;1025;0", Rij(tabel, "4500"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
     }
 }
