@@ -401,79 +401,82 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
 
             try
             {
-                SqlConnection cnn;
                 SqlCommand cmd;
                 SqlDataReader reader;
                 List<string> Databases;
                 if (!string.IsNullOrEmpty(Server) && string.IsNullOrEmpty(Database))
                 {
-                    cnn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    cnn.Open();
-
-                    cmd = new SqlCommand("sp_databases", cnn) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    reader = cmd.ExecuteReader();
-
-                    Databases = new List<string>();
-
-                    while (reader.Read())
+                    using (SqlConnection cnn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string dbname = reader[0].ToString();
+                        cnn.Open();
 
-                        // System databases are skipped because they hold no Company table.
-                        if (!dbname.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dbname.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dbname.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !dbname.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        cmd = new SqlCommand("sp_databases", cnn) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        reader = cmd.ExecuteReader();
+
+                        Databases = new List<string>();
+
+                        while (reader.Read())
                         {
-                            // A database without a Company table or without access only gets
-                            // logged, so one bad database does not stop the scan.
-                            try
+                            string dbname = reader[0].ToString();
+
+                            // System databases are skipped because they hold no Company table.
+                            if (!dbname.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dbname.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dbname.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !dbname.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string bedrijfsnaam = String.Empty;
-                                string bedrijfsnr = String.Empty;
-
-                                SqlConnection cnn2 = new SqlConnection(GetConnectionString(Server, dbname, Username, Password));
-                                if (cnn2.State == System.Data.ConnectionState.Closed)
+                                // A database without a Company table or without access only gets
+                                // logged, so one bad database does not stop the scan.
+                                try
                                 {
-                                    cnn2.Open();
-                                }
+                                    string bedrijfsnaam = String.Empty;
+                                    string bedrijfsnr = String.Empty;
 
-                                SqlCommand cmd2 = new SqlCommand(string.Format("SELECT * FROM Company"), cnn2) { CommandTimeout = SQLTimeout };
-                                SqlDataReader reader2 = cmd2.ExecuteReader();
-                                // Added only after the Company query succeeds, so the list holds
-                                // just databases that have a Company table.
-                                Databases.Add(dbname);
-
-                                while (reader2.Read())
-                                {
-                                    bedrijfsnaam = reader2["Name"].ToString().Trim();
-                                    // This column may not exist; then the number stays at its
-                                    // previous value, empty at the start.
-                                    try
+                                    using (SqlConnection cnn2 = new SqlConnection(GetConnectionString(Server, dbname, Username, Password)))
                                     {
-                                        bedrijfsnr = reader2["Relatienr_"].ToString().Trim();
+                                        if (cnn2.State == System.Data.ConnectionState.Closed)
+                                        {
+                                            cnn2.Open();
+                                        }
+
+                                        SqlCommand cmd2 = new SqlCommand(string.Format("SELECT * FROM Company"), cnn2) { CommandTimeout = SQLTimeout };
+                                        SqlDataReader reader2 = cmd2.ExecuteReader();
+                                        // Added only after the Company query succeeds, so the list holds
+                                        // just databases that have a Company table.
+                                        Databases.Add(dbname);
+
+                                        while (reader2.Read())
+                                        {
+                                            bedrijfsnaam = reader2["Name"].ToString().Trim();
+                                            // This column may not exist; then the number stays at its
+                                            // previous value, empty at the start.
+                                            try
+                                            {
+                                                bedrijfsnr = reader2["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch { }
+
+                                            MS_Dyn_Nav_Administatie Administratie = new MS_Dyn_Nav_Administatie()
+                                            {
+                                                AdministratieNummer = bedrijfsnr,
+                                                Bedrijfsnaam = bedrijfsnaam,
+                                                Database = dbname,
+                                            };
+                                            // Dictionary.Add throws on a duplicate key, which the outer
+                                            // catch turns into a message box and ends the scan early.
+                                            administraties.Add(Administratie, Administratie.ToString());
+                                        }
                                     }
-                                    catch { }
-
-                                    MS_Dyn_Nav_Administatie Administratie = new MS_Dyn_Nav_Administatie()
-                                    {
-                                        AdministratieNummer = bedrijfsnr,
-                                        Bedrijfsnaam = bedrijfsnaam,
-                                        Database = dbname,
-                                    };
-                                    // Dictionary.Add throws on a duplicate key, which the outer
-                                    // catch turns into a message box and ends the scan early.
-                                    administraties.Add(Administratie, Administratie.ToString());
                                 }
-                            }
-                            catch (Exception exception)
-                            {
-                                Logger.Write(exception);
+                                catch (Exception exception)
+                                {
+                                    Logger.Write(exception);
+                                }
                             }
                         }
+                        formulier.Databases = Databases;
                     }
-                    formulier.Databases = Databases;
                 }
                 if (!string.IsNullOrEmpty(Database))
                 {
