@@ -134,6 +134,11 @@ namespace ObriZa
                 ,   new DataColumn("Debet", typeof(string))
                 ,   new DataColumn("Credit", typeof(string))});
 
+            if (AdministratieID == null)
+            {
+                throw new Exception("Selecteer eerst een administratie");
+            }
+
             // Omdat middels met het veld [{0}$Accounting Period].[New Fiscal Year] niet uit de pr kan worden afgeleid wat de startdatum is van het boekjaar
             String sqlAccountingPeriod = string.Format(@"SELECT [Starting Date]
         ,[New Fiscal Year]
