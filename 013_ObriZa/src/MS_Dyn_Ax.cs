@@ -399,9 +399,14 @@ GROUP BY T4.MAINACCOUNTID, T4.NAME ORDER BY T4.MAINACCOUNTID",
                 Logger.Write(ex);
             }
 
-            // The first discovered company is preselected only when nothing is selected yet.
+            // The first company discovered in the configured database is preselected only when
+            // nothing is selected yet.
             if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
-                Administratie = administraties.Values.First();
+            {
+                string eerste = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault();
+                if (eerste != null)
+                    Administratie = eerste;
+            }
         }
 
         /// <summary>
