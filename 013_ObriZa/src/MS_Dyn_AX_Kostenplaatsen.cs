@@ -366,50 +366,52 @@ GROUP BY T4.MAINACCOUNTID, T4.NAME, T1.LEDGERACCOUNT ORDER BY T4.MAINACCOUNTID, 
                                     string companyname = string.Empty;
                                     string companyrec = string.Empty;
                                     string dataareaid = string.Empty;
-                                    var conn2 = new SqlConnection(GetConnectionString(Server, dbname, Username, Password));
-                                    if (conn2.State == System.Data.ConnectionState.Closed)
+                                    using (var conn2 = new SqlConnection(GetConnectionString(Server, dbname, Username, Password)))
                                     {
-                                        conn2.Open();
-                                    }
-                                    SqlCommand command2 = null;
-                                    SqlDataReader reader2 = null;
-                                    // check if it is dynamics db
-                                    bool datafound = false;
-                                    // A database with COMPANYINFO is read through it; otherwise
-                                    // LEDGER is tried, returning an empty third column that
-                                    // Inlezen uses to choose the newer queries.
-                                    try
-                                    {
-                                        command2 = new SqlCommand(@"SELECT [DATAAREAID], [NAME], [RECID] FROM [COMPANYINFO]", conn2) { CommandTimeout = SQLTimeout };
-                                        reader2 = command2.ExecuteReader();
-                                        datafound = true;
-                                    }
-                                    catch
-                                    {
+                                        if (conn2.State == System.Data.ConnectionState.Closed)
+                                        {
+                                            conn2.Open();
+                                        }
+                                        SqlCommand command2 = null;
+                                        SqlDataReader reader2 = null;
+                                        // check if it is dynamics db
+                                        bool datafound = false;
+                                        // A database with COMPANYINFO is read through it; otherwise
+                                        // LEDGER is tried, returning an empty third column that
+                                        // Inlezen uses to choose the newer queries.
                                         try
                                         {
-                                            command2 = new SqlCommand(@"SELECT RECID, DESCRIPTION, '' FROM LEDGER", conn2) { CommandTimeout = SQLTimeout };
+                                            command2 = new SqlCommand(@"SELECT [DATAAREAID], [NAME], [RECID] FROM [COMPANYINFO]", conn2) { CommandTimeout = SQLTimeout };
                                             reader2 = command2.ExecuteReader();
                                             datafound = true;
                                         }
                                         catch
                                         {
+                                            try
+                                            {
+                                                command2 = new SqlCommand(@"SELECT RECID, DESCRIPTION, '' FROM LEDGER", conn2) { CommandTimeout = SQLTimeout };
+                                                reader2 = command2.ExecuteReader();
+                                                datafound = true;
+                                            }
+                                            catch
+                                            {
 
+                                            }
                                         }
-                                    }
-                                    if (datafound)
-                                    {
-                                        dbs.Add(dbname);
-                                        while (reader2.Read())
+                                        if (datafound)
                                         {
-                                            dataareaid = reader2[0].ToString().Trim();
-                                            companyname = reader2[1].ToString().Trim();
-                                            companyrec = reader2[2].ToString().Trim();
-                                            var administratie = new MS_Dyn_Ax_Administatie() { Id = dataareaid, Bedrijfsnaam = companyname, RecId = companyrec, Database = dbname };
-                                            // The company is the key and its display text the
-                                            // value; the same key added twice throws and drops the
-                                            // rest of that database through the inner catch.
-                                            administraties.Add(administratie, administratie.ToString());
+                                            dbs.Add(dbname);
+                                            while (reader2.Read())
+                                            {
+                                                dataareaid = reader2[0].ToString().Trim();
+                                                companyname = reader2[1].ToString().Trim();
+                                                companyrec = reader2[2].ToString().Trim();
+                                                var administratie = new MS_Dyn_Ax_Administatie() { Id = dataareaid, Bedrijfsnaam = companyname, RecId = companyrec, Database = dbname };
+                                                // The company is the key and its display text the
+                                                // value; the same key added twice throws and drops the
+                                                // rest of that database through the inner catch.
+                                                administraties.Add(administratie, administratie.ToString());
+                                            }
                                         }
                                     }
                                 }
