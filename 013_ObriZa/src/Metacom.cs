@@ -114,12 +114,13 @@ namespace ObriZa
         gettable_ErrorsRow[] Errors = null;
         mat.gettable(SID, formulier.Bedrijf, formulier.Gebruikersnaam, "Lanlerix", "Rekeningtellingen", String.Empty, addfilter, out ResultXml, out success, out Errors);
 
-        // A true success skips this year's rows, logs only the first error and stops the loop, so
-        // later years are not read either. A null success counts as false and the rows are read.
+        // A true success marks a service error: only the first error is logged and the load
+        // stops, so no incomplete balances are exported. A null success counts as false and the
+        // rows are read.
         if (success ?? false)
         {
           Logger.Write(Errors[0].errortext);
-          break;
+          throw new InvalidOperationException(Errors[0].errortext);
         }
         else
         {
