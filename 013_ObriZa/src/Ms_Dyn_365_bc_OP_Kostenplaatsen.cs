@@ -505,56 +505,58 @@ ORDER BY [{0}$G_L Account{1}].[No_], [{0}$G_L Entry{1}].[Global Dimension 1 Code
                     string databasenaam = string.Empty;
                     string relatienr = string.Empty;
 
-                    SqlConnection conn = new System.Data.SqlClient.SqlConnection(GetConnectionString(Server, Database, Username, Password));
-                    if (conn.State == ConnectionState.Closed)
+                    using (SqlConnection conn = new System.Data.SqlClient.SqlConnection(GetConnectionString(Server, Database, Username, Password)))
                     {
-                        conn.Open();
-                    }
-                    string queryTables = @"SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
-                    SqlCommand cmdTables = new SqlCommand(queryTables, conn) { CommandTimeout = SQLTimeout };
-                    var readerTables = cmdTables.ExecuteReader();
-                    List<string> tables = new List<string>();
-                    while (readerTables.Read())
-                    {
-                        string table = readerTables["Name"].ToString().Trim();
-                        if (table.Split('$').Count() == 3)
+                        if (conn.State == ConnectionState.Closed)
                         {
-                            string table2 = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
-                            if (!tables.Contains(table2))
-                                tables.Add(table2);
+                            conn.Open();
                         }
-                    }
-                    readerTables.Close();
-                    SqlCommand cmdBedrijf = new SqlCommand("SELECT * FROM Company", conn) { CommandTimeout = SQLTimeout };
-                    var readerBedrijf = cmdBedrijf.ExecuteReader();
-                    while (readerBedrijf.Read())
-                    {
-                        databasenaam = readerBedrijf["Name"].ToString().Trim();
-                        try
+                        string queryTables = @"SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
+                        SqlCommand cmdTables = new SqlCommand(queryTables, conn) { CommandTimeout = SQLTimeout };
+                        var readerTables = cmdTables.ExecuteReader();
+                        List<string> tables = new List<string>();
+                        while (readerTables.Read())
                         {
-                            relatienr = readerBedrijf["Relatienr_"].ToString().Trim();
+                            string table = readerTables["Name"].ToString().Trim();
+                            if (table.Split('$').Count() == 3)
+                            {
+                                string table2 = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
+                                if (!tables.Contains(table2))
+                                    tables.Add(table2);
+                            }
                         }
-                        catch
+                        readerTables.Close();
+                        SqlCommand cmdBedrijf = new SqlCommand("SELECT * FROM Company", conn) { CommandTimeout = SQLTimeout };
+                        var readerBedrijf = cmdBedrijf.ExecuteReader();
+                        while (readerBedrijf.Read())
                         {
-
-                        }
-                        foreach (var table in tables)
-                        {
+                            databasenaam = readerBedrijf["Name"].ToString().Trim();
                             try
                             {
-                                var nav_bedrijf = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = databasenaam, Database = Database, ExtensionId = table };
-                                string bedrijfsnaam = nav_bedrijf.ToString();
-                                if (tables.Count > 1)
-                                    bedrijfsnaam += " (" + table.Replace("$", "") + ")";
-                                administraties.Add(nav_bedrijf, bedrijfsnaam);
+                                relatienr = readerBedrijf["Relatienr_"].ToString().Trim();
                             }
                             catch
                             {
 
                             }
+                            foreach (var table in tables)
+                            {
+                                try
+                                {
+                                    var nav_bedrijf = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = databasenaam, Database = Database, ExtensionId = table };
+                                    string bedrijfsnaam = nav_bedrijf.ToString();
+                                    if (tables.Count > 1)
+                                        bedrijfsnaam += " (" + table.Replace("$", "") + ")";
+                                    administraties.Add(nav_bedrijf, bedrijfsnaam);
+                                }
+                                catch
+                                {
+
+                                }
+                            }
                         }
+                        readerBedrijf.Close();
                     }
-                    readerBedrijf.Close();
                 }
             }
             catch (Exception ex)
