@@ -77,12 +77,13 @@ namespace ObriZa
 		{
 			get
 			{
-                // Needs the form to exist, because the DSN and login come only from its fields.
-                // Without a user name, the DSN's own login is used.
-                if (string.IsNullOrEmpty(formulier.Gebruikersnaam))
-                    return "DSN=" + formulier.MicrofasDSN + ";";
+                // The DSN and login come only from the form's fields, so the form is created when
+                // needed. Without a user name, the DSN's own login is used.
+                FrmMicrofas form = (FrmMicrofas)Formulier;
+                if (string.IsNullOrEmpty(form.Gebruikersnaam))
+                    return "DSN=" + form.MicrofasDSN + ";";
                 else
-                    return "DSN=" + formulier.MicrofasDSN + ";UID=" + formulier.Gebruikersnaam + ";PWD=" + formulier.Wachtwoord + ";";
+                    return "DSN=" + form.MicrofasDSN + ";UID=" + form.Gebruikersnaam + ";PWD=" + form.Wachtwoord + ";";
 			}
 		}
 
