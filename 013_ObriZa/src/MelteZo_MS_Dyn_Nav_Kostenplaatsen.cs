@@ -359,42 +359,44 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension {3} Code]";
                                     var administration = string.Empty;
 
                                     var cmd = @"SELECT * FROM Company";
-                                    // A new connection per database, which is not disposed.
+                                    // A new connection per database, disposed after use.
                                     // Databases without a Company table, or without access, fail
                                     // here and are only logged.
-                                    var adminConnection = new SqlConnection(GetConnectionString(Server, database, Username, Password));
-                                    if (adminConnection.State == ConnectionState.Closed)
+                                    using (var adminConnection = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
                                     {
-                                        adminConnection.Open();
-                                    }
-
-                                    var adminCommand = new SqlCommand(cmd, adminConnection);
-                                    adminCommand.CommandTimeout = SQLTimeout;
-                                    var adminReader = adminCommand.ExecuteReader();
-
-                                    // Added only after the Company query succeeds, so the database
-                                    // list shows only Navision databases.
-                                    databases.Add(database);
-                                    while (adminReader.Read())
-                                    {
-                                        adminName = adminReader["Name"].ToString().Trim();
-                                        try
+                                        if (adminConnection.State == ConnectionState.Closed)
                                         {
-                                            // Relatienr_ is not a standard column, so it is read
-                                            // defensively. When it is missing, the number from the
-                                            // previous row is kept, because this variable is not
-                                            // reset per row.
-                                            administration = adminReader["Relatienr_"].ToString().Trim();
-                                        }
-                                        catch
-                                        {
-                                            //Do Nothing just let adminstration empty
+                                            adminConnection.Open();
                                         }
 
-                                        var administration2 = new MS_Dyn_Nav_Administatie { AdministratieNummer = administration, Bedrijfsnaam = adminName, Database = database };
-                                        // A company that appears twice as an equal key throws. The
-                                        // catch then skips the rest of that database.
-                                        administraties.Add(administration2, administration2.ToString());
+                                        var adminCommand = new SqlCommand(cmd, adminConnection);
+                                        adminCommand.CommandTimeout = SQLTimeout;
+                                        var adminReader = adminCommand.ExecuteReader();
+
+                                        // Added only after the Company query succeeds, so the database
+                                        // list shows only Navision databases.
+                                        databases.Add(database);
+                                        while (adminReader.Read())
+                                        {
+                                            adminName = adminReader["Name"].ToString().Trim();
+                                            try
+                                            {
+                                                // Relatienr_ is not a standard column, so it is read
+                                                // defensively. When it is missing, the number from the
+                                                // previous row is kept, because this variable is not
+                                                // reset per row.
+                                                administration = adminReader["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch
+                                            {
+                                                //Do Nothing just let adminstration empty
+                                            }
+
+                                            var administration2 = new MS_Dyn_Nav_Administatie { AdministratieNummer = administration, Bedrijfsnaam = adminName, Database = database };
+                                            // A company that appears twice as an equal key throws. The
+                                            // catch then skips the rest of that database.
+                                            administraties.Add(administration2, administration2.ToString());
+                                        }
                                     }
 
                                 }
