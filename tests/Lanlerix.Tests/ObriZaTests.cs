@@ -449,5 +449,25 @@ namespace Lanlerix.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", oud);
             }
         }
+
+        /// <summary>Metacom (Obvedex) whose service answers the balance table with an error row: the preparation stops with
+        /// that error instead of leaving the year without balances.</summary>
+        [Fact]
+        public void ObvedexMetacom_DienstMeldtEenFout_WordtGemeldBijVoorbereiden()
+        {
+            using (Server(out string basis, (verzoek, body) => Tuple.Create(200, "text/xml; charset=utf-8",
+                "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><gettableResponse xmlns=\"urn:metaschema:MetaSchema\">"
+                + "<result/><MetaResultSet><Rekeningtellingen/></MetaResultSet><Errorstatus>true</Errorstatus><Errors><ErrorsRow><errortext>Geen rechten</errortext></ErrorsRow></Errors>"
+                + "</gettableResponse></s:Body></s:Envelope>")))
+            {
+                var koppeling = new Obvedex_Metacom();
+                koppeling.Formulier.Controls.Find("txtURL", true).Single().Text = basis + "Metacom";
+
+                var fout = Assert.ThrowsAny<Exception>(() => koppeling.VoorbereidenInlezen(1, 2024, 3, 2024));
+                Assert.Equal("Geen rechten", fout.Message);
+                koppeling.Formulier.Dispose();
+            }
+        }
+
     }
 }
