@@ -469,5 +469,29 @@ namespace Lanlerix.Tests
             }
         }
 
+        /// <summary>Minox whose balance report answers with a server error: reading fails with that error instead of taking
+        /// in an empty trial balance as if it had been read.</summary>
+        [Fact]
+        public void Minox_SaldibalansGeeftEenFout_WordtNietLeegIngelezen()
+        {
+            using (Server(out string basis, (verzoek, body) =>
+                verzoek.Url.AbsolutePath.EndsWith("/inspect") ? Tuple.Create(200, "application/json", "{\"Linked_Tenants\":[{\"Tenant_Id\":\"7\",\"Name\":\"Kantoor\"}]}")
+                : verzoek.Url.AbsolutePath.EndsWith("/administration") ? Tuple.Create(200, "application/json", "{\"Collection\":[{\"Id\":\"3\",\"Name\":\"Bakker\"}]}")
+                : verzoek.Url.AbsolutePath.EndsWith("/ledger_account") ? Tuple.Create(200, "application/json", "{\"Collection\":[]}")
+                : Tuple.Create(500, "application/json", "")))
+            {
+                var koppeling = new Minox();
+                var scherm = (ObriZa.Forms.FrmMinox)koppeling.Formulier;
+                scherm.Controls.Find("txtUrlMinox", true).Single().Text = basis.TrimEnd('/');
+                scherm.Controls.Find("txtAccessToken", true).Single().Text = "A1";
+                scherm.SettingChanged();
+                Assert.Equal(new[] { "Bakker (7/3)" }, koppeling.Administraties);
+
+                koppeling.Administratie = "Bakker (7/3)";
+                koppeling.VoorbereidenInlezen();
+                Assert.ThrowsAny<WebException>(() => koppeling.Inlezen(3, 2024));
+                scherm.Dispose();
+            }
+        }
     }
 }
