@@ -170,7 +170,8 @@ namespace ObriZa
             // An empty location is handled like "-"; a location that is not found gives an
             // empty result.
             if (administratieSegment != null && rekeningSegment != null &&
-                kostenplaatsSegment != null && kostendragerSegment != null && locatieSegment != null)
+                kostenplaatsSegment != null && kostendragerSegment != null && locatieSegment != null &&
+                !string.IsNullOrEmpty(administratieSegment.Segment) && !string.IsNullOrEmpty(rekeningSegment.Segment))
             {
                 // A "-" choice is swapped for the entity segment, so the query always has a real
                 // column and value set to join on; the values read from it are blanked again when
