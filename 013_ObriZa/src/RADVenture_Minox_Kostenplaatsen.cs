@@ -254,54 +254,56 @@ t1.kostenplaatsnr, t1.kostensoortnr", van.ToString("yyyy-MM-dd"), tot.ToString("
                     sqlBuilder.ConnectTimeout = SQLTimeout;
                     metaBuilder.ConnectTimeout = SQLTimeout;
 
-                    System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(sqlBuilder.ConnectionString);
-                    con.Open();
-                    var cmd = new System.Data.SqlClient.SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    var reader = cmd.ExecuteReader();
-
-                    int nrDatabases = 0;
-                    string strLogging = "gevonden databases: ";
-
-                    while (reader.Read())
+                    using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(sqlBuilder.ConnectionString))
                     {
-                        nrDatabases++;
-                        string databaseNaam = reader[0].ToString();
-                        strLogging += databaseNaam + ", ";
+                        con.Open();
+                        var cmd = new System.Data.SqlClient.SqlCommand("sp_databases", con) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        var reader = cmd.ExecuteReader();
 
-                        if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                                !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                                    !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                                        !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        int nrDatabases = 0;
+                        string strLogging = "gevonden databases: ";
+
+                        while (reader.Read())
                         {
-                            // A database that cannot be opened or has no basgadm table is logged
-                            // and skipped, so other databases on the server do not break the list.
-                            try
-                            {
-                                var administratieNaam = string.Empty;
+                            nrDatabases++;
+                            string databaseNaam = reader[0].ToString();
+                            strLogging += databaseNaam + ", ";
 
-                                metaBuilder.InitialCatalog = databaseNaam;
-                                using (var con2 = new System.Data.SqlClient.SqlConnection(metaBuilder.ConnectionString))
+                            if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                    !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                        !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                            !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                            {
+                                // A database that cannot be opened or has no basgadm table is logged
+                                // and skipped, so other databases on the server do not break the list.
+                                try
                                 {
-                                    if (con2.State == ConnectionState.Closed)
-                                        con2.Open();
-                                    var cmd2 = new System.Data.SqlClient.SqlCommand("SELECT bedrijfsnaam FROM basgadm", con2) { CommandTimeout = SQLTimeout };
-                                    using (var reader2 = cmd2.ExecuteReader())
+                                    var administratieNaam = string.Empty;
+
+                                    metaBuilder.InitialCatalog = databaseNaam;
+                                    using (var con2 = new System.Data.SqlClient.SqlConnection(metaBuilder.ConnectionString))
                                     {
-                                        // If basgadm holds several rows the last one wins. With no rows
-                                        // the name becomes " (database)".
-                                        while (reader2.Read())
+                                        if (con2.State == ConnectionState.Closed)
+                                            con2.Open();
+                                        var cmd2 = new System.Data.SqlClient.SqlCommand("SELECT bedrijfsnaam FROM basgadm", con2) { CommandTimeout = SQLTimeout };
+                                        using (var reader2 = cmd2.ExecuteReader())
                                         {
-                                            administratieNaam = reader2[0].ToString().Trim();
+                                            // If basgadm holds several rows the last one wins. With no rows
+                                            // the name becomes " (database)".
+                                            while (reader2.Read())
+                                            {
+                                                administratieNaam = reader2[0].ToString().Trim();
+                                            }
                                         }
                                     }
-                                }
 
-                                administraties.Add(databaseNaam, string.Format("{0} ({1})", administratieNaam, databaseNaam));
-                            }
-                            catch (Exception exAdm)
-                            {
-                                Logger.Write(exAdm);
+                                    administraties.Add(databaseNaam, string.Format("{0} ({1})", administratieNaam, databaseNaam));
+                                }
+                                catch (Exception exAdm)
+                                {
+                                    Logger.Write(exAdm);
+                                }
                             }
                         }
                     }
