@@ -493,5 +493,37 @@ namespace Lanlerix.Tests
                 scherm.Dispose();
             }
         }
+
+        /// <summary>Inventive per cost centre with journal lines read: the ledger's and the journal's rows without a cost centre
+        /// each keep only their own remainder, so all rows together add up to the account's total.</summary>
+        [Fact]
+        public void InventiveKostenplaatsen_MetJournaalregels_TrektKostenplaatsenPerBronAf()
+        {
+            string regels = " (administratie TEXT, boekjaar INTEGER, periode INTEGER, grootboekrekening TEXT, kostenplaats TEXT, debet INTEGER, credit INTEGER)";
+            string oud = Dsn("Inventive proef", "inventive.db", "CREATE TABLE administratie (code TEXT, omschrijving TEXT)",
+                "CREATE TABLE grootboekrekening (administratie TEXT, code TEXT, omschrijving TEXT)", "CREATE TABLE kostenplaats (code TEXT, omschrijving TEXT)",
+                "CREATE TABLE grootboekregel" + regels, "CREATE TABLE journaalregel" + regels,
+                "INSERT INTO administratie VALUES ('01', 'Bakker')", "INSERT INTO grootboekrekening VALUES ('01', '4000', 'Kosten')", "INSERT INTO kostenplaats VALUES ('K1', 'Kantoor')",
+                "INSERT INTO grootboekregel VALUES ('01', 2024, 1, '4000', 'K1', 600, 0), ('01', 2024, 1, '4000', '', 400, 0)",
+                "INSERT INTO journaalregel VALUES ('01', 2024, 1, '4000', 'K1', 50, 0), ('01', 2024, 1, '4000', '', 150, 0)");
+            try
+            {
+                var koppeling = new Inventive_Kostenplaatsen();
+                var scherm = (ObriZa.Forms.FrmInventive)koppeling.Formulier;
+                scherm.InventiveDSN = "Inventive proef";
+                ((CheckBox)scherm.Controls.Find("cbJournaalregelsInlezen", true).Single()).Checked = true;
+                scherm.SettingChanged();
+                Assert.Equal(new[] { "Bakker (Inventive proef/01)" }, koppeling.Administraties);
+
+                DataTable tabel = Inlezen(koppeling, "Bakker (Inventive proef/01)", 1, 2024);
+
+                Assert.Equal(new[] { ";400;0", ";150;0", "K1;600;0", "K1;50;0" },
+                    tabel.Rows.Cast<DataRow>().Select(r => r["Kostenplaatscode"] + ";" + r["Debet"] + ";" + r["Credit"]));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
     }
 }
