@@ -266,7 +266,7 @@ namespace ObriZa
                     "        ,[G_L Account].[Name] AS [Omschrijving]" +
                     "        ,SUM([{0}$G_L Entry].[Amount]) AS [Saldo] " +
                     "FROM   [{0}$G_L Entry] " +
-                    "JOIN   [G_L Account] ON [{0}$G_L Entry].[G_L Account No_] = [G_L Account].[No_] " +
+                    "JOIN   [{0}$G_L Account] AS [G_L Account] ON [{0}$G_L Entry].[G_L Account No_] = [G_L Account].[No_] " +
                     "WHERE  [{0}$G_L Entry].[Posting Date] >= CASE [G_L Account].[Income_Balance] " +
                     "WHEN 1 THEN [{0}$G_L Entry].[Posting Date] " +
                     "ELSE	CONVERT(Datetime, '{2:yyyy-MM-dd}', 121) END " + 
