@@ -369,7 +369,7 @@ namespace ObriZa
 
             // Defaults to the first entry only when nothing is selected yet, so an existing choice
             // is kept.
-            if (administraties.Count > 0 && String.IsNullOrEmpty(Administratie)) Administratie = administraties.Values.First();
+            if (Administraties.Count > 0 && String.IsNullOrEmpty(Administratie)) Administratie = Administraties.First();
         }
 
         private string GetConnectionString(string server, string database, string username = null, string password = null)
