@@ -441,9 +441,9 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
 
             // Picks a default company only when none is selected yet. Dictionary order is not
             // guaranteed to be sorted.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
