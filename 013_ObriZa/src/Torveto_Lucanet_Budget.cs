@@ -148,14 +148,13 @@ namespace ObriZa
             // the scenario, which the display name alone does not carry in parseable form.
             var aid = administraties.First(a => a.Value.Equals(Administratie)).Key;
 
-            // A key such as "|A|B/Budget" splits on '/' into "|A|B" and "Budget". The scenario is
-            // taken from the part after the last '/'.
+            // A key such as "Db|A|B/Budget" splits on '/' into "Db|A|B" and "Budget". The scenario
+            // is taken from the part after the last '/'.
             var administratieInfo = aid.Split('/').ToList();
             var indexes = administratieInfo.First().Split('|').ToList();
             var scenario = administratieInfo.Last();
-            // The root node has no Index, so every key starts with an empty segment ("|A|B" gives
-            // "", "A", "B"). Dropping it leaves one index per organisation level, starting at
-            // level 1.
+            // Every key starts with the root's segment, the database name ("Db|A|B" gives "Db",
+            // "A", "B"). Dropping it leaves one index per organisation level, starting at level 1.
             indexes.RemoveAt(0);
 
             // Amounts with a 'Credit' balance type are negated, so a positive sum means debit.
@@ -287,10 +286,11 @@ namespace ObriZa
                             {
                                 // Errors are caught per database, so one unreadable database does
                                 // not stop the rest from being listed.
+                                SqlConnection connDB = null;
                                 try
                                 {
                                     connectDB.InitialCatalog = db;
-                                    var connDB = new SqlConnection(connectDB.ConnectionString);
+                                    connDB = new SqlConnection(connectDB.ConnectionString);
                                     if (connDB.State == ConnectionState.Closed)
                                     {
                                         connDB.Open();
@@ -339,7 +339,7 @@ namespace ObriZa
                                         "OrganisationLevel7CI, OrganisationLevel7, " +
                                         "OrganisationLevel8CI, OrganisationLevel8";
                                     var lsl = new List<MaatwerkItem>();
-                                    var root = new MWConsolidatie { Naam = db };
+                                    var root = new MWConsolidatie { Naam = db, Index = db };
                                     cmd = new SqlCommand(sql, connDB) { CommandTimeout = SQLTimeout };
                                     dr = cmd.ExecuteReader();
                                     while (dr.Read())
@@ -387,6 +387,10 @@ namespace ObriZa
                                 catch (Exception e)
                                 {
                                     Logger.Write(e);
+                                }
+                                finally
+                                {
+                                    if (connDB != null) connDB.Close();
                                 }
                             }
                         }
@@ -487,9 +491,8 @@ namespace ObriZa
             {
                 var hetId = consolidati.Index;
                 var hetNaam = consolidati.Naam;
-                // This builds the full path up to the root. The root's Naam (the database name)
-                // comes first in the display name, and its null Index becomes the empty first
-                // segment of the id.
+                // This builds the full path up to the root. The root's Naam and Index (both the
+                // database name) come first in the display name and in the id.
                 for (var ouders = consolidati.Parent; ouders != null; ouders = ouders.Parent)
                 {
                     hetId = ouders.Index + "|" + hetId;
