@@ -171,10 +171,11 @@ namespace ObriZa
 			string sql = sqlSelect;
 			// Parameters are positional, so this order must match the question marks: company,
 			// year, period, currency.
-			var parameters = new List<object> { AdministratieID ?? string.Empty, jaar, periode, formulier.Valuta ?? string.Empty };
+			FrmUnit4Financials instellingen = (FrmUnit4Financials)Formulier;
+			var parameters = new List<object> { AdministratieID ?? string.Empty, jaar, periode, instellingen.Valuta ?? string.Empty };
 
 			// Weergeven per vestiging
-			if (formulier.Vestiging)
+			if (instellingen.Vestiging)
 			{
 				// The key has the form company code, slash, level-1 element code, as built when
 				// the list is filled in branch mode; any other shape yields an empty table.
@@ -202,7 +203,7 @@ namespace ObriZa
 				// The first parameter is only the company part of the key and the fifth restricts
 				// the balances to the chosen level-1 element, so the order must match the
 				// placeholders in the query.
-				parameters = new List<object> { admCode, jaar, periode, formulier.Valuta ?? string.Empty, admElmLvl1 };
+				parameters = new List<object> { admCode, jaar, periode, instellingen.Valuta ?? string.Empty, admElmLvl1 };
 			}
 
 			using (OdbcConnection db = new OdbcConnection(ConnectionString))
