@@ -158,7 +158,7 @@ namespace ObriZa
                 cmd.Parameters.AddWithValue("@cmpcode", (object)AdministratieID ?? string.Empty);
                 cmd.Parameters.AddWithValue("@yr", jaar);
                 cmd.Parameters.AddWithValue("@period", periode);
-                cmd.Parameters.AddWithValue("@curcode", (object)formulier.Valuta ?? string.Empty);
+                cmd.Parameters.AddWithValue("@curcode", (object)((FrmUnit4Financials)Formulier).Valuta ?? string.Empty);
                 var reader = cmd.ExecuteReader();
 
                 while (reader.Read())
