@@ -871,21 +871,23 @@ namespace ObriZa
                             {
                                 string str2 = string.Empty;
                                 sqlConnectionStringBuilder2.InitialCatalog = name;
-                                SqlConnection sqlConnection = new SqlConnection(sqlConnectionStringBuilder2.ConnectionString);
-                                if (sqlConnection.State == ConnectionState.Closed)
+                                using (SqlConnection sqlConnection = new SqlConnection(sqlConnectionStringBuilder2.ConnectionString))
                                 {
-                                    sqlConnection.Open();
+                                    if (sqlConnection.State == ConnectionState.Closed)
+                                    {
+                                        sqlConnection.Open();
+                                    }
+                                    SqlCommand sqlCommand1 = new SqlCommand("SELECT compnyname FROM oadm", sqlConnection);
+                                    sqlCommand1.CommandTimeout = SQLTimeout;
+                                    SqlDataReader sqlDataReader1 = sqlCommand1.ExecuteReader();
+                                    while (sqlDataReader1.Read())
+                                    {
+                                        // If oadm has several rows the last company name wins; with
+                                        // none the name stays empty.
+                                        str2 = sqlDataReader1[0].ToString().Trim();
+                                    }
+                                    administraties.Add(name, string.Format("{0} ({1})", str2, name));
                                 }
-                                SqlCommand sqlCommand1 = new SqlCommand("SELECT compnyname FROM oadm", sqlConnection);
-                                sqlCommand1.CommandTimeout = SQLTimeout;
-                                SqlDataReader sqlDataReader1 = sqlCommand1.ExecuteReader();
-                                while (sqlDataReader1.Read())
-                                {
-                                    // If oadm has several rows the last company name wins; with
-                                    // none the name stays empty.
-                                    str2 = sqlDataReader1[0].ToString().Trim();
-                                }
-                                administraties.Add(name, string.Format("{0} ({1})", str2, name));
                             }
                             catch (Exception ex)
                             {
