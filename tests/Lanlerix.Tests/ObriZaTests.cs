@@ -525,5 +525,28 @@ namespace Lanlerix.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", oud);
             }
         }
+
+        /// <summary>Unas per cost centre through a DSN of unixODBC's odbc.ini on a SQLite database with the package's tables: a period below 13 reads the opening balance plus the periods up to it.</summary>
+        [Fact]
+        public void UnasKostenplaats_PeriodeVoor13_LeestBeginbalansEnPeriodesTotEnMet()
+        {
+            string perioden = string.Join(", ", Enumerable.Range(1, 13).Select(p => "astd" + p.ToString("00") + " REAL, astc" + p.ToString("00") + " REAL"));
+            string oud = Dsn("Unas proef", "unas.db", "CREATE TABLE asdivi (asdivn INTEGER, oms TEXT)", "CREATE TABLE grootb (grbknr TEXT, oms TEXT)", "CREATE TABLE kstpls (kplnr TEXT, kstpl TEXT)",
+                "CREATE TABLE askpdj (asdivk INTEGER, asjaar TEXT, grbknr TEXT, kplnr TEXT, beginb REAL, " + perioden + ")",
+                "INSERT INTO asdivi VALUES (1, 'Noord')", "INSERT INTO grootb VALUES ('0100', 'Kas')", "INSERT INTO kstpls VALUES ('10', 'Winkel')",
+                "INSERT INTO askpdj (asdivk, asjaar, grbknr, kplnr, beginb, astd01, astc01, astd02, astc02, astd03, astc03) VALUES (1, '2024', '0100', '10', 1000, 250.5, 0, 0, 50, 99, 0)");
+            try
+            {
+                var koppeling = new Unas_Kostenplaats();
+                ((ObriZa.Forms.FrmUnas)koppeling.Formulier).UnasDSN = "Unas proef";
+                ((ObriZa.Forms.BaseFormDatabase)koppeling.Formulier).SettingChanged();
+
+                Assert.Equal("Kas;1200.5;0", Rij(Inlezen(koppeling, "1 - Noord", 2, 2024), "0100").Replace(',', '.'));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
     }
 }
