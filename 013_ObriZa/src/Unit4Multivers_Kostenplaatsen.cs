@@ -245,7 +245,7 @@ namespace ObriZa
         {
             string sMelding = (string)null;
             // Only the username is checked; an empty password passes.
-            if (string.IsNullOrEmpty(formulier.Gebruikersnaam))
+            if (string.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : Username))
             {
                 sMelding = "AccountRequiered";
             }
