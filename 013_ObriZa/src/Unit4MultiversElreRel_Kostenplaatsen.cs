@@ -253,7 +253,7 @@ namespace ObriZa
         {
             string sMelding = null;
 
-            if (string.IsNullOrEmpty(this.formulier.Gebruikersnaam))
+            if (string.IsNullOrEmpty(this.formulier != null ? this.formulier.Gebruikersnaam : this.Username))
             {
                 sMelding = "AccountRequiered";
             }
