@@ -213,12 +213,12 @@ namespace ObriZa
 
         /// <summary>
         /// Returns a resource key naming the first missing setting, or null when the settings are
-        /// usable. Reads the form directly, so the form must have been created first.
+        /// usable. Reads the open form, or the stored user name when no form exists.
         /// </summary>
         public override string Validate()
         {
             if (String.IsNullOrEmpty(SettingsDBKoppeling.AgressoODBCDsn)) return "Agresso_ODBC_Requiered";
-            if (String.IsNullOrEmpty(formulier.Gebruikersnaam)) return "AccountRequiered";
+            if (String.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : Username)) return "AccountRequiered";
 
             return null;  
         }
