@@ -213,8 +213,8 @@ namespace ObriZa
             {
                 return "Agresso_ODBC_Requiered";
             }
-            // Throws if Formulier has never been read, because formulier is only created there.
-            if (string.IsNullOrEmpty(this.formulier.Gebruikersnaam))
+            // The open form is checked when present; otherwise the stored user name is checked.
+            if (string.IsNullOrEmpty(this.formulier != null ? this.formulier.Gebruikersnaam : this.Username))
             {
                 return "AccountRequiered";
             }
