@@ -185,7 +185,7 @@ namespace ObriZa
         return "Financials_ODBC_Requiered";
       }
       // Controleer of de gegevens ingevuld zijn
-      else if (String.IsNullOrEmpty(formulier.Gebruikersnaam))
+      else if (String.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : Username))
       {
         return "AccountRequiered";
       }
