@@ -258,7 +258,7 @@ namespace ObriZa
 			{
 				return "Financials_ODBC_Requiered";
 			}
-			else if (string.IsNullOrEmpty(formulier.Gebruikersnaam))
+			else if (string.IsNullOrEmpty(formulier != null ? formulier.Gebruikersnaam : Username))
 			{
 				return "AccountRequiered";
 			}
