@@ -118,6 +118,10 @@ namespace ObriZa
             {
                 // Looks up by display text, so display texts must be unique; without a match the
                 // key is null and DB has no value.
+                if (administraties.Count == 0)
+                {
+                    GetAdministraties();
+                }
                 return administraties.Where(admin => admin.Value.Equals(Administratie)).Select(admin => admin.Key).FirstOrDefault();
             }
         }
