@@ -278,26 +278,27 @@ namespace ObriZa
 								// scan moves on to the next database.
 								try
 								{
-								    var cnnMSDyn = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password));
-
-									if (cnnMSDyn.State == ConnectionState.Closed)
+									using (var cnnMSDyn = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password)))
 									{
-										cnnMSDyn.Open();
-									}
+										if (cnnMSDyn.State == ConnectionState.Closed)
+										{
+											cnnMSDyn.Open();
+										}
 
-                                     var cmdMSDyn = new SqlCommand("SELECT bedrijfsId, bedrijfsNaam, bedrijfsNaamImport FROM dimBedrijf", cnnMSDyn) {CommandTimeout = SQLTimeout};
-									var rdrDyn = cmdMSDyn.ExecuteReader();
-									while (rdrDyn.Read())
-									{
-										// Prefixing the database name keeps the key unique across
-										// databases. A company id that occurs twice in one
-										// database still makes Add throw, and that database is
-										// then logged and skipped by the catch below.
-										var uuid = String.Format("{0}/{1}", databaseNaam, rdrDyn[0].ToString().Trim());
+										var cmdMSDyn = new SqlCommand("SELECT bedrijfsId, bedrijfsNaam, bedrijfsNaamImport FROM dimBedrijf", cnnMSDyn) {CommandTimeout = SQLTimeout};
+										var rdrDyn = cmdMSDyn.ExecuteReader();
+										while (rdrDyn.Read())
+										{
+											// Prefixing the database name keeps the key unique across
+											// databases. A company id that occurs twice in one
+											// database still makes Add throw, and that database is
+											// then logged and skipped by the catch below.
+											var uuid = String.Format("{0}/{1}", databaseNaam, rdrDyn[0].ToString().Trim());
 										
-										var omschrijving = String.Format("{0} ({1})", rdrDyn[1].ToString().Trim(), uuid);
+											var omschrijving = String.Format("{0} ({1})", rdrDyn[1].ToString().Trim(), uuid);
 										
-										administraties.Add(uuid, omschrijving);
+											administraties.Add(uuid, omschrijving);
+										}
 									}
 								}
 								catch (Exception ex)
