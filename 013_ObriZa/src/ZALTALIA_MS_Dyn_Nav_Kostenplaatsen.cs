@@ -267,48 +267,52 @@ namespace ObriZa
                 {
                     // The database list is requested through master, and each user database is
                     // then opened on its own.
-                    SqlConnection cn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    cn.Open();
-                    var cmdDatabases = new SqlCommand("sp_databases", cn) { CommandTimeout = SQLTimeout };
-                    cmdDatabases.CommandType = CommandType.StoredProcedure;
-                    var drDatabases = cmdDatabases.ExecuteReader();
-
-                    while (drDatabases.Read())
+                    using (SqlConnection cn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string databaseName = drDatabases[0].ToString();
-                        // The SQL Server system databases are skipped because they hold no
-                        // dimBedrijf table.
-                        if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        cn.Open();
+                        var cmdDatabases = new SqlCommand("sp_databases", cn) { CommandTimeout = SQLTimeout };
+                        cmdDatabases.CommandType = CommandType.StoredProcedure;
+                        var drDatabases = cmdDatabases.ExecuteReader();
+
+                        while (drDatabases.Read())
                         {
-                            // A database without dimBedrijf, or one that cannot be opened, is
-                            // logged and skipped. The other databases are still listed.
-                            try
+                            string databaseName = drDatabases[0].ToString();
+                            // The SQL Server system databases are skipped because they hold no
+                            // dimBedrijf table.
+                            if (!databaseName.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseName.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseName.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseName.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                var cnDatabase =
-                                    new SqlConnection(GetConnectionString(Server, databaseName, Username, Password));
-                                if (cnDatabase.State == ConnectionState.Closed)
+                                // A database without dimBedrijf, or one that cannot be opened, is
+                                // logged and skipped. The other databases are still listed.
+                                try
                                 {
-                                    cnDatabase.Open();
-                                }
-                                var cmdDimension = new SqlCommand("SELECT bedrijfsId, bedrijfsNaam, bedrijfsNaamImport FROM dimBedrijf", cnDatabase) { CommandTimeout = SQLTimeout };
-                                var drDimensions = cmdDimension.ExecuteReader();
+                                    using (var cnDatabase =
+                                        new SqlConnection(GetConnectionString(Server, databaseName, Username, Password)))
+                                    {
+                                        if (cnDatabase.State == ConnectionState.Closed)
+                                        {
+                                            cnDatabase.Open();
+                                        }
+                                        var cmdDimension = new SqlCommand("SELECT bedrijfsId, bedrijfsNaam, bedrijfsNaamImport FROM dimBedrijf", cnDatabase) { CommandTimeout = SQLTimeout };
+                                        var drDimensions = cmdDimension.ExecuteReader();
 
-                                while (drDimensions.Read())
+                                        while (drDimensions.Read())
+                                        {
+                                            string id = string.Format("{0}/{1}", databaseName, drDimensions[0].ToString().Trim());
+                                            string naam = string.Format("{0} ({1})", drDimensions[1].ToString().Trim(), id);
+                                            // Add throws on a duplicate key. That ends the rows of this
+                                            // database through the inner catch.
+                                            administraties.Add(id, naam);
+                                        }
+                                    }
+
+                                }
+                                catch (Exception ex)
                                 {
-                                    string id = string.Format("{0}/{1}", databaseName, drDimensions[0].ToString().Trim());
-                                    string naam = string.Format("{0} ({1})", drDimensions[1].ToString().Trim(), id);
-                                    // Add throws on a duplicate key. That ends the rows of this
-                                    // database through the inner catch.
-                                    administraties.Add(id, naam);
+                                    Logger.Write(ex);
                                 }
-
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
                             }
                         }
                     }
