@@ -334,55 +334,57 @@ ORDER BY [stagingG_L Account{"$d809cdc6-44fd-485c-b9ed-2841276bbf32"}].[No_], [s
             {
                 if (!string.IsNullOrEmpty(Server))
                 {
-                    SqlConnection took = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    took.Open();
-
-                    SqlCommand cmd = new SqlCommand("sp_databases", took);
-                    cmd.CommandTimeout = SQLTimeout;
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
+                    using (SqlConnection took = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string database = reader[0].ToString();
+                        took.Open();
 
-                        //skip default databases
-                        if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                            && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                            && !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                            && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        SqlCommand cmd = new SqlCommand("sp_databases", took);
+                        cmd.CommandTimeout = SQLTimeout;
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = cmd.ExecuteReader();
+                        while (reader.Read())
                         {
-                            try
+                            string database = reader[0].ToString();
+
+                            //skip default databases
+                            if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                && !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
+                                try
                                 {
-                                    if (conn.State == ConnectionState.Closed)
+                                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
                                     {
-                                        conn.Open();
-                                    }
+                                        if (conn.State == ConnectionState.Closed)
+                                        {
+                                            conn.Open();
+                                        }
 
-                                    SqlCommand cmd1 = new SqlCommand(
-                                        string.Format("SELECT DISTINCT bedrijfsId, [Budget Name] FROM [stagingYear Budget Allocation Line{0}]", "$d809cdc6-44fd-485c-b9ed-2841276bbf32")
-                                        , conn);
+                                        SqlCommand cmd1 = new SqlCommand(
+                                            string.Format("SELECT DISTINCT bedrijfsId, [Budget Name] FROM [stagingYear Budget Allocation Line{0}]", "$d809cdc6-44fd-485c-b9ed-2841276bbf32")
+                                            , conn);
 
-                                    cmd1.CommandTimeout = SQLTimeout;
-                                    SqlDataReader reader1 = cmd1.ExecuteReader();
-                                    while (reader1.Read())
-                                    {
-                                        string key = $"{database}/{reader1[0].ToString().Trim()}/{reader1[1].ToString().Trim()}";
-                                        string value = $"{reader1[1].ToString().Trim()} ({key})";
-                                        // Dictionary.Add throws on a duplicate key. That exception is
-                                        // caught by the per-database handler, so the rest of that
-                                        // database is skipped.
-                                        administraties.Add(key, value);
+                                        cmd1.CommandTimeout = SQLTimeout;
+                                        SqlDataReader reader1 = cmd1.ExecuteReader();
+                                        while (reader1.Read())
+                                        {
+                                            string key = $"{database}/{reader1[0].ToString().Trim()}/{reader1[1].ToString().Trim()}";
+                                            string value = $"{reader1[1].ToString().Trim()} ({key})";
+                                            // Dictionary.Add throws on a duplicate key. That exception is
+                                            // caught by the per-database handler, so the rest of that
+                                            // database is skipped.
+                                            administraties.Add(key, value);
+                                        }
                                     }
                                 }
+                                catch (Exception exc)
+                                {
+                                    Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(exc);
+                                }
                             }
-                            catch (Exception exc)
-                            {
-                                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(exc);
-                            }
-                        }
 
+                        }
                     }
 
 
