@@ -152,7 +152,8 @@ namespace ObriZa
             //haal de start van het voorgaande boekjaar op
             query = @" SELECT kgobj FROM f0012 
                        WHERE  kgitem = 'GLG6'
-                       AND (kgco = '00000' OR kgco = ?)";
+                       AND (kgco = '00000' OR kgco = ?)
+                       ORDER BY kgco DESC";
 
             using (OdbcConnection cn = new OdbcConnection(ConnectionString))
             {
