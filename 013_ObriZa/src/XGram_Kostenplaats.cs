@@ -41,6 +41,7 @@ namespace ObriZa
             {
                 // Credentials are added only when a user is filled in; the password is ignored
                 // without a user.
+                FrmXGram formulier = (FrmXGram)Formulier;
                 string result = "DSN=" + formulier.XGramDSN + ";";
                 if (!string.IsNullOrEmpty(formulier.Gebruiker))
                 {
@@ -275,6 +276,7 @@ namespace ObriZa
         public override string Validate()
         {
             string result = null;
+            FrmXGram formulier = (FrmXGram)Formulier;
             if (string.IsNullOrEmpty(result) && string.IsNullOrEmpty(formulier.XGramDSN))
             {
                 result = "GeenServer";
