@@ -273,7 +273,8 @@ namespace ObriZa
                     // rejected.
                     if (BepaalBoekjaar(jaar, ref exactBoekjaar))
                     {
-                        if (BepaalBoekjaar(jaar, ref exactBoekjaar))
+                        int controleJaar = exactBoekjaar;
+                        if (BepaalBoekjaar(jaar, ref controleJaar))
                         {
                             throw new DBException(null, "StartMaand_Onjuist");
                         }
@@ -304,9 +305,8 @@ namespace ObriZa
                     sqlExec.CommandTimeout = this.SQLTimeout;
                     object tot = sqlExec.ExecuteScalar();
                     // A query with no matching row gives null, and the month-based default below
-                    // then supplies the end date; MAX over no rows gives DBNull, which is not null
-                    // and fails in the parse.
-                    if (tot != null)
+                    // then supplies the end date; so does MAX over no rows, which gives DBNull.
+                    if (tot != null && tot != DBNull.Value)
                         totDat = DateTime.Parse(tot.ToString());
                     cn.Close();
                 }
