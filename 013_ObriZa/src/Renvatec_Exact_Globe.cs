@@ -118,9 +118,8 @@ namespace ObriZa
 
                 // The month filter covers a range that can span years. Example: 11/2022 to 2/2024
                 // takes months 11 and 12 of 2022, all of 2023, and months 1 and 2 of 2024. When
-                // start and end year are the same, the OR of the first and third condition takes
-                // months from the start month on plus months up to the end month, not only the
-                // months in between.
+                // start and end year are the same, only the months from the start month up to the
+                // end month are taken.
                 string sql =
                                     string.Format(@"SELECT t1.[invoice year]
 	                                    , t1.[invoice month]
@@ -159,9 +158,9 @@ namespace ObriZa
                                     LEFT JOIN itemclasses t13 ON t13.classid = 3 AND t13.itemclasscode = t3.[class_03]
                                     LEFT JOIN itemclasses t14 ON t14.classid = 4 AND t14.itemclasscode = t3.[class_04]
                                     LEFT JOIN itemclasses t15 ON t15.classid = 5 AND t15.itemclasscode = t3.[class_05]
-                                    WHERE (t1.[invoice year] = {0} AND t1.[invoice month] >= {1}) 
+                                    WHERE (t1.[invoice year] = {0} AND t1.[invoice month] >= {1} AND ({0} < {2} OR t1.[invoice month] <= {3})) 
                                     OR (t1.[invoice year] > {0} AND t1.[invoice year] < {2}) 
-                                    OR (t1.[invoice year] = {2} AND t1.[invoice month] <= {3})"
+                                    OR (t1.[invoice year] = {2} AND t1.[invoice month] <= {3} AND ({0} < {2} OR t1.[invoice month] >= {1}))"
                                      ,jaarstart, maandstart, jaartm, maandtm);
 
 
