@@ -512,47 +512,49 @@ namespace ObriZa
                                 string recid = String.Empty;
                                 string bedrijfsnaam = String.Empty;
                                 string templateid = String.Empty;
-                                SqlConnection converConn = new SqlConnection(GetConnectionString(Server, database, Username, Password));
-                                if (converConn.State == ConnectionState.Closed)
+                                using (SqlConnection converConn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
                                 {
-                                    converConn.Open();
-                                }
+                                    if (converConn.State == ConnectionState.Closed)
+                                    {
+                                        converConn.Open();
+                                    }
 
-                                SqlCommand converComm = null;
+                                    SqlCommand converComm = null;
 
-                                SqlDataReader converReader = null;
-                                try
-                                {
-                                    // Every non-system database is queried for a LEDGER table. A
-                                    // database without one leaves the reader null, and the Read
-                                    // call below then throws. That exception is caught and logged
-                                    // per database, and the loop moves on to the next one. The
-                                    // database is still added to the database list before the
-                                    // read.
-                                    converComm = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", converConn);
-                                    converComm.CommandTimeout = SQLTimeout;
-                                    converReader = converComm.ExecuteReader();
-                                }
-                                catch
-                                {
-                                    //geen table, ignore
-                                }
+                                    SqlDataReader converReader = null;
+                                    try
+                                    {
+                                        // Every non-system database is queried for a LEDGER table. A
+                                        // database without one leaves the reader null, and the Read
+                                        // call below then throws. That exception is caught and logged
+                                        // per database, and the loop moves on to the next one. The
+                                        // database is still added to the database list before the
+                                        // read.
+                                        converComm = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", converConn);
+                                        converComm.CommandTimeout = SQLTimeout;
+                                        converReader = converComm.ExecuteReader();
+                                    }
+                                    catch
+                                    {
+                                        //geen table, ignore
+                                    }
 
 
-                                databases.Add(database);
+                                    databases.Add(database);
 
-                                while (converReader.Read())
-                                {
-                                    recid = converReader[0].ToString().Trim(); // eerste veld
-                                    bedrijfsnaam = converReader[1].ToString().Trim(); // tweede veld
-                                    templateid = converReader[2].ToString().Trim(); // derde veld
+                                    while (converReader.Read())
+                                    {
+                                        recid = converReader[0].ToString().Trim(); // eerste veld
+                                        bedrijfsnaam = converReader[1].ToString().Trim(); // tweede veld
+                                        templateid = converReader[2].ToString().Trim(); // derde veld
 
-                                    MS_Dyn_Ax_Administatie administratie = new MS_Dyn_Ax_Administatie() { Id = recid, Bedrijfsnaam = bedrijfsnaam, RecId = templateid, Database = database };
-                                    // The dictionary key is the company object itself, and its
-                                    // display text is the value. Administraties and
-                                    // AdministratieID both filter on the database, so the same
-                                    // name in different databases stays separate.
-                                    administraties.Add(administratie, administratie.ToString());
+                                        MS_Dyn_Ax_Administatie administratie = new MS_Dyn_Ax_Administatie() { Id = recid, Bedrijfsnaam = bedrijfsnaam, RecId = templateid, Database = database };
+                                        // The dictionary key is the company object itself, and its
+                                        // display text is the value. Administraties and
+                                        // AdministratieID both filter on the database, so the same
+                                        // name in different databases stays separate.
+                                        administraties.Add(administratie, administratie.ToString());
+                                    }
                                 }
                             }
                             catch (Exception ex)
