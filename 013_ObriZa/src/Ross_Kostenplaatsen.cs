@@ -137,6 +137,13 @@ namespace ObriZa
 
             #endregion
 
+            // Fills the list and opens the connection when the settings form was not confirmed
+            // in this session.
+            if (con == null)
+            {
+                this.GetAdministraties();
+            }
+
             // Haal hier de records op van de ROSS database
             string Administratie = administraties.First(a => a.Value.Equals(this.Administratie)).Key;
             string[] split = Administratie.Split('/');
