@@ -126,7 +126,7 @@ namespace ObriZa
 
             // Valuta 0 sums the debit and credit columns; any other value sums sysdeb and syscred
             // instead.
-            string query = String.Format(@"SELECT t2.actid, t2.acctName, " + (formulier.Valuta == 0 ? "SUM(ISNULL(t1.debit, 0) - ISNULL(t1.credit, 0)) " : "SUM(ISNULL(t1.sysdeb, 0) - ISNULL(t1.syscred, 0)) ") + 
+            string query = String.Format(@"SELECT t2.actid, t2.acctName, " + (((FrmSapB1_SELROBEX)Formulier).Valuta == 0 ? "SUM(ISNULL(t1.debit, 0) - ISNULL(t1.credit, 0)) " : "SUM(ISNULL(t1.sysdeb, 0) - ISNULL(t1.syscred, 0)) ") + 
                                                                       "FROM jdt1 t1 JOIN oact t2 ON t2.acctcode = t1.Account JOIN ofpr t3 ON t3.absentry = t1.finncpriod WHERE (LEFT(t2.actid, 1) IN ('1', '2', '3') AND t3.code <= '{1}') OR (NOT LEFT(t2.actid, 1) IN ('1', '2', '3') AND t3.code >= '{0}' AND t3.code <= '{1}' AND t1.transtype > 0) GROUP BY t2.actid, t2.acctname ORDER BY t2.actid", begin, eind);
 
             using (SqlConnection conn = new SqlConnection(this.ConnectionString))
