@@ -83,10 +83,11 @@ namespace ObriZa
 		private string ConnectionString
 		{
 			// Values are concatenated as they are, so a ';' in any field would change the meaning
-			// of the string. This getter requires the form to exist.
-			get { return "DSN=" + formulier.SapB1HanaDSN + ";" +
-							"UID=" + formulier.Gebruiker + ";" +
-							"PWD=" + formulier.Wachtwoord + ";"; }
+			// of the string. The form is created again if it was never opened or has been closed.
+			get { var form = (ObriZa.Forms.FrmSapB1Hana)Formulier;
+				return "DSN=" + form.SapB1HanaDSN + ";" +
+							"UID=" + form.Gebruiker + ";" +
+							"PWD=" + form.Wachtwoord + ";"; }
 		}
 
 		/// <summary>
