@@ -85,8 +85,9 @@ namespace ObriZa
         {
             get
             {
-                // The credentials come from the form, so this throws when the form is not open.
-                return "DSN=" + formulier.SapB1HanaDSN + ";UID=" + formulier.Gebruiker + ";PWD=" + formulier.Wachtwoord + ";";
+                // The credentials come from the form, which is created again if it has been closed.
+                FrmSapB1Hana form = (FrmSapB1Hana)Formulier;
+                return "DSN=" + form.SapB1HanaDSN + ";UID=" + form.Gebruiker + ";PWD=" + form.Wachtwoord + ";";
             }
         }
 
