@@ -370,16 +370,16 @@ namespace ObriZa
                     datum = datum.AddDays(28 * periode);
                     eind = datum.AddDays(-1);
                     datum = begin.Value;
-                    // The end is then shifted by the start's weekday. Sunday adds 1 day and Friday
-                    // or Saturday add 2. Otherwise it moves by 1 minus the weekday number: Monday
-                    // moves 0 days and Wednesday moves 2 days earlier.
+                    // The end is then shifted by the start's weekday. Sunday adds 1 day, and Friday
+                    // or Saturday move it on to the next Sunday. Otherwise it moves by 1 minus the
+                    // weekday number: Monday moves 0 days and Wednesday moves 2 days earlier.
                     if (datum.DayOfWeek == DayOfWeek.Sunday)
                     {
                         eind = eind.AddDays(1);
                     }
                     else if (datum.DayOfWeek >= DayOfWeek.Friday)
                     {
-                        eind = eind.AddDays(2);
+                        eind = eind.AddDays(8 - (int)datum.DayOfWeek);
                     }
                     else
                     {
