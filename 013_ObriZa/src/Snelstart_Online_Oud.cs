@@ -291,17 +291,17 @@ namespace ObriZa
             {
                 case 13:
                     // Thirteen periods of four weeks: 28 days per period, then moved by weekday.
-                    // For example, a Monday start with periode 1 gives begin + 27 − 1 = begin + 26
-                    // days.
+                    // For example, a Monday start with periode 1 gives begin + 28 − 1 + 0 = begin +
+                    // 27 days, a Sunday.
                     eindjaar = begin.Value.AddDays(4 * 7 * periode);
                     enddate = eindjaar.AddDays(-1);
                     if (begin.Value.DayOfWeek == DayOfWeek.Sunday)
                         enddate = enddate.AddDays(1);
                     else
                         if (begin.Value.DayOfWeek >= DayOfWeek.Thursday)
-                            enddate = enddate.AddDays(3);
+                            enddate = enddate.AddDays(8 - (int)begin.Value.DayOfWeek);
                         else
-                            enddate = enddate.AddDays(DayOfWeek.Sunday - begin.Value.DayOfWeek);
+                            enddate = enddate.AddDays(1 - (int)begin.Value.DayOfWeek);
                     break;
                 case 4:
                     // Four quarters. For example, a start of 2021-04-01 with periode 2 gives
