@@ -323,7 +323,7 @@ namespace ObriZa
 					if (d.DayOfWeek == DayOfWeek.Sunday)
 						result = result.AddDays(1);
 					else if (begin.Value.DayOfWeek >= DayOfWeek.Friday)
-						result = result.AddDays(3);
+						result = result.AddDays(8 - (int)begin.Value.DayOfWeek);
 					else
 						result = result.AddDays(1 - ((int)begin.Value.DayOfWeek));
 
