@@ -166,9 +166,8 @@ namespace ObriZa
 
         public override DataTable Inlezen(int periode, int jaar)
         {
-            // Formulier must have been requested first, because this reads the datasource from the
-            // form field, which is null until then.
-            switch (formulier.Datasource)
+            // Without a form the stored datasource setting is used.
+            switch (formulier?.Datasource ?? SettingsDBKoppeling.SnelstartDatasource)
             {
                 case SnelstartDatasource.SQLServer:
                     return InlezenSQL(periode, jaar);
@@ -204,7 +203,7 @@ namespace ObriZa
             administraties.Clear();
             // Each .mdb file in the folder counts as one administration, shown without its
             // extension.
-            if (formulier.Datasource == SnelstartDatasource.Access)
+            if ((formulier?.Datasource ?? SettingsDBKoppeling.SnelstartDatasource) == SnelstartDatasource.Access)
             {
                 if (!string.IsNullOrEmpty(SettingsDBKoppeling.SnelstartAdminstratieMap))
                 {
@@ -219,7 +218,7 @@ namespace ObriZa
                     }
                 }
             }
-            else if( formulier.Datasource == SnelstartDatasource.SQLServer)
+            else if( formulier != null && formulier.Datasource == SnelstartDatasource.SQLServer)
             {
                 // After a failed connection AllowConnect is set to false, so later refreshes do
                 // not connect again until the form allows it.
