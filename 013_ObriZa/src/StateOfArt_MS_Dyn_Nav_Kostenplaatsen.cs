@@ -318,10 +318,10 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
                     drSALDO.Close();
 
                     // This query sums only entries with a non-midnight time on the closing
-                    // account. Its bound is strictly before the day preceding the period start, so
-                    // it ends one day earlier than the main query. The rows have no cost centre
-                    // and are appended after the grouped rows.
-                    sqlSALDO = String.Format(@"SELECT [{0}$G_L Entry].[G_L Account No_]        ,[{0}$G_L Account].[Name]        ,SUM([{0}$G_L Entry].Amount) FROM   [{0}$G_L Entry] WITH (NOLOCK) JOIN   [{0}$G_L Account] WITH (NOLOCK) ON [{0}$G_L Entry].[G_L Account No_] = [{0}$G_L Account].[No_] WHERE  [{0}$G_L Entry].[G_L Account No_] = @grootboeknr       AND [{0}$G_L Entry].[Posting Date] < CONVERT(Datetime, '{1:yyyy-MM-dd}', 121)        AND DATEPART(hh, [{0}$G_L Entry].[Posting Date]) <> 0 GROUP BY [{0}$G_L Entry].[G_L Account No_], [{0}$G_L Account].[Name]", AdministratieID.BedrijfsnaamDB, startPeriode.Value.AddDays(-1));
+                    // account. Its bound is the end of the day preceding the period start, as in
+                    // the main query. The rows have no cost centre and are appended after the
+                    // grouped rows.
+                    sqlSALDO = String.Format(@"SELECT [{0}$G_L Entry].[G_L Account No_]        ,[{0}$G_L Account].[Name]        ,SUM([{0}$G_L Entry].Amount) FROM   [{0}$G_L Entry] WITH (NOLOCK) JOIN   [{0}$G_L Account] WITH (NOLOCK) ON [{0}$G_L Entry].[G_L Account No_] = [{0}$G_L Account].[No_] WHERE  [{0}$G_L Entry].[G_L Account No_] = @grootboeknr       AND [{0}$G_L Entry].[Posting Date] < DATEADD(day, 1, CONVERT(Datetime, '{1:yyyy-MM-dd}', 121))        AND DATEPART(hh, [{0}$G_L Entry].[Posting Date]) <> 0 GROUP BY [{0}$G_L Entry].[G_L Account No_], [{0}$G_L Account].[Name]", AdministratieID.BedrijfsnaamDB, startPeriode.Value.AddDays(-1));
 
                     cmdSALDO = new SqlCommand(sqlSALDO, conn) { CommandTimeout = SQLTimeout };
                     cmdSALDO.Parameters.AddWithValue("@grootboeknr", grootboekrekeningNrCloseEnde);
@@ -441,7 +441,7 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
             }
 
             // The first company found is preselected only when none has been chosen yet.
-            if (administraties.Count > 0 && String.IsNullOrEmpty(Administratie)) Administratie = administraties.Values.First();
+            if (administraties.Count > 0 && String.IsNullOrEmpty(Administratie)) Administratie = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault();
         }
 
         private string GetConnectionString(string server, string database, string username = null, string password = null)
