@@ -372,7 +372,7 @@ ORDER BY [{0}$G_L Account].[No_]", AdministratieID.BedrijfsnaamDB, startDatum.Va
 			// Defaults to the first listed company when none is selected yet.
 			if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
 			{
-				Administratie = administraties.Values.First();
+				Administratie = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault();
 			}
 		}
 
