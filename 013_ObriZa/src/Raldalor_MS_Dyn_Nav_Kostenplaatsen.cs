@@ -411,7 +411,7 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 2 Code]", Ad
             if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
                 //set the first administration as default administration
-                Administratie = administraties.Values.First();
+                Administratie = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault();
             }
         }
 
