@@ -455,7 +455,7 @@ namespace ObriZa
             // Dictionary order is not guaranteed to be insertion order.
             if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault();
             }
         }
 
