@@ -574,7 +574,7 @@ namespace ObriZa
 
             // When no company has been chosen yet, the first one found is preselected.
             if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
-                Administratie = administraties.Values.First();
+                Administratie = administraties.Where(admin => admin.Key.Database.Equals(Database)).Select(admin => admin.Value).FirstOrDefault();
         }
 
         private string GetConnectionString(string server, string database, string username = null, string password = null)
