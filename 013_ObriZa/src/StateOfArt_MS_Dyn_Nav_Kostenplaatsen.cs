@@ -367,71 +367,75 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
                 if (!String.IsNullOrEmpty(Server))
                 {
                     // Administraties ophalen. 
-                    SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    conn.Open();
-
-                    SqlCommand cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-
-                    SqlDataReader dr = cmd.ExecuteReader();
-
-                    List<string> dbs = new List<string>();
-
-                    while (dr.Read())
+                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string databaseNaam = dr[0].ToString();
-                        // The SQL Server system databases are skipped. Any other database without
-                        // a Company table fails inside the inner try, is logged, and is left out
-                        // of the database list, because the Add below runs only after the query
-                        // succeeds.
-                        if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        conn.Open();
+
+                        SqlCommand cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+
+                        SqlDataReader dr = cmd.ExecuteReader();
+
+                        List<string> dbs = new List<string>();
+
+                        while (dr.Read())
                         {
-                            try
+                            string databaseNaam = dr[0].ToString();
+                            // The SQL Server system databases are skipped. Any other database without
+                            // a Company table fails inside the inner try, is logged, and is left out
+                            // of the database list, because the Add below runs only after the query
+                            // succeeds.
+                            if (!databaseNaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseNaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseNaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databaseNaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string administratieNaam = String.Empty;
-                                string AdministratieNummer = String.Empty;
-                                // Company tabel uitlezen
-                                SqlConnection connCompany = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password));
-                                if (connCompany.State == ConnectionState.Closed) connCompany.Open();
-
-                                SqlCommand cmdCompany = new SqlCommand("SELECT * FROM Company", connCompany) { CommandTimeout = SQLTimeout };
-                                SqlDataReader drCompany = cmdCompany.ExecuteReader();
-
-                                dbs.Add(databaseNaam);
-                                while (drCompany.Read())
+                                try
                                 {
-                                    administratieNaam = drCompany["Name"].ToString().Trim();
-                                    // The Relatienr_ column may not exist in every database. A
-                                    // missing column leaves the number from the previous company
-                                    // or the empty default.
-                                    try
+                                    string administratieNaam = String.Empty;
+                                    string AdministratieNummer = String.Empty;
+                                    // Company tabel uitlezen
+                                    using (SqlConnection connCompany = new SqlConnection(GetConnectionString(Server, databaseNaam, Username, Password)))
                                     {
-                                        AdministratieNummer = drCompany["Relatienr_"].ToString().Trim();
-                                    }
-                                    catch
-                                    {
-                                    }
-                                    var administratie = new MS_Dyn_Nav_Administatie
-                                    {
-                                        AdministratieNummer = AdministratieNummer,
-                                        Bedrijfsnaam = administratieNaam,
-                                        Database = databaseNaam
-                                    };
+                                        if (connCompany.State == ConnectionState.Closed) connCompany.Open();
 
-                                    administraties.Add(administratie, administratie.ToString());
+                                        SqlCommand cmdCompany = new SqlCommand("SELECT * FROM Company", connCompany) { CommandTimeout = SQLTimeout };
+                                        SqlDataReader drCompany = cmdCompany.ExecuteReader();
+
+                                        dbs.Add(databaseNaam);
+                                        while (drCompany.Read())
+                                        {
+                                            administratieNaam = drCompany["Name"].ToString().Trim();
+                                            // The Relatienr_ column may not exist in every database. A
+                                            // missing column leaves the number from the previous company
+                                            // or the empty default.
+                                            try
+                                            {
+                                                AdministratieNummer = drCompany["Relatienr_"].ToString().Trim();
+                                            }
+                                            catch
+                                            {
+                                            }
+                                            var administratie = new MS_Dyn_Nav_Administatie
+                                            {
+                                                AdministratieNummer = AdministratieNummer,
+                                                Bedrijfsnaam = administratieNaam,
+                                                Database = databaseNaam
+                                            };
+
+                                            administraties.Add(administratie, administratie.ToString());
+                                        }
+                                    }
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
                                 }
                             }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
-                            }
                         }
-                    }
 
-                    formulier.Databases = dbs;
+                        formulier.Databases = dbs;
+                    }
                 }
             }
             catch (Exception ex)
