@@ -227,58 +227,60 @@ namespace ObriZa
                     }
                     sqlConnectionBuilder.ConnectTimeout = SQLTimeout;
                     sqlConnectionBuilderCommon.ConnectTimeout = SQLTimeout;
-                    SqlConnection sqlConnectionMaster = new SqlConnection(sqlConnectionBuilder.ConnectionString);
-                    sqlConnectionMaster.Open();
+                    using (SqlConnection sqlConnectionMaster = new SqlConnection(sqlConnectionBuilder.ConnectionString))
+                    {
+                        sqlConnectionMaster.Open();
 
-                    SqlCommand dataBases = new SqlCommand("sp_databases", sqlConnectionMaster)
-                    {
-                        CommandTimeout = SQLTimeout
-                    };
-                    dataBases.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = dataBases.ExecuteReader();
-                    int i = 0;
-                    string log1 = "gevonden databases: ";
-                    while (reader.Read())
-                    {
-                        i++;
-                        var database = reader[0].ToString();
-                        log1 += database + ", ";
-                        // System databases are skipped; the other databases are probed for an oadm
-                        // table.
-                        if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !database.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        SqlCommand dataBases = new SqlCommand("sp_databases", sqlConnectionMaster)
                         {
-                            // A database without oadm or access fails here, is logged and skipped,
-                            // so the others are still listed.
-                            try
+                            CommandTimeout = SQLTimeout
+                        };
+                        dataBases.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = dataBases.ExecuteReader();
+                        int i = 0;
+                        string log1 = "gevonden databases: ";
+                        while (reader.Read())
+                        {
+                            i++;
+                            var database = reader[0].ToString();
+                            log1 += database + ", ";
+                            // System databases are skipped; the other databases are probed for an oadm
+                            // table.
+                            if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !database.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string naam = string.Empty;
-
-                                sqlConnectionBuilderCommon.InitialCatalog = database;
-                                using (var sqlConnectionDatabase = new SqlConnection(sqlConnectionBuilderCommon.ConnectionString))
+                                // A database without oadm or access fails here, is logged and skipped,
+                                // so the others are still listed.
+                                try
                                 {
-                                    if (sqlConnectionDatabase.State == System.Data.ConnectionState.Closed)
+                                    string naam = string.Empty;
+
+                                    sqlConnectionBuilderCommon.InitialCatalog = database;
+                                    using (var sqlConnectionDatabase = new SqlConnection(sqlConnectionBuilderCommon.ConnectionString))
                                     {
-                                        sqlConnectionDatabase.Open();
+                                        if (sqlConnectionDatabase.State == System.Data.ConnectionState.Closed)
+                                        {
+                                            sqlConnectionDatabase.Open();
+                                        }
+                                        SqlCommand getNameCommand = new SqlCommand("SELECT compnyname FROM oadm", sqlConnectionDatabase)
+                                        {
+                                            CommandTimeout = SQLTimeout
+                                        };
+                                        SqlDataReader check = getNameCommand.ExecuteReader();
+                                        // When oadm has several rows, the last name read wins.
+                                        while (check.Read())
+                                        {
+                                            naam = check[0].ToString().Trim();
+                                        }
                                     }
-                                    SqlCommand getNameCommand = new SqlCommand("SELECT compnyname FROM oadm", sqlConnectionDatabase)
-                                    {
-                                        CommandTimeout = SQLTimeout
-                                    };
-                                    SqlDataReader check = getNameCommand.ExecuteReader();
-                                    // When oadm has several rows, the last name read wins.
-                                    while (check.Read())
-                                    {
-                                        naam = check[0].ToString().Trim();
-                                    }
+                                    administraties.Add(database, string.Format("{0} ({1})", naam, database));
                                 }
-                                administraties.Add(database, string.Format("{0} ({1})", naam, database));
-                            }
-                            catch (Exception igex)
-                            {
-                                Logger.Write(igex);
+                                catch (Exception igex)
+                                {
+                                    Logger.Write(igex);
+                                }
                             }
                         }
                     }
