@@ -256,53 +256,55 @@ namespace ObriZa
                     builder.ConnectTimeout = SQLTimeout;
                     builder1.ConnectTimeout = SQLTimeout;
 
-                    var conn = new SqlConnection(builder.ConnectionString);
-                    conn.Open();
-
-                    SqlCommand command = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
-                    command.CommandType = System.Data.CommandType.StoredProcedure;
-                    SqlDataReader reader = command.ExecuteReader();
-                    int i = 0;
-                    string db = "gevonden databases: ";
-                    while (reader.Read())
+                    using (var conn = new SqlConnection(builder.ConnectionString))
                     {
-                        i++;
-                        string databasename = reader[0].ToString();
-                        db += databasename + ", ";
-                        // The system databases are skipped; the counter and the name list in db
-                        // are filled but not used further.
-                        if (!databasename.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databasename.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !databasename.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databasename.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        conn.Open();
+
+                        SqlCommand command = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
+                        command.CommandType = System.Data.CommandType.StoredProcedure;
+                        SqlDataReader reader = command.ExecuteReader();
+                        int i = 0;
+                        string db = "gevonden databases: ";
+                        while (reader.Read())
                         {
-                            try
+                            i++;
+                            string databasename = reader[0].ToString();
+                            db += databasename + ", ";
+                            // The system databases are skipped; the counter and the name list in db
+                            // are filled but not used further.
+                            if (!databasename.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databasename.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !databasename.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databasename.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string companyname = string.Empty;
-                                builder1.InitialCatalog = databasename;
-                                using (var conn1 = new SqlConnection(builder1.ConnectionString))
+                                try
                                 {
-                                    if (conn1.State == System.Data.ConnectionState.Closed)
+                                    string companyname = string.Empty;
+                                    builder1.InitialCatalog = databasename;
+                                    using (var conn1 = new SqlConnection(builder1.ConnectionString))
                                     {
-                                        conn1.Open();
-                                    }
-                                    SqlCommand command1 = new SqlCommand("SELECT compnyname FROM oadm", conn1) { CommandTimeout = SQLTimeout };
-                                    using (SqlDataReader reader1 = command1.ExecuteReader())
-                                    {
-                                        // If oadm holds more than one row, the last one read gives the
-                                        // company name.
-                                        while (reader1.Read())
+                                        if (conn1.State == System.Data.ConnectionState.Closed)
                                         {
-                                            companyname = reader1[0].ToString().Trim();
+                                            conn1.Open();
+                                        }
+                                        SqlCommand command1 = new SqlCommand("SELECT compnyname FROM oadm", conn1) { CommandTimeout = SQLTimeout };
+                                        using (SqlDataReader reader1 = command1.ExecuteReader())
+                                        {
+                                            // If oadm holds more than one row, the last one read gives the
+                                            // company name.
+                                            while (reader1.Read())
+                                            {
+                                                companyname = reader1[0].ToString().Trim();
+                                            }
                                         }
                                     }
-                                }
 
-                                // The name of the database is added to the display text, so two
-                                // companies with the same name each show as a separate entry.
-                                administraties.Add(databasename, string.Format("{0} ({1})", companyname, databasename));
-                            }
-                            catch (Exception ex)
-                            {
-                                Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                                    // The name of the database is added to the display text, so two
+                                    // companies with the same name each show as a separate entry.
+                                    administraties.Add(databasename, string.Format("{0} ({1})", companyname, databasename));
+                                }
+                                catch (Exception ex)
+                                {
+                                    Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                                }
                             }
                         }
                     }
