@@ -324,76 +324,78 @@ namespace ObriZa
                     connectionStringBuilderWerk.ConnectTimeout = this.SQLTimeout;
                     // Maak een connectie met de Sql Server met zoekparameters die de gebruiker heeft opgegeven in het
                     // Inloggenformulier.
-                    var conn = new SqlConnection(connectionStringBuilderMaster.ConnectionString);
-                    conn.Open();
-
-                    // Maak een query aan die de gebruiker, met behulp de opgegeven informatie, naar alle databases vraagt
-                    // op de Sql-server.
-                    var cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = this.SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-
-                    var dr = cmd.ExecuteReader();
-
-                    // i and s only collect counts and names. Nothing below reads them.
-                    var i = 0;
-                    var s = "gevonden databases: ";
-
-                    // Zolang de leesopdracht data meeneemt, resulteert het in de namen van de databases op de Sql-server
-                    while (dr.Read())
+                    using (var conn = new SqlConnection(connectionStringBuilderMaster.ConnectionString))
                     {
-                        i++;
+                        conn.Open();
 
-                        // Sla de databasenaam op
-                        var databasenaam = dr[0].ToString();
+                        // Maak een query aan die de gebruiker, met behulp de opgegeven informatie, naar alle databases vraagt
+                        // op de Sql-server.
+                        var cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = this.SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
 
-                        // Voeg deze aan de gevonden databasenaam toe
-                        s += databasenaam + ", ";
+                        var dr = cmd.ExecuteReader();
 
-                        // Sla de werkelijke databases op in de lijst met administraties; voer geen administraties op in de
-                        // beschermde systeemdatabases
-                        // van Sql Server
-                        if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                            && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                            && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                            && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        // i and s only collect counts and names. Nothing below reads them.
+                        var i = 0;
+                        var s = "gevonden databases: ";
+
+                        // Zolang de leesopdracht data meeneemt, resulteert het in de namen van de databases op de Sql-server
+                        while (dr.Read())
                         {
-                            // Lees de bedrijfsnaam uit de tabel oadm van deze database; lukt dat niet dan is het
-                            // geen Sap-administratie en wordt de fout gelogd
-                            try
+                            i++;
+
+                            // Sla de databasenaam op
+                            var databasenaam = dr[0].ToString();
+
+                            // Voeg deze aan de gevonden databasenaam toe
+                            s += databasenaam + ", ";
+
+                            // Sla de werkelijke databases op in de lijst met administraties; voer geen administraties op in de
+                            // beschermde systeemdatabases
+                            // van Sql Server
+                            if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                var administratienaam = string.Empty;
-
-                                // Maak een connectie met de Sql Server met zoekparameters die de gebruiker heeft opgegeven in het
-                                // Inloggenformulier.
-
-                                connectionStringBuilderWerk.InitialCatalog = databasenaam;
-
-                                using (var conn2 = new SqlConnection(connectionStringBuilderWerk.ConnectionString))
+                                // Lees de bedrijfsnaam uit de tabel oadm van deze database; lukt dat niet dan is het
+                                // geen Sap-administratie en wordt de fout gelogd
+                                try
                                 {
-                                    // A new connection is always closed here, so it is always opened.
-                                    if (conn2.State == ConnectionState.Closed)
-                                    {
-                                        conn2.Open();
-                                    }
+                                    var administratienaam = string.Empty;
 
-                                    // Maak een query aan die de bedrijfsnaam van de administratie opvraagt
-                                    var cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = this.SQLTimeout };
-                                    using (var dr2 = cmd2.ExecuteReader())
+                                    // Maak een connectie met de Sql Server met zoekparameters die de gebruiker heeft opgegeven in het
+                                    // Inloggenformulier.
+
+                                    connectionStringBuilderWerk.InitialCatalog = databasenaam;
+
+                                    using (var conn2 = new SqlConnection(connectionStringBuilderWerk.ConnectionString))
                                     {
-                                        // Zolang de leesopdracht data meeneemt, resulteert het in de bedrijfsnaam
-                                        while (dr2.Read())
+                                        // A new connection is always closed here, so it is always opened.
+                                        if (conn2.State == ConnectionState.Closed)
                                         {
-                                            administratienaam = dr2[0].ToString().Trim();
+                                            conn2.Open();
+                                        }
+
+                                        // Maak een query aan die de bedrijfsnaam van de administratie opvraagt
+                                        var cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = this.SQLTimeout };
+                                        using (var dr2 = cmd2.ExecuteReader())
+                                        {
+                                            // Zolang de leesopdracht data meeneemt, resulteert het in de bedrijfsnaam
+                                            while (dr2.Read())
+                                            {
+                                                administratienaam = dr2[0].ToString().Trim();
+                                            }
                                         }
                                     }
-                                }
 
-                                // Voeg deze database met administratienaam toe aan de lijst met administraties
-                                this.administraties.Add(databasenaam, string.Format("{0} ({1})", administratienaam, databasenaam));
-                            }
-                            catch (Exception exception)
-                            {
-                                Logger.Write(exception);
+                                    // Voeg deze database met administratienaam toe aan de lijst met administraties
+                                    this.administraties.Add(databasenaam, string.Format("{0} ({1})", administratienaam, databasenaam));
+                                }
+                                catch (Exception exception)
+                                {
+                                    Logger.Write(exception);
+                                }
                             }
                         }
                     }
