@@ -214,48 +214,50 @@ namespace ObriZa
                     builder.ConnectTimeout = SQLTimeout;
                     builder2.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection conn = new SqlConnection(builder.ConnectionString);
-                    conn.Open();
-                    SqlCommand cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
+                    using (SqlConnection conn = new SqlConnection(builder.ConnectionString))
                     {
-                        string databasenaam = reader[0].ToString();
-                        // System databases are skipped because they hold no company data.
-                        if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                            && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                            && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                            && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        conn.Open();
+                        SqlCommand cmd = new SqlCommand("sp_databases", conn) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = cmd.ExecuteReader();
+                        while (reader.Read())
                         {
-                            // A database without an oadm table fails only this item. The error is
-                            // logged and that database is left out of the list.
-                            try
+                            string databasenaam = reader[0].ToString();
+                            // System databases are skipped because they hold no company data.
+                            if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string omschrijving = string.Empty;
-                                builder2.InitialCatalog = databasenaam;
-                                using (SqlConnection conn2 = new SqlConnection(builder2.ConnectionString))
+                                // A database without an oadm table fails only this item. The error is
+                                // logged and that database is left out of the list.
+                                try
                                 {
-                                    if (conn2.State == ConnectionState.Closed)
+                                    string omschrijving = string.Empty;
+                                    builder2.InitialCatalog = databasenaam;
+                                    using (SqlConnection conn2 = new SqlConnection(builder2.ConnectionString))
                                     {
-                                        conn2.Open();
+                                        if (conn2.State == ConnectionState.Closed)
+                                        {
+                                            conn2.Open();
+                                        }
+                                        SqlCommand cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = SQLTimeout };
+                                        SqlDataReader reader2 = cmd2.ExecuteReader();
+                                        // If oadm has several rows, the last name read is used; if it has
+                                        // none, the name stays empty.
+                                        while (reader2.Read())
+                                        {
+                                            omschrijving = reader2[0].ToString().Trim();
+                                        }
                                     }
-                                    SqlCommand cmd2 = new SqlCommand("SELECT compnyname FROM oadm", conn2) { CommandTimeout = SQLTimeout };
-                                    SqlDataReader reader2 = cmd2.ExecuteReader();
-                                    // If oadm has several rows, the last name read is used; if it has
-                                    // none, the name stays empty.
-                                    while (reader2.Read())
-                                    {
-                                        omschrijving = reader2[0].ToString().Trim();
-                                    }
+                                    // The display name includes the database name, which keeps it
+                                    // unique even when two companies share a name.
+                                    administraties.Add(databasenaam, string.Format("{0} ({1})", omschrijving, databasenaam));
                                 }
-                                // The display name includes the database name, which keeps it
-                                // unique even when two companies share a name.
-                                administraties.Add(databasenaam, string.Format("{0} ({1})", omschrijving, databasenaam));
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
                     }
