@@ -363,86 +363,88 @@ namespace ObriZa
             {
                 if (!string.IsNullOrEmpty(Server))
                 {
-                    SqlConnection myConn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    myConn.Open();
-                    SqlCommand myCommand = new SqlCommand("sp_databases", myConn) { CommandTimeout = SQLTimeout };
-                    myCommand.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader myReader = myCommand.ExecuteReader();
-                    var databases = new List<string>();
-
-                    while (myReader.Read())
+                    using (SqlConnection myConn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        string database = myReader[0].ToString();
+                        myConn.Open();
+                        SqlCommand myCommand = new SqlCommand("sp_databases", myConn) { CommandTimeout = SQLTimeout };
+                        myCommand.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader myReader = myCommand.ExecuteReader();
+                        var databases = new List<string>();
 
-                        // System databases are skipped. Every other database is probed for a
-                        // LEDGER table, and failures per database are only logged, so one
-                        // unreadable database does not stop the scan.
-                        if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                            && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                            && !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                            && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
-                            try
-                            {
-                                string recId = string.Empty;
-                                string bedrijfsnaam = string.Empty;
-                                string appCode = string.Empty;
+                        while (myReader.Read())
+                        {
+                            string database = myReader[0].ToString();
 
-                                using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
+                            // System databases are skipped. Every other database is probed for a
+                            // LEDGER table, and failures per database are only logged, so one
+                            // unreadable database does not stop the scan.
+                            if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                && !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                                try
                                 {
+                                    string recId = string.Empty;
+                                    string bedrijfsnaam = string.Empty;
+                                    string appCode = string.Empty;
 
-                                    if (conn.State == ConnectionState.Closed)
+                                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
                                     {
-                                        conn.Open();
-                                    }
 
-                                    SqlCommand myCommand2 = null;
-                                    SqlDataReader myReader2 = null;
-                                    
-                                    try
-                                    {
-                                        myCommand2 = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", conn) { CommandTimeout = SQLTimeout };
-                                        myReader2 = myCommand2.ExecuteReader();
-                                    }
-                                    catch
-                                    {
-                                    
-                                    }
-
-                                    // The database is added to the form's list before its ledgers are
-                                    // read. If the LEDGER query failed, myReader2 is null, Read
-                                    // throws, and the exception is logged by the catch below.
-                                    databases.Add(database);
-
-                                    while (myReader2.Read())
-                                    {
-                                        recId = myReader2[0].ToString().Trim(); 
-                                        bedrijfsnaam = myReader2[1].ToString().Trim();
-                                        appCode = myReader2[2].ToString().Trim();
-
-                                        var administratie = new MS_Dyn_Ax_Administatie
+                                        if (conn.State == ConnectionState.Closed)
                                         {
-                                            Id = recId,
-                                            Bedrijfsnaam = bedrijfsnaam,
-                                            RecId = appCode,
-                                            Database = database
-                                        };
+                                            conn.Open();
+                                        }
 
-                                        // The display string is the dictionary value, and selection
-                                        // matches on it. Adding the same key twice throws into the
-                                        // catch below, which skips the rest of that database.
-                                        administraties.Add(administratie, administratie.ToString());
+                                        SqlCommand myCommand2 = null;
+                                        SqlDataReader myReader2 = null;
+                                    
+                                        try
+                                        {
+                                            myCommand2 = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", conn) { CommandTimeout = SQLTimeout };
+                                            myReader2 = myCommand2.ExecuteReader();
+                                        }
+                                        catch
+                                        {
+                                    
+                                        }
+
+                                        // The database is added to the form's list before its ledgers are
+                                        // read. If the LEDGER query failed, myReader2 is null, Read
+                                        // throws, and the exception is logged by the catch below.
+                                        databases.Add(database);
+
+                                        while (myReader2.Read())
+                                        {
+                                            recId = myReader2[0].ToString().Trim(); 
+                                            bedrijfsnaam = myReader2[1].ToString().Trim();
+                                            appCode = myReader2[2].ToString().Trim();
+
+                                            var administratie = new MS_Dyn_Ax_Administatie
+                                            {
+                                                Id = recId,
+                                                Bedrijfsnaam = bedrijfsnaam,
+                                                RecId = appCode,
+                                                Database = database
+                                            };
+
+                                            // The display string is the dictionary value, and selection
+                                            // matches on it. Adding the same key twice throws into the
+                                            // catch below, which skips the rest of that database.
+                                            administraties.Add(administratie, administratie.ToString());
+                                        }
                                     }
                                 }
-                            }
-                            catch (Exception E)
-                            {
-                                Logger.Write(E);
-                            }
-                    }
+                                catch (Exception E)
+                                {
+                                    Logger.Write(E);
+                                }
+                        }
 
-                    // Uses the field directly, so this line assumes the form already exists. It is
-                    // reached only when the server is set.
-                    formulier.Databases = databases;
+                        // Uses the field directly, so this line assumes the form already exists. It is
+                        // reached only when the server is set.
+                        formulier.Databases = databases;
+                    }
                 }
             }
             catch (Exception E)
