@@ -491,79 +491,81 @@ namespace ObriZa
                 // De master-database uitlezen.
                 if (!string.IsNullOrEmpty(Server))
                 {
-                    SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password));
-                    conn.Open();
-                    SqlCommand comm = new SqlCommand("sp_databases", conn);
-                    comm.CommandTimeout = SQLTimeout;
-                    comm.CommandType = CommandType.StoredProcedure;
-                    SqlDataReader reader = comm.ExecuteReader();
-                    List<string> databases = new List<string>();
-                    while (reader.Read())
+                    using (SqlConnection conn = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        // Hierbij de systeemdatabases weglaten.
-                        string database = reader[0].ToString();
-                        if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                                && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                                && !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                                && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        conn.Open();
+                        SqlCommand comm = new SqlCommand("sp_databases", conn);
+                        comm.CommandTimeout = SQLTimeout;
+                        comm.CommandType = CommandType.StoredProcedure;
+                        SqlDataReader reader = comm.ExecuteReader();
+                        List<string> databases = new List<string>();
+                        while (reader.Read())
                         {
-                            try
+                            // Hierbij de systeemdatabases weglaten.
+                            string database = reader[0].ToString();
+                            if (!database.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                                    && !database.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                                    && !database.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                                    && !database.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string recid = String.Empty;
-                                string bedrijfsnaam = String.Empty;
-                                string templateid = String.Empty;
-                                using (SqlConnection converConn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
+                                try
                                 {
-                                    if (converConn.State == ConnectionState.Closed)
+                                    string recid = String.Empty;
+                                    string bedrijfsnaam = String.Empty;
+                                    string templateid = String.Empty;
+                                    using (SqlConnection converConn = new SqlConnection(GetConnectionString(Server, database, Username, Password)))
                                     {
-                                        converConn.Open();
-                                    }
+                                        if (converConn.State == ConnectionState.Closed)
+                                        {
+                                            converConn.Open();
+                                        }
 
-                                    SqlCommand converComm = null;
+                                        SqlCommand converComm = null;
 
-                                    SqlDataReader converReader = null;
-                                    try
-                                    {
-                                        // Every non-system database is queried for a LEDGER table. A
-                                        // database without one leaves the reader null, and the Read
-                                        // call below then throws. That exception is caught and logged
-                                        // per database, and the loop moves on to the next one. The
-                                        // database is still added to the database list before the
-                                        // read.
-                                        converComm = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", converConn);
-                                        converComm.CommandTimeout = SQLTimeout;
-                                        converReader = converComm.ExecuteReader();
-                                    }
-                                    catch
-                                    {
-                                        //geen table, ignore
-                                    }
+                                        SqlDataReader converReader = null;
+                                        try
+                                        {
+                                            // Every non-system database is queried for a LEDGER table. A
+                                            // database without one leaves the reader null, and the Read
+                                            // call below then throws. That exception is caught and logged
+                                            // per database, and the loop moves on to the next one. The
+                                            // database is still added to the database list before the
+                                            // read.
+                                            converComm = new SqlCommand("SELECT RECID, DESCRIPTION, '' FROM LEDGER", converConn);
+                                            converComm.CommandTimeout = SQLTimeout;
+                                            converReader = converComm.ExecuteReader();
+                                        }
+                                        catch
+                                        {
+                                            //geen table, ignore
+                                        }
 
 
-                                    databases.Add(database);
+                                        databases.Add(database);
 
-                                    while (converReader.Read())
-                                    {
-                                        recid = converReader[0].ToString().Trim(); // eerste veld
-                                        bedrijfsnaam = converReader[1].ToString().Trim(); // tweede veld
-                                        templateid = converReader[2].ToString().Trim(); // derde veld
+                                        while (converReader.Read())
+                                        {
+                                            recid = converReader[0].ToString().Trim(); // eerste veld
+                                            bedrijfsnaam = converReader[1].ToString().Trim(); // tweede veld
+                                            templateid = converReader[2].ToString().Trim(); // derde veld
 
-                                        MS_Dyn_Ax_Administatie administratie = new MS_Dyn_Ax_Administatie() { Id = recid, Bedrijfsnaam = bedrijfsnaam, RecId = templateid, Database = database };
-                                        // The dictionary key is the company object itself, and its
-                                        // display text is the value. Administraties and
-                                        // AdministratieID both filter on the database, so the same
-                                        // name in different databases stays separate.
-                                        administraties.Add(administratie, administratie.ToString());
+                                            MS_Dyn_Ax_Administatie administratie = new MS_Dyn_Ax_Administatie() { Id = recid, Bedrijfsnaam = bedrijfsnaam, RecId = templateid, Database = database };
+                                            // The dictionary key is the company object itself, and its
+                                            // display text is the value. Administraties and
+                                            // AdministratieID both filter on the database, so the same
+                                            // name in different databases stays separate.
+                                            administraties.Add(administratie, administratie.ToString());
+                                        }
                                     }
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
+                        formulier.Databases = databases;
                     }
-                    formulier.Databases = databases;
                 }
             }
             catch (Exception ex)
