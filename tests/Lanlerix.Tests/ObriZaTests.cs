@@ -548,5 +548,23 @@ namespace Lanlerix.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", oud);
             }
         }
+
+        /// <summary>Ross with a stored administration whose screen was not confirmed in this session (the batch's way): reading fills the list itself.</summary>
+        [Fact]
+        public void Ross_OpgeslagenAdministratieZonderVernieuwen_WordtIngelezen()
+        {
+            string oud = Dsn("Ross proef", "ross.db", "CREATE TABLE COMPANY_CONTROLS (COMPANY_CODE TEXT, COMPANY_NAME TEXT)", "CREATE TABLE GL_ACCOUNTS (ACCOUNT_NUMBER TEXT, ACCOUNT_DESCRIPTION TEXT)",
+                "CREATE TABLE GL_ACCOUNT_BALANCES (GL_ELEMENT_01 TEXT, GL_ELEMENT_04 TEXT, ACCOUNT_NUMBER TEXT, CURRENT_YEAR INTEGER, ACCOUNT_IDENT TEXT, GL_CLOSE_BALANCE_02 REAL)",
+                "INSERT INTO COMPANY_CONTROLS VALUES ('01', 'Bakker')", "INSERT INTO GL_ACCOUNTS VALUES ('A1000', 'Kas')",
+                "INSERT INTO GL_ACCOUNT_BALANCES VALUES ('01', '1000', 'A1000', 2024, 'BASE', 250.5), ('02', '1000', 'A1000', 2024, 'BASE', 99)");
+            try
+            {
+                Assert.Equal("Kas;250.5;0", Rij(Inlezen(new Ross(), "Bakker (Ross proef/01)", 2, 2024), "1000").Replace(',', '.'));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
     }
 }
