@@ -566,5 +566,27 @@ namespace Lanlerix.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", oud);
             }
         }
+
+        /// <summary>Sage 50cloud whose driver gives the journal dates as text (d-M-yyyy H:m:s), with a time after noon: the balances are read.</summary>
+        [Fact]
+        public void Sage50Cloud_DatumsMetTijdNaDeMiddag_WordenIngelezen()
+        {
+            string oud = Dsn("Sage proef", "sage.db", "CREATE TABLE nominal_ledger (account_ref TEXT, name TEXT, account_type INTEGER)", "CREATE TABLE audit_journal (date TEXT, account_ref TEXT, amount REAL)",
+                "INSERT INTO nominal_ledger VALUES ('1200', 'Bank', 1), ('4000', 'Omzet', 3)",
+                "INSERT INTO audit_journal VALUES ('15-1-2024 14:30:00', '1200', 100.5), ('15-1-2024 14:30:00', '4000', -100.5), ('1-3-2024 9:00:00', '1200', 7)");
+            try
+            {
+                var koppeling = new Sage50Cloud();
+                ((ObriZa.Forms.FrmSage50Cloud)koppeling.Formulier).Sage50CloudDSN = "Sage proef";
+                DataTable tabel = Inlezen(koppeling, "", 2, 2024);
+
+                Assert.Equal("Bank;100.5;0", Rij(tabel, "1200").Replace(',', '.'));
+                Assert.Equal("Omzet;0;100.5", Rij(tabel, "4000").Replace(',', '.'));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
     }
 }
