@@ -262,7 +262,8 @@ namespace ObriZa
 						// A second call runs with the year already shifted by the first; if that
 						// shifted year still starts inside the start period, the start month
 						// cannot be mapped and the read is aborted.
-						if (this.BepaalBoekjaar(boekjaarLanlerix, ref boekjaarExact))
+						int controleJaar = boekjaarExact;
+						if (this.BepaalBoekjaar(boekjaarLanlerix, ref controleJaar))
 						{
 							throw new DBException(null, "StartMaand_Onjuist");
 						}
