@@ -254,7 +254,8 @@ namespace ObriZa
                     if (BepaalBoekjaar(jaar, ref exactJaar))
                     {
                         // controle om oneindige loop te voorkomen.
-                        if (BepaalBoekjaar(jaar, ref exactJaar))
+                        int controleJaar = exactJaar;
+                        if (BepaalBoekjaar(jaar, ref controleJaar))
                             throw new DBException(null, "StartMaand_Onjuist");
                     }
 
