@@ -146,6 +146,7 @@ namespace ObriZa
                 {
                     table.Rows.Add(new object[] { reader[0].ToString().Trim(), reader[1].ToString().Trim(), string.Empty, string.Empty, reader[2].ToString().Trim(), reader[3].ToString().Trim() });
                 }
+                reader.Close();
                 OdbcCommand command2 = new OdbcCommand(str2, connection);
                 command2.Parameters.AddWithValue("@cdadmin", administratieID);
                 OdbcDataReader reader2 = command2.ExecuteReader();
