@@ -169,8 +169,8 @@ namespace ObriZa
                     if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     {
                         Logger.Write(response.StatusDescription);
-                        // A non-OK status is logged and then thrown into the catch below. Inlezen
-                        // itself does not throw on HTTP errors.
+                        // A non-OK status is logged and then thrown into the catch below, which
+                        // rethrows it.
                         throw new Exception(response.StatusDescription);
                     }
 
@@ -182,9 +182,10 @@ namespace ObriZa
             }
             catch (Exception ex)
             {
-                // Every request or parse failure only logs. rows stays null and an empty table
-                // with the four columns is returned.
+                // Every request or parse failure is logged and rethrown, so no empty table is
+                // returned as if it were valid.
                 Logger.Write(ex);
+                throw;
             }
 
             var resultaat = new DataTable();
