@@ -433,10 +433,10 @@ ORDER BY [{0}$G_L Account].[No_]"
                 Logger.Write(ex);
             }
 
-            // Without a selection, the first administration found becomes the default.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // Without a selection, the first listed administration becomes the default.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
