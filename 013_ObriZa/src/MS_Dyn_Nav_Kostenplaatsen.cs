@@ -517,11 +517,11 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
                 Logger.Write(exception);
             }
 
-            // Preselects the first company found when none is chosen yet; dictionary order, not
-            // the sorted list order.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // Preselects the first listed company of the configured database when none is chosen
+            // yet.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
