@@ -542,10 +542,10 @@ namespace ObriZa
                 Logger.Write(fout);
             }
             // A default company is picked only when none is selected yet, and it is the first one
-            // added.
-            if (administraties.Count > 0 && String.IsNullOrEmpty(this.Administratie))
+            // listed.
+            if (this.Administraties.Count > 0 && String.IsNullOrEmpty(this.Administratie))
             {
-                this.Administratie = administraties.Values.First();
+                this.Administratie = this.Administraties.First();
             }
         }
 
