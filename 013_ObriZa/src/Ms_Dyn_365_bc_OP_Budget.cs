@@ -562,10 +562,10 @@ namespace ObriZa
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e);
             }
 
-            // When nothing is selected yet, the first entry is picked. Dictionary enumeration
-            // order is not specified, so which entry that is has no defined rule.
-            if(administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
-                Administratie = administraties.Values.First();
+            // When nothing is selected yet, the first listed entry of the configured database is
+            // picked.
+            if(Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+                Administratie = Administraties.First();
 
         }
 
