@@ -568,9 +568,9 @@ ORDER BY [{0}$G_L Account{1}].[No_], [{0}$G_L Entry{1}].[Global Dimension 1 Code
             }
 
             // Selecteer eerste administratie als er geen administratie is geselecteerd
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
 
             }
         }
