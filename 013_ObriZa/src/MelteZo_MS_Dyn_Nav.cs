@@ -323,9 +323,9 @@ namespace ObriZa {
                 Logger.Write(ex);
             }
 
-            // The first company found becomes the selection only when none was chosen yet.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie)) {
-                Administratie = administraties.Values.First();
+            // The first listed company becomes the selection only when none was chosen yet.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie)) {
+                Administratie = Administraties.First();
             }
         }
 
