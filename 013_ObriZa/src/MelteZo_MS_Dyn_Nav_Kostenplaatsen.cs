@@ -419,9 +419,9 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension {3} Code]";
                 Logger.Write(e);
             }
 
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First<string>();
+                Administratie = Administraties.First<string>();
             }
         }
 
