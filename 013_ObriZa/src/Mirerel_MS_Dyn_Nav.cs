@@ -422,11 +422,11 @@ namespace ObriZa
                 MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 Logger.Write(ex);
             }
-            // When nothing is selected yet, the first company found is selected, in dictionary
-            // order rather than the sorted order.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // When nothing is selected yet, the first listed company of the configured database
+            // is selected.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
