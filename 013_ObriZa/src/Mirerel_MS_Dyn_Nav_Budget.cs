@@ -429,11 +429,11 @@ namespace ObriZa
 				MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Logger.Write(ex);
 			}
-            // A default company is chosen only when none was set yet; the first dictionary value
-            // is taken, not the first in sorted order.
-            if(administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // A default company is chosen only when none was set yet; the first listed company
+            // of the configured database is taken.
+            if(Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
 		}
 
