@@ -347,11 +347,11 @@ namespace ObriZa
                 MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 Logger.Write(ex);
             }
-            // Selects the first administration only when none was chosen yet; dictionary order
-            // decides which one.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // Selects the first listed administration of the configured database only when none
+            // was chosen yet.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
 
         }
