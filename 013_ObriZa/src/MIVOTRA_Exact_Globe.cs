@@ -147,7 +147,8 @@ namespace ObriZa
                     int exactBoekjaar = jaar;
                     if (BepaalBoekjaar(jaar, ref exactBoekjaar))
                     {
-                        if (BepaalBoekjaar(jaar, ref exactBoekjaar))
+                        int controleJaar = exactBoekjaar;
+                        if (BepaalBoekjaar(jaar, ref controleJaar))
                         {
                             throw new DBException(null, "StartMaand_Onjuist");
                         }
@@ -184,7 +185,7 @@ namespace ObriZa
                     cmd.Parameters.AddWithValue("@jaar", jaar);
                     cmd.Parameters.AddWithValue("@periode", periode);
                     Object ojb = cmd.ExecuteScalar();
-                    if (ojb != null)
+                    if (ojb != null && ojb != DBNull.Value)
                         eind = DateTime.Parse(ojb.ToString());
                     conn.Close();
                 }
