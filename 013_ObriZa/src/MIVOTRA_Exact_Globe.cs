@@ -214,9 +214,8 @@ namespace ObriZa
             SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, ref begin, ref eind);
 
             string cmdExactText = string.Empty;
-            // formulier is read directly here, so the form must already have been created through
-            // Formulier.
-            switch (formulier.DatumType)
+            // The settings form is created here when it does not exist yet (or was closed).
+            switch (((FrmExactGlobe)Formulier).DatumType)
             {
                 case ExactGlobeDatum.Rapportagedatum:   // ook wel transacties genoemd
                     // Balance accounts ('B') add the opening balance before @begin to the year's
