@@ -235,12 +235,14 @@ namespace ObriZa
                     out failed,
                     out errors);
 
-                // If a year fails, the error is logged and the method returns before the progress
-                // window is closed. The conversion table then keeps only the years read so far.
+                // If a year fails, the error is logged and the load stops, so no incomplete
+                // balances are exported.
                 if (failed.GetValueOrDefault())
                 {
                     Logger.Write(errors[0].errortext);
-                    return;
+                    progress.Afsluiten();
+                    progress.Close();
+                    throw new InvalidOperationException(errors[0].errortext);
                 }
 
                 //  Geformuleerde items ophalen.
@@ -312,7 +314,9 @@ namespace ObriZa
                 if (failed.GetValueOrDefault())
                 {
                     Logger.Write(errors[0].errortext);
-                    return;
+                    progress.Afsluiten();
+                    progress.Close();
+                    throw new InvalidOperationException(errors[0].errortext);
                 }
 
                 //  Geformuleerde items ophalen.
