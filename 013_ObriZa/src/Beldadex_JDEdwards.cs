@@ -140,7 +140,7 @@ namespace ObriZa
 
             // ODBC binds '?' by position, not by name. The single parameter added below fills the
             // one '?'.
-            var saldisql = string.Format("SELECT kgobj FROM {1}.f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?)", administratieID, bibliotheek);
+            var saldisql = string.Format("SELECT kgobj FROM {1}.f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?) ORDER BY CASE WHEN kgco = '00000' THEN 1 ELSE 0 END", administratieID, bibliotheek);
             var resultaatGrootboek = "";
             using (var conn = new System.Data.Odbc.OdbcConnection(ConnectionString))
             {
