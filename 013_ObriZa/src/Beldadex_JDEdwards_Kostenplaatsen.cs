@@ -169,7 +169,7 @@ namespace ObriZa
 
             // haal op wat resultaatrekening is
             string query = string.Format(
-                "SELECT kgobj FROM {0}.f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?)",
+                "SELECT kgobj FROM {0}.f0012 WHERE kgitem = 'GLG6' AND (kgco = '00000' OR kgco = ?) ORDER BY CASE WHEN kgco = '00000' THEN 1 ELSE 0 END",
                 datalib);
             string resultaatrekening = "";
             using (OdbcConnection conn = new OdbcConnection(ConnectionString))
@@ -178,9 +178,9 @@ namespace ObriZa
                 OdbcCommand command = new OdbcCommand(query, conn);
                 command.Parameters.AddWithValue("@kgco", coNumber);
                 OdbcDataReader reader = command.ExecuteReader();
-                // Only the first row is used, even though rows for company 00000 and for the
-                // chosen company can both match. If nothing matches, resultaatrekening stays empty
-                // and no row gets the opening balance added.
+                // Only the first row is used; the chosen company's own row sorts before that of
+                // company 00000. If nothing matches, resultaatrekening stays empty and no row gets
+                // the opening balance added.
                 if (reader.Read())
                     resultaatrekening = reader[0].ToString().Trim();
             }
