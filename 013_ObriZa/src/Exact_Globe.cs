@@ -208,7 +208,8 @@ namespace ObriZa
                     // does not fit the Exact calendar, so reading is stopped.
                     if (BepaalBoekjaar(jaar, ref exactBoekjaar))
                     {
-                        if (BepaalBoekjaar(jaar, ref exactBoekjaar))
+                        int controleJaar = exactBoekjaar;
+                        if (BepaalBoekjaar(jaar, ref controleJaar))
                             throw new DBException(null, "StartMaand_Onjuist");
                     }
                     jaar = exactBoekjaar;
