@@ -179,7 +179,8 @@ namespace ObriZa
                     // does not fit the book years, and StartMaand_Onjuist is raised.
                     if (BepaalBoekjaar(jaar, ref boekjaar))
                     {
-                        if (BepaalBoekjaar(jaar, ref boekjaar))
+                        int controleJaar = boekjaar;
+                        if (BepaalBoekjaar(jaar, ref controleJaar))
                         {
                             throw new DBException(null, "StartMaand_Onjuist");
                         }
