@@ -164,7 +164,8 @@ namespace ObriZa
                     // true, the start month is reported as incorrect.
                     if (BepaalBoekjaar(jaar, ref exactjaar))
                     {
-                        if (BepaalBoekjaar(jaar, ref exactjaar))
+                        int controleJaar = exactjaar;
+                        if (BepaalBoekjaar(jaar, ref controleJaar))
                         {
                             throw new DBException(null, "StartMaand_Onjuist");
                         }
