@@ -125,7 +125,7 @@ namespace ObriZa
                 case 1:
                 // Werkzaam met versie 608
                 query = string.Format(
-                    @"SELECT t1.""acc-nr"", t2.""description"", SUM(t1.""amt-def-cur"") FROM exactcs.pub.ledtrs t1, exactcs.pub.ledger t2 WHERE t1.""adm-nr"" = t2.""adm_nr"" AND t1.""acc-nr"" = t2.""acc_nr"" AND t1.""adm-nr"" = {0} AND t1.""fin-yr"" = {1} AND t1.""period"" <= {2} GROUP BY t1.""acc-nr"", t2.""description"" ORDER BY t1.""acc-nr""", admgrp, jaar, aPeriode);
+                    @"SELECT t1.""acc-nr"", t2.""description"", SUM(t1.""amt-def-cur"") FROM exactcs.pub.ledtrs t1, exactcs.pub.ledger t2 WHERE t1.""adm-nr"" = t2.""adm-nr"" AND t1.""acc-nr"" = t2.""acc-nr"" AND t1.""adm-nr"" = {0} AND t1.""fin-yr"" = {1} AND t1.""period"" <= {2} GROUP BY t1.""acc-nr"", t2.""description"" ORDER BY t1.""acc-nr""", admgrp, jaar, aPeriode);
                     break;
                 case 2:
                 // Werkzaam met versie 560
