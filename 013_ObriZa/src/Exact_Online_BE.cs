@@ -529,6 +529,11 @@ namespace ObriZa
                         } // if
                     }
                 }
+                else
+                {
+                    Logger.Write(messages);
+                    throw new DBException(new Exception(messages), "ExactOnlineMessage");
+                }
 
                 // The next page repeats the base query with the last timestamp; paging continues
                 // while a full page came back.
