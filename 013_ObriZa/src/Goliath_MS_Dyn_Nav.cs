@@ -234,8 +234,8 @@ namespace ObriZa
           @"SELECT t1.[g_l account no_], t2.name, SUM(t1.[debit amount] - t1.[credit amount]) " +
             "FROM up_g_l_entry t1 " +
             "JOIN up_g_l_account t2 on t2.no_ = t1.[g_l account no_] " +
-           "WHERE (t2.income_balance = 1 OR (t2.income_balance = 0 AND t1.[posting date] >= CONVERT(DATETIME, '{0}'))) AND " +
-                 " t1.[posting date] <= CONVERT(DATETIME, '{1}') " +
+           "WHERE (t2.income_balance = 1 OR (t2.income_balance = 0 AND t1.[posting date] >= CONVERT(DATETIME, '{0}', 121))) AND " +
+                 " t1.[posting date] <= CONVERT(DATETIME, '{1}', 121) " +
            "GROUP BY t1.[g_l account no_], t2.name " +
            "ORDER BY t1.[g_l account no_]", startdatum.ToString("yyyy-MM-dd"), einddatum.ToString("yyyy-MM-dd"));
         using (SqlConnection conn = new SqlConnection(ConnectionString))
