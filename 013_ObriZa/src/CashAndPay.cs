@@ -52,13 +52,14 @@ namespace ObriZa
                 {
                     throw new Exception("Selecteer eerst een administratie");
                 }
-                if (string.IsNullOrEmpty(formulier.PervasiveServer))
+                var frm = (FrmCashAndPay)Formulier;
+                if (string.IsNullOrEmpty(frm.PervasiveServer))
                 {
                     throw new Exception("Er is geen Pervasive-server opgegeven");
                 }
                 var connBuilder = new PsqlConnectionStringBuilder()
                 {
-                    Host = formulier.PervasiveServer,
+                    Host = frm.PervasiveServer,
                     DatabaseName = administraties.Where(a => a.Value.Equals(Administratie)).First().Key
                 };
                 return connBuilder.ConnectionString;
