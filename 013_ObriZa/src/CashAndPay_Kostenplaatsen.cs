@@ -70,8 +70,8 @@ namespace ObriZa
         }
 
         /// <summary>
-        /// Throws if no administratie is chosen or no Pervasive server is set. This getter reads
-        /// formulier directly, so it fails if the form has not been created yet.
+        /// Throws if no administratie is chosen or no Pervasive server is set. The server is read
+        /// through Formulier, so the form is created again if it was never opened or has been closed.
         /// </summary>
         private string ConnectionString
         {
@@ -82,7 +82,8 @@ namespace ObriZa
                     throw new Exception("Selecteer eerst een administratie");
                 }
 
-                if (string.IsNullOrEmpty(formulier.PervasiveServer))
+                FrmCashAndPay form = (FrmCashAndPay)Formulier;
+                if (string.IsNullOrEmpty(form.PervasiveServer))
                 {
                     throw new Exception("Er is geen Pervasive-server opgegeven");
                 }
@@ -91,7 +92,7 @@ namespace ObriZa
                 // chosen administratie is not in administraties.
                 PsqlConnectionStringBuilder pervasiveBuilder = new PsqlConnectionStringBuilder
                 {
-                    Host = this.formulier.PervasiveServer,
+                    Host = form.PervasiveServer,
                     DatabaseName = administraties.First(a => a.Value.Equals(Administratie)).Key
                 };
 
