@@ -168,7 +168,7 @@ namespace ObriZa
             }
             else
             {
-                string foutmelding = Taalmodule.GetInstance().Foutmelding(formulier.NaamFormulier, "Login_Kleisteen_Failed");
+                string foutmelding = Taalmodule.GetInstance().Foutmelding(((FrmKleisteen)Formulier).NaamFormulier, "Login_Kleisteen_Failed");
 
                 MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -240,7 +240,7 @@ namespace ObriZa
             foreach (string regel in regels)
             {
                 string[] items = regel.Split(new[] { "\",", }, StringSplitOptions.None);
-                if (items.Count() <= 1)
+                if (items.Count() <= 8)
                     continue;
 
                 string kostenplaatsCode = items[0].Trim(new[] { '\\', '"' });
