@@ -517,11 +517,11 @@ WHERE DV_DIV.[Dimension Code] = 'DIV'",
                 Logger.Write(ex);
             }
 
-            // When no administration has been chosen yet, the first entry becomes the default, so
-            // a connection string can be built.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            // When no administration has been chosen yet, the first listed entry becomes the
+            // default, so a connection string can be built.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
 
