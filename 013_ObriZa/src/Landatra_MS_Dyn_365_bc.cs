@@ -388,10 +388,10 @@ namespace ObriZa
 				Logger.Write(ex);
 			}
 
-			// The first company found is preselected only when the user has not chosen one yet.
-			if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+			// The first listed company is preselected only when the user has not chosen one yet.
+			if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
 			{
-				Administratie = administraties.Values.First();
+				Administratie = Administraties.First();
 			}
 		}
 
