@@ -379,9 +379,9 @@ namespace ObriZa
             }
 
             // Selecteer as eerste item
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
             {
-                Administratie = administraties.Values.First();
+                Administratie = Administraties.First();
             }
         }
         private string GetConnectionString(string server, string database, string username = null, string password = null)
