@@ -449,9 +449,9 @@ namespace ObriZa
                 MessageBox.Show(Formulier, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Logger.Write(ex);
             }
-            // Selects the first administration found when none was chosen yet.
-            if ((administraties.Count > 0) && (string.IsNullOrEmpty(Administratie))) {
-                Administratie = administraties.Values.First();
+            // Selects the first listed administration when none was chosen yet.
+            if ((Administraties.Count > 0) && (string.IsNullOrEmpty(Administratie))) {
+                Administratie = Administraties.First();
             }
         }
 
