@@ -429,10 +429,10 @@ namespace ObriZa
         MessageBox.Show(Formulier, exception.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         Logger.Write(exception);
       }
-      // The default is the first entry in dictionary order, not the first one in the sorted list.
-      if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+      // The default is the first listed company of the selected database.
+      if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
       {
-        Administratie = administraties.Values.First<string>();
+        Administratie = Administraties.First<string>();
       }
     }
 
