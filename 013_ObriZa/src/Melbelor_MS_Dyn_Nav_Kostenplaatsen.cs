@@ -508,10 +508,10 @@ namespace ObriZa
                 Logger.Write(ex);
             }
 
-            // An existing choice is kept. Otherwise the first entry enumerated from the dictionary
-            // is chosen, which need not be the first in the sorted list.
-            if (administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
-                Administratie = administraties.Values.First();
+            // An existing choice is kept. Otherwise the first listed administration of the
+            // selected database is chosen.
+            if (Administraties.Count > 0 && string.IsNullOrEmpty(Administratie))
+                Administratie = Administraties.First();
         }
 
         /// <summary>
