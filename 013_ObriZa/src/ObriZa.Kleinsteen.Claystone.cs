@@ -159,7 +159,7 @@ namespace ObriZa
         {
             string validatieMeldpunt = null;
 
-            if (string.IsNullOrEmpty(formulier.Gebruikersnaam) || string.IsNullOrEmpty(formulier.Wachtwoord))
+            if (string.IsNullOrEmpty(((FrmKleisteen)Formulier).Gebruikersnaam) || string.IsNullOrEmpty(((FrmKleisteen)Formulier).Wachtwoord))
             {
                 validatieMeldpunt = "AccountRequiered";
             }
