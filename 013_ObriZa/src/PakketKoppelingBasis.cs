@@ -491,7 +491,8 @@ namespace ObriZa
 
             // The currency filter is passed as a parameter; the database name, year and period are
             // placed in the text directly and are numbers or generated from digits.
-            bool metValuta = !string.IsNullOrEmpty(formulier.Valuta);
+            string valuta = formulier != null ? formulier.Valuta : null;
+            bool metValuta = !string.IsNullOrEmpty(valuta);
             // Amounts are divided by the currency rate to convert them before summing. The group
             // is per account, so each account yields one summed balance over the chosen periods.
             string queryTekst = String.Format(
@@ -516,7 +517,7 @@ namespace ObriZa
                     fbc.CommandTimeout = SQLTimeout;
                     if (metValuta)
                     {
-                        fbc.Parameters.AddWithValue("@valuta", formulier.Valuta);
+                        fbc.Parameters.AddWithValue("@valuta", valuta);
                     }
                     SqlDataReader fbdr= fbc.ExecuteReader();
                     Decimal debet = 0;
