@@ -198,6 +198,7 @@ namespace ObriZa
                         reader[4].ToString().Replace("\0", "").Trim()
                     );
                 }
+                reader.Close();
                 OdbcCommand commandKPL = new OdbcCommand(sqlKPL, connection);
                 commandKPL.Parameters.AddWithValue("administratie", org);
                 OdbcDataReader readerKPL = commandKPL.ExecuteReader();
@@ -208,6 +209,7 @@ namespace ObriZa
                         readerKPL[4].ToString().Replace("\0", "").Trim()
                         );
                 }
+                readerKPL.Close();
                 // Journal lines are optional. When they are included, their account totals and
                 // cost-centre totals sit beside the ledger rows as separate rows, each pair
                 // reconciled on its own.
@@ -223,6 +225,7 @@ namespace ObriZa
                             readerJRNL[4].ToString().Replace("\0", "").Trim(), "J"
                         );
                     }
+                    readerJRNL.Close();
                     OdbcCommand commandKPLJRNL = new OdbcCommand(sqlKPLJRNL, connection);
                     commandKPLJRNL.Parameters.AddWithValue("administratie", org);
                     OdbcDataReader readerKPLJRNL = commandKPLJRNL.ExecuteReader();
