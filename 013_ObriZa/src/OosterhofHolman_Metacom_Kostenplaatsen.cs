@@ -236,7 +236,9 @@ namespace ObriZa
                 if (blnTableComplete == true)
                 {
                     Logger.Write(gettable_Errors[0].errortext);
-                    return;
+                    progForm.Afsluiten();
+                    progForm.Close();
+                    throw new InvalidOperationException(gettable_Errors[0].errortext);
                 }
 
                 foreach (XmlNode row in xmlOutBestanden.SelectNodes("//Item"))
@@ -301,7 +303,9 @@ namespace ObriZa
                     if (blnTableComplete == true)
                     {
                         Logger.Write(gettable_Errors[0].errortext);
-                        return;
+                        progForm.Afsluiten();
+                        progForm.Close();
+                        throw new InvalidOperationException(gettable_Errors[0].errortext);
                     }
 
                     foreach (XmlNode row in xmlOutBestanden.SelectNodes("//Item"))
