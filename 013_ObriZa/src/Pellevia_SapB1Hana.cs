@@ -67,8 +67,9 @@ namespace ObriZa
         {
             get
             {
-                // Built from the current form values, so formulier must exist before this is read.
-                return "DSN=" + formulier.SapB1HanaDSN + ";UID=" + formulier.Gebruiker + ";PWD=" + formulier.Wachtwoord + ";";
+                // Built from the current form values; the form is created again if it has been closed.
+                FrmSapB1Hana form = (FrmSapB1Hana)Formulier;
+                return "DSN=" + form.SapB1HanaDSN + ";UID=" + form.Gebruiker + ";PWD=" + form.Wachtwoord + ";";
             }
         }
 
