@@ -183,7 +183,7 @@ namespace ObriZa.Pakketkoppeling
                     }
                     else if (begin.DayOfWeek >= DayOfWeek.Friday)
                     {
-                        einde = einde.AddDays(3);
+                        einde = einde.AddDays(8 - (int)begin.DayOfWeek);
                     }
                     else
                     {
