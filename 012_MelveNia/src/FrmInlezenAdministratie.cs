@@ -537,10 +537,17 @@ namespace MelveNia
 
                     // Reads the whole range through the link in one call, using its own progress
                     // window.
-                    bronbestand = BronbestandFactory.GetInstance().AanmakenPeriodes(pakketID, administratie, progress, Hoofdscherm.KlantrelatieLijst, klantrelatie, klantrelatie1, maandStart, jaarStart, maandTM, jaarTM, cbNulRegelsNietInlezen.Checked, cbGetallenAfronden.Checked, NaamFormulier, out melding2, false, operationeel);
-
-                    progress.Afsluiten();
-                    progress.Close();
+                    try
+                    {
+                        bronbestand = BronbestandFactory.GetInstance().AanmakenPeriodes(pakketID, administratie, progress, Hoofdscherm.KlantrelatieLijst, klantrelatie, klantrelatie1, maandStart, jaarStart, maandTM, jaarTM, cbNulRegelsNietInlezen.Checked, cbGetallenAfronden.Checked, NaamFormulier, out melding2, false, operationeel);
+                    }
+                    finally
+                    {
+                        // Also when the read throws, so that the window's message filter no longer
+                        // blocks the program behind the error message.
+                        progress.Afsluiten();
+                        progress.Close();
+                    }
 
                     if (!string.IsNullOrEmpty(melding2))
                     {
