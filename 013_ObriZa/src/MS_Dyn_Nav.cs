@@ -406,24 +406,26 @@ ORDER BY [{0}$G_L Account].[No_]"
                 {
                     string bedrijfsnaam = string.Empty;
                     string relatienr = string.Empty;
-                    var conDb = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
-                    if (conDb.State == ConnectionState.Closed)
+                    using (var conDb = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
                     {
-                        conDb.Open();
-                    }
-
-                    var cmdDb = new SqlCommand("SELECT * FROM Company", conDb) { CommandTimeout = SQLTimeout };
-                    var readerDb = cmdDb.ExecuteReader();
-                    while (readerDb.Read())
-                    {
-                        bedrijfsnaam = readerDb["Name"].ToString().Trim();
-                        try
+                        if (conDb.State == ConnectionState.Closed)
                         {
-                            relatienr = readerDb["Relatienr_"].ToString().Trim();
+                            conDb.Open();
                         }
-                        catch { }
-                        var admin = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = bedrijfsnaam, Database = Database };
-                        administraties.Add(admin, admin.ToString());
+
+                        var cmdDb = new SqlCommand("SELECT * FROM Company", conDb) { CommandTimeout = SQLTimeout };
+                        var readerDb = cmdDb.ExecuteReader();
+                        while (readerDb.Read())
+                        {
+                            bedrijfsnaam = readerDb["Name"].ToString().Trim();
+                            try
+                            {
+                                relatienr = readerDb["Relatienr_"].ToString().Trim();
+                            }
+                            catch { }
+                            var admin = new MS_Dyn_Nav_Administatie() { AdministratieNummer = relatienr, Bedrijfsnaam = bedrijfsnaam, Database = Database };
+                            administraties.Add(admin, admin.ToString());
+                        }
                     }
                 }
             }
