@@ -483,31 +483,33 @@ ORDER BY [{0}$G_L Account].[No_], [{0}$G_L Entry].[Global Dimension 1 Code], [{0
                     string bedrijfsnaam = String.Empty;
                     string bedrijfsnr = String.Empty;
 
-                    SqlConnection cnn2 = new SqlConnection(GetConnectionString(Server, Database, Username, Password));
-                    if (cnn2.State == System.Data.ConnectionState.Closed)
+                    using (SqlConnection cnn2 = new SqlConnection(GetConnectionString(Server, Database, Username, Password)))
                     {
-                        cnn2.Open();
-                    }
-
-                    SqlCommand cmd2 = new SqlCommand(string.Format("SELECT * FROM Company"), cnn2) { CommandTimeout = SQLTimeout };
-                    SqlDataReader reader2 = cmd2.ExecuteReader();
-
-                    while (reader2.Read())
-                    {
-                        bedrijfsnaam = reader2["Name"].ToString().Trim();
-                        try
+                        if (cnn2.State == System.Data.ConnectionState.Closed)
                         {
-                            bedrijfsnr = reader2["Relatienr_"].ToString().Trim();
+                            cnn2.Open();
                         }
-                        catch { }
 
-                        MS_Dyn_Nav_Administatie Administratie = new MS_Dyn_Nav_Administatie()
+                        SqlCommand cmd2 = new SqlCommand(string.Format("SELECT * FROM Company"), cnn2) { CommandTimeout = SQLTimeout };
+                        SqlDataReader reader2 = cmd2.ExecuteReader();
+
+                        while (reader2.Read())
                         {
-                            AdministratieNummer = bedrijfsnr,
-                            Bedrijfsnaam = bedrijfsnaam,
-                            Database = Database,
-                        };
-                        administraties.Add(Administratie, Administratie.ToString());
+                            bedrijfsnaam = reader2["Name"].ToString().Trim();
+                            try
+                            {
+                                bedrijfsnr = reader2["Relatienr_"].ToString().Trim();
+                            }
+                            catch { }
+
+                            MS_Dyn_Nav_Administatie Administratie = new MS_Dyn_Nav_Administatie()
+                            {
+                                AdministratieNummer = bedrijfsnr,
+                                Bedrijfsnaam = bedrijfsnaam,
+                                Database = Database,
+                            };
+                            administraties.Add(Administratie, Administratie.ToString());
+                        }
                     }
                 }
             }
