@@ -238,52 +238,54 @@ namespace ObriZa
                     builderdb.ConnectTimeout = SQLTimeout;
 
                     // Poging tot openen sap db
-                    SqlConnection connection = new SqlConnection(builder.ConnectionString);
-                    connection.Open();
-
-                    // Databases ophalen
-                    SqlCommand cmd = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    
-                    // Administraties inlezen
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
+                    using (SqlConnection connection = new SqlConnection(builder.ConnectionString))
                     {
-                        string db = reader[0].ToString();
-                        if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
-                            !db.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
-                            !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
-                            !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+                        connection.Open();
+
+                        // Databases ophalen
+                        SqlCommand cmd = new SqlCommand("sp_databases", connection) { CommandTimeout = SQLTimeout };
+                        cmd.CommandType = CommandType.StoredProcedure;
+                    
+                        // Administraties inlezen
+                        SqlDataReader reader = cmd.ExecuteReader();
+                        while (reader.Read())
                         {
-                            try
+                            string db = reader[0].ToString();
+                            if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase) &&
+                                !db.Equals("model", StringComparison.InvariantCultureIgnoreCase) &&
+                                !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) &&
+                                !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                string compName = string.Empty;
-                                // This builder is reused for each database; only the initial
-                                // catalog changes from one to the next.
-                                builderdb.InitialCatalog = db;
-                                using (SqlConnection con = new SqlConnection(builderdb.ConnectionString))
+                                try
                                 {
-                                    if (con.State == ConnectionState.Closed)
+                                    string compName = string.Empty;
+                                    // This builder is reused for each database; only the initial
+                                    // catalog changes from one to the next.
+                                    builderdb.InitialCatalog = db;
+                                    using (SqlConnection con = new SqlConnection(builderdb.ConnectionString))
                                     {
-                                        con.Open();
+                                        if (con.State == ConnectionState.Closed)
+                                        {
+                                            con.Open();
+                                        }
+                                        SqlCommand com = new SqlCommand("SELECT compnyname FROM oadm", con) { CommandTimeout = SQLTimeout };
+                                        SqlDataReader read = com.ExecuteReader();
+                                        // When oadm has several rows, the last name wins; when it has
+                                        // none, the display text starts with an empty name.
+                                        while (read.Read())
+                                        {
+                                            compName = read[0].ToString().Trim();
+                                        }
                                     }
-                                    SqlCommand com = new SqlCommand("SELECT compnyname FROM oadm", con) { CommandTimeout = SQLTimeout };
-                                    SqlDataReader read = com.ExecuteReader();
-                                    // When oadm has several rows, the last name wins; when it has
-                                    // none, the display text starts with an empty name.
-                                    while (read.Read())
-                                    {
-                                        compName = read[0].ToString().Trim();
-                                    }
-                                }
                                 
-                                // A database is added only after its oadm query succeeds; a
-                                // database without that table is only logged.
-                                administraties.Add(db, string.Format("{0} ({1})", compName, db));
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                    // A database is added only after its oadm query succeeds; a
+                                    // database without that table is only logged.
+                                    administraties.Add(db, string.Format("{0} ({1})", compName, db));
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
                     }
