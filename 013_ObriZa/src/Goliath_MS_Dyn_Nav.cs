@@ -309,45 +309,49 @@ namespace ObriZa
           sbMaster.ConnectTimeout = SQLTimeout;
           sb.ConnectTimeout = SQLTimeout;
           // databases ophalen
-          SqlConnection conn = new SqlConnection(sbMaster.ConnectionString);
-          conn.Open();
-          SqlCommand comm = new SqlCommand("sp_databases", conn);
-          comm.CommandTimeout = SQLTimeout;
-          comm.CommandType = CommandType.StoredProcedure;
-          SqlDataReader reader = comm.ExecuteReader();
-          int i = 0;
-          string all = "gevonden databases: ";
-          while (reader.Read())
+          using (SqlConnection conn = new SqlConnection(sbMaster.ConnectionString))
           {
-            i++;
-            string db = reader[0].ToString();
-            all += db + ", ";
-            if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
-                && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
-                && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
-                && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
+            conn.Open();
+            SqlCommand comm = new SqlCommand("sp_databases", conn);
+            comm.CommandTimeout = SQLTimeout;
+            comm.CommandType = CommandType.StoredProcedure;
+            SqlDataReader reader = comm.ExecuteReader();
+            int i = 0;
+            string all = "gevonden databases: ";
+            while (reader.Read())
             {
-              try
+              i++;
+              string db = reader[0].ToString();
+              all += db + ", ";
+              if (!db.Equals("master", StringComparison.InvariantCultureIgnoreCase)
+                  && !db.Equals("model", StringComparison.InvariantCultureIgnoreCase)
+                  && !db.Equals("msdb", StringComparison.InvariantCultureIgnoreCase)
+                  && !db.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
               {
-                string naam = string.Empty;
-
-                sb.InitialCatalog = db;
-                SqlConnection dbconn = new SqlConnection(sb.ConnectionString);
-                if (dbconn.State == ConnectionState.Closed)
+                try
                 {
-                  dbconn.Open();
-                }
+                  string naam = string.Empty;
 
-                SqlCommand dbcomm = new SqlCommand("SELECT COUNT(*) FROM up_accounting_period", dbconn);
-                dbcomm.CommandTimeout = SQLTimeout;
-                SqlDataReader dbreader = dbcomm.ExecuteReader();
-                // COUNT(*) always returns one row, so any database that has the table is added,
-                // even when the table is empty.
-                if (dbreader.Read()) administraties.Add(db, db);
-              }
-              catch (Exception ex)
-              {
-                Logger.Write(ex);
+                  sb.InitialCatalog = db;
+                  using (SqlConnection dbconn = new SqlConnection(sb.ConnectionString))
+                  {
+                    if (dbconn.State == ConnectionState.Closed)
+                    {
+                      dbconn.Open();
+                    }
+
+                    SqlCommand dbcomm = new SqlCommand("SELECT COUNT(*) FROM up_accounting_period", dbconn);
+                    dbcomm.CommandTimeout = SQLTimeout;
+                    SqlDataReader dbreader = dbcomm.ExecuteReader();
+                    // COUNT(*) always returns one row, so any database that has the table is added,
+                    // even when the table is empty.
+                    if (dbreader.Read()) administraties.Add(db, db);
+                  }
+                }
+                catch (Exception ex)
+                {
+                  Logger.Write(ex);
+                }
               }
             }
           }
