@@ -329,37 +329,41 @@ namespace ObriZa
                     sb_master.ConnectTimeout = SQLTimeout;
                     sb.ConnectTimeout = SQLTimeout;
 
-                    SqlConnection conn_master = new SqlConnection(sb_master.ConnectionString);
-                    conn_master.Open();
-                    SqlCommand cmd = new SqlCommand("sp_databases", conn_master){CommandTimeout = SQLTimeout};
-                    cmd.CommandType = System.Data.CommandType.StoredProcedure;
-                    SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    using (SqlConnection conn_master = new SqlConnection(sb_master.ConnectionString))
                     {
-                        string naam = dr[0].ToString();
-                        // The system databases are skipped before any attempt to connect to them.
-                        if (!(naam.Equals("master", StringComparison.InvariantCultureIgnoreCase) || naam.Equals("model", StringComparison.InvariantCultureIgnoreCase) || 
-                            naam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) || naam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)))
+                        conn_master.Open();
+                        SqlCommand cmd = new SqlCommand("sp_databases", conn_master){CommandTimeout = SQLTimeout};
+                        cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                        SqlDataReader dr = cmd.ExecuteReader();
+                        while (dr.Read())
                         {
-                            try
+                            string naam = dr[0].ToString();
+                            // The system databases are skipped before any attempt to connect to them.
+                            if (!(naam.Equals("master", StringComparison.InvariantCultureIgnoreCase) || naam.Equals("model", StringComparison.InvariantCultureIgnoreCase) || 
+                                naam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) || naam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase)))
                             {
-                                sb.InitialCatalog = naam;
-                                SqlConnection conn = new SqlConnection(sb.ConnectionString);
-                                if (conn.State == ConnectionState.Closed)
+                                try
                                 {
-                                    conn.Open();
+                                    sb.InitialCatalog = naam;
+                                    using (SqlConnection conn = new SqlConnection(sb.ConnectionString))
+                                    {
+                                        if (conn.State == ConnectionState.Closed)
+                                        {
+                                            conn.Open();
+                                        }
+                                        // A database counts as a company database only when this query
+                                        // succeeds, meaning the period table exists. Read returns true
+                                        // even for an empty table, since COUNT always gives one row.
+                                        SqlCommand cmdPeriodetabel = new SqlCommand("SELECT COUNT(*) FROM up_accounting_period", conn){CommandTimeout = SQLTimeout};
+                                        SqlDataReader drPeriodetabel = cmdPeriodetabel.ExecuteReader();
+                                        if (drPeriodetabel.Read())
+                                            administraties.Add(naam, naam);
+                                    }
                                 }
-                                // A database counts as a company database only when this query
-                                // succeeds, meaning the period table exists. Read returns true
-                                // even for an empty table, since COUNT always gives one row.
-                                SqlCommand cmdPeriodetabel = new SqlCommand("SELECT COUNT(*) FROM up_accounting_period", conn){CommandTimeout = SQLTimeout};
-                                SqlDataReader drPeriodetabel = cmdPeriodetabel.ExecuteReader();
-                                if (drPeriodetabel.Read())
-                                    administraties.Add(naam, naam);
-                            }
-                            catch (Exception ex)
-                            {
-                                Logger.Write(ex);
+                                catch (Exception ex)
+                                {
+                                    Logger.Write(ex);
+                                }
                             }
                         }
                     }
