@@ -352,103 +352,106 @@ namespace ObriZa
                             // System databases are skipped because they hold no company tables.
                             if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                SqlConnection connGLA = null, connCom = null;
                                 try
                                 {
                                     string companyname = string.Empty;
                                     string administratieNummer = string.Empty;
-                                    connGLA = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password));
-                                    if (connGLA.State == ConnectionState.Closed)
+                                    using (SqlConnection connGLA = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password)))
                                     {
-                                        connGLA.Open();
-                                    }
-                                    string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
-                                    SqlCommand commGLA = new SqlCommand(sql, connGLA) { CommandTimeout = SQLTimeout };
-                                    SqlDataReader readerTables = commGLA.ExecuteReader();
-                                    List<string> extensionIDs = new List<string>();
-                                    while (readerTables.Read())
-                                    {
-                                        string table = readerTables["Name"].ToString().Trim();
-                                        // A name such as Company$G_L Account$<id> splits into exactly
-                                        // three parts. The last part, prefixed with $, becomes the
-                                        // suffix appended to every table name for that extension.
-                                        // Names with any other number of $ are ignored.
-                                        if (table.Split('$').Count() == 3)
+                                        if (connGLA.State == ConnectionState.Closed)
                                         {
-                                            string extensionId = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
-                                            if(!extensionIDs.Contains(extensionId)) { extensionIDs.Add(extensionId); }
+                                            connGLA.Open();
                                         }
-                                    }
-                                    readerTables.Close();
-
-                                    connCom = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password));
-                                    if (connCom.State == ConnectionState.Closed)
-                                    {
-                                        connCom.Open();
-                                    }
-
-                                    // The company reader runs on connGLA, which is free again because
-                                    // readerTables is closed. The budget queries run on connCom,
-                                    // because a connection without MARS allows only one open reader at
-                                    // a time, and readerCompany stays open during the loop.
-                                    SqlCommand commCom = new SqlCommand("SELECT * FROM Company", connGLA) { CommandTimeout = SQLTimeout };
-                                    SqlDataReader readerCompany = commCom.ExecuteReader();
-
-                                    // A database appears in the list only if the table and company
-                                    // queries above succeeded. A failure skips it and is only logged.
-                                    lstDatabases.Add(databasenaam);
-
-                                    while (readerCompany.Read())
-                                    {
-                                        companyname = readerCompany["Name"].ToString().Trim();
-                                        try
+                                        string sql = "SELECT Table_Name AS [Name] FROM INFORMATION_SCHEMA.TABLES WHERE Table_Type ='BASE TABLE' AND Table_Name LIKE '%$G_L Account$%'";
+                                        SqlCommand commGLA = new SqlCommand(sql, connGLA) { CommandTimeout = SQLTimeout };
+                                        SqlDataReader readerTables = commGLA.ExecuteReader();
+                                        List<string> extensionIDs = new List<string>();
+                                        while (readerTables.Read())
                                         {
-                                            // The Relatienr_ column is optional. When reading it
-                                            // fails, the error is swallowed and administratieNummer is
-                                            // not reset for this row.
-                                            administratieNummer = readerCompany["Relatienr_"].ToString().Trim();
-                                        }
-                                        catch { }
-
-                                        // One entry is produced for each combination of company,
-                                        // extension and budget name. A company or extension without
-                                        // budget entries adds nothing.
-                                        foreach (var extensionId in extensionIDs)
-                                        {
-                                            var administratie = new MS_Dyn_Nav_Administatie()
+                                            string table = readerTables["Name"].ToString().Trim();
+                                            // A name such as Company$G_L Account$<id> splits into exactly
+                                            // three parts. The last part, prefixed with $, becomes the
+                                            // suffix appended to every table name for that extension.
+                                            // Names with any other number of $ are ignored.
+                                            if (table.Split('$').Count() == 3)
                                             {
-                                                AdministratieNummer = administratieNummer,
-                                                Bedrijfsnaam = companyname,
-                                                Database = databasenaam,
-                                                ExtensionId = extensionId,
-                                            };
-
-                                            string query = string.Format(@"SELECT [{0}$G_L Budget Entry{1}].[Budget Name] FROM   [{0}$G_L Budget Entry{1}] GROUP BY [{0}$G_L Budget Entry{1}].[Budget Name] ORDER BY [{0}$G_L Budget Entry{1}].[Budget Name]", administratie.BedrijfsnaamDB, administratie.ExtensionId);
-                                            SqlCommand commBudget = new SqlCommand(query, connCom) { CommandTimeout = SQLTimeout  };
-                                            SqlDataReader readerBudget = commBudget.ExecuteReader();
-
-                                            while (readerBudget.Read())
-                                            {
-                                                administratie = new MS_Dyn_Nav_Administatie()
-                                                {
-                                                    AdministratieNummer = administratieNummer,
-                                                    Bedrijfsnaam = companyname,
-                                                    Database = databasenaam,
-                                                    Budgetcode = readerBudget[0].ToString(),
-                                                    ExtensionId = extensionId,
-                                                };
-
-                                                var administratieString = administratie.ToString();
-
-                                                // The extension id is added to the label only when the
-                                                // database has more than one extension, so the labels
-                                                // stay distinguishable.
-                                                if(extensionIDs.Count > 1)
-                                                    administratieString += " (" + extensionId.Replace("$", "") + ")";
-                                                
-                                                administraties.Add(administratie, administratieString);
+                                                string extensionId = "$" + readerTables["Name"].ToString().Trim().Split('$').Last();
+                                                if(!extensionIDs.Contains(extensionId)) { extensionIDs.Add(extensionId); }
                                             }
-                                            readerBudget.Close();
+                                        }
+                                        readerTables.Close();
+
+                                        using (SqlConnection connCom = new SqlConnection(GetConnectionString(Server, databasenaam, Username, Password)))
+                                        {
+                                            if (connCom.State == ConnectionState.Closed)
+                                            {
+                                                connCom.Open();
+                                            }
+
+                                            // The company reader runs on connGLA, which is free again because
+                                            // readerTables is closed. The budget queries run on connCom,
+                                            // because a connection without MARS allows only one open reader at
+                                            // a time, and readerCompany stays open during the loop.
+                                            SqlCommand commCom = new SqlCommand("SELECT * FROM Company", connGLA) { CommandTimeout = SQLTimeout };
+                                            SqlDataReader readerCompany = commCom.ExecuteReader();
+
+                                            // A database appears in the list only if the table and company
+                                            // queries above succeeded. A failure skips it and is only logged.
+                                            lstDatabases.Add(databasenaam);
+
+                                            while (readerCompany.Read())
+                                            {
+                                                companyname = readerCompany["Name"].ToString().Trim();
+                                                try
+                                                {
+                                                    // The Relatienr_ column is optional. When reading it
+                                                    // fails, the error is swallowed and administratieNummer is
+                                                    // not reset for this row.
+                                                    administratieNummer = readerCompany["Relatienr_"].ToString().Trim();
+                                                }
+                                                catch { }
+
+                                                // One entry is produced for each combination of company,
+                                                // extension and budget name. A company or extension without
+                                                // budget entries adds nothing.
+                                                foreach (var extensionId in extensionIDs)
+                                                {
+                                                    var administratie = new MS_Dyn_Nav_Administatie()
+                                                    {
+                                                        AdministratieNummer = administratieNummer,
+                                                        Bedrijfsnaam = companyname,
+                                                        Database = databasenaam,
+                                                        ExtensionId = extensionId,
+                                                    };
+
+                                                    string query = string.Format(@"SELECT [{0}$G_L Budget Entry{1}].[Budget Name] FROM   [{0}$G_L Budget Entry{1}] GROUP BY [{0}$G_L Budget Entry{1}].[Budget Name] ORDER BY [{0}$G_L Budget Entry{1}].[Budget Name]", administratie.BedrijfsnaamDB, administratie.ExtensionId);
+                                                    SqlCommand commBudget = new SqlCommand(query, connCom) { CommandTimeout = SQLTimeout  };
+                                                    SqlDataReader readerBudget = commBudget.ExecuteReader();
+
+                                                    while (readerBudget.Read())
+                                                    {
+                                                        administratie = new MS_Dyn_Nav_Administatie()
+                                                        {
+                                                            AdministratieNummer = administratieNummer,
+                                                            Bedrijfsnaam = companyname,
+                                                            Database = databasenaam,
+                                                            Budgetcode = readerBudget[0].ToString(),
+                                                            ExtensionId = extensionId,
+                                                        };
+
+                                                        var administratieString = administratie.ToString();
+
+                                                        // The extension id is added to the label only when the
+                                                        // database has more than one extension, so the labels
+                                                        // stay distinguishable.
+                                                        if(extensionIDs.Count > 1)
+                                                            administratieString += " (" + extensionId.Replace("$", "") + ")";
+                                                
+                                                        administraties.Add(administratie, administratieString);
+                                                    }
+                                                    readerBudget.Close();
+                                                }
+                                            }
                                         }
                                     }
                                 }
@@ -456,11 +459,6 @@ namespace ObriZa
                                 {
                                     //add to log
                                     Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(e);
-                                }
-                                finally
-                                {
-                                    if (connGLA != null) connGLA.Dispose();
-                                    if (connCom != null) connCom.Dispose();
                                 }
 
                             }
