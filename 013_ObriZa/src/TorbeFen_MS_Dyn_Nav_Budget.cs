@@ -292,63 +292,62 @@ namespace ObriZa
                     string dbnaam = rdr[0].ToString();
                     if (!dbnaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !dbnaam.Equals("model", StringComparison.InvariantCultureIgnoreCase) && !dbnaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !dbnaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        SqlConnection conn2 = null;
                         try
                         {
                             string bedrijfsnaam = string.Empty;
                             string bedrijfsnummer = string.Empty;
 
-                            conn2 = new SqlConnection(GetConnectionString(Server, dbnaam, Username, Password));
-                            if (conn2.State == ConnectionState.Closed) conn2.Open();
-                            SqlCommand cmd2 = new SqlCommand("SELECT * FROM Bedrijf", conn2) {CommandTimeout = SQLTimeout};
-                            SqlDataReader rdr2 = cmd2.ExecuteReader();
-
-                            // A database is only added as a candidate once the Bedrijf query has
-                            // succeeded; databases without that table fail earlier and only get
-                            // logged.
-                            kandidatenLijst.Add(dbnaam);
-
-                            while (rdr2.Read())
+                            using (SqlConnection conn2 = new SqlConnection(GetConnectionString(Server, dbnaam, Username, Password)))
                             {
-                                bedrijfsnaam = rdr2["Naam"].ToString().Trim();
-                                try
-                                {
-                                    bedrijfsnummer = rdr2["Code"].ToString().Trim();
-                                }
-                                catch { }
+                                if (conn2.State == ConnectionState.Closed) conn2.Open();
+                                SqlCommand cmd2 = new SqlCommand("SELECT * FROM Bedrijf", conn2) {CommandTimeout = SQLTimeout};
+                                SqlDataReader rdr2 = cmd2.ExecuteReader();
 
-                                // A second connection is needed because rdr2 stays open on conn2
-                                // while budget names are read.
-                                var conn3 = new SqlConnection(GetConnectionString(Server, dbnaam, Username, Password));
-                                if (conn3.State == ConnectionState.Closed) conn3.Open();
-                                try
+                                // A database is only added as a candidate once the Bedrijf query has
+                                // succeeded; databases without that table fail earlier and only get
+                                // logged.
+                                kandidatenLijst.Add(dbnaam);
+
+                                while (rdr2.Read())
                                 {
-                                    var comm = new SqlCommand(String.Format("SELECT Name, Description FROM [{0}$G_L Budget Name]", bedrijfsnaam.Replace(".","_")), conn3) {CommandTimeout = SQLTimeout};
-                                    var reader = comm.ExecuteReader();
-                                    while (reader.Read())
+                                    bedrijfsnaam = rdr2["Naam"].ToString().Trim();
+                                    try
                                     {
-                                        var administratie = new MS_Dyn_Nav_Administatie()
-                                        {
-                                            AdministratieNummer = bedrijfsnummer,
-                                            Bedrijfsnaam = bedrijfsnaam,
-                                            Database = dbnaam,
-                                            Budgetcode = reader[0].ToString(),
-                                            Budgetomschrijving = reader[1].ToString()
-                                        };
-                                        // Each budget of each company becomes its own selectable
-                                        // administration; a key that already exists makes Add
-                                        // throw, and the outer catch then logs it and skips the
-                                        // rest of that database.
-                                        administraties.Add(administratie, administratie.ToString());
+                                        bedrijfsnummer = rdr2["Code"].ToString().Trim();
                                     }
-                                }
-                                catch (Exception ex)
-                                {
-                                    Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
-                                }
-                                finally
-                                {
-                                    conn3.Close();
+                                    catch { }
+
+                                    // A second connection is needed because rdr2 stays open on conn2
+                                    // while budget names are read.
+                                    using (var conn3 = new SqlConnection(GetConnectionString(Server, dbnaam, Username, Password)))
+                                    {
+                                        if (conn3.State == ConnectionState.Closed) conn3.Open();
+                                        try
+                                        {
+                                            var comm = new SqlCommand(String.Format("SELECT Name, Description FROM [{0}$G_L Budget Name]", bedrijfsnaam.Replace(".","_")), conn3) {CommandTimeout = SQLTimeout};
+                                            var reader = comm.ExecuteReader();
+                                            while (reader.Read())
+                                            {
+                                                var administratie = new MS_Dyn_Nav_Administatie()
+                                                {
+                                                    AdministratieNummer = bedrijfsnummer,
+                                                    Bedrijfsnaam = bedrijfsnaam,
+                                                    Database = dbnaam,
+                                                    Budgetcode = reader[0].ToString(),
+                                                    Budgetomschrijving = reader[1].ToString()
+                                                };
+                                                // Each budget of each company becomes its own selectable
+                                                // administration; a key that already exists makes Add
+                                                // throw, and the outer catch then logs it and skips the
+                                                // rest of that database.
+                                                administraties.Add(administratie, administratie.ToString());
+                                            }
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                                        }
+                                    }
                                 }
                             }
                         }
@@ -356,10 +355,6 @@ namespace ObriZa
                         {
                             // tabel niet gevonden
                             Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
-                        }
-                        finally
-                        {
-                            if (conn2 != null) conn2.Close();
                         }
                     }
                 }

@@ -286,111 +286,108 @@ namespace ObriZa
                             {
                                 // Errors are caught per database, so one unreadable database does
                                 // not stop the rest from being listed.
-                                SqlConnection connDB = null;
                                 try
                                 {
                                     connectDB.InitialCatalog = db;
-                                    connDB = new SqlConnection(connectDB.ConnectionString);
-                                    if (connDB.State == ConnectionState.Closed)
+                                    using (SqlConnection connDB = new SqlConnection(connectDB.ConnectionString))
                                     {
-                                        connDB.Open();
-                                    }
-                                    // These are the planning scenario names that have at least one
-                                    // fact row. A database without any scenarios adds no
-                                    // administrations.
-                                    var sql =
-                                        "SELECT t5.DataLevelName " +
-                                        "FROM facts t1 " +
-                                        "JOIN accountstructure t2 ON t2.reportelementid = t1.reportelementid " +
-                                        "JOIN period t3 ON t3.periodid = t1.periodid " +
-                                        "JOIN organisationstructure t4 ON t4.organisationelementid = t1.organisationelementid " +
-                                        "JOIN datalevel t5 ON t5.datalevelid = t1.datalevelid " +
-                                        "JOIN Workspace t6 ON t6.WorkspaceID = t2.WorkspaceID " +
-                                        "WHERE t5.DataLevelType = 'PlanningDataLevel' " +
-                                        "GROUP BY t5.DataLevelName " +
-                                        "ORDER BY t5.DataLevelName";
-                                    var _scenarios = new List<string>();
-                                    var cmd = new SqlCommand(sql, connDB) { CommandTimeout = SQLTimeout };
-                                    var dr = cmd.ExecuteReader();
-                                    while (dr.Read())
-                                    {
-                                        _scenarios.Add(dr[0].ToString());
-                                    }
-                                    dr.Close();
+                                        if (connDB.State == ConnectionState.Closed)
+                                        {
+                                            connDB.Open();
+                                        }
+                                        // These are the planning scenario names that have at least one
+                                        // fact row. A database without any scenarios adds no
+                                        // administrations.
+                                        var sql =
+                                            "SELECT t5.DataLevelName " +
+                                            "FROM facts t1 " +
+                                            "JOIN accountstructure t2 ON t2.reportelementid = t1.reportelementid " +
+                                            "JOIN period t3 ON t3.periodid = t1.periodid " +
+                                            "JOIN organisationstructure t4 ON t4.organisationelementid = t1.organisationelementid " +
+                                            "JOIN datalevel t5 ON t5.datalevelid = t1.datalevelid " +
+                                            "JOIN Workspace t6 ON t6.WorkspaceID = t2.WorkspaceID " +
+                                            "WHERE t5.DataLevelType = 'PlanningDataLevel' " +
+                                            "GROUP BY t5.DataLevelName " +
+                                            "ORDER BY t5.DataLevelName";
+                                        var _scenarios = new List<string>();
+                                        var cmd = new SqlCommand(sql, connDB) { CommandTimeout = SQLTimeout };
+                                        var dr = cmd.ExecuteReader();
+                                        while (dr.Read())
+                                        {
+                                            _scenarios.Add(dr[0].ToString());
+                                        }
+                                        dr.Close();
 
-                                    // Grouping gives each distinct organisation path once, with
-                                    // all eight levels as code and name.
-                                    sql =
-                                        "SELECT OrganisationLevel1CI, OrganisationLevel1, " +
-                                        "OrganisationLevel2CI, OrganisationLevel2, " +
-                                        "OrganisationLevel3CI, OrganisationLevel3, " +
-                                        "OrganisationLevel4CI, OrganisationLevel4, " +
-                                        "OrganisationLevel5CI, OrganisationLevel5, " +
-                                        "OrganisationLevel6CI, OrganisationLevel6, " +
-                                        "OrganisationLevel7CI, OrganisationLevel7, " +
-                                        "OrganisationLevel8CI, OrganisationLevel8 " +
-                                        "FROM OrganisationStructure " +
-                                        "GROUP BY OrganisationLevel1CI, OrganisationLevel1, " +
-                                        "OrganisationLevel2CI, OrganisationLevel2, " +
-                                        "OrganisationLevel3CI, OrganisationLevel3, " +
-                                        "OrganisationLevel4CI, OrganisationLevel4, " +
-                                        "OrganisationLevel5CI, OrganisationLevel5, " +
-                                        "OrganisationLevel6CI, OrganisationLevel6, " +
-                                        "OrganisationLevel7CI, OrganisationLevel7, " +
-                                        "OrganisationLevel8CI, OrganisationLevel8";
-                                    var lsl = new List<MaatwerkItem>();
-                                    var root = new MWConsolidatie { Naam = db, Index = db };
-                                    cmd = new SqlCommand(sql, connDB) { CommandTimeout = SQLTimeout };
-                                    dr = cmd.ExecuteReader();
-                                    while (dr.Read())
-                                    {
-                                        lsl.Add(new MaatwerkItem
-                                                {
-                                                    OrganisationLevel1CI = dr[0].ToString(),
-                                                    OrganisationLevel1 = dr[1].ToString(),
-                                                    OrganisationLevel2CI = dr[2].ToString(),
-                                                    OrganisationLevel2 = dr[3].ToString(),
-                                                    OrganisationLevel3CI = dr[4].ToString(),
-                                                    OrganisationLevel3 = dr[5].ToString(),
-                                                    OrganisationLevel4CI = dr[6].ToString(),
-                                                    OrganisationLevel4 = dr[7].ToString(),
-                                                    OrganisationLevel5CI = dr[8].ToString(),
-                                                    OrganisationLevel5 = dr[9].ToString(),
-                                                    OrganisationLevel6CI = dr[10].ToString(),
-                                                    OrganisationLevel6 = dr[11].ToString(),
-                                                    OrganisationLevel7CI = dr[12].ToString(),
-                                                    OrganisationLevel7 = dr[13].ToString(),
-                                                    OrganisationLevel8CI = dr[14].ToString(),
-                                                    OrganisationLevel8 = dr[15].ToString()
-                                                });
-                                    }
-                                    dr.Close();
+                                        // Grouping gives each distinct organisation path once, with
+                                        // all eight levels as code and name.
+                                        sql =
+                                            "SELECT OrganisationLevel1CI, OrganisationLevel1, " +
+                                            "OrganisationLevel2CI, OrganisationLevel2, " +
+                                            "OrganisationLevel3CI, OrganisationLevel3, " +
+                                            "OrganisationLevel4CI, OrganisationLevel4, " +
+                                            "OrganisationLevel5CI, OrganisationLevel5, " +
+                                            "OrganisationLevel6CI, OrganisationLevel6, " +
+                                            "OrganisationLevel7CI, OrganisationLevel7, " +
+                                            "OrganisationLevel8CI, OrganisationLevel8 " +
+                                            "FROM OrganisationStructure " +
+                                            "GROUP BY OrganisationLevel1CI, OrganisationLevel1, " +
+                                            "OrganisationLevel2CI, OrganisationLevel2, " +
+                                            "OrganisationLevel3CI, OrganisationLevel3, " +
+                                            "OrganisationLevel4CI, OrganisationLevel4, " +
+                                            "OrganisationLevel5CI, OrganisationLevel5, " +
+                                            "OrganisationLevel6CI, OrganisationLevel6, " +
+                                            "OrganisationLevel7CI, OrganisationLevel7, " +
+                                            "OrganisationLevel8CI, OrganisationLevel8";
+                                        var lsl = new List<MaatwerkItem>();
+                                        var root = new MWConsolidatie { Naam = db, Index = db };
+                                        cmd = new SqlCommand(sql, connDB) { CommandTimeout = SQLTimeout };
+                                        dr = cmd.ExecuteReader();
+                                        while (dr.Read())
+                                        {
+                                            lsl.Add(new MaatwerkItem
+                                                    {
+                                                        OrganisationLevel1CI = dr[0].ToString(),
+                                                        OrganisationLevel1 = dr[1].ToString(),
+                                                        OrganisationLevel2CI = dr[2].ToString(),
+                                                        OrganisationLevel2 = dr[3].ToString(),
+                                                        OrganisationLevel3CI = dr[4].ToString(),
+                                                        OrganisationLevel3 = dr[5].ToString(),
+                                                        OrganisationLevel4CI = dr[6].ToString(),
+                                                        OrganisationLevel4 = dr[7].ToString(),
+                                                        OrganisationLevel5CI = dr[8].ToString(),
+                                                        OrganisationLevel5 = dr[9].ToString(),
+                                                        OrganisationLevel6CI = dr[10].ToString(),
+                                                        OrganisationLevel6 = dr[11].ToString(),
+                                                        OrganisationLevel7CI = dr[12].ToString(),
+                                                        OrganisationLevel7 = dr[13].ToString(),
+                                                        OrganisationLevel8CI = dr[14].ToString(),
+                                                        OrganisationLevel8 = dr[15].ToString()
+                                                    });
+                                        }
+                                        dr.Close();
 
-                                    // Sorting by the codes level by level keeps the order of child
-                                    // nodes stable.
-                                    foreach (var li in lsl.OrderBy(x => x.OrganisationLevel1CI).ThenBy(x => x.OrganisationLevel2CI).
-                                        ThenBy(x => x.OrganisationLevel3CI).ThenBy(x => x.OrganisationLevel4CI).
-                                        ThenBy(x => x.OrganisationLevel5CI).ThenBy(x => x.OrganisationLevel6CI).
-                                        ThenBy(x => x.OrganisationLevel7CI).ThenBy(x => x.OrganisationLevel8CI))
-                                    {
-                                        // Every path is walked again from the root. Existing nodes
-                                        // are reused, so paths that share a prefix share those
-                                        // nodes.
-                                        var rootie = root;
-                                        // The walk stops at the first level with an empty name, so
-                                        // shallower paths end early.
-                                        for (var i = 0; i < 8 && rootie != null; i++)
-                                            rootie = BijwerkenConsolidatie(li, i, rootie);
+                                        // Sorting by the codes level by level keeps the order of child
+                                        // nodes stable.
+                                        foreach (var li in lsl.OrderBy(x => x.OrganisationLevel1CI).ThenBy(x => x.OrganisationLevel2CI).
+                                            ThenBy(x => x.OrganisationLevel3CI).ThenBy(x => x.OrganisationLevel4CI).
+                                            ThenBy(x => x.OrganisationLevel5CI).ThenBy(x => x.OrganisationLevel6CI).
+                                            ThenBy(x => x.OrganisationLevel7CI).ThenBy(x => x.OrganisationLevel8CI))
+                                        {
+                                            // Every path is walked again from the root. Existing nodes
+                                            // are reused, so paths that share a prefix share those
+                                            // nodes.
+                                            var rootie = root;
+                                            // The walk stops at the first level with an empty name, so
+                                            // shallower paths end early.
+                                            for (var i = 0; i < 8 && rootie != null; i++)
+                                                rootie = BijwerkenConsolidatie(li, i, rootie);
+                                        }
+                                        AanmakenAdministraties(root, _scenarios);
                                     }
-                                    AanmakenAdministraties(root, _scenarios);
                                 }
                                 catch (Exception e)
                                 {
                                     Logger.Write(e);
-                                }
-                                finally
-                                {
-                                    if (connDB != null) connDB.Close();
                                 }
                             }
                         }
