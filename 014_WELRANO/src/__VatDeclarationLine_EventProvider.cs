@@ -110,11 +110,47 @@ namespace WELRANO
             // container is not queried until the first add.
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)aContainer;
         }
+
+        ~__VatDeclarationLine_EventProvider()
+        {
+            this.Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int anEvCount = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < anEvCount; i++)
+                    {
+                        __VatDeclarationLine_SinkHelper aHelper = (__VatDeclarationLine_SinkHelper)m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(aHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         /// <summary>
-        /// Suppresses finalization of this provider.
+        /// Unadvises all sink helpers, releases the connection point and suppresses finalization
+        /// of this provider.
         /// </summary>
         public void Dispose()
         {
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
