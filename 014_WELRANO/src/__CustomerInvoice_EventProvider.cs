@@ -184,10 +184,13 @@ namespace WELRANO
             // container is not queried until the first add.
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)aContainer;
         }
-        /// <summary>
-        /// Unadvises all sink helpers, releases the connection point and suppresses finalization of this provider.
-        /// </summary>
-        public void Dispose()
+
+        ~__CustomerInvoice_EventProvider()
+        {
+            this.Cleanup();
+        }
+
+        private void Cleanup()
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -207,10 +210,21 @@ namespace WELRANO
                     this.m_aEventSinkHelpers = null;
                 }
             }
+            catch (System.Exception)
+            {
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
             }
+        }
+
+        /// <summary>
+        /// Unadvises all sink helpers, releases the connection point and suppresses finalization of this provider.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
