@@ -106,6 +106,38 @@ internal sealed partial class __Note_EventProvider : __Note_Event, System.IDispo
 		m_ConnectionPointContainer = (IConnectionPointContainer)objContainer;
 	}
 
+	/// <summary>
+	/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+	/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+	/// process.
+	/// </summary>
+	~__Note_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int iLast = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < iLast; i++)
+				{
+					__Note_SinkHelper tempSinkHelper = (__Note_SinkHelper)m_aEventSinkHelpers[i];
+					m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
+	}
+
 	public void Dispose()
 	{    
 		// Finalize can't be called directly from C#, so it is reached through reflection. The call
@@ -258,6 +290,38 @@ internal sealed partial class __NoteType_EventProvider : __NoteType_Event, Syste
 		m_ConnectionPointContainer = (IConnectionPointContainer)objContainer;
 	}
 
+	/// <summary>
+	/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+	/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+	/// process.
+	/// </summary>
+	~__NoteType_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int iLast = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < iLast; i++)
+				{
+					__NoteType_SinkHelper tempSinkHelper = (__NoteType_SinkHelper)m_aEventSinkHelpers[i];
+					m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
+	}
+
 	public void Dispose()
 	{    
 		// Finalize is invoked through reflection, as in the other providers, and SuppressFinalize
@@ -349,6 +413,38 @@ internal sealed partial class __VatTransactionLine_EventProvider : __VatTransact
 		m_ConnectionPointContainer = (IConnectionPointContainer)objContainer;
 	}
 
+	/// <summary>
+	/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+	/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+	/// process.
+	/// </summary>
+	~__VatTransactionLine_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int iLast = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < iLast; i++)
+				{
+					__VatTransactionLine_SinkHelper tempSinkHelper = (__VatTransactionLine_SinkHelper)m_aEventSinkHelpers[i];
+					m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
+	}
+
 	public void Dispose()
 	{    
 		typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
@@ -435,6 +531,38 @@ internal sealed partial class __CustomTableRecord_EventProvider : __CustomTableR
 		// The container is only stored here. The connection point isn't looked up until something
 		// subscribes.
 		m_ConnectionPointContainer = (IConnectionPointContainer)objContainer;
+	}
+
+	/// <summary>
+	/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+	/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+	/// process.
+	/// </summary>
+	~__CustomTableRecord_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int iLast = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < iLast; i++)
+				{
+					__CustomTableRecord_SinkHelper tempSinkHelper = (__CustomTableRecord_SinkHelper)m_aEventSinkHelpers[i];
+					m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
 	}
 
 	public void Dispose()
@@ -524,6 +652,38 @@ internal sealed partial class __VatTransactionLines_EventProvider : __VatTransac
 		// The container is only stored here. The connection point isn't looked up until something
 		// subscribes.
 		m_ConnectionPointContainer = (IConnectionPointContainer)objContainer;
+	}
+
+	/// <summary>
+	/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+	/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+	/// process.
+	/// </summary>
+	~__VatTransactionLines_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int iLast = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < iLast; i++)
+				{
+					__VatTransactionLines_SinkHelper tempSinkHelper = (__VatTransactionLines_SinkHelper)m_aEventSinkHelpers[i];
+					m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
 	}
 
 	public void Dispose()
@@ -670,6 +830,38 @@ internal sealed partial class __Order_EventProvider : __Order_Event, System.IDis
 		m_ConnectionPointContainer = (IConnectionPointContainer)objContainer;
 	}
 
+	/// <summary>
+	/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+	/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+	/// process.
+	/// </summary>
+	~__Order_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int iLast = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < iLast; i++)
+				{
+					__Order_SinkHelper tempSinkHelper = (__Order_SinkHelper)m_aEventSinkHelpers[i];
+					m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
+	}
+
 	public void Dispose()
 	{    
 		typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
@@ -756,6 +948,38 @@ internal sealed partial class __ProductDescription_EventProvider : __ProductDesc
 		// The container is only stored here. The connection point isn't looked up until something
 		// subscribes.
 		m_ConnectionPointContainer = (IConnectionPointContainer)objContainer;
+	}
+
+	/// <summary>
+	/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+	/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+	/// process.
+	/// </summary>
+	~__ProductDescription_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int iLast = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < iLast; i++)
+				{
+					__ProductDescription_SinkHelper tempSinkHelper = (__ProductDescription_SinkHelper)m_aEventSinkHelpers[i];
+					m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
 	}
 
 	public void Dispose()
