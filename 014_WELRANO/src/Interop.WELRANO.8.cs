@@ -248,6 +248,36 @@ namespace WELRANO
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__SupplierInvoiceProjectEntry_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int count = m_aEventSinkHelpers.Count;
+						for (int cnt = 0; cnt < count; cnt++)
+						{
+							__SupplierInvoiceProjectEntry_SinkHelper TempSinkHelper = (__SupplierInvoiceProjectEntry_SinkHelper)m_aEventSinkHelpers[cnt];
+							m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
 			// GC.SuppressFinalize afterwards keeps the runtime from calling the finalizer again
@@ -339,6 +369,36 @@ namespace WELRANO
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__FteVatEntry_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int count = m_aEventSinkHelpers.Count;
+						for (int cnt = 0; cnt < count; cnt++)
+						{
+							__FteVatEntry_SinkHelper TempSinkHelper = (__FteVatEntry_SinkHelper)m_aEventSinkHelpers[cnt];
+							m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
 			// GC.SuppressFinalize afterwards keeps the runtime from calling the finalizer again.
@@ -427,6 +487,36 @@ namespace WELRANO
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__CustomerInvoiceLines_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int count = m_aEventSinkHelpers.Count;
+						for (int cnt = 0; cnt < count; cnt++)
+						{
+							__CustomerInvoiceLines_SinkHelper TempSinkHelper = (__CustomerInvoiceLines_SinkHelper)m_aEventSinkHelpers[cnt];
+							m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
 			// GC.SuppressFinalize afterwards keeps the runtime from calling the finalizer again.
@@ -512,6 +602,36 @@ namespace WELRANO
 		public __FteVatDeclaration_EventProvider(Object pContainer)
 		{
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer;
+		}
+
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__FteVatDeclaration_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int count = m_aEventSinkHelpers.Count;
+						for (int cnt = 0; cnt < count; cnt++)
+						{
+							__FteVatDeclaration_SinkHelper TempSinkHelper = (__FteVatDeclaration_SinkHelper)m_aEventSinkHelpers[cnt];
+							m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
 		}
 
 		public void Dispose()
