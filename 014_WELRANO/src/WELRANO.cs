@@ -153,6 +153,30 @@ namespace WELRANO {
 			m_ConnectionPointContainer = (IConnectionPointContainer)RCWinterface;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__Journal_EventProvider() {
+			System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					int nCount = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < nCount; i++) {
+						__Journal_SinkHelper pSink = (__Journal_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} catch (System.Exception) {
+			} finally {
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose() {
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
@@ -282,6 +306,30 @@ namespace WELRANO {
 			m_ConnectionPointContainer = (IConnectionPointContainer)RCWinterface;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__Warehouse_EventProvider() {
+			System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					int nCount = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < nCount; i++) {
+						__Warehouse_SinkHelper pSink = (__Warehouse_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} catch (System.Exception) {
+			} finally {
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose() {
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
@@ -360,6 +408,30 @@ namespace WELRANO {
 
 		public __StockTransactionLines_EventProvider(object RCWinterface) {
 			m_ConnectionPointContainer = (IConnectionPointContainer)RCWinterface;
+		}
+
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__StockTransactionLines_EventProvider() {
+			System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					int nCount = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < nCount; i++) {
+						__StockTransactionLines_SinkHelper pSink = (__StockTransactionLines_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} catch (System.Exception) {
+			} finally {
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 
 		public void Dispose() {
@@ -442,6 +514,30 @@ namespace WELRANO {
 			m_ConnectionPointContainer = (IConnectionPointContainer)RCWinterface;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__CustomTable_EventProvider() {
+			System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					int nCount = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < nCount; i++) {
+						__CustomTable_SinkHelper pSink = (__CustomTable_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} catch (System.Exception) {
+			} finally {
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose() {
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
@@ -520,6 +616,30 @@ namespace WELRANO {
 
 		public __Addresses_EventProvider(object RCWinterface) {
 			m_ConnectionPointContainer = (IConnectionPointContainer)RCWinterface;
+		}
+
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__Addresses_EventProvider() {
+			System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					int nCount = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < nCount; i++) {
+						__Addresses_SinkHelper pSink = (__Addresses_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} catch (System.Exception) {
+			} finally {
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 
 		public void Dispose() {
@@ -644,6 +764,30 @@ namespace WELRANO {
 
 		public __FinancialTransactionLine_EventProvider(object RCWinterface) {
 			m_ConnectionPointContainer = (IConnectionPointContainer)RCWinterface;
+		}
+
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__FinancialTransactionLine_EventProvider() {
+			System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					int nCount = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < nCount; i++) {
+						__FinancialTransactionLine_SinkHelper pSink = (__FinancialTransactionLine_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} catch (System.Exception) {
+			} finally {
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 
 		public void Dispose() {
