@@ -187,6 +187,38 @@ namespace WELRANO
 			m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__Customer_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int pdwCookie = 0; pdwCookie < count; pdwCookie++)
+					{
+						__Customer_SinkHelper sinkHelper = (__Customer_SinkHelper)m_aEventSinkHelpers[pdwCookie];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
 			// Calling SuppressFinalize after the explicit Finalize call keeps the garbage
@@ -283,6 +315,38 @@ namespace WELRANO
 			m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__OrderLines_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int pdwCookie = 0; pdwCookie < count; pdwCookie++)
+					{
+						__OrderLines_SinkHelper sinkHelper = (__OrderLines_SinkHelper)m_aEventSinkHelpers[pdwCookie];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
@@ -373,6 +437,38 @@ namespace WELRANO
 		public __StockTransactionLine_EventProvider(object container)
 		{
 			m_ConnectionPointContainer = (IConnectionPointContainer)container;
+		}
+
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__StockTransactionLine_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int pdwCookie = 0; pdwCookie < count; pdwCookie++)
+					{
+						__StockTransactionLine_SinkHelper sinkHelper = (__StockTransactionLine_SinkHelper)m_aEventSinkHelpers[pdwCookie];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 		}
 
 		public void Dispose()
@@ -469,6 +565,38 @@ namespace WELRANO
 			m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__FinTrans_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int pdwCookie = 0; pdwCookie < count; pdwCookie++)
+					{
+						__FinTrans_SinkHelper sinkHelper = (__FinTrans_SinkHelper)m_aEventSinkHelpers[pdwCookie];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
@@ -559,6 +687,38 @@ namespace WELRANO
 		public __FteBasicEntry_EventProvider(object container)
 		{
 			m_ConnectionPointContainer = (IConnectionPointContainer)container;
+		}
+
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__FteBasicEntry_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int pdwCookie = 0; pdwCookie < count; pdwCookie++)
+					{
+						__FteBasicEntry_SinkHelper sinkHelper = (__FteBasicEntry_SinkHelper)m_aEventSinkHelpers[pdwCookie];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 		}
 
 		public void Dispose()
@@ -715,6 +875,38 @@ namespace WELRANO
 		public __Product_EventProvider(object container)
 		{
 			m_ConnectionPointContainer = (IConnectionPointContainer)container;
+		}
+
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__Product_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int pdwCookie = 0; pdwCookie < count; pdwCookie++)
+					{
+						__Product_SinkHelper sinkHelper = (__Product_SinkHelper)m_aEventSinkHelpers[pdwCookie];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 		}
 
 		public void Dispose()
