@@ -350,6 +350,36 @@ namespace WELRANO
         }
 
         /// <summary>
+        /// Unadvises all sink helpers and releases the connection point. Dispose runs this
+        /// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+        /// process.
+        /// </summary>
+        ~__FteCustomerEntries_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int tmpCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < tmpCount; i++)
+                        {
+                            __FteCustomerEntries_SinkHelper tmpSinkHelper = (__FteCustomerEntries_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// SuppressFinalize keeps the garbage collector from calling the finalizer once Dispose has
         /// run.
         /// </summary>
