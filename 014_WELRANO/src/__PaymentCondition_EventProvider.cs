@@ -193,6 +193,36 @@ namespace WELRANO
             m_ConnectionPointContainer = (IConnectionPointContainer)RCWObject;
         }
 
+        /// <summary>
+        /// Unadvises all sink helpers and releases the connection point. Dispose runs this
+        /// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+        /// process.
+        /// </summary>
+        ~__PaymentCondition_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int tmpCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < tmpCount; i++)
+                        {
+                            __PaymentCondition_SinkHelper tmpSinkHelper = (__PaymentCondition_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
         public void Dispose()
         {
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
