@@ -84,6 +84,36 @@ namespace WELRANO
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objectWithConnectionPoints;
         }
 
+        /// <summary>
+        /// Unadvises all sink helpers and releases the connection point. Dispose runs this
+        /// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+        /// process.
+        /// </summary>
+        ~__Person_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int cEventSinks = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < cEventSinks; index++)
+                        {
+                            __Person_SinkHelper eventSinkHelper = (__Person_SinkHelper)m_aEventSinkHelpers[index];
+                            m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        }
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
         public void Dispose()
         {
             // Invoke dispatches virtually to any Finalize override, and SuppressFinalize stops the
