@@ -190,6 +190,36 @@ namespace WELRANO
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)Sender;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__ProductGroup_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int nCount = m_aEventSinkHelpers.Count;
+						for (int nIndex = 0; nIndex < nCount; nIndex++)
+						{
+							__ProductGroup_SinkHelper aSinkHelper = (__ProductGroup_SinkHelper)m_aEventSinkHelpers[nIndex];
+							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+						}
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
