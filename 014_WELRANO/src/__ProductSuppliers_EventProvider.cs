@@ -119,6 +119,38 @@ namespace WELRANO{
             this.m_ConnectionPointContainer = ((IConnectionPointContainer)(connectionPointContainer));
         }
 
+        /// <summary>
+        /// Unadvises all sink helpers and releases the connection point. Dispose runs this
+        /// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+        /// process.
+        /// </summary>
+        ~__ProductSuppliers_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    for (int helperIndex = 0; helperIndex < helperCount; helperIndex++)
+                    {
+                        __ProductSuppliers_SinkHelper helper = (__ProductSuppliers_SinkHelper)this.m_aEventSinkHelpers[helperIndex];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
