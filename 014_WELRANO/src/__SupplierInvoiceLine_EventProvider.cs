@@ -392,6 +392,36 @@ namespace WELRANO
             m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
+        /// <summary>
+        /// Unadvises all sink helpers and releases the connection point. Dispose runs this
+        /// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+        /// process.
+        /// </summary>
+        ~__SupplierInvoiceLine_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int aCount = m_aEventSinkHelpers.Count;
+                        for (int aSinkHelperIndex = 0; aSinkHelperIndex < aCount; aSinkHelperIndex++)
+                        {
+                            __SupplierInvoiceLine_SinkHelper aSinkHelper = (__SupplierInvoiceLine_SinkHelper)m_aEventSinkHelpers[aSinkHelperIndex];
+                            m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
         public void Dispose()
         {
             // Calls Finalize directly, then stops the runtime from calling the finalizer again for
