@@ -112,6 +112,36 @@ namespace WELRANO
         }
 
         /// <summary>
+        /// Unadvises all sink helpers and releases the connection point. Dispose runs this
+        /// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+        /// process.
+        /// </summary>
+        ~__SupplierInvoiceLines_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int tmpCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < tmpCount; i++)
+                        {
+                            __SupplierInvoiceLines_SinkHelper tmpSinkHelper = (__SupplierInvoiceLines_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// SuppressFinalize stops the garbage collector from running the finalizer after Dispose.
         /// </summary>
         public void Dispose()
