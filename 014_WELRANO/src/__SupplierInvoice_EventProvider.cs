@@ -170,6 +170,36 @@ namespace WELRANO
 			m_ConnectionPointContainer = (IConnectionPointContainer) container;
 		}
 
+		/// <summary>
+		/// Unadvises all sink helpers and releases the connection point. Dispose runs this
+		/// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+		/// process.
+		/// </summary>
+		~__SupplierInvoice_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						int len = m_aEventSinkHelpers.Count;
+						for (int loop = 0; loop < len; loop++)
+						{
+							__SupplierInvoice_SinkHelper helper = (__SupplierInvoice_SinkHelper)m_aEventSinkHelpers[loop];
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		// Implement the IDisposable.Dispose method so that users can call
 		// dispose and get the same results as finalizing the object.
 		public void Dispose()
