@@ -68,6 +68,38 @@ namespace WELRANO
             }
         }
 
+        /// <summary>
+        /// Unadvises all sink helpers and releases the connection point. Dispose runs this
+        /// through Finalize. Errors are swallowed: on the finalizer thread they would end the
+        /// process.
+        /// </summary>
+        ~__Supplier_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        __Supplier_SinkHelper helper = (__Supplier_SinkHelper)this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             // Runs the finalizer's cleanup now, then suppresses finalization so it is not
