@@ -1,5 +1,5 @@
 // Part of the plain stand-in for the Pervasive DTO COM library DTOLib2 (see DtoSession.cs): the type library's
-// interface, moved here from 013_ObriZa/src/DTOLib2/ where it stood as an embedded interop type.
+// interface, moved here from ObriZa/src/DTOLib2/ where it stood as an embedded interop type.
 namespace DTOLib2
 {
     using System.Runtime.InteropServices;

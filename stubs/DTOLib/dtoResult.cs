@@ -1,5 +1,5 @@
 // Part of the plain stand-in for the Pervasive DTO COM library DTOLib2 (see DtoSession.cs): the type library's
-// result codes, moved here from 013_ObriZa/src/DTOLib2/ where they stood as an embedded interop type.
+// result codes, moved here from ObriZa/src/DTOLib2/ where they stood as an embedded interop type.
 using System.Runtime.InteropServices;
 using System.Security;
 

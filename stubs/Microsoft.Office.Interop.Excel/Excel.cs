@@ -1,5 +1,5 @@
 // Replacement for Microsoft.Office.Interop.Excel: Excel is a COM host program that does not exist here.
-// Only the types and members that 004_MireRen calls. A workbook is read into memory when it is opened:
+// Only the types and members that MireRen calls. A workbook is read into memory when it is opened:
 // xls/xlsx/xlsb/csv through ExcelDataReader, HTML tables through HtmlAgilityPack and SpreadsheetML 2003
 // through System.Xml, as Excel opens those files. SaveAs writes tab or comma separated text (Windows-1252)
 // of the first sheet, or every sheet as an Open XML workbook through DocumentFormat.OpenXml.

@@ -1,5 +1,5 @@
 // Part of the plain stand-in for the QuickBooks QBXMLRP2Lib COM library (see RequestProcessor2.cs): the type
-// library's enums, moved here from 013_ObriZa/src/Interop/ where they stood as embedded interop types.
+// library's enums, moved here from ObriZa/src/Interop/ where they stood as embedded interop types.
 namespace Interop.QBXMLRP2Lib
 {
     using System;

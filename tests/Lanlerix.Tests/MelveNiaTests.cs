@@ -350,9 +350,9 @@ namespace Lanlerix.Tests
             string repository = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(repository, "Lanlerix.sln")))
                 repository = Path.GetDirectoryName(repository.TrimEnd(Path.DirectorySeparatorChar));
-            var taal = XDocument.Load(Path.Combine(repository, "012_MelveNia", "Administratie en Config Bestanden", "Taal", "Dutch.xml"));
+            var taal = XDocument.Load(Path.Combine(repository, "MelveNia", "Administratie en Config Bestanden", "Taal", "Dutch.xml"));
             var sectie = new Dictionary<string, string> { ["Melding"] = "meldingen", ["Foutmelding"] = "foutmeldingen", ["ControlTekst"] = "controls", ["Tooltip"] = "tooltips", ["Tekst"] = "teksten" };
-            var config = XDocument.Load(Path.Combine(repository, "012_MelveNia", "App.config"));
+            var config = XDocument.Load(Path.Combine(repository, "MelveNia", "App.config"));
             var ontbreekt = new List<string>();
             var bronnen = Directory.GetDirectories(repository, "0??_*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories)).ToDictionary(f => f, File.ReadAllText);
             foreach (var bron in bronnen)

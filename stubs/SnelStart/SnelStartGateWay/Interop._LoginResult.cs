@@ -1,5 +1,5 @@
 // Part of the plain stand-in for the SnelStart GateWay COM library (see clsGWaySnelStart.cs): a type library
-// interface, moved here from 013_ObriZa/src/Interop/ where it stood as an embedded interop type.
+// interface, moved here from ObriZa/src/Interop/ where it stood as an embedded interop type.
 namespace Interop.SnelStartGateWay
 {
     using System;
