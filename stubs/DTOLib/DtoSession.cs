@@ -1,5 +1,5 @@
 // Plain stand-in for the Pervasive DTO (Distributed Tuning Objects) COM library DTOLib2, a Windows COM server of
-// the Pervasive engine: only the members the connectors of 013 call. No COM server is registered here, so
+// the Pervasive engine: only the members the connectors of ObriZa call. No COM server is registered here, so
 // creating a session fails as it does on a machine without the engine.
 using System;
 using System.Runtime.InteropServices;

@@ -1,5 +1,5 @@
 // Plain stand-in for the Pervasive PSQL ADO.NET provider (Pervasive.Data.SqlClient), a vendor driver that is not
-// served: only the members the connectors of 013 call. No PSQL engine runs here, so opening a connection fails
+// served: only the members the connectors of ObriZa call. No PSQL engine runs here, so opening a connection fails
 // the way the provider fails when it reaches no server.
 using System;
 using System.Data.Common;

@@ -1,5 +1,5 @@
 // Plain stand-in for the QuickBooks request processor COM library QBXMLRP2Lib, the Windows COM server that the
-// QuickBooks desktop program installs: only the members the connector of 013 calls. No COM server is registered
+// QuickBooks desktop program installs: only the members the connector of ObriZa calls. No COM server is registered
 // here, so creating the processor fails as it does on a machine without QuickBooks.
 using System;
 using System.Runtime.InteropServices;

@@ -15,9 +15,9 @@ using static Lanlerix.Tests.Testhulp;
 namespace Lanlerix.Tests
 {
     /// <summary>
-    /// 009 DalviVan on the data folder of the ValbeVel fixture: /Import of an exported administration, a consolidation of
+    /// DalviVan on the data folder of the ValbeVel fixture: /Import of an exported administration, a consolidation of
     /// two relations, the factories over the built MireRen/ObriZa/TorroNia, the batch rules, and reading in export files
-    /// as FrmInlezenAdministratie does (Jet text and ACE Excel through stubs/JetOleDb), also by a 013 connector.
+    /// as FrmInlezenAdministratie does (Jet text and ACE Excel through stubs/JetOleDb), also by an ObriZa connector.
     /// </summary>
     [Collection("ValbeVel")]
     public class DalviVanTests
@@ -183,7 +183,7 @@ namespace Lanlerix.Tests
             Assert.Equal("Omzet", bron.ImportRecords["8000"].Omschrijving);
         }
 
-        /// <summary>A 013 Excel connector opens the sheet through stubs/JetOleDb itself (sheet "Saldi.2024" is [Saldi#2024$]), driven per period as AanmakenPeriodes drives it.</summary>
+        /// <summary>An ObriZa Excel connector opens the sheet through stubs/JetOleDb itself (sheet "Saldi.2024" is [Saldi#2024$]), driven per period as AanmakenPeriodes drives it.</summary>
         [Fact]
         public void Koppeling_ExcelPerKolom_TeltPeriodesOpTotDeMaand()
         {

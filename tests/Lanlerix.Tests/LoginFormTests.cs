@@ -7,7 +7,7 @@ namespace Lanlerix.Tests
 {
     public class LoginFormTests
     {
-        // LoginForm.exe started as the OAuth screens of 013 start it, from the folder it lies in, against an authorize
+        // LoginForm.exe started as the OAuth screens of ObriZa start it, from the folder it lies in, against an authorize
         // page on this machine that sends the browser on through a login page to the redirect URI with a code.
         [Fact]
         public void LoginForm_PrintsTheRedirectUrlWithTheCode()

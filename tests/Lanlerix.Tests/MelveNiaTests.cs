@@ -16,7 +16,7 @@ using static Lanlerix.Tests.Testhulp;
 namespace Lanlerix.Tests
 {
     /// <summary>
-    /// 012 MelveNia: the screens of the main window, opened by Lanlerix.OpenSubscherm on the data folder of the
+    /// MelveNia: the screens of the main window, opened by Lanlerix.OpenSubscherm on the data folder of the
     /// ValbeVel fixture. The main window is made behind the licence check: its constructor, which runs the check,
     /// is skipped; its designer part and the constructor's part after the check are built, so no licence state is
     /// made or passed.

@@ -7,7 +7,7 @@ using static Lanlerix.Tests.Testhulp;
 
 namespace Lanlerix.Tests
 {
-    // Converters as the factory of 009 builds them: by their parameterless constructor, then ConverteerExportBestand(path).
+    // Converters as the factory of DalviVan builds them: by their parameterless constructor, then ConverteerExportBestand(path).
     [Collection("ValbeVel")]
     public class MireRenTests
     {

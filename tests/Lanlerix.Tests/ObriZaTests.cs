@@ -17,7 +17,7 @@ using static Lanlerix.Tests.Testhulp;
 namespace Lanlerix.Tests
 {
     /// <summary>
-    /// 013 ObriZa: package connectors built the way AdministratieConverterFactory builds them (public parameterless
+    /// ObriZa: package connectors built the way AdministratieConverterFactory builds them (public parameterless
     /// constructor) and driven the way BronbestandFactory drives them: administration and client relation set, the
     /// screen's settings stored, Validate, both VoorbereidenInlezen, then Inlezen(periode, jaar).
     /// </summary>

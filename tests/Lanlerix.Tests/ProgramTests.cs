@@ -33,7 +33,7 @@ namespace Lanlerix.Tests
     }
 
     /// <summary>
-    /// 012 Program.Main: Lanlerix.exe started under Mono as a user starts it, one switch a test. The licence server is
+    /// Program.Main: Lanlerix.exe started under Mono as a user starts it, one switch a test. The licence server is
     /// out of reach, so the batch jobs end in the program's own licence refusal.
     /// </summary>
     public class ProgramTests : IClassFixture<ProgrammaKopie>

@@ -10,7 +10,7 @@ using UpdateMgr = TalleTec.UpdateMgr;
 namespace Lanlerix.Tests
 {
     /// <summary>
-    /// 003 TalleTec: the update step of the main window's start (UpdateMgr.InstalleerUpdates) on the data folder of the
+    /// TalleTec: the update step of the main window's start (UpdateMgr.InstalleerUpdates) on the data folder of the
     /// ValbeVel fixture, with the folders of ValbeVel.DirectoryMgr.
     /// </summary>
     [Collection("ValbeVel")]

@@ -15,7 +15,7 @@ using static Lanlerix.Tests.Testhulp;
 namespace Lanlerix.Tests
 {
     /// <summary>
-    /// 005 TorroNia: exports and reports through the exporter and its form, the way the report screen
+    /// TorroNia: exports and reports through the exporter and its form, the way the report screen
     /// (FrmOpenenRapportage) and the batch drive them, on data of one client relation with one period
     /// (November 2023: group 0.0.0 holding ledger 0100 with 2500 debit). PDFs are made by LibreOffice.
     /// </summary>

@@ -21,7 +21,7 @@ using static Lanlerix.Tests.Testhulp;
 namespace Lanlerix.Tests
 {
     /// <summary>
-    /// 010 ValbeVel in file mode: a fresh copy of the shipped data folder (appSetting VolledigPadValbeVel).
+    /// ValbeVel in file mode: a fresh copy of the shipped data folder (appSetting VolledigPadValbeVel).
     /// </summary>
     public class ValbeVelFixture
     {

@@ -1,5 +1,5 @@
 // Plain stand-in for the SnelStart GateWay COM library (SnelStartGateWayNew), the Windows COM server that the SnelStart
-// program installs: only the members the connectors of 013 call. No COM server is registered here, so creating
+// program installs: only the members the connectors of ObriZa call. No COM server is registered here, so creating
 // the gateway fails as it does on a machine without SnelStart.
 using System;
 using System.Runtime.InteropServices;
