@@ -222,7 +222,7 @@ namespace MelveNia
                 ProgressArgs args = e as ProgressArgs;
                 if (args != null)
                 {
-                    frmProgress.ToonProgressie((double)args.Progress, "(" + ((int)(args.Progress * 100)).ToString() + "%)", args.Message);
+                    frmProgress.ToonProgressie(args.Progress, "(" + ((int)(args.Progress * 100)).ToString() + "%)", args.Message);
                 }
             }
         }
@@ -236,7 +236,7 @@ namespace MelveNia
                 ProgressArgs args = e as ProgressArgs;
                 if (args != null)
                 {
-                    frmProgress.ToonItemProgressie((double)args.Progress, "(" + ((int)(args.Progress * 100)).ToString() + "%)", args.Message);
+                    frmProgress.ToonItemProgressie(args.Progress, "(" + ((int)(args.Progress * 100)).ToString() + "%)", args.Message);
                 }
             }
         }
@@ -1172,14 +1172,14 @@ namespace MelveNia
                         int beginVanaf = cmbPeriodeVanaf.FindStringExact(klantrelatie.BeginBijPeriode);
                         // Month 1..12 becomes index 0..11 in the twelve-item list; month 8 gives
                         // index 7.
-                        int eindTM = (int)currentMaand - 1;
+                        int eindTM = currentMaand - 1;
                         if (klantrelatie.AantalPeriodes.Key == 4)
                         {
                             // For quarters the month index is divided by 3 to get one of the four
                             // quarter entries: month 8 gives 7 / 3 = 2, the third entry.
                             eindTM = eindTM / 3;
                             //haal klantmaand to kwartaal
-                            beginVanaf = (int)klantrelatie.StartPeriode + 2;
+                            beginVanaf = klantrelatie.StartPeriode + 2;
                             beginVanaf = beginVanaf / 3;
                             beginVanaf = beginVanaf % 4;
                         }
@@ -1196,7 +1196,7 @@ namespace MelveNia
                         // weekly periods, otherwise by 28. Day 200 with 28-day periods gives index
                         // 7 (period 08). The cap of 53 or 12 keeps days near year end inside the
                         // list: day 365 / 28 = 13 is capped to 12.
-                        int pFrom = (int)DateTime.Today.DayOfYear / ((klantrelatie.AantalPeriodes.Key == 54) ? 7 : 28);
+                        int pFrom = DateTime.Today.DayOfYear / ((klantrelatie.AantalPeriodes.Key == 54) ? 7 : 28);
                         if (pFrom > (klantrelatie.AantalPeriodes.Key == 54 ? 53 : 12))
                         {
                             pFrom = (klantrelatie.AantalPeriodes.Key == 54 ? 53 : 12);
@@ -1473,12 +1473,12 @@ namespace MelveNia
                             cmbJaarTM.SelectedIndex = cmbJaarTM.FindStringExact(currentJaar.ToString());
 
                             int beginVanaf = cmbPeriodeVanaf.FindStringExact(klantrelatie.BeginBijPeriode);
-                            int eindTM = (int)currentMaand - 1;
+                            int eindTM = currentMaand - 1;
                             if (klantrelatie.AantalPeriodes.Key == 4)
                             {
                                 eindTM = eindTM / 3;
                                 //haal klantmaand to kwartaal
-                                beginVanaf = (int)klantrelatie.StartPeriode + 2;
+                                beginVanaf = klantrelatie.StartPeriode + 2;
                                 beginVanaf = beginVanaf / 3;
                                 beginVanaf = beginVanaf % 4;
                             }
@@ -1494,7 +1494,7 @@ namespace MelveNia
 
                             // Same default as for actuals, but the index is capped by the list
                             // length rather than by a fixed 12.
-                            cmbPeriodeTM.SelectedIndex = Math.Min((int)DateTime.Today.DayOfYear / 28, cmbPeriodeTM.Items.Count - 1);
+                            cmbPeriodeTM.SelectedIndex = Math.Min(DateTime.Today.DayOfYear / 28, cmbPeriodeTM.Items.Count - 1);
                         }
                     }
                 }
