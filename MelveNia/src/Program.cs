@@ -20,9 +20,9 @@ namespace MelveNia
         /// <summary>
         /// Accepteer alleen een geldig ssl-certificaat
         /// </summary>
-        public static bool AcceptAllCertifications(object sender, X509Certificate certification, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        public static bool AcceptValidCertifications(object sender, X509Certificate certification, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            // Despite the name, a server certificate is accepted only when the standard chain and
+            // A server certificate is accepted only when the standard chain and
             // name checks reported no error.
             return sslPolicyErrors == SslPolicyErrors.None;
         }
@@ -42,7 +42,7 @@ namespace MelveNia
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
             // Replaces the process-wide certificate callback for all later HTTPS calls made
             // through ServicePointManager.
-            System.Net.ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(AcceptAllCertifications);
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(AcceptValidCertifications);
             try
             {
                 if (args.Length >= 1)
