@@ -214,10 +214,10 @@ namespace MelveNia
 
                                                 if (!Boolean.TryParse(settings[1], out useWindows))
                                                 {
-                                                    int iUseProxy = 0;
-                                                    if (Int32.TryParse(settings[1], out iUseProxy))
+                                                    int iUseWindows = 0;
+                                                    if (Int32.TryParse(settings[1], out iUseWindows))
                                                     {
-                                                        useWindows = iUseProxy > 0;
+                                                        useWindows = iUseWindows > 0;
                                                     }
                                                 }
                                             }
