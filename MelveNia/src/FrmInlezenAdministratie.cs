@@ -2004,8 +2004,7 @@ namespace MelveNia
 
             #region Validatie
             // A false result means a required field is empty and stops the read.
-            bool error = PCSchermLayout.ValideerControls(validationProvider);
-            if (!error)
+            if (!PCSchermLayout.ValideerControls(validationProvider))
             {
                 return;
             }
