@@ -508,11 +508,11 @@ namespace MelveNia
                         // Period strings are "year_month" with a zero-padded month, so plain
                         // string order matches time order. Example: from "2023_11" to "2024_02"
                         // also selects "2024_01", and "2023_09" sorts before "2023_10".
-                        IEnumerable<string> teVerplaatsen = bronbestandPadLijst.LijstMetBeschikbarePeriodes
+                        IEnumerable<string> teKopieren = bronbestandPadLijst.LijstMetBeschikbarePeriodes
                                                                 .Where(p => string.Compare(p.Value, vanafPeriode) >= 0 && string.Compare(p.Value, totEnMetPeriode) <= 0)
                                                                 .Select(p => p.Key);
 
-                        foreach (string sleutel in teVerplaatsen)
+                        foreach (string sleutel in teKopieren)
                         {
                             string bestand = bronbestandPadLijst[sleutel];
                             FileInfo bestandInfo = new FileInfo(bestand);
@@ -522,13 +522,13 @@ namespace MelveNia
                             // file keeps its relative path under the backup folder.
                             string backupBestand = bestandInfo.FullName.Replace(klantdataInfo.FullName, backupInfo.FullName);
 
-                            VerplaatsNaarBackup(bestand, backupBestand);
+                            KopieerNaarBackup(bestand, backupBestand);
                         }
 
                         string gekoppeldeContainers = DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("GekoppeldeContainers", klantrelatie);
                         // The linked-containers file is backed up too, because it is rewritten
                         // from the chosen relation further down.
-                        VerplaatsNaarBackup(gekoppeldeContainers, gekoppeldeContainers.Replace(klantdataMap, backupMap));
+                        KopieerNaarBackup(gekoppeldeContainers, gekoppeldeContainers.Replace(klantdataMap, backupMap));
                         #endregion
                     }
 
@@ -666,9 +666,9 @@ namespace MelveNia
 
 
         /// <summary>
-        /// Copies, despite the name: the source file stays in place. In SQL mode it does nothing.
+        /// Copies: the source file stays in place. In SQL mode it does nothing.
         /// </summary>
-        private static void VerplaatsNaarBackup(string bestvan, string bestnaar)
+        private static void KopieerNaarBackup(string bestvan, string bestnaar)
         {
             if (ConfigMgr.LanlerixSQL)
             {
