@@ -610,12 +610,12 @@ namespace MelveNia
         private void dgKlantrelaties_ImageClick(object sender, EventArgs e)
         {
             // Afhandeling van de iconen
-            if(dgKlantrelaties.BepaalPlaatje(e) == 0)
+            if(dgKlantrelaties.BepaalPlaatje(e) == KolomIndexWijzigen)
             {
                 // Wijzigen
                 KlantrelatiegegevensWijzigen(dgKlantrelaties.LaatstGeselecteerd);
             }
-            if(dgKlantrelaties.BepaalPlaatje(e) == 1)
+            if(dgKlantrelaties.BepaalPlaatje(e) == KolomIndexVerwijderen)
             {
                 KlantrelatiegegevensVerwijderen(dgKlantrelaties.LaatstGeselecteerd);
             }
