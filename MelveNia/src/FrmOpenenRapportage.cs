@@ -409,13 +409,13 @@ namespace MelveNia
         {
             if (this.frmProgress != null)
             {
-                var ex = e as ProgressArgs;
-                if (ex != null)
+                var args = e as ProgressArgs;
+                if (args != null)
                 {
                     // Progress is a fraction from 0 to 1, and the percentage is truncated rather
                     // than rounded. For example, 0.456 shows as "(45%)". Event args of any type
                     // other than ProgressArgs are ignored.
-                    this.frmProgress.ToonProgressie(ex.Progress, "(" + (((int)(ex.Progress * 100))).ToString() + "%)", ex.Message);
+                    this.frmProgress.ToonProgressie(args.Progress, "(" + (((int)(args.Progress * 100))).ToString() + "%)", args.Message);
                 }
             }
         }
@@ -424,10 +424,10 @@ namespace MelveNia
         {
             if (this.frmProgress != null)
             {
-                var ex = e as ProgressArgs;
-                if (ex != null)
+                var args = e as ProgressArgs;
+                if (args != null)
                 {
-                    this.frmProgress.ToonItemProgressie(ex.Progress, "(" + (((int)(ex.Progress * 100))).ToString() + "%)", ex.Message);
+                    this.frmProgress.ToonItemProgressie(args.Progress, "(" + (((int)(args.Progress * 100))).ToString() + "%)", args.Message);
                 }
             }
         }
