@@ -4,7 +4,7 @@
 // read from and saved to the budget files of each period; FrmBudgetScenarios maintains the scenarios and
 // creates budgets, FrmBudgetBerekening sets a line's calculation (a percentage of another line, a spread
 // over the periods), which is applied here and kept in Budgetberekening.xml beside the budget files.
-// The lines are the budget containers themselves; the WPF view models of 006 that FrmBudgetBerekening takes
+// The lines are the budget containers themselves; the WPF view models of ElteNix that FrmBudgetBerekening takes
 // are made only for that dialog, so the screen also runs where WPF is missing (Mono).
 using System;
 using System.Collections.Generic;
@@ -373,7 +373,7 @@ namespace MelveNia
         }
 
         /// <summary>
-        /// FrmBudgetBerekening takes the lines as the view models of 006, with the chosen line.
+        /// FrmBudgetBerekening takes the lines as the view models of ElteNix, with the chosen line.
         /// </summary>
         private DialogResult ToonBerekening(BudgetContainer gekozen)
         {
