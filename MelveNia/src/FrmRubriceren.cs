@@ -1072,7 +1072,7 @@ namespace MelveNia {
 				return;
 			}
 			Hoofdscherm.RubriceringGewijzigd = true;
-			var varliteral = "";
+			var gekoppeldeId = "";
 
 			// A visible container that is linked, as key or as value, to a container that exists
 			// in the file may not be hidden. The message names that partner. When both sides
@@ -1080,15 +1080,15 @@ namespace MelveNia {
 			// made visible.
 			foreach (PCDatacontainerTreeNode pcd in trvRubricering.SelectedNodes) {
 				if (pcd.DataContainer.Verbergen == false) {
-					varliteral = "";
-					var variteral2 = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Key == pcd.DataContainer.Id);
-					if (variteral2 != null) varliteral = variteral2.Value;
-                    var variteral3 = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Value == pcd.DataContainer.Id);
-					if (variteral3 != null) varliteral = variteral3.Key;
+					gekoppeldeId = "";
+					var koppelingOpSleutel = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Key == pcd.DataContainer.Id);
+					if (koppelingOpSleutel != null) gekoppeldeId = koppelingOpSleutel.Value;
+                    var koppelingOpWaarde = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Value == pcd.DataContainer.Id);
+					if (koppelingOpWaarde != null) gekoppeldeId = koppelingOpWaarde.Key;
 
-				    if (!(string.IsNullOrEmpty(varliteral))) {
-						if (Hoofdscherm.Bronbestand.DataContainersAlsPlatteLijst.ContainsKey(varliteral)) {
-							DataContainer reeledatacontainer = Hoofdscherm.Bronbestand.DataContainersAlsPlatteLijst[varliteral];
+				    if (!(string.IsNullOrEmpty(gekoppeldeId))) {
+						if (Hoofdscherm.Bronbestand.DataContainersAlsPlatteLijst.ContainsKey(gekoppeldeId)) {
+							DataContainer reeledatacontainer = Hoofdscherm.Bronbestand.DataContainersAlsPlatteLijst[gekoppeldeId];
 							MessageBox.Show(string.Format(Taalmodule.GetInstance().Foutmelding(NaamFormulier,"RubriekMagNietWordenVerborgen"), reeledatacontainer.WeergaveNaam, reeledatacontainer.Id),"",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							continue;
 						}
@@ -1099,15 +1099,15 @@ namespace MelveNia {
 			}
 
 			foreach (PCDatacontainerTreeNode pcd in trvRubricering.SelectedNodes) {
-				varliteral = "";
-				var variteral2 = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Key == pcd.DataContainer.Id);
-				if (variteral2 != null) varliteral = variteral2.Value;
-				var variteral3 = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Value == pcd.DataContainer.Id);
-				if (variteral3 != null) varliteral = variteral3.Key;
+				gekoppeldeId = "";
+				var koppelingOpSleutel = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Key == pcd.DataContainer.Id);
+				if (koppelingOpSleutel != null) gekoppeldeId = koppelingOpSleutel.Value;
+				var koppelingOpWaarde = Koppelingen.GekoppeldeDataContainers.FirstOrDefault(x => x.Value == pcd.DataContainer.Id);
+				if (koppelingOpWaarde != null) gekoppeldeId = koppelingOpWaarde.Key;
 				
 				// Linked containers stay in the tree as they are. Unlinked ones are removed from
 				// view when only active containers are shown, or else get their text rebuilt.
-				if (string.IsNullOrEmpty(varliteral)) {
+				if (string.IsNullOrEmpty(gekoppeldeId)) {
 					if (!ToonAlleRubrieken) {
 						pcd.Remove();
 					} else {
