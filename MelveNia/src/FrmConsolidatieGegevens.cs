@@ -57,15 +57,15 @@ namespace MelveNia
         /// </summary>
         private void voegKnopToeAanDataGridView(Plaatjes plaatje)
         {
-            DataGridViewImageColumn koloy = new DataGridViewImageColumn();
+            DataGridViewImageColumn kolom = new DataGridViewImageColumn();
 
             // The click handler compares this Tag with the image name, ignoring case, to decide
             // which action a cell click means.
-            koloy.Tag = plaatje.ToString();
-            koloy.MinimumWidth = 40;
-            koloy.Image = PCSchermLayout.OpvragenPlaatje(plaatje);
-            koloy.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            grdvwConsolidaties.Columns.Add(koloy);
+            kolom.Tag = plaatje.ToString();
+            kolom.MinimumWidth = 40;
+            kolom.Image = PCSchermLayout.OpvragenPlaatje(plaatje);
+            kolom.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+            grdvwConsolidaties.Columns.Add(kolom);
         }
 
         /// <summary>
@@ -98,18 +98,18 @@ namespace MelveNia
 
             // The image is looked up by the owning column's Tag, so the image list must contain a
             // key equal to that Tag.
-            Image schappen = imageListDataGridView.Images[dataGridViewButtonCell.OwningColumn.Tag.ToString()];
+            Image plaatje = imageListDataGridView.Images[dataGridViewButtonCell.OwningColumn.Tag.ToString()];
 
             // Drawn at half size and centred. A 32x32 image becomes 16x16, and in a 40-pixel-wide
             // cell at Left 100, X = 100 + (40 - 16) / 2 = 112.
-            int imageWidth = schappen.Size.Width / 2;
-            int imageHeight = schappen.Size.Height / 2;
+            int imageWidth = plaatje.Size.Width / 2;
+            int imageHeight = plaatje.Size.Height / 2;
 
             int X = e.CellBounds.Left + (e.CellBounds.Width - imageWidth) / 2;
             int Y = e.CellBounds.Top + (e.CellBounds.Height - imageHeight) / 2;
 
             Rectangle teken = new Rectangle(X, Y, imageWidth, imageHeight);
-            e.Graphics.DrawImage(schappen, teken);
+            e.Graphics.DrawImage(plaatje, teken);
 
         }
 
