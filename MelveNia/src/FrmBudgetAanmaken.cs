@@ -175,10 +175,10 @@ namespace MelveNia
 
                 if (ConfigMgr.LanlerixSQL)
                 {
-                    var h = new Bronbestand(DirectoryMgr.VolledigPadBronbestandContainerTemplate());
-                    h.Inlezen();
+                    var templateBronbestand = new Bronbestand(DirectoryMgr.VolledigPadBronbestandContainerTemplate());
+                    templateBronbestand.Inlezen();
 
-                    containers = h.Datacontainers;
+                    containers = templateBronbestand.Datacontainers;
                 }
                 else
                 {
