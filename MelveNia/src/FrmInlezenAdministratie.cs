@@ -425,7 +425,7 @@ namespace MelveNia
                     {
                         #region Overschrijf bestanden
                         string text = Taalmodule.GetInstance().Melding(NaamFormulier, "Inlezen_BestaandBronbestandOverschrijven");
-                        text = text.Replace("@@", Convert.ToInt32(maandStart)
+                        text = text.Replace("@@", maandStart
                                                         +
                                                         " - "
                                                         +
