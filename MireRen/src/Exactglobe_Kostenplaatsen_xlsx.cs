@@ -68,7 +68,7 @@ namespace MireRen
             {
                 // The amount column is the second-to-last used column. For example, a used range
                 // 12 columns wide gives B.F11. If laatsteKolom is still 0, this yields B.F-1.
-                string kolom = string.Format("B.F{0}", (object)(this.laatsteKolom - 1));
+                string kolom = string.Format("B.F{0}", this.laatsteKolom - 1);
                 // Amounts carry a D or C suffix, and only the text before that letter is kept. For
                 // example, "125.00 D" gives Debet "125.00" and Credit 0. Rows with an empty F4,
                 // the ledger number, are skipped.
@@ -83,9 +83,9 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            Excel.Application excelApplicatie = (Excel.Application)null;
-            Excel.Workbook workbook = (Excel.Workbook)null;
-            Excel.Worksheet excelWorksheet = (Excel.Worksheet)null;
+            Excel.Application excelApplicatie = null;
+            Excel.Workbook workbook = null;
+            Excel.Worksheet excelWorksheet = null;
             System.Globalization.CultureInfo currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
@@ -99,13 +99,13 @@ namespace MireRen
                     excelApplicatie.ScreenUpdating = false;
                     excelApplicatie.DisplayAlerts = false;
                     workbook = excelApplicatie.Workbooks.Open(volledigpadTeConvBestand);
-                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[(object)1];
+                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[1];
                     // The first sheet is renamed so the query's [LANLERIX$] finds it whatever
                     // the export called it.
                     excelWorksheet.Name = "LANLERIX";
                     // This must be read before the workbook is closed. Sql depends on it.
                     this.laatsteKolom = excelWorksheet.UsedRange.Columns.Count;
-                    workbook.SaveAs((object)volledigPadTijdelijkBestand, (object)Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
+                    workbook.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, Excel.XlSaveAsAccessMode.xlNoChange);
                 }
                 catch (Exception ex)
                 {
@@ -117,11 +117,11 @@ namespace MireRen
                 // Closing without saving and quitting Excel happen even on failure, so no hidden
                 // Excel instance is left holding the copy.
                 if (workbook != null)
-                    workbook.Close((object)false);
-                workbook = (Excel.Workbook)null;
+                    workbook.Close(false);
+                workbook = null;
                 if (excelApplicatie != null)
                     excelApplicatie.Quit();
-                excelApplicatie = (Excel.Application)null;
+                excelApplicatie = null;
                 System.Threading.Thread.CurrentThread.CurrentCulture = currentCulture;
             }
         }

@@ -65,7 +65,7 @@ namespace MireRen
             get
             {
                 // The amount sits in the last used column. For example, 9 used columns gives B.F9.
-                string kolom = string.Format("B.F{0}", (object)this.laatsteKolom);
+                string kolom = string.Format("B.F{0}", this.laatsteKolom);
                 // A trailing minus marks a credit. "250.00-" gives Credit "250.00" and Debet 0,
                 // while any other value goes to Debet unchanged. Rows without a ledger number in
                 // F6 are skipped.
@@ -80,9 +80,9 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            Excel.Application excelApplicatie = (Excel.Application)null;
-            Excel.Workbook workbook = (Excel.Workbook)null;
-            Excel.Worksheet excelWorksheet = (Excel.Worksheet)null;
+            Excel.Application excelApplicatie = null;
+            Excel.Workbook workbook = null;
+            Excel.Worksheet excelWorksheet = null;
             System.Globalization.CultureInfo currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
@@ -95,13 +95,13 @@ namespace MireRen
                     excelApplicatie.ScreenUpdating = false;
                     excelApplicatie.DisplayAlerts = false;
                     workbook = excelApplicatie.Workbooks.Open(volledigpadTeConvBestand);
-                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[(object)1];
+                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[1];
                     // The sheet name must match [LANLERIX$] in the query.
                     excelWorksheet.Name = "LANLERIX";
                     // The column count is captured while the workbook is open, because Sql needs
                     // it afterwards.
                     this.laatsteKolom = excelWorksheet.UsedRange.Columns.Count;
-                    workbook.SaveAs((object)volledigPadTijdelijkBestand, (object)Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
+                    workbook.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, Excel.XlSaveAsAccessMode.xlNoChange);
                 }
                 catch (Exception ex)
                 {
@@ -112,11 +112,11 @@ namespace MireRen
             {
                 // Excel is closed and quit on every path so the copy is not left locked.
                 if (workbook != null)
-                    workbook.Close((object)false);
-                workbook = (Excel.Workbook)null;
+                    workbook.Close(false);
+                workbook = null;
                 if (excelApplicatie != null)
                     excelApplicatie.Quit();
-                excelApplicatie = (Excel.Application)null;
+                excelApplicatie = null;
                 System.Threading.Thread.CurrentThread.CurrentCulture = currentCulture;
             }
         }

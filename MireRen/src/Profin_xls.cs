@@ -73,9 +73,9 @@ namespace MireRen
 
         private void Converteer(string volledigpadTeConvBestand, string volledigPadTijdelijkBestand)
         {
-            Excel.Application excelApplicatie = (Excel.Application)null;
-            Excel.Workbook workbook = (Excel.Workbook)null;
-            Excel.Worksheet excelWorksheet = (Excel.Worksheet)null;
+            Excel.Application excelApplicatie = null;
+            Excel.Workbook workbook = null;
+            Excel.Worksheet excelWorksheet = null;
             System.Globalization.CultureInfo currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
@@ -89,10 +89,10 @@ namespace MireRen
                     excelApplicatie.ScreenUpdating = false;
                     excelApplicatie.DisplayAlerts = false;
                     workbook = excelApplicatie.Workbooks.Open(volledigpadTeConvBestand);
-                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[(object)1];
+                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[1];
                     // The renamed sheet is what [LANLERIX$] in the query refers to.
                     excelWorksheet.Name = "LANLERIX";
-                    workbook.SaveAs((object)volledigPadTijdelijkBestand, (object)Excel.XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
+                    workbook.SaveAs(volledigPadTijdelijkBestand, Excel.XlFileFormat.xlWorkbookNormal, Type.Missing, Type.Missing, false, false, Excel.XlSaveAsAccessMode.xlNoChange);
                 }
                 catch (Exception ex)
                 {
@@ -102,11 +102,11 @@ namespace MireRen
             finally
             {
                 if (workbook != null)
-                    workbook.Close((object)false);
-                workbook = (Excel.Workbook)null;
+                    workbook.Close(false);
+                workbook = null;
                 if (excelApplicatie != null)
                     excelApplicatie.Quit();
-                excelApplicatie = (Excel.Application)null;
+                excelApplicatie = null;
                 System.Threading.Thread.CurrentThread.CurrentCulture = currentCulture;
             }
         }

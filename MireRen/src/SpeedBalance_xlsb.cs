@@ -16,7 +16,7 @@ namespace MireRen
             {
                 // Here @@ stands for the temporary directory, not a file, because import.xlsb is
                 // appended to it. That file name must match the one SaveAs writes.
-                return string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0;hdr=No;\";Persist Security Info=False", (object)System.IO.Path.Combine("@@", "import.xlsb"));
+                return string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0;hdr=No;\";Persist Security Info=False", System.IO.Path.Combine("@@", "import.xlsb"));
             }
         }
 
@@ -80,9 +80,9 @@ namespace MireRen
             // This starts as import.txt but is switched to .xlsb before saving. The saved file is
             // therefore import.xlsb, as the connection string expects.
             string path = System.IO.Path.Combine(tijdelijkeDirectory, "import.txt");
-            Excel.Application excelApplicatie = (Excel.Application)null;
-            Excel.Workbook workbook = (Excel.Workbook)null;
-            Excel.Worksheet excelWorksheet = (Excel.Worksheet)null;
+            Excel.Application excelApplicatie = null;
+            Excel.Workbook workbook = null;
+            Excel.Worksheet excelWorksheet = null;
             System.Globalization.CultureInfo currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
@@ -95,12 +95,12 @@ namespace MireRen
                     excelApplicatie.ScreenUpdating = false;
                     excelApplicatie.DisplayAlerts = false;
                     workbook = excelApplicatie.Workbooks.Open(volledigPadExportbestand);
-                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[(object)1];
+                    excelWorksheet = (Excel.Worksheet)workbook.Worksheets[1];
                     // The sheet name must match [LANLERIX$] in the query.
                     excelWorksheet.Name = "LANLERIX";
                     path = System.IO.Path.ChangeExtension(path, "xlsb");
                     // xlExcel12 is the binary workbook format, which matches the .xlsb extension.
-                    workbook.SaveAs((object)path, (object)Excel.XlFileFormat.xlExcel12, Type.Missing, Type.Missing, (object)false, (object)false, Excel.XlSaveAsAccessMode.xlNoChange);
+                    workbook.SaveAs(path, Excel.XlFileFormat.xlExcel12, Type.Missing, Type.Missing, false, false, Excel.XlSaveAsAccessMode.xlNoChange);
                 }
                 catch (Exception ex)
                 {
@@ -111,11 +111,11 @@ namespace MireRen
             {
                 // Excel is closed without saving and quit on every path.
                 if (workbook != null)
-                    workbook.Close((object)false);
-                workbook = (Excel.Workbook)null;
+                    workbook.Close(false);
+                workbook = null;
                 if (excelApplicatie != null)
                     excelApplicatie.Quit();
-                excelApplicatie = (Excel.Application)null;
+                excelApplicatie = null;
                 System.Threading.Thread.CurrentThread.CurrentCulture = currentCulture;
             }
         }
