@@ -140,7 +140,7 @@ namespace MireRen
 			var xdoc = XDocument.Load(volledigpadTeConvBestand);
 			// These are SpreadsheetML Row elements; only rows with at least 13 cells are used.
 			// Cells are taken by position, so a row where ss:Index skips cells shifts the columns.
-			var paneBom = (from regel in xdoc.Descendants("{urn:schemas-microsoft-com:office:spreadsheet}Row")
+			var regels = (from regel in xdoc.Descendants("{urn:schemas-microsoft-com:office:spreadsheet}Row")
 						   where regel.Elements().Count() > 12
 						   select new
 						   {
@@ -153,14 +153,14 @@ namespace MireRen
 			var sb = new StringBuilder();
 			var regelTekst = string.Empty;
 			sb.AppendLine("GrootboekNr;Omschrijving;Saldo");
-			foreach (var zever in paneBom)
+			foreach (var regel in regels)
 			{
 				var grootboek = 0;
 				// A non-integer account number, or account 0, skips the row.
-				int.TryParse((string)zever.GrootboekNr, out grootboek);
+				int.TryParse((string)regel.GrootboekNr, out grootboek);
 				if (grootboek != 0)
 				{
-					var saldo = (string)zever.Saldo ?? string.Empty;
+					var saldo = (string)regel.Saldo ?? string.Empty;
 					// The dot is replaced so that parsing under the current culture reads it as
 					// the decimal point. The output then carries the current culture's separator,
 					// while the schema declares a point.
@@ -170,14 +170,14 @@ namespace MireRen
 					{
 						// Any DC value other than "D" counts as credit and negates the amount. For
 						// example 80.456 with "C" gives -80.46.
-						saldoConverted *= (string)zever.DC == "D" ? 1 : -1;
+						saldoConverted *= (string)regel.DC == "D" ? 1 : -1;
 						saldoConverted = Math.Round(saldoConverted, 2);
 
 						saldo = saldoConverted.ToString();
 					}
 
 					// The description is quoted, so a ';' in it does not start a new column.
-					regelTekst = (string)zever.GrootboekNr + ";\"" + ((string)zever.Omschrijving ?? string.Empty).Replace("\"", "\"\"") + "\";" + saldo;
+					regelTekst = (string)regel.GrootboekNr + ";\"" + ((string)regel.Omschrijving ?? string.Empty).Replace("\"", "\"\"") + "\";" + saldo;
 					sb.AppendLine(regelTekst);
 				}
 			}
