@@ -84,10 +84,8 @@ namespace MireRen
 				var kolommen = regel.Split(new string[] {"\t"}, StringSplitOptions.None);
 				
 				// Only the first field, the account number, gets its letters replaced.
-				var tEsT2 = Regex.Replace(kolommen[0], "[A-Za-z]", 
+				kolommen[0] = Regex.Replace(kolommen[0], "[A-Za-z]", 
                      replaceEvaluator);
-				
-				kolommen[0] = tEsT2;
 				
 				for (int k = 0; k < kolommen.Length; k++)
 				{
