@@ -203,8 +203,8 @@ namespace MireRen
             string[] convertbestand2 = File.ReadAllLines(volledigPadTijdelijkBestand, Encoding.GetEncoding(1252));
             string[] lijn;
 
-            string tempflag = string.Empty;
-            string tempflag2 = string.Empty;
+            string laatsteRegel = string.Empty;
+            string kopTekst = string.Empty;
 
             // This is true while the last line written is a header (second field filled) that has
             // not yet been replaced by a detail row.
@@ -227,22 +227,22 @@ namespace MireRen
                     {
                         // The second field of this row is remembered and applied to the following
                         // rows whose first field is empty.
-                        tempflag2 = lijn[1];
+                        kopTekst = lijn[1];
                         OverrideTekst = true;
                     }
                     else if (string.IsNullOrEmpty(lijn[0]) == true)
                     {
                         // Detail rows with an empty first field inherit the remembered
                         // second-field value.
-                        lijn[1] = tempflag2;
+                        lijn[1] = kopTekst;
 
                         if (OverrideTekst == true)
                         {
                             // Removes the previous header line written just before this row. Its
                             // length is that line plus the two-character line break AppendLine
-                            // adds on Windows. This relies on tempflag holding exactly that last
+                            // adds on Windows. This relies on laatsteRegel holding exactly that last
                             // line.
-                            sb.Remove(sb.Length - tempflag.Length - 2, tempflag.Length + 2);
+                            sb.Remove(sb.Length - laatsteRegel.Length - 2, laatsteRegel.Length + 2);
                             OverrideTekst = false;
                         }
                     }
@@ -259,7 +259,7 @@ namespace MireRen
                 sb.AppendLine(tekstRegel.Trim());
 
                 // Kept so the next iteration can cut this exact line back out of sb.
-                tempflag = tekstRegel.Trim();
+                laatsteRegel = tekstRegel.Trim();
             }
 
             System.IO.File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
