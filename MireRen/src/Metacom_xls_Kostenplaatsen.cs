@@ -151,11 +151,11 @@ namespace MireRen
                     // Column C is summed over all rows of this account. When that total is
                     // non-zero, column C gives each row's amount and the cost centre is kept.
                     // Otherwise column B is used and the cost centre is cleared.
-                    decimal pryssom = saldo.Where(k => k.Reknr == GrootboekNr).Select(k => k.Saldo2).Sum();
-                    decimal pryssub = saldo[i].Saldo1;
-                    if (pryssom != 0)
+                    decimal somSaldo2 = saldo.Where(k => k.Reknr == GrootboekNr).Select(k => k.Saldo2).Sum();
+                    decimal bedrag = saldo[i].Saldo1;
+                    if (somSaldo2 != 0)
                     {
-                        pryssub = saldo[i].Saldo2;
+                        bedrag = saldo[i].Saldo2;
                     }
                     else
                     {
@@ -164,12 +164,12 @@ namespace MireRen
 
                     // A positive amount goes to Debet. Zero or a negative amount goes to Credit as
                     // an absolute value, so -12.50 becomes Credit "12.50".
-                    string debet1 = pryssub > 0 ? pryssub.ToString() : "";
-                    string credit1 = pryssub > 0 ? "": Math.Abs(pryssub).ToString();
+                    string debet1 = bedrag > 0 ? bedrag.ToString() : "";
+                    string credit1 = bedrag > 0 ? "": Math.Abs(bedrag).ToString();
 
                     // Rows whose chosen amount is zero are not written. Skipping this would leave
                     // the table with rows that have one blank side and a "0" on the other.
-                    if (pryssub != 0)
+                    if (bedrag != 0)
                     {
                         dt.Rows.Add(new object[]
                     {
