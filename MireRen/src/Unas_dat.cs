@@ -166,21 +166,21 @@ namespace MireRen
             StringBuilder Nieuweinhoud = new StringBuilder();
             string regel = string.Empty;
             string Extregel = string.Empty;
-            String TestLees = String.Empty;
+            String grootboeknr = String.Empty;
             String TotaalSaldo = String.Empty;
             Int32 KolomStart = 0;
-            string grootboeknr = string.Empty;
+            string omschrijving = string.Empty;
             Boolean Totaalrij = false;
             foreach (String Regel in RegelsInBestand)
             {
                 KolomStart = 0;
                 regel = string.Empty;
                 Extregel = Regel.PadRight(TotaleBreedte);
-                TestLees = HaalKolom(Extregel, 9,ref KolomStart); // 9 karakters voor grootboeknummer
-                TestLees = TestLees.Trim();
+                grootboeknr = HaalKolom(Extregel, 9,ref KolomStart); // 9 karakters voor grootboeknummer
+                grootboeknr = grootboeknr.Trim();
                 // Rows whose first nine characters start with "kpl" are cost-centre rows; they
                 // produce no output and set the prefix for the rows after them.
-                Totaalrij = TestLees.Trim().StartsWith("kpl", StringComparison.InvariantCultureIgnoreCase);
+                Totaalrij = grootboeknr.Trim().StartsWith("kpl", StringComparison.InvariantCultureIgnoreCase);
                 if (Totaalrij)
                 {
                     string[] somrij = Extregel.Split(new Char[] {' '}, StringSplitOptions.RemoveEmptyEntries);
@@ -197,21 +197,21 @@ namespace MireRen
                 else //Datumloze regel
                 {
                     KolomStart = 0;
-                    TestLees = HaalKolom(Extregel, 9,ref KolomStart); // 9 karakters voor grootboeknummer
+                    grootboeknr = HaalKolom(Extregel, 9,ref KolomStart); // 9 karakters voor grootboeknummer
                     // A row without an account number is not prefixed and keeps an empty first
                     // field.
-                    if (!string.IsNullOrEmpty(TestLees))//Controleert of grootboeknummer via speelt.
+                    if (!string.IsNullOrEmpty(grootboeknr))//Controleert of grootboeknummer via speelt.
                     {
-                        TestLees = TotaalSaldo + TestLees;
+                        grootboeknr = TotaalSaldo + grootboeknr;
                     }
-                    regel = regel + TestLees + KOLOM_SCHEIDER;
+                    regel = regel + grootboeknr + KOLOM_SCHEIDER;
 
                     //Begin alles ophalen in juiste volgorde
                    
                     //1104 Uitgaande BC                                 0,00
 
-                    grootboeknr = HaalKolom(Extregel, 30,ref KolomStart); // 30 karakters voor omschrijving
-                    regel = regel + "\"" + grootboeknr.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER;
+                    omschrijving = HaalKolom(Extregel, 30,ref KolomStart); // 30 karakters voor omschrijving
+                    regel = regel + "\"" + omschrijving.Replace("\"", "\"\"") + "\"" + KOLOM_SCHEIDER;
                     
                     // Seven more columns are read here in the order of the enum except that 13
                     // comes before 16, giving eight fields with the first; this matches the eight
@@ -226,7 +226,7 @@ namespace MireRen
                     regel = regel + HaalKolom(Extregel, 16,ref KolomStart) + KOLOM_SCHEIDER; //Creditsaldo
                     // Total lines are dropped based on the description; the check is
                     // case-sensitive and needs the trailing space.
-                    if (!grootboeknr.StartsWith("totaal "))
+                    if (!omschrijving.StartsWith("totaal "))
                     {
                         Nieuweinhoud.AppendLine(regel);
                     }
