@@ -60,20 +60,20 @@ namespace MireRen
                         kostenplaats = accountdoc.Split(new char[] { '-' }).Last().Trim();
                     }
                     string accountnaam = node["AccountDescription"].InnerText;
-                    decimal benadrag = 0;
+                    decimal bedrag = 0;
                     // Commas are stripped as thousands separators before parsing as en-US, so
                     // "1,234.50" reads as 1234.50; an unparsable value leaves the amount at zero.
-                    decimal.TryParse(node["YtdBalance"].InnerText.Replace(",",""),System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("en-US"), out benadrag);
-                    benadrag = Math.Round(benadrag, 2);
+                    decimal.TryParse(node["YtdBalance"].InnerText.Replace(",",""),System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("en-US"), out bedrag);
+                    bedrag = Math.Round(bedrag, 2);
 
                     string debet = "0";
                     string credit = "0";
                     // Positive balances are debit; zero or negative ones go to credit as a
                     // positive number, so -75.5 gives debit 0 and credit 75.5.
-                    if (benadrag > 0)
-                        debet = benadrag.ToString();
+                    if (bedrag > 0)
+                        debet = bedrag.ToString();
                     else
-                        credit = Math.Abs(benadrag).ToString();
+                        credit = Math.Abs(bedrag).ToString();
                     // Rows without a ledger number are skipped; any exception ends reading and
                     // is passed on to the caller.
                     if(!string.IsNullOrEmpty(grootboeknr))
