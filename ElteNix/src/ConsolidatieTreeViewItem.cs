@@ -159,7 +159,7 @@ namespace ElteNix
 			System.Windows.Input.KeyboardNavigation.SetTabNavigation(this, System.Windows.Input.KeyboardNavigationMode.Continue);
 			this.Expanded += new System.Windows.RoutedEventHandler(ConsolidatieTreeViewItem_Expanded);
 			this.Collapsed += new System.Windows.RoutedEventHandler(ConsolidatieTreeViewItem_Collapsed);
-			this.KeyUp += new KeyEventHandler(BudgetTreeviewItem_KeyUp);
+			this.KeyUp += new KeyEventHandler(ConsolidatieTreeViewItem_KeyUp);
 			this.GotFocus += new RoutedEventHandler(ConsolidatieTreeViewItem_GotFocus);
 			this.GotMouseCapture += new MouseEventHandler(ConsolidatieTreeViewItem_GotMouseCapture);
 
@@ -181,10 +181,10 @@ namespace ElteNix
 			}
 		}
 		
-		void BudgetTreeviewItem_KeyUp(object sender, KeyEventArgs e)
+		void ConsolidatieTreeViewItem_KeyUp(object sender, KeyEventArgs e)
 		{
-			ConsolidatieTreeViewItem item1 = sender as ConsolidatieTreeViewItem;
-			ConsolidatieTreeviewViewModel model = item1.Model;
+			ConsolidatieTreeViewItem item = sender as ConsolidatieTreeViewItem;
+			ConsolidatieTreeviewViewModel model = item.Model;
 			decimal euros = 0.0m;
 
 			if (e.Source == this.txtEliminatieCredit)
@@ -284,7 +284,7 @@ namespace ElteNix
 			e.Handled = true;
 		}
 
-		void tbPeriode_LostFocus(object sender, RoutedEventArgs e)
+		void txtEliminatie_LostFocus(object sender, RoutedEventArgs e)
 		{
 
 
@@ -301,7 +301,7 @@ namespace ElteNix
 
 		}
 
-		void tbPeriode_GotFocus(object sender, RoutedEventArgs e)
+		void txtEliminatie_GotFocus(object sender, RoutedEventArgs e)
 		{
 			this.IsSelected = true;
 		}
@@ -347,8 +347,8 @@ namespace ElteNix
 			txtEliminatieDebet.Margin = this.TEXTBOX_MARGIN;
 			txtEliminatieDebet.IsTabStop = true;
 			txtEliminatieDebet.IsEnabled = true;
-			txtEliminatieDebet.LostFocus += new RoutedEventHandler(tbPeriode_LostFocus);
-			txtEliminatieDebet.GotFocus += new RoutedEventHandler(this.tbPeriode_GotFocus);
+			txtEliminatieDebet.LostFocus += new RoutedEventHandler(txtEliminatie_LostFocus);
+			txtEliminatieDebet.GotFocus += new RoutedEventHandler(this.txtEliminatie_GotFocus);
 			txtEliminatieDebet.TextAlignment = System.Windows.TextAlignment.Right;
 			txtEliminatieDebet.Height = 22.0;
 
@@ -357,8 +357,8 @@ namespace ElteNix
 			txtEliminatieCredit.Margin = this.TEXTBOX_MARGIN;
 			txtEliminatieCredit.IsTabStop = true;
 			txtEliminatieCredit.IsEnabled = true;
-			txtEliminatieCredit.LostFocus += new RoutedEventHandler(tbPeriode_LostFocus);
-			txtEliminatieCredit.GotFocus += new RoutedEventHandler(this.tbPeriode_GotFocus);
+			txtEliminatieCredit.LostFocus += new RoutedEventHandler(txtEliminatie_LostFocus);
+			txtEliminatieCredit.GotFocus += new RoutedEventHandler(this.txtEliminatie_GotFocus);
 			txtEliminatieCredit.TextAlignment = System.Windows.TextAlignment.Right;
 			txtEliminatieCredit.Height = 22.0;
 
