@@ -569,32 +569,32 @@ namespace ElteNix
             childBorder.SetValue(DockPanel.DockProperty, Dock.Right);
 
             // Opbouwen binding celvisualisatie.
-            Binding visible = new Binding() { RelativeSource = new RelativeSource() { AncestorType = typeof(DataGridRow), Mode = RelativeSourceMode.FindAncestor }, Path = new System.Windows.PropertyPath("IsSelected"), Mode = BindingMode.TwoWay };
+            Binding geselecteerd = new Binding() { RelativeSource = new RelativeSource() { AncestorType = typeof(DataGridRow), Mode = RelativeSourceMode.FindAncestor }, Path = new System.Windows.PropertyPath("IsSelected"), Mode = BindingMode.TwoWay };
             // This binds to the row's "Verwijderd" column. Together with IsSelected it picks the
             // cell colour: selected rows are blue, unselected rows marked Verwijderd are red, and
             // other rows are WhiteSmoke.
             Binding verwijderd = new Binding() { Path = new System.Windows.PropertyPath("[Verwijderd]"), Mode = BindingMode.TwoWay };
 
             MultiDataTrigger t1 = new MultiDataTrigger();
-            t1.Conditions.Add(new Condition() { Binding = visible, Value = "True" });
+            t1.Conditions.Add(new Condition() { Binding = geselecteerd, Value = "True" });
             t1.Conditions.Add(new Condition() { Binding = verwijderd, Value = "True" });
             t1.Setters.Add(new Setter() { Property = Border.BackgroundProperty, Value = (SolidColorBrush)new System.Windows.Media.BrushConverter().ConvertFrom("#26A8E1") });
             t1.Setters.Add(new Setter() { Property = Border.BorderBrushProperty, Value = (SolidColorBrush)new System.Windows.Media.BrushConverter().ConvertFrom("#26A8E1") });
 
             MultiDataTrigger t2 = new MultiDataTrigger();
-            t2.Conditions.Add(new Condition() { Binding = visible, Value = "True" });
+            t2.Conditions.Add(new Condition() { Binding = geselecteerd, Value = "True" });
             t2.Conditions.Add(new Condition() { Binding = verwijderd, Value = "False" });
             t2.Setters.Add(new Setter() { Property = Border.BackgroundProperty, Value = (SolidColorBrush)new System.Windows.Media.BrushConverter().ConvertFrom("#26A8E1") });
             t2.Setters.Add(new Setter() { Property = Border.BorderBrushProperty, Value = (SolidColorBrush)new System.Windows.Media.BrushConverter().ConvertFrom("#26A8E1") });
 
             MultiDataTrigger t3 = new MultiDataTrigger();
-            t3.Conditions.Add(new Condition() { Binding = visible, Value = "False" });
+            t3.Conditions.Add(new Condition() { Binding = geselecteerd, Value = "False" });
             t3.Conditions.Add(new Condition() { Binding = verwijderd, Value = "True" });
             t3.Setters.Add(new Setter() { Property = Border.BackgroundProperty, Value = Brushes.Red });
             t3.Setters.Add(new Setter() { Property = Border.BorderBrushProperty, Value = Brushes.Red });
 
             MultiDataTrigger t4 = new MultiDataTrigger();
-            t4.Conditions.Add(new Condition() { Binding = visible, Value = "False" });
+            t4.Conditions.Add(new Condition() { Binding = geselecteerd, Value = "False" });
             t4.Conditions.Add(new Condition() { Binding = verwijderd, Value = "False" });
             t4.Setters.Add(new Setter() { Property = Border.BackgroundProperty, Value = Brushes.WhiteSmoke });
             t4.Setters.Add(new Setter() { Property = Border.BorderBrushProperty, Value = Brushes.WhiteSmoke });
@@ -646,13 +646,13 @@ namespace ElteNix
                 }
                 else
                 {
-                    Binding rowVisible = new Binding() { RelativeSource = new RelativeSource() { AncestorType = typeof(DataGridRow), Mode = RelativeSourceMode.FindAncestor }, Path = new System.Windows.PropertyPath("IsSelected"), Mode = BindingMode.TwoWay };
+                    Binding rowSelected = new Binding() { RelativeSource = new RelativeSource() { AncestorType = typeof(DataGridRow), Mode = RelativeSourceMode.FindAncestor }, Path = new System.Windows.PropertyPath("IsSelected"), Mode = BindingMode.TwoWay };
                     MultiDataTrigger textBoxTrigger1 = new MultiDataTrigger();
-                    textBoxTrigger1.Conditions.Add(new Condition() { Binding = rowVisible, Value = "True" });
+                    textBoxTrigger1.Conditions.Add(new Condition() { Binding = rowSelected, Value = "True" });
                     textBoxTrigger1.Setters.Add(new Setter() { Property = TextBlock.ForegroundProperty, Value = Brushes.White });
 
                     MultiDataTrigger textBoxTrigger2 = new MultiDataTrigger();
-                    textBoxTrigger2.Conditions.Add(new Condition() { Binding = rowVisible, Value = "False" });
+                    textBoxTrigger2.Conditions.Add(new Condition() { Binding = rowSelected, Value = "False" });
                     textBoxTrigger2.Setters.Add(new Setter() { Property = TextBlock.ForegroundProperty, Value = Brushes.Black });
 
                     Style textboxStyle = new Style(typeof(TextBox));
@@ -955,11 +955,11 @@ namespace ElteNix
             if (e1 == null)
                 return -1;
 
-            Button return_value = e1.Source as Button;
-            if (return_value == null)
+            Button button = e1.Source as Button;
+            if (button == null)
                 return -1;
 
-            return Plaatjes.Select(x => x.Key).ToList().IndexOf(return_value.Name);
+            return Plaatjes.Select(x => x.Key).ToList().IndexOf(button.Name);
         }
 
         /// <summary>
