@@ -884,7 +884,7 @@ namespace ElteNix
                 double MaximumBreedte = 0;
                 if (!Plaatjes.ContainsKey(kolomnaam))
                 {
-                    double MaximumBreedteTextBlock = MaximumBreedteTextBlock = BepaalBreedteTextBox(kolomnaam, (headerPanel.Children[0] as System.Windows.Controls.TextBlock).Text.ToString(), type);
+                    double MaximumBreedteTextBlock = BepaalBreedteTextBox(kolomnaam, (headerPanel.Children[0] as System.Windows.Controls.TextBlock).Text.ToString(), type);
                     // Every row is measured with FormattedText, so the cost grows with rows times
                     // columns.
                     MaximumBreedte = Math.Max(datatable.AsEnumerable().Max(x => BepaalBreedteTextBox(kolomnaam, x[kolomnaam].ToString(), type)), MaximumBreedteTextBlock);
