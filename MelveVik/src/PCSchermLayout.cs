@@ -129,8 +129,8 @@ namespace MelveVik
 								if (control.Name.Contains("butInloggen") && control.Height + 5 > grootste_in_rij)
 									grootste_in_rij = control.Height + 10;
 
-								if ((int)(y + control.Height + 5) > grootste)
-									grootste = (int)(y + control.Height + 5);
+								if (y + control.Height + 5 > grootste)
+									grootste = y + control.Height + 5;
 
 								gedaan.Add(control.Name);
 							}
@@ -144,7 +144,7 @@ namespace MelveVik
 			// For a non-form, the height becomes the lowest control bottom plus 5. If no rows are
 			// found, grootste stays 0 and the container is set to height 0.
 			if (!form)
-				basis.Height = (int)grootste; //hoogte opnieuw aanmaken				
+				basis.Height = grootste; //hoogte opnieuw aanmaken				
 
 			// The required-field label is placed 10 pixels below the content and the container
 			// grows by 30 to hold it.
@@ -357,7 +357,7 @@ namespace MelveVik
 					lblButton.TabIndex = btn.TabIndex;
 					btn.TabStop = false;
 
-					lblButton.Location = new Point(xbutton, (int)currentPoint.Y - 2);
+					lblButton.Location = new Point(xbutton, currentPoint.Y - 2);
 					lblButton.AutoSize = false;
 					lblButton.Height = 29;
 					lblButton.Width = widthbutton;
@@ -380,7 +380,7 @@ namespace MelveVik
 					lblButton.TabIndex = btn.TabIndex;
 					btn.TabStop = false;
 
-					lblButton.Location = new Point((int)currentPoint.X, (int)currentPoint.Y - 2);
+					lblButton.Location = new Point(currentPoint.X, currentPoint.Y - 2);
 					lblButton.Anchor = btn.Anchor;
 					lblButton.AutoSize = false;
 					lblButton.Height = control.Height + 4;
@@ -1286,8 +1286,8 @@ namespace MelveVik
 		/// </summary>
 		public static Size BerekenNieuweAfmetingenPlaatje(int breedtePlaatje, int hoogtePlaatje, int breedtePictureBox, int hoogtePictureBox, bool verhoudingBewaren, double eigenSchaling)
 		{
-			double hoogteAfbeelding = (double)hoogtePlaatje;
-			double breedteAfbeelding = (double)breedtePlaatje;
+			double hoogteAfbeelding = hoogtePlaatje;
+			double breedteAfbeelding = breedtePlaatje;
 
 			if (eigenSchaling == GEEN_SCHALINGWAARDE)
 			{
@@ -1301,15 +1301,15 @@ namespace MelveVik
 					//breedte van plaatje mag niet groter worden dan de picture box
 					if (breedteAfbeelding > breedtePictureBox)
 					{
-						ratio = breedtePictureBox / (double)breedteAfbeelding;
+						ratio = breedtePictureBox / breedteAfbeelding;
 						hoogteAfbeelding = hoogteAfbeelding * ratio;
 						breedteAfbeelding = breedteAfbeelding * ratio;
 					}
 				}
 				else
 				{
-					hoogteAfbeelding = (double)hoogtePictureBox;
-					breedteAfbeelding = (double)breedtePictureBox;
+					hoogteAfbeelding = hoogtePictureBox;
+					breedteAfbeelding = breedtePictureBox;
 				}
 			}
 			else
@@ -1452,7 +1452,7 @@ namespace MelveVik
 
 						if (getPixel.R >= vervangen.R - 2 && getPixel.R <= vervangen.R + 2 && getPixel.G >= vervangen.G - 2 && getPixel.G <= vervangen.G + 2 && getPixel.B >= vervangen.B - 2 && getPixel.B <= vervangen.B + 2)
 						{
-							retval.SetPixel(x, y, Color.FromArgb((int)getPixel.A, (int)vervangendoor.R, (int)vervangendoor.G, (int)vervangendoor.B));
+							retval.SetPixel(x, y, Color.FromArgb(getPixel.A, vervangendoor.R, vervangendoor.G, vervangendoor.B));
 						}
 					}
 				}
