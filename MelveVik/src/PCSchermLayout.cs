@@ -248,9 +248,9 @@ namespace MelveVik
 
 		private static void form_Resize(object sender, EventArgs e)
 		{
-			Form pnl = (sender) as Form;
+			Form form = (sender) as Form;
 
-			pnl.Refresh();
+			form.Refresh();
 		}
 
 		private static void panel_Scroll(object sender, ScrollEventArgs e)
@@ -918,8 +918,8 @@ namespace MelveVik
 							switchKleur = new SolidBrush(ColorTranslator.FromHtml("#26A8E1"));
 							ellipseKleur = new SolidBrush(ColorTranslator.FromHtml("#E84E14"));
 
-							Control kinderzestransparenteLabel_Y = basis.Controls[basis.Name + "|Aan"];
-							Control kinderzestransparenteLabel_N = basis.Controls[basis.Name + "|Uit"];
+							Control labelAan = basis.Controls[basis.Name + "|Aan"];
+							Control labelUit = basis.Controls[basis.Name + "|Uit"];
 
 							// The on/off labels get the new background and only the one for the current
 							// state is shown. They are not hidden and shown again around the knob: under
@@ -936,13 +936,13 @@ namespace MelveVik
 								graphics.FillRoundedRectangle(ellipseKleur, e.ClipRectangle.X + 32, e.ClipRectangle.Y + 2, e.ClipRectangle.Height - 5, e.ClipRectangle.Height - 5, CornerRadiusTextBox);
 							}
 
-							if (kinderzestransparenteLabel_Y != null)
+							if (labelAan != null)
 							{
-								kinderzestransparenteLabel_Y.BackColor = (backgroungControlBrush as SolidBrush).Color;
-								kinderzestransparenteLabel_N.BackColor = (backgroungControlBrush as SolidBrush).Color;
+								labelAan.BackColor = (backgroungControlBrush as SolidBrush).Color;
+								labelUit.BackColor = (backgroungControlBrush as SolidBrush).Color;
 
-								kinderzestransparenteLabel_Y.Visible = chkb.Checked ? true : false;
-								kinderzestransparenteLabel_N.Visible = chkb.Checked ? false : true;
+								labelAan.Visible = chkb.Checked ? true : false;
+								labelUit.Visible = chkb.Checked ? false : true;
 							}
 							#endregion
 						}
@@ -1043,9 +1043,9 @@ namespace MelveVik
 				chkb = lbl.Parent.Parent.Controls[lbl.Name.Substring(3).Replace("|Aan", "").Replace("|Uit", "")] as CheckBox;
 
 
-			ClickForm df = new ClickForm(chkb);
-			df.PerformClick();
-			df.Close();
+			ClickForm clickForm = new ClickForm(chkb);
+			clickForm.PerformClick();
+			clickForm.Close();
 		}
 		private static void checkbox_CheckedChanged(object sender, EventArgs e)
 		{
@@ -1448,11 +1448,11 @@ namespace MelveVik
 				{
 					for (int y = 0; y < retval.Height; y++)
 					{
-						Color getPixel = retval.GetPixel(x, y);
+						Color pixel = retval.GetPixel(x, y);
 
-						if (getPixel.R >= vervangen.R - 2 && getPixel.R <= vervangen.R + 2 && getPixel.G >= vervangen.G - 2 && getPixel.G <= vervangen.G + 2 && getPixel.B >= vervangen.B - 2 && getPixel.B <= vervangen.B + 2)
+						if (pixel.R >= vervangen.R - 2 && pixel.R <= vervangen.R + 2 && pixel.G >= vervangen.G - 2 && pixel.G <= vervangen.G + 2 && pixel.B >= vervangen.B - 2 && pixel.B <= vervangen.B + 2)
 						{
-							retval.SetPixel(x, y, Color.FromArgb(getPixel.A, vervangendoor.R, vervangendoor.G, vervangendoor.B));
+							retval.SetPixel(x, y, Color.FromArgb(pixel.A, vervangendoor.R, vervangendoor.G, vervangendoor.B));
 						}
 					}
 				}
