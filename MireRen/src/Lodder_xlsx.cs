@@ -147,9 +147,9 @@ namespace MireRen
                 sInAppen = string.Join(";", kolommen);
                 // Excel drops trailing empty cells, so short rows are padded with semicolons up to
                 // 9 fields; for example "1000;Kas" (2 fields) gets seven semicolons added.
-                if (kolommen.Length < 9)
+                if (kolommen.Length < AANTAL_KOLOMMEN)
                 {
-                    sInAppen = sInAppen.Trim() + new string(';', 9 - kolommen.Length); //minimaal 9 kolommen vereist -> strings aanvullen
+                    sInAppen = sInAppen.Trim() + new string(';', AANTAL_KOLOMMEN - kolommen.Length); //minimaal 9 kolommen vereist -> strings aanvullen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }

@@ -161,10 +161,10 @@ namespace MireRen
                     if (kolommen[i].Contains(";") && !kolommen[i].StartsWith("\""))
                         kolommen[i] = "\"" + kolommen[i] + "\"";
                 sInAppen = string.Join(";", kolommen);
-                if (kolommen.Length < 7)
+                if (kolommen.Length < AANTAL_KOLOMMEN)
                 {
                     // Short rows are padded with semicolons up to 7 fields.
-                    sInAppen = sInAppen.Trim() + new string(';', 7 - kolommen.Length); //minimaal 7 kolommen vereist -> strings aanvullen
+                    sInAppen = sInAppen.Trim() + new string(';', AANTAL_KOLOMMEN - kolommen.Length); //minimaal 7 kolommen vereist -> strings aanvullen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }

@@ -135,9 +135,9 @@ namespace MireRen
                         kolommen[i] = "\"" + kolommen[i] + "\"";
                 sInAppen = string.Join(";", kolommen);
                 // Short rows are padded with semicolons up to 7 fields.
-                if ( kolommen.Length < 7 )
+                if ( kolommen.Length < AANTAL_KOLOMMEN )
                 {
-                    sInAppen = sInAppen.Trim() + new string(';', 7 - kolommen.Length); //minimaal 7 kolommen vereist -> strings aanvullen
+                    sInAppen = sInAppen.Trim() + new string(';', AANTAL_KOLOMMEN - kolommen.Length); //minimaal 7 kolommen vereist -> strings aanvullen
                 }
                 sb.AppendLine(sInAppen.Trim());
             }
