@@ -278,8 +278,7 @@ namespace ObriZa.Forms
         }
 
         private Dictionary<Label, Control> KoppelLabelsAanControls() {
-            var result = new Dictionary<Label, Control>();
-            return result;
+            return new Dictionary<Label, Control>();
         }
 
         private string ClientID = "YOUR_CLIENT_ID";

@@ -170,8 +170,7 @@ namespace ObriZa.Forms
                 {
                     // Refreshes only when the access token expires within five minutes; a false
                     // result leaves the stored JSON untouched.
-                    var result = GalbemexEAccountingService.Consumer.RefreshAuthorization(authorizationState, TimeSpan.FromMinutes(5));
-                    if (result)
+                    if (GalbemexEAccountingService.Consumer.RefreshAuthorization(authorizationState, TimeSpan.FromMinutes(5)))
                     {
                         txtAccessToken.Text = JsonConvert.SerializeObject(authorizationState);
                     }

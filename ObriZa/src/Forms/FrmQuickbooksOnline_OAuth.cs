@@ -128,8 +128,7 @@ namespace ObriZa.Forms {
         /// <returns>De controles die aan labels gekoppeld zijn</returns>
         private Dictionary<Label, Control> KoppelLabelsAanControls() {
             // Returns an empty map, so ZetTeksten receives no label-to-control pairs.
-            var controles = new Dictionary<Label, Control>();
-            return controles;
+            return new Dictionary<Label, Control>();
         }
 
         private System.Windows.Forms.TextBox txtRefreshToken;

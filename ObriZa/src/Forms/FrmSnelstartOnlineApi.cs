@@ -203,9 +203,8 @@ namespace ObriZa.Forms
         //----------------------------------------------------------------------------------------------------------
         {
             // Splitting on every colon means a password that itself contains a colon is cut short
-            // at parts[1].
-            var parts = userKey.Split(new[] { ":" }, StringSplitOptions.None);
-            return parts;
+            // in the second element.
+            return userKey.Split(new[] { ":" }, StringSplitOptions.None);
         }
 
         //////////////////////////////////////////////////////////////////////////

@@ -77,8 +77,7 @@ namespace ObriZa.Forms
 
         private Dictionary<Label, Control> KoppelLabelsAanControls()
         {
-            var lkLabelControl = new Dictionary<Label, Control>();
-            return lkLabelControl;
+            return new Dictionary<Label, Control>();
         }
 
         protected override void Dispose(bool disposing)

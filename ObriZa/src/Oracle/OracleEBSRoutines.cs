@@ -28,9 +28,7 @@ namespace ObriZa.Oracle
 
             // OrderBy is stable, so segments with equal names keep their file order; null names
             // sort first.
-            List<OracleEBSSegment> Segmenten = ret.OrderBy(x => x.Naam).ToList();
-
-            return Segmenten;
+            return ret.OrderBy(x => x.Naam).ToList();
         }
 
         /// <summary>

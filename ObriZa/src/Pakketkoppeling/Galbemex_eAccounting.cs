@@ -172,9 +172,7 @@ namespace ObriZa.Pakketkoppeling
         /// <param name="jaar">jaar</param>
         public override DataTable Inlezen(int periode, int jaar)
         {
-            DataTable Resultaat = null;
-
-            Resultaat = new DataTable();
+            DataTable Resultaat = new DataTable();
             Resultaat.Columns.AddRange(new DataColumn[] { new DataColumn("GrootboekNr", typeof(string)),new DataColumn("Omschrijving", typeof(string)),new DataColumn("Debet", typeof(string)),new DataColumn("Credit", typeof(string)),new DataColumn("RGSCode", typeof(string))});
 
             // vind de beginperiode over het huidige boekjaar

@@ -272,7 +272,6 @@ namespace ObriZa.Pakketkoppeling
             // The list is rebuilt from scratch on each call, so Add cannot meet a duplicate key.
             // It holds at most the single administration reported by companyInfo.
             administraties = new Dictionary<string, string>();
-            Dictionary<string, string> dicAdministraties = new Dictionary<string, string>();
 
             CompanyInfo schema = formulier.ReadSingleData<CompanyInfo>("companyInfo").FirstOrDefault();
             // With no company info the list stays empty, and Administraties returns an empty list.
