@@ -180,13 +180,13 @@ namespace ObriZa.Pakketkoppeling
             DateTime? periode_stop = null;
             // StartPeriode is zero-based, so a value of 0 starts in January. For example, jaar
             // 2014 with StartPeriode 3 gives a start of 2014-04-01.
-            periode_start = new DateTime(jaar, ((int)KlantRelatie.StartPeriode) + 1, 1);
+            periode_start = new DateTime(jaar, KlantRelatie.StartPeriode + 1, 1);
             // The end is the last day of the requested period. For example, a start of 2014-04-01
             // with periode 2 gives 2014-05-31.
             periode_stop = periode_start.Value.AddMonths(periode).AddDays(-1);
             // With more than 12 periods a period no longer equals a month, so the dates come from
             // the shared settings instead.
-            if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key > 12)
+            if (KlantRelatie.AantalPeriodes.Key > 12)
             {
                 SettingsDBKoppeling.BepaalDatumsVanuitPeriode(KlantRelatie, periode, jaar, ref periode_start, ref periode_stop);
             }
