@@ -173,7 +173,7 @@ namespace ObriZa.Pakketkoppeling
 
             switch (KlantRelatie.AantalPeriodes.Key)
             {
-                case 13:
+                case (int)AantalPeriodes.Periodes13:
                     // Four-week periods: period 2 from 1 Jan ends 28 days × 2 − 1 = 25 Feb, then
                     // the end is shifted according to the weekday of the start date.
                     einde = begin.AddDays(28 * periode).AddDays(-1);
@@ -190,10 +190,10 @@ namespace ObriZa.Pakketkoppeling
                         einde = einde.AddDays(1 - (int)begin.DayOfWeek);
                     }
                     break;
-                case 4:
+                case (int)AantalPeriodes.Kwartalen:
                     einde = begin.AddMonths(3 * periode).AddDays(-1);
                     break;
-                case 54:
+                case (int)AantalPeriodes.Weken:
                     // Weekly periods: the end is 7 × periode − 1 days after begin, then moved by
                     // the start's weekday; a Sunday start moves it back six days.
                     einde = begin.AddDays(7 * periode).AddDays(-1);

@@ -289,7 +289,7 @@ namespace ObriZa.Pakketkoppeling
             DateTime boekjaarEinde = begin.AddMonths(12).AddDays(-1);
             switch (KlantRelatie.AantalPeriodes.Key)
             {
-                case 13:
+                case (int)AantalPeriodes.Periodes13:
                     einddatum = begin.AddDays(28 * periode).AddDays(-1);
                     if (begin.DayOfWeek == DayOfWeek.Sunday)
                         einddatum = einddatum.AddDays(1);
@@ -298,10 +298,10 @@ namespace ObriZa.Pakketkoppeling
                     else
                         einddatum = einddatum.AddDays(1 - (int)begin.DayOfWeek);
                     break;
-                case 4:
+                case (int)AantalPeriodes.Kwartalen:
                     einddatum = begin.AddMonths(3 * periode).AddDays(-1);
                     break;
-                case 54:
+                case (int)AantalPeriodes.Weken:
                     einddatum = begin.AddDays(7 * periode).AddDays(-1);
                     if (begin.DayOfWeek == DayOfWeek.Sunday)
                         einddatum = einddatum.AddDays(-6);
