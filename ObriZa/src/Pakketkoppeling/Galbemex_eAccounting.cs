@@ -271,10 +271,10 @@ namespace ObriZa.Pakketkoppeling
                         var jsonresponse = sr.ReadToEnd();
                         response.Close();
 
-                        var ashryder = JsonConvert.DeserializeObject<Company>(jsonresponse);
+                        var company = JsonConvert.DeserializeObject<Company>(jsonresponse);
                         // The company settings describe a single company, so the list never holds
                         // more than one administration.
-                        _Administraties.Add(ashryder.Name);
+                        _Administraties.Add(company.Name);
 
                     }
                 }

@@ -185,11 +185,11 @@ namespace ObriZa.Pakketkoppeling
                             {
                                 // A row whose cost-centre item is not among the fetched cost
                                 // centres is dropped, so its amount stays in the general amount.
-                                var t = costcenters.FirstOrDefault(x => x.Items.Any(y => y.Id == row.CostCenterItemId1));
-                                if (t == null)
+                                var costcenter = costcenters.FirstOrDefault(x => x.Items.Any(y => y.Id == row.CostCenterItemId1));
+                                if (costcenter == null)
                                     continue;
 
-                                var kostenplaatsitem = t.Items.FirstOrDefault(x => x.Id == row.CostCenterItemId1);
+                                var kostenplaatsitem = costcenter.Items.FirstOrDefault(x => x.Id == row.CostCenterItemId1);
                                 if (kostenplaatsitem == null)
                                     continue;
 
@@ -369,20 +369,20 @@ namespace ObriZa.Pakketkoppeling
                 string companysettingsurl = string.Format("{0}/companysettings", "https://eaccountingapi.vismaonline.com/v2");
 
                 //Webrequest opbouwen en de authorizatie toevoegen.
-                HttpWebRequest shipmentRequest = ((System.Net.HttpWebRequest)(WebRequest.Create(companysettingsurl)));
-                shipmentRequest.Method = "GET";
+                HttpWebRequest companysettingsRequest = ((System.Net.HttpWebRequest)(WebRequest.Create(companysettingsurl)));
+                companysettingsRequest.Method = "GET";
 
-                ObriZa.Galbemex_eAccounting.GalbemexEAccountingService.Consumer.AuthorizeRequest(shipmentRequest, formulier.authorizationState);
+                ObriZa.Galbemex_eAccounting.GalbemexEAccountingService.Consumer.AuthorizeRequest(companysettingsRequest, formulier.authorizationState);
 
                 System.Net.WebResponse getresponse = null;
 
                 try
                 {
-                    getresponse = shipmentRequest.GetResponse();
+                    getresponse = companysettingsRequest.GetResponse();
                     if (getresponse != null)
                     {
-                        StreamReader timereader = new StreamReader(getresponse.GetResponseStream());
-                        string returnvalue = timereader.ReadToEnd();
+                        StreamReader responsereader = new StreamReader(getresponse.GetResponseStream());
+                        string returnvalue = responsereader.ReadToEnd();
                         getresponse.Close();
 
                         ObriZa.Galbemex_eAccounting.Models.Company c = JsonConvert.DeserializeObject<ObriZa.Galbemex_eAccounting.Models.Company>(returnvalue);

@@ -273,13 +273,13 @@ namespace ObriZa.Pakketkoppeling
             // It holds at most the single administration reported by companyInfo.
             administraties = new Dictionary<string, string>();
 
-            CompanyInfo schema = formulier.ReadSingleData<CompanyInfo>("companyInfo").FirstOrDefault();
+            CompanyInfo administratie = formulier.ReadSingleData<CompanyInfo>("companyInfo").FirstOrDefault();
             // With no company info the list stays empty, and Administraties returns an empty list.
-            if (schema == null) return;
+            if (administratie == null) return;
 
-            if (schema != null && !string.IsNullOrEmpty(schema.administratieNaam))
+            if (administratie != null && !string.IsNullOrEmpty(administratie.administratieNaam))
             {
-                administraties.Add(schema.administratieIdentifier, schema.administratieNaam);
+                administraties.Add(administratie.administratieIdentifier, administratie.administratieNaam);
             }
         }
 
