@@ -116,11 +116,7 @@ namespace ObriZa.Forms
                     // Each value name under this key is the name of one data source.
                     foreach (var name in sourcesKey.GetValueNames())
                     {
-                        string dsName = name;
-                        object descriptionObject = sourcesKey.GetValue(
-                            dsName, "");
-                        string desc = descriptionObject.ToString();
-                        yield return dsName;
+                        yield return name;
                     }
                 }
             }

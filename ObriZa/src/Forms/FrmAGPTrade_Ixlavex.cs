@@ -98,7 +98,6 @@ namespace ObriZa.Forms
                 var names = regKey.GetValueNames();
                 foreach (var dsn in names)
                 {
-                    var driver = regKey.GetValue(dsn, string.Empty).ToString();
                     yield return dsn;
                 }
             }

@@ -71,10 +71,7 @@ namespace ObriZa.Forms
 
                 foreach (var key in myKeys)
                 {
-                    var dsnName = key;
-                    var dsnDriver = myKey.GetValue(key, "").ToString();
-
-                    yield return dsnName;
+                    yield return key;
                 }
             }
         }

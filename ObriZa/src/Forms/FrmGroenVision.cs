@@ -78,9 +78,7 @@ namespace ObriZa.Forms
                 {
                     foreach (var valueName in dsnKey.GetValueNames())
                     {
-                        var dsn = valueName;
-                        var driverName = dsnKey.GetValue(valueName, "").ToString();
-                        yield return dsn;
+                        yield return valueName;
                     }
                 }
             }

@@ -87,8 +87,6 @@ namespace ObriZa.Forms
                     var valueNames = registryKey.GetValueNames();
                     foreach (var valueName in valueNames)
                     {
-                        var dsnDriver = registryKey.GetValue(valueName, "").ToString();
-
 						yield return valueName;
 					}
                 }

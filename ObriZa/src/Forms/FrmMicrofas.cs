@@ -84,8 +84,6 @@ namespace ObriZa.Forms
                 var valueNames = dsRk.GetValueNames();
                 foreach (string dsn in valueNames)
                 {
-                    string odbcVendor = dsRk.GetValue(dsn, "").ToString();
-                    
                     yield return dsn;
                 }
             }

@@ -259,11 +259,8 @@ namespace ObriZa.Forms
 
             foreach (var i in valueSubKey)
             {
-                var odbcDsn = i;
-                var odbcDriver = subKey.GetValue(odbcDsn, "").ToString();
-                // Only the data source name is returned. The driver string read above does not
-                // affect the result.
-                yield return odbcDsn;
+                // Only the data source name is returned.
+                yield return i;
             }
         }
         #endregion

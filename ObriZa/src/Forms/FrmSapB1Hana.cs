@@ -101,7 +101,6 @@ namespace ObriZa.Forms
                
                     foreach (var valueName in valueNames)
                     {
-                        string valueValue = subKey.GetValue(valueName, "").ToString();
                         // Each value name is returned as one data source name.
                         yield return valueName;
                     }
