@@ -103,7 +103,7 @@ namespace ObriZa.Forms
             }
         }
 
-        #region Wryterface
+        #region Events
         private void cbAGPTradeDSN_SelectedIndexChanged(object sender, EventArgs e)
         {
             SettingChanged();
