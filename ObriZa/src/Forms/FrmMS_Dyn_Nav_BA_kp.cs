@@ -59,8 +59,8 @@ namespace ObriZa.Forms
             // Basic credentials are the ASCII text "user:password" in Base64, so "a:b" gives
             // "YTpi". Characters outside ASCII become '?'. The values are read from the boxes at
             // call time.
-            string Kerberosusr = Convert.ToBase64String(Encoding.ASCII.GetBytes(txtGebruikersnaam.Text + ":" + txtWachtwoord.Text));
-            request.Headers.Add("Authorization", "Basic " + Kerberosusr);
+            string BasicCredentials = Convert.ToBase64String(Encoding.ASCII.GetBytes(txtGebruikersnaam.Text + ":" + txtWachtwoord.Text));
+            request.Headers.Add("Authorization", "Basic " + BasicCredentials);
         }
     }
 }
