@@ -251,7 +251,7 @@ namespace ObriZa
 
                 for (var i = 0; (i <= (dbfHeader.numRecords - 1)); i++)
                 {
-                    var record = recReader.ReadBytes((int)dbfHeader.recordLen);
+                    var record = recReader.ReadBytes(dbfHeader.recordLen);
                     BinaryReader tableReader = new BinaryReader(new MemoryStream(record));
                     // The first byte of each record is the deletion flag; 0x2a ('*') marks a
                     // deleted record, which is skipped.
@@ -273,7 +273,7 @@ namespace ObriZa
                             {
                                 // Unrequested fields still have to be consumed so the reader stays
                                 // aligned with the next field's offset.
-                                tableReader.ReadBytes((int)field.fieldLen);
+                                tableReader.ReadBytes(field.fieldLen);
                             }
                         }
 
@@ -435,7 +435,7 @@ namespace ObriZa
 
                     for (var i = 0; (i <= (dbfHeader.numRecords - 1)); i++)
                     {
-                        var record = recReader.ReadBytes((int)dbfHeader.recordLen);
+                        var record = recReader.ReadBytes(dbfHeader.recordLen);
                         BinaryReader tableReader = new BinaryReader(new MemoryStream(record));
 
                         var admCode = string.Empty;
@@ -447,7 +447,7 @@ namespace ObriZa
                         {
                             foreach (FieldDescriptor field in collection)
                             {
-                                var fieldBytes = tableReader.ReadBytes((int)field.fieldLen);
+                                var fieldBytes = tableReader.ReadBytes(field.fieldLen);
                                 switch (field.fieldName)
                                 {
                                     case "ADM_CODE":

@@ -306,7 +306,7 @@ namespace ObriZa
                         this.Progress.ToonProgressie(pct, String.Format("{0}%", (int)(pct * 100)), "Inlezen: " + filename);
                     }
 
-                    buf = reader.ReadBytes((int)header.recordLen);
+                    buf = reader.ReadBytes(header.recordLen);
                     BinaryReader RCReader = new BinaryReader(new MemoryStream(buf));
 
                     byte ut = RCReader.ReadByte();
@@ -326,7 +326,7 @@ namespace ObriZa
                                 FieldDescriptor newField = field;
                                 SetCollumnValue(ref newRow, ref newField, ref RCReader);
                             }
-                            else RCReader.ReadBytes((int)field.fieldLen); //fieldname not part of fieldNames
+                            else RCReader.ReadBytes(field.fieldLen); //fieldname not part of fieldNames
                         }
                         if (IsNewRow) { result.Rows.Add(newRow); }
                     }
@@ -568,7 +568,7 @@ namespace ObriZa
                     reader.ReadBytes(264);
                     for (int i = 0; i <= header.numRecords - 1; i++)
                     {
-                        buf = reader.ReadBytes((int)header.recordLen);
+                        buf = reader.ReadBytes(header.recordLen);
                         BinaryReader RCReader = new BinaryReader(new MemoryStream(buf));
                         #region 'Lees Een record'
                         string admCode = string.Empty;
@@ -582,7 +582,7 @@ namespace ObriZa
                         {
                             foreach (FieldDescriptor field in fields)
                             {
-                                var val = RCReader.ReadBytes((int)field.fieldLen);
+                                var val = RCReader.ReadBytes(field.fieldLen);
                                 switch (field.fieldName)
                                 {
                                     case "ADM_CODE":

@@ -235,7 +235,7 @@ namespace ObriZa
 							// The description gets the cost-centre code in front of it, for
 							// example "K10 - Rent".
 							row[1] = row[2].ToString() + " - " + row[1].ToString();
-							KostenplaatsItem k = kostenplaatsrecords.FirstOrDefault(x => (string)x.Code == (string)row[2]);
+							KostenplaatsItem k = kostenplaatsrecords.FirstOrDefault(x => x.Code == (string)row[2]);
 							if (k == null)
 							{
 								k = new KostenplaatsItem()

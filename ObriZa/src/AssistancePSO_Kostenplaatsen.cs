@@ -214,7 +214,7 @@ ORDER BY REK_NUMM, CKOSTPLTS", jaar, periode);
                         // decimals and formatted with the current culture. For example, -1234.567
                         // gives Debet "0" and Credit "1234.57". A balance of exactly zero gives
                         // "0" in both columns.
-                        r.Rows.Add((string)rs[0].ToString().Trim(), (string)rs[1].ToString().Trim(), (string)rs[2].ToString().Trim(), (string)rs[3].ToString().Trim(), (string)((saldo > 0) ? Math.Round(saldo, 2).ToString() : "0"), (string)((saldo < 0) ? (Math.Round(saldo, 2) * -1).ToString() : "0"));
+                        r.Rows.Add(rs[0].ToString().Trim(), rs[1].ToString().Trim(), rs[2].ToString().Trim(), rs[3].ToString().Trim(), (saldo > 0) ? Math.Round(saldo, 2).ToString() : "0", (saldo < 0) ? (Math.Round(saldo, 2) * -1).ToString() : "0");
                     }
                 }
             } catch (Exception e)

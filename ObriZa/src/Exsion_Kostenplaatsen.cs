@@ -439,17 +439,17 @@ namespace ObriZa
                         {
                             int editlevel = readec.IsDBNull(0) ? 0 : readec.GetInt32(0);
                             int editlevelref = readec.IsDBNull(1) ? 0 : readec.GetInt32(1);
-                            string orgnr = (string)readec[2].ToString().Trim();
+                            string orgnr = readec[2].ToString().Trim();
                             double percentage = readec.IsDBNull(3) ? 0 : readec.GetDouble(3);
-                            string reknr = (string)readec[4].ToString().Trim();
-                            string rekoms = (string)readec[5].ToString().Trim();
-                            string verlcode = (string)readec[6].ToString().Trim();
-                            string verloms = (string)readec[7].ToString().Trim();
+                            string reknr = readec[4].ToString().Trim();
+                            string rekoms = readec[5].ToString().Trim();
+                            string verlcode = readec[6].ToString().Trim();
+                            string verloms = readec[7].ToString().Trim();
                             double bedrag = readec.IsDBNull(8) ? 0 : readec.GetDouble(8);
                             int conssys = readec.IsDBNull(9) ? 0 : readec.GetInt32(9);
-                            string saldibalans = (string)readec[10].ToString().Trim();
-                            string boekorgnr = (string)readec[11].ToString().Trim();
-                            string boekorgoms = (string)readec[12].ToString().Trim();
+                            string saldibalans = readec[10].ToString().Trim();
+                            string boekorgnr = readec[11].ToString().Trim();
+                            string boekorgoms = readec[12].ToString().Trim();
 
                             string reknrtemp = reknr;
                             string rekomstemp = rekoms;
