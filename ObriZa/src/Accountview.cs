@@ -366,9 +366,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string result = null;
-
-            return result;
+            return null;
         }
         
         private string GetRelIDFromAdministratieNaam(string adminNaam)

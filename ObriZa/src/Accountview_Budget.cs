@@ -484,9 +484,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string message = null;
-
-            return message;
+            return null;
         }
 
         string GetRelIDFromAdministratieNaam(string adminNaam)

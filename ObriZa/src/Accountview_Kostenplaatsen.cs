@@ -446,8 +446,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string result = null;
-            return result;
+            return null;
         }
 
         /// <summary>

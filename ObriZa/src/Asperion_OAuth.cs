@@ -261,9 +261,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string foutmelding = null;
-
-            return foutmelding;
+            return null;
         }
 
         private void GetAdministraties()

@@ -269,8 +269,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string err = null;
-            return err;
+            return null;
         }
 
         /// <summary>

@@ -569,8 +569,7 @@ namespace ObriZa
         }
         public override string Validate()
         {
-            string error = null;
-            return error;
+            return null;
         }
         #region Registry en odbc
         /// <summary>

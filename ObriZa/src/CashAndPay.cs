@@ -215,8 +215,7 @@ namespace ObriZa
     
         public override string Validate()
         {
-            string Error = null;
-            return Error;
+            return null;
         }
 
         private void GetAdministraties()

@@ -171,9 +171,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string waarschuwing = null;
-
-            return waarschuwing;
+            return null;
         }
 
         public static List<string> GetSystemDataSourceNames()

@@ -152,8 +152,7 @@ namespace ObriZa
             if (AdministratieID == null) { return; }
             // formulier must already exist, so Formulier has to have been read before this method
             // is called.
-            bool succeed = RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, AdministratieID.Guid, out sessionId);
-            if (succeed)
+            if (RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, AdministratieID.Guid, out sessionId))
             {
                 soapAppSoapClient service = GetEboekhoudenService();
                 cResultGetGrootboekrekeningen result = service.GetGrootboekrekeningen(sessionId, formulier.Beveiligingscode2, new cGrootboekrekeningFilter());
@@ -186,8 +185,7 @@ namespace ObriZa
 
             string sessionId;
             if (AdministratieID == null) { throw new Exception("Selecteer eerst een administratie"); }
-            bool succeed = RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, AdministratieID.Guid, out sessionId);
-            if (succeed)
+            if (RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, AdministratieID.Guid, out sessionId))
             {
                 soapAppSoapClient service = GetEboekhoudenService();
 
@@ -228,8 +226,7 @@ namespace ObriZa
                         ledgerAccount = new LedgerAccount();
                     }
 
-                    bool balans = ledgerAccount.Balance;
-                    if (!balans) { continue; }
+                    if (!ledgerAccount.Balance) { continue; }
 
                     string grootboeknr = saldo.Code;
                     string omschrijving = ledgerAccount.Description;
@@ -255,10 +252,9 @@ namespace ObriZa
                         ledgerAccount = new LedgerAccount();
                     }
 
-                    bool balans = ledgerAccount.Balance;
                     // Balance sheet accounts were already added from the first call and are
                     // skipped here, so no account appears twice.
-                    if (balans) { continue; }
+                    if (ledgerAccount.Balance) { continue; }
 
                     // The sign is flipped for profit and loss accounts before the debit/credit
                     // split below. Example: a service value of 500 becomes -500 and lands in
@@ -302,8 +298,7 @@ namespace ObriZa
             try
             {
                 string sessionId = string.Empty;
-                bool succeed = RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, null, out sessionId);
-                if (succeed)
+                if (RequestSessionId(formulier.Gebruikersnaam, formulier.Beveiligingscode1, formulier.Beveiligingscode2, null, out sessionId))
                 {
                     soapAppSoapClient service = GetEboekhoudenService();
 

@@ -152,8 +152,7 @@ namespace ObriZa
         /// <returns>Een tekst met eventuele problemen</returns>
         public override String Validate()
         {
-            String error = null;
-            return error;
+            return null;
         }
 
         /// <summary>

@@ -391,8 +391,7 @@ namespace ObriZa
         
         public override string Validate()
         {
-            string result = null;
-            return result;
+            return null;
         }
 
         private class Division

@@ -262,9 +262,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            var result = "";
-            
-            return result;
+            return "";
         }
 
         private void ReleaseObject(object obj)
