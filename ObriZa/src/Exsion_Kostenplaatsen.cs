@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ValbeVel;
 using ObriZa.Forms;
-using SQLReader = System.Data.SqlClient.SqlDataReader;
-using SQLConnection = System.Data.SqlClient.SqlConnection;
-using SQLCommand = System.Data.SqlClient.SqlCommand;
 
 namespace ObriZa
 {
@@ -427,14 +424,14 @@ namespace ObriZa
             // account fields are empty.
             string query = "SELECT orsr.orsvlg, orsr.orsins, orsr.orgnr, orsr.orseig, jnlm.reknr, rekb.rekoms, jnlm.di1nr, di1b.di1oms, jnlm.jnlbdg, orsr.orstpe, (CASE WHEN rekb.rekalt <> '' THEN 'N' ELSE 'J' END), jnlm.orgnr_cor, orgb.orgoms FROM orsr LEFT JOIN jnlm ON jnlm.orgnr = orsr.orgnr AND jnlm.pernr = @pernr LEFT JOIN rekb ON rekb.reknr = jnlm.reknr LEFT JOIN di1b ON di1b.di1nr = jnlm.di1nr LEFT JOIN orgb ON orgb.orgnr = jnlm.orgnr_cor WHERE orsnr = @orsnr ORDER BY orsr.orsvlg";
             OrganisatieSaldo organisatiesaldo = null;
-                using (SQLConnection connec = new SQLConnection(ConnectionString))
+                using (SqlConnection connec = new SqlConnection(ConnectionString))
                 {
                     connec.Open();
-                    using (var crn = new SQLCommand(query, connec) { CommandTimeout = SQLTimeout })
+                    using (var crn = new SqlCommand(query, connec) { CommandTimeout = SQLTimeout })
                     {
                         crn.Parameters.AddWithValue("@orsnr", selorganisatie);
                         crn.Parameters.AddWithValue("@pernr", nlr);
-                        SQLReader readec = crn.ExecuteReader();
+                        SqlDataReader readec = crn.ExecuteReader();
                         while (readec.Read())
                         {
                             int editlevel = readec.IsDBNull(0) ? 0 : readec.GetInt32(0);
@@ -704,14 +701,14 @@ namespace ObriZa
                     sqlc.ConnectTimeout = SQLTimeout;
                     sqlc2.ConnectTimeout = SQLTimeout;
 
-                    using (SQLConnection msqlc = new SQLConnection(sqlc.ConnectionString))
+                    using (SqlConnection msqlc = new SqlConnection(sqlc.ConnectionString))
                     {
                     msqlc.Open();
 
-                    SQLCommand mSqlReadExsionDatabases = new SQLCommand("sp_databases", msqlc) { CommandTimeout = SQLTimeout };
+                    SqlCommand mSqlReadExsionDatabases = new SqlCommand("sp_databases", msqlc) { CommandTimeout = SQLTimeout };
                     mSqlReadExsionDatabases.CommandType = CommandType.StoredProcedure;
 
-                    SQLReader mr = mSqlReadExsionDatabases.ExecuteReader();
+                    SqlDataReader mr = mSqlReadExsionDatabases.ExecuteReader();
                     int counts = 0;
                     string foundexsion = "gevonden databases: ";
                     while (mr.Read())
@@ -730,16 +727,16 @@ namespace ObriZa
                             {
                                 string queryec = "SELECT orsr.orsnr, orsb.orsoms, orsr.orsvlg, orsr.orsins, orsr.orgnr, orgb.orgoms FROM orsr JOIN orsb ON orsb.orsnr = orsr.orsnr JOIN orgb ON orgb.orgnr = orsr.orgnr ORDER BY orsr.orsnr, orsr.orsvlg";
                                 sqlc2.InitialCatalog = database;
-                                using (SQLConnection ec = new SQLConnection(sqlc2.ConnectionString))
+                                using (SqlConnection ec = new SqlConnection(sqlc2.ConnectionString))
                                 {
                                 if (ec.State == ConnectionState.Closed)
                                 {
                                     ec.Open();
                                 }
-                                SQLCommand cmande = new SQLCommand(queryec, ec) { CommandTimeout = SQLTimeout };
+                                SqlCommand cmande = new SqlCommand(queryec, ec) { CommandTimeout = SQLTimeout };
 
                                 string orsnrtemp = "";
-                                SQLReader mre = cmande.ExecuteReader();
+                                SqlDataReader mre = cmande.ExecuteReader();
                                 while (mre.Read())
                                 {
                                     string orsnr = mre[0].ToString().Trim();
