@@ -150,7 +150,7 @@ namespace ObriZa
 			// When the last period of the year is asked for, period 14 is used instead. The ledger
 			// query then sums columns dp01..dp14, and the cost-centre query takes all rows with
 			// perdab <= 14.
-			if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key == periode) iPeriode = 14;
+			if (KlantRelatie.AantalPeriodes.Key == periode) iPeriode = 14;
 			// This throws if Administratie matches no listed administration. It recovers the firm
 			// number from the "DSN/nr" key, and the number stays 0 if the key has no single '/' or
 			// the part is not numeric.

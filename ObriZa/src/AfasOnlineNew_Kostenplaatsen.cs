@@ -232,7 +232,7 @@ namespace ObriZa
             // The last period of the year becomes 99 so that periods numbered above the period
             // count are included too. Example: with 12 periods, asking for period 12 sums periods
             // 1 to 99.
-            if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key == periode) qperiode = 99;
+            if (KlantRelatie.AantalPeriodes.Key == periode) qperiode = 99;
 
             // && binds tighter than ||, so earlier years only count with InclusiefHistorie and
             // account type "1" or "2". Type is only filled for cost centre records read with

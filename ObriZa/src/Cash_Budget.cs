@@ -264,10 +264,10 @@ namespace ObriZa
                             savalue = vnode["F0221"].InnerText;
                             decimal.TryParse(savalue, NumberStyles.Any, new CultureInfo("nl-NL"), out tempsaldo);
                             // With 12 periods and 1000.00, each period gets 83.33.
-                            meersaldo = Math.Round(tempsaldo / ((BelvaRix.KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key, 2);
+                            meersaldo = Math.Round(tempsaldo / KlantRelatie.AantalPeriodes.Key, 2);
                             // The last period gets what is left, so the periods add up exactly to
                             // the total: 1000.00 - 11 * 83.33 = 83.37.
-                            if (i + 1 == ((BelvaRix.KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key)
+                            if (i + 1 == KlantRelatie.AantalPeriodes.Key)
                                 meersaldo = tempsaldo - i * meersaldo;
                         } else
                         {

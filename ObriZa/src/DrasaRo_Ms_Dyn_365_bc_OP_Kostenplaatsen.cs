@@ -148,7 +148,7 @@ namespace ObriZa {
                 // 13 periods add 28 days.
                 if (!volgendePeriode.HasValue) {
                     if (periodeTeller > 0 && periodeTeller == periode - 1) {
-                        switch (((KeyValueComb<int, string>)this.KlantRelatie.AantalPeriodes).Key) {
+                        switch (this.KlantRelatie.AantalPeriodes.Key) {
                             case 4:
                                 volgendePeriode = startDatum.AddMonths(3);
                                 break;
@@ -160,7 +160,7 @@ namespace ObriZa {
                                 break;
                             default:
                                 // Any other period count cannot be extrapolated, so it is reported as an error.
-                                throw new DBException(new Exception(string.Format("Aantal periodes niet ondersteund voor berekening. Aantal: {0} Periode: {1} Jaar: {2}", ((KeyValueComb<int, string>)this.KlantRelatie.AantalPeriodes).Key, periode, jaar)), "Bepalen_Periode");
+                                throw new DBException(new Exception(string.Format("Aantal periodes niet ondersteund voor berekening. Aantal: {0} Periode: {1} Jaar: {2}", this.KlantRelatie.AantalPeriodes.Key, periode, jaar)), "Bepalen_Periode");
                         }
                     }
                     else {
