@@ -219,15 +219,15 @@ namespace ObriZa
                         // would begin 1 Jan of the next year.
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 // 1 kwartaal
                                 beginperiode = lastDate.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 // 1 maand
                                 beginperiode = lastDate.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 // 28 dagen
                                 beginperiode = lastDate.AddDays(28);
                                 break;

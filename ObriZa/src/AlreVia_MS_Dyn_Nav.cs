@@ -216,9 +216,9 @@ namespace ObriZa
                         {
                             switch (KlantRelatie.AantalPeriodes.Key)
                             {
-                                case 4: periodeTm = startingDate.AddMonths(3); break;
-                                case 12: periodeTm = startingDate.AddMonths(1); break;
-                                case 13: periodeTm = startingDate.AddDays(28); break;
+                                case (int)PeriodeTypes.KWARTAAL: periodeTm = startingDate.AddMonths(3); break;
+                                case (int)PeriodeTypes.MAND: periodeTm = startingDate.AddMonths(1); break;
+                                case (int)PeriodeTypes.PER_4WEKEN: periodeTm = startingDate.AddDays(28); break;
                                 default: periodeTm = DateTime.MinValue; break;
                             }
                         }

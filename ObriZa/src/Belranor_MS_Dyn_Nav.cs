@@ -227,15 +227,15 @@ namespace ObriZa
                         // the ledger query select nothing.
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 PeriodeDatumTot = startPeriode.AddMonths(3);
                                 break;
 
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 PeriodeDatumTot = startPeriode.AddMonths(1);
                                 break;
 
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 PeriodeDatumTot = startPeriode.AddDays(28);
                                 break;
 

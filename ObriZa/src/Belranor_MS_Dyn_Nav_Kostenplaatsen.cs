@@ -209,13 +209,13 @@ namespace ObriZa
           {
             switch (KlantRelatie.AantalPeriodes.Key)
             {
-              case 4:
+              case (int)PeriodeTypes.KWARTAAL:
                 begindatumPeriode = datum.AddMonths(3);
                 break;
-              case 12:
+              case (int)PeriodeTypes.MAND:
                 begindatumPeriode = datum.AddMonths(1);
                 break;
-              case 13:
+              case (int)PeriodeTypes.PER_4WEKEN:
                 begindatumPeriode = datum.AddDays(28);
                 break;
               // Any other period count yields DateTime.MinValue, and then no balances are

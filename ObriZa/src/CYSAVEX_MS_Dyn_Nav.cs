@@ -222,13 +222,13 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 periodeStart = boekjaarDatum.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 periodeStart = boekjaarDatum.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 periodeStart = boekjaarDatum.AddDays(28); ;
                                 break;
                             // Any other period count gives a start of DateTime.MinValue.

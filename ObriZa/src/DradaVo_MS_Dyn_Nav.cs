@@ -180,13 +180,13 @@ namespace ObriZa {
 					// a last start of 1 November, period 12 starts on 1 December.
 					if (perNr > 0 && perNr == periode - 1) {
 						switch (KlantRelatie.AantalPeriodes.Key) {
-							case 4:
+							case (int)PeriodeTypes.KWARTAAL:
 								periodStart = x.AddMonths(3);
 								break;
-							case 12:
+							case (int)PeriodeTypes.MAND:
 								periodStart = x.AddMonths(1);
 								break;
-							case 13:
+							case (int)PeriodeTypes.PER_4WEKEN:
 								periodStart = x.AddDays(28);
 								break;
 							default:

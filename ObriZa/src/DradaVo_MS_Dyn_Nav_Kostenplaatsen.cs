@@ -201,13 +201,13 @@ namespace ObriZa
           {
             switch (KlantRelatie.AantalPeriodes.Key)
             {
-              case 4:
+              case (int)PeriodeTypes.KWARTAAL:
                 startdatumPeriode = lastDate.AddMonths(3);
                 break;
-              case 12:
+              case (int)PeriodeTypes.MAND:
                 startdatumPeriode = lastDate.AddMonths(1);
                 break;
-              case 13:
+              case (int)PeriodeTypes.PER_4WEKEN:
                 startdatumPeriode = lastDate.AddDays(28);
                 break;
               default:

@@ -194,13 +194,13 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 van = startingdate.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 van = startingdate.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 van = startingdate.AddDays(28);
                                 break;
                             default:

@@ -241,13 +241,13 @@ ORDER BY [Starting Date] ";
 
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 startDatumPeriode = datumInRow.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 startDatumPeriode = datumInRow.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 startDatumPeriode = datumInRow.AddDays(28);
                                 break;
                             // Any other number of periods cannot be extrapolated, so it is reported as an error.

@@ -149,13 +149,13 @@ namespace ObriZa {
                 if (!volgendePeriode.HasValue) {
                     if (periodeTeller > 0 && periodeTeller == periode - 1) {
                         switch (this.KlantRelatie.AantalPeriodes.Key) {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 volgendePeriode = startDatum.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 volgendePeriode = startDatum.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 volgendePeriode = startDatum.AddDays(28);
                                 break;
                             default:
