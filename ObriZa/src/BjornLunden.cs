@@ -153,7 +153,7 @@ namespace ObriZa
         public override string FinancieelPakket { get { return "Bjorn Lunden"; } }
 
         /// <summary>
-        /// ID to get the data in the correct emneklang
+        /// ID to get the data in the correct language
         /// </summary>
         public override string PakketID { get { return "BjornLunden_db"; } }
 

@@ -14,7 +14,7 @@ namespace ObriZa
         public override string FinancieelPakket { get { return "Boekhoud Gemak"; } }
 
         /// <summary>
-        /// ID to get the data in the correct emneklang
+        /// ID to get the data in the correct language
         /// </summary>
         public override string PakketID { get { return "BoekhoudGemak_Api"; } }
 
