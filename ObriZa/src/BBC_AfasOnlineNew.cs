@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.Windows.Forms;
-using Seri = System.Xml.Serialization;
 using System.IO;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ConnectorAppGet = ObriZa.AfasProcessXmlNew.ConnectorAppGet;
@@ -204,7 +203,7 @@ namespace ObriZa
         conversietabel.Add(qPeriodesaldo);
       }
 
-      Seri.XmlSerializer ser = null;
+      System.Xml.Serialization.XmlSerializer ser = null;
 
       //Mutaties
       filter = string.Format(

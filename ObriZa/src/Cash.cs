@@ -7,7 +7,6 @@ using System.Xml;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ObriZa.CashServices;
 using ObriZa.Forms;
-using Data = ValbeVel;
 
 namespace ObriZa
 {
@@ -45,7 +44,7 @@ namespace ObriZa
             var melding = Validate();
             if (!string.IsNullOrEmpty(melding))
             {
-                MessageBox.Show(Data.Taalmodule.GetInstance().Melding(PakketID, melding), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ValbeVel.Taalmodule.GetInstance().Melding(PakketID, melding), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
