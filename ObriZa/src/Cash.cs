@@ -184,19 +184,19 @@ namespace ObriZa
                 xdoc.LoadXml(resultout);
 
                 //Kijken of deze actie wel kon.
-                XmlNodeList errockets = xdoc.SelectNodes("/cash/errors");
-                if (errockets.Count != 0)
+                XmlNodeList foutnodes = xdoc.SelectNodes("/cash/errors");
+                if (foutnodes.Count != 0)
                 {
-                    var foutmelding = errockets[0]["error"].InnerText;
+                    var foutmelding = foutnodes[0]["error"].InnerText;
                     Logger.Write(foutmelding);
                     MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return returnvalue;
                 }
 
                 //informatie bevindt zich in R211 records
-                XmlNodeList roktor211 = xdoc.SelectNodes("/cash/R211");
+                XmlNodeList saldonodes = xdoc.SelectNodes("/cash/R211");
                 conversietabel = new List<Conversierecord>();
-                foreach (XmlNode rekening in roktor211)
+                foreach (XmlNode rekening in saldonodes)
                     conversietabel.Add(new Conversierecord
                     {
                         GrootboekNr = rekening["F0201"].InnerText,
@@ -370,12 +370,12 @@ namespace ObriZa
             xdoc.LoadXml(satbal);
 
             //Kijken of deze actie wel kon.
-            XmlNodeList errockets = xdoc.SelectNodes("/cash/errors");
+            XmlNodeList foutnodes = xdoc.SelectNodes("/cash/errors");
             // On a service error the schema stays empty, so Inlezen then returns rows without
             // descriptions.
-            if (errockets.Count != 0)
+            if (foutnodes.Count != 0)
             {
-                var foutmelding = errockets[0]["error"].InnerText;
+                var foutmelding = foutnodes[0]["error"].InnerText;
                 Logger.Write(foutmelding);
                 MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -383,11 +383,11 @@ namespace ObriZa
             {
 
                 //informatie in R0201 records staan de rekeningen
-                XmlNodeList roktors = xdoc.SelectNodes("/cash/R0201");
+                XmlNodeList rekeningnodes = xdoc.SelectNodes("/cash/R0201");
 
                 //Alle rekeningen toevoegen aan rekeningschema
-                foreach (XmlNode rokkie in roktors)
-                    rekeningschema.Add(new Rekening { GrootboekNr = rokkie["F0201"].InnerText, Omschrijving = rokkie["F0203"] == null ? "" : rokkie["F0203"].InnerText, Soort = rokkie["F0204"] == null ? "" : rokkie["F0204"].InnerText });
+                foreach (XmlNode node in rekeningnodes)
+                    rekeningschema.Add(new Rekening { GrootboekNr = node["F0201"].InnerText, Omschrijving = node["F0203"] == null ? "" : node["F0203"].InnerText, Soort = node["F0204"] == null ? "" : node["F0204"].InnerText });
             }
         }
 
@@ -425,32 +425,32 @@ namespace ObriZa
             }
 
             XmlDocument xdoc;
-            XmlNodeList errockets;
+            XmlNodeList foutnodes;
 
             xdoc = new XmlDocument();
             uitvoerRGSMapping = uitvoerRGSMapping.Substring(uitvoerRGSMapping.IndexOf("<cash>"));
             xdoc.LoadXml(uitvoerRGSMapping);
 
             //Kijken of deze actie wel kon.
-            errockets = xdoc.SelectNodes("/cash/errors");
+            foutnodes = xdoc.SelectNodes("/cash/errors");
             // Errors end the method silently with an empty mapping list, so every RGSCode stays
             // empty.
-            if (errockets.Count != 0)
+            if (foutnodes.Count != 0)
             {
                 return;
             }
 
             //informatie in R1582 records staan de RGS mappings
-            XmlNodeList roktormaps = xdoc.SelectNodes("/cash/R1582");
+            XmlNodeList mappingnodes = xdoc.SelectNodes("/cash/R1582");
 
             //Alle mappings toevoegen aan rgsmappings
-            foreach (XmlNode rokkie in roktormaps)
+            foreach (XmlNode node in mappingnodes)
             {
                 rgsmappings.Add(new RGSMapping
                 {
-                    GrootboekNr = rokkie["F0201"].InnerText,
-                    Versie = rokkie["F1584"].InnerText,
-                    RGSCode = rokkie["F1580"].InnerText
+                    GrootboekNr = node["F0201"].InnerText,
+                    Versie = node["F1584"].InnerText,
+                    RGSCode = node["F1580"].InnerText
                 });
             }
         }
