@@ -220,8 +220,8 @@ namespace ObriZa
         }
         public override DataTable Inlezen(int periode, int jaar)
         {
-            DataTable minarratable = new DataTable();
-            minarratable.Columns.AddRange(new DataColumn[] { new DataColumn("GrootboekNr", typeof(String)), new DataColumn("Omschrijving", typeof(String)), new DataColumn("Kostenplaatscode", typeof(String)), new DataColumn("Kostenplaatsomschrijving", typeof(String)), new DataColumn("Debet"), new DataColumn("Credit") });
+            DataTable saldibalans = new DataTable();
+            saldibalans.Columns.AddRange(new DataColumn[] { new DataColumn("GrootboekNr", typeof(String)), new DataColumn("Omschrijving", typeof(String)), new DataColumn("Kostenplaatscode", typeof(String)), new DataColumn("Kostenplaatsomschrijving", typeof(String)), new DataColumn("Debet"), new DataColumn("Credit") });
 
             foreach(var hsaldo in historie.Where(x => x.Jaar == jaar && x.Periode == periode))
             {
@@ -254,7 +254,7 @@ namespace ObriZa
                 var debet = balance > 0 ? balance.ToString() : "0";
                 var credit = balance > 0 ? "0" : Math.Abs(balance).ToString();
                 if (balance != 0)
-                    minarratable.Rows.Add(ExpenseCode, ExpenseDescription, CostCentreCode, CostCentreDescription, debet, credit);
+                    saldibalans.Rows.Add(ExpenseCode, ExpenseDescription, CostCentreCode, CostCentreDescription, debet, credit);
             }
 
             // Transactions are used only when history has no row at all for this period. A period
@@ -301,10 +301,10 @@ namespace ObriZa
                     var debet = balance > 0 ? balance.ToString() : "0";
                     var credit = balance > 0 ? "0" : Math.Abs(balance).ToString();
                     if (balance != 0)
-                        minarratable.Rows.Add(rekeningnr, rekeningomsch, kpc, kpco, debet, credit);
+                        saldibalans.Rows.Add(rekeningnr, rekeningomsch, kpc, kpco, debet, credit);
                 }
             }
-            return minarratable;
+            return saldibalans;
         }
         public override string Validate()
         {
