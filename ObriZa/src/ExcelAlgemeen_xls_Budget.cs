@@ -134,12 +134,12 @@ namespace ObriZa
 
                         // Eerst kijken of we een geldig grootboekrekening hebben
                         // Grootboekrekening moet een numeriek zijn
-                        long dummyvar = 0;
+                        long grootboeknummer = 0;
                         // Rows whose first cell is not a non-zero whole number, such as headings,
                         // totals or empty rows, are skipped. The account is stored as the original
                         // text, not as the parsed number.
-                        Int64.TryParse(data[0].ToString(), out dummyvar);
-                        if (dummyvar == 0)
+                        Int64.TryParse(data[0].ToString(), out grootboeknummer);
+                        if (grootboeknummer == 0)
                         {
                             // Geen geldige rekening
                             continue;
