@@ -34,9 +34,9 @@ namespace ValbeVel
             // more than once should keep a local copy, as Opslaan_SQL does.
             get 
             {
-                Dictionary<string, DataContainer> parentplus3 = new Dictionary<string, DataContainer>();
-                MaakPlatteLijstMetDataContainers(datacontainers, parentplus3);
-                _platteLijst = parentplus3;
+                Dictionary<string, DataContainer> platteLijst = new Dictionary<string, DataContainer>();
+                MaakPlatteLijstMetDataContainers(datacontainers, platteLijst);
+                _platteLijst = platteLijst;
                 return _platteLijst; 
             }
         }
@@ -50,9 +50,9 @@ namespace ValbeVel
         {
             get
             {
-                Dictionary<string, DataContainer> parentplus3 = new Dictionary<string, DataContainer>();
-                MaakLijstVanImportRecIdEnDataContainerComb(datacontainers, parentplus3);
-                return parentplus3;
+                Dictionary<string, DataContainer> lijst = new Dictionary<string, DataContainer>();
+                MaakLijstVanImportRecIdEnDataContainerComb(datacontainers, lijst);
+                return lijst;
             }
         }
 
