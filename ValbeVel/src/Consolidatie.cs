@@ -261,14 +261,14 @@ namespace ValbeVel
         return false;
       }
 
-      foreach (Klantrelatie handle1 in consolidatie1.dochters.Keys)
+      foreach (Klantrelatie dochter in consolidatie1.dochters.Keys)
       {
-        if (!consolidatie2.Dochters.Keys.Contains(handle1))
+        if (!consolidatie2.Dochters.Keys.Contains(dochter))
         {
           return false;
         }
 
-        if (consolidatie1.Dochters[handle1] != consolidatie2.Dochters[handle1])
+        if (consolidatie1.Dochters[dochter] != consolidatie2.Dochters[dochter])
         {
           return false;
         }
