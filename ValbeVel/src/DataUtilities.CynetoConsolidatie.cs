@@ -118,11 +118,11 @@ namespace ValbeVel
                     // Only the chosen scenario is removed for this period, so the other scenario's
                     // eliminations are left in place.
                     sqlCommand = "DELETE consolidatieeliminaties WHERE consolidatie_consolidatieid = {0} AND scenario = {1} AND periode_periodeid = {2}";
-                    greytdb.Database.ExecuteSqlCommand(sqlCommand, cynetoConsolidatie.ConsolidatieId, budget ? 2 : 1, greytperiode.PeriodeId);
+                    greytdb.Database.ExecuteSqlCommand(sqlCommand, cynetoConsolidatie.ConsolidatieId, (int)(budget ? Scenario.Budget : Scenario.Actuals), greytperiode.PeriodeId);
                     // In clear-only mode, eliminations are removed and nothing is copied back.
                     if (!verwijderen)
                     {
-                        foreach (ConsolidatieEliminatie sbconsolidatieeliminatie in sbconsolidatie.ConsolidatieEliminaties.Where(x => (int)x.Scenario == (budget ? 2 : 1) && x.Periode == sbconsolidatieperiode).ToList())
+                        foreach (ConsolidatieEliminatie sbconsolidatieeliminatie in sbconsolidatie.ConsolidatieEliminaties.Where(x => x.Scenario == (budget ? Scenario.Budget : Scenario.Actuals) && x.Periode == sbconsolidatieperiode).ToList())
                         {
                             // A category (rubriek) is looked up in the target by the same
                             // RubriekId as the local one.
