@@ -127,7 +127,7 @@ namespace BelvaRix
 
         private static object ParseToDecimal(object toConvert, ConversionType conversionType, NumberStyles numberStyles, IFormatProvider provider)
         {
-            decimal returnVal = (decimal)0;
+            decimal returnVal = 0;
             switch (conversionType)
             {
                 case ConversionType.ctTryParse:
@@ -466,7 +466,7 @@ namespace BelvaRix
 
         private static bool TryParseToDatatype<T>(object toConvert, NumberStyles numberStyles, IFormatProvider provider, out T result) where T : IConvertible
         {
-            object returnVal = (object)null;
+            object returnVal = null;
             result = default(T);
 
             if (result is Int16)

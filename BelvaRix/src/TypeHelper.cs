@@ -102,8 +102,7 @@ namespace BelvaRix
         public static decimal TekstNaarBedrag(string tekst)
         {
             decimal result = 0;
-            bool b = TekstNaarBedrag(tekst, out result);
-            if (!b)
+            if (!TekstNaarBedrag(tekst, out result))
             {
                 result = 0;
             }

@@ -195,7 +195,7 @@ namespace TalleTec
             foreach (string file in filesToDownload)
             {
                 counter++;
-                progress.ToonProgressie(((double)counter / (double)filesToDownload.Count), string.Format("{0}%", (int)(((double)((double)counter / (double)filesToDownload.Count)) * 100)), string.Format(Taalmodule.Tekst("Update_Downloaden") + //"Bestanden downloaden..." 
+                progress.ToonProgressie(((double)counter / (double)filesToDownload.Count), string.Format("{0}%", (int)(((double)counter / (double)filesToDownload.Count) * 100)), string.Format(Taalmodule.Tekst("Update_Downloaden") + //"Bestanden downloaden..." 
                     " {0}", FileType));
                 if (!DownloadBestandAsync(file, downloadTo, file.Substring(file.LastIndexOf('/') + 1)))
                 {

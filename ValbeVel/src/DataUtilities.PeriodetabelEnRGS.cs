@@ -440,7 +440,7 @@ namespace ValbeVel
                     }
                 }
                 string dataContainerMappingKey;
-                foreach (KeyValueComb<string, ImportRecord> importrecord in ((List<KeyValueComb<string, ImportRecord>>)bronbestand.ImportRecords))
+                foreach (KeyValueComb<string, ImportRecord> importrecord in bronbestand.ImportRecords)
                 {
                     if (!string.IsNullOrEmpty(importrecord.Value.RGSCode))
                     {

@@ -95,8 +95,8 @@ namespace ValbeVel
 
             foreach (var pair in bronbestand.LijstVanImportRecIdEnDataContainerComb)
             {
-                DataContainer dataContainer = (DataContainer)pair.Value;
-                string importhashcode = (string)pair.Key;
+                DataContainer dataContainer = pair.Value;
+                string importhashcode = pair.Key;
 
                 // Every account is zeroed before the lookup. Accounts without a record end at 0
                 // and do not keep the parent's figures.
