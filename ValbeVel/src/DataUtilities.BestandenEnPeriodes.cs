@@ -28,9 +28,9 @@ namespace ValbeVel
             // Fewer than 12 periods is raised to 12, so monthly files are always accepted up to
             // month 12. A larger count allows higher month numbers.
             int aantalPeriodes = consolidatie.AantalPeriodes;
-            if (consolidatie.AantalPeriodes <= 12)
+            if (consolidatie.AantalPeriodes <= MAANDEN_PER_JAAR)
             {
-                aantalPeriodes = 12;
+                aantalPeriodes = MAANDEN_PER_JAAR;
             }
 
             if (Directory.Exists(DirectoryMgr.VolledigPadDirectorymetConsolidatieBestanden(consolidatie.ConsolidatieNaam))) 
@@ -252,18 +252,18 @@ namespace ValbeVel
 
         public static Lanlerix.SQLData.Models.Periode BepaalPeriode(Lanlerix.SQLData.AdministrationDataContext sbcontext, Lanlerix.SQLData.Models.Administratie administratie, int jaar, int periodenr)
         {
-            int AantalPeriodesInJaar = 12;
+            int AantalPeriodesInJaar = MAANDEN_PER_JAAR;
             // AantalPeriodes is stored as two parts separated by "|@|". Only the first part is
             // used. Any other format keeps the default of 12 periods.
             string[] aantalperiodes = administratie.AantalPeriodes.Split(new string[] { "|@|" }, StringSplitOptions.None);
             if (aantalperiodes.Count() == 2)
             {
                 AantalPeriodesInJaar = int.Parse(aantalperiodes[0]);
-                if (AantalPeriodesInJaar == 4)
+                if (AantalPeriodesInJaar == KWARTALEN_PER_JAAR)
                 {
                     // A value of 4 is handled as 12 periods, so the months are still created as
                     // calendar months.
-                    AantalPeriodesInJaar = 12;
+                    AantalPeriodesInJaar = MAANDEN_PER_JAAR;
                 }
             }
 

@@ -398,8 +398,8 @@ namespace ValbeVel
             // limit is still 12, so months up to 12 always get through. With 13 periods the limit
             // becomes 13.
             int maandgrens = klantrelatie.AantalPeriodes.Key;
-            if (klantrelatie.AantalPeriodes.Key <= 12)
-                maandgrens = 12;
+            if (klantrelatie.AantalPeriodes.Key <= MAANDEN_PER_JAAR)
+                maandgrens = MAANDEN_PER_JAAR;
 
             // is er niets aan gekoppeld (gemiddelden, datacontainers)
             // dan doen we dat even

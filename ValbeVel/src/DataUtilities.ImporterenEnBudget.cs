@@ -265,30 +265,30 @@ namespace ValbeVel
                 var bronjaar = opbouwitem.BronJaar;
                 // With 4 periods each period covers a quarter, so period 2 maps to month 6;
                 // otherwise period n maps to month n.
-                var bronmaand = (perioden) * (bronklantrelatie.AantalPeriodes.Key == 4 ? 3 : 1); // kwartaal: maand 3, 6, 9 en 12
+                var bronmaand = (perioden) * (bronklantrelatie.AantalPeriodes.Key == KWARTALEN_PER_JAAR ? 3 : 1); // kwartaal: maand 3, 6, 9 en 12
                 // als de bronklantrelatie 12 perioden heeft dan het berekenen van de werkelijke jaar/maand
-                if (bronklantrelatie.AantalPeriodes.Key <= 12)
+                if (bronklantrelatie.AantalPeriodes.Key <= MAANDEN_PER_JAAR)
                 {
                     // StartPeriode shifts the book year. Example: StartPeriode 6, period 9 gives
                     // month 15, which becomes month 3 of the next year.
                     bronmaand = bronmaand + bronklantrelatie.StartPeriode;
-                    if (bronmaand > 12)
+                    if (bronmaand > MAANDEN_PER_JAAR)
                     {
                         bronjaar = bronjaar + 1;
-                        bronmaand = bronmaand - 12;
+                        bronmaand = bronmaand - MAANDEN_PER_JAAR;
                     }
                 }
 
                 var budgetjaar = opbouwitem.BudgetJaar;
-                var budgetmaand = (perioden) * (doelklantrelatie.AantalPeriodes.Key == 4 ? 3 : 1); // kwartaal: maand 3, 6, 9 en 12
+                var budgetmaand = (perioden) * (doelklantrelatie.AantalPeriodes.Key == KWARTALEN_PER_JAAR ? 3 : 1); // kwartaal: maand 3, 6, 9 en 12
                 // als de klantrelatie 12 perioden heeft dan het berekenen van de werkelijke jaar/maand
-                if (doelklantrelatie.AantalPeriodes.Key <= 12)
+                if (doelklantrelatie.AantalPeriodes.Key <= MAANDEN_PER_JAAR)
                 {
                     budgetmaand = budgetmaand + doelklantrelatie.StartPeriode;
-                    if (budgetmaand > 12)
+                    if (budgetmaand > MAANDEN_PER_JAAR)
                     {
                         budgetjaar = budgetjaar + 1;
-                        budgetmaand = budgetmaand - 12;
+                        budgetmaand = budgetmaand - MAANDEN_PER_JAAR;
                     }
                 }
 

@@ -412,7 +412,7 @@ namespace ValbeVel
         public static List<PeriodeM> BepaalPeriodesConsolidatie(Administratie administratie, int jaar, int periode)
         {
             // default 12 periodes
-            int aantPeriodes = 12;
+            int aantPeriodes = MAANDEN_PER_JAAR;
 
             // indien opgegeven dan is aantal periodes ongelijk 12 (indien niet 4: bouwdeclaratie)
             string[] delim = { "|@|" };
@@ -432,17 +432,17 @@ namespace ValbeVel
             // to the previous book year, so the first period of the range falls one year back.
             // Example: start period 3, jaar 2020, periode 2 gives jaarsom 2019 and a range 2019/4
             // up to 2020/2.
-            if (aantPeriodes <= 12 && periode <= administratie.StartPeriode)
+            if (aantPeriodes <= MAANDEN_PER_JAAR && periode <= administratie.StartPeriode)
             {
                 jaarsom--;
             }
 
             // start van nieuwe periode met één jaar verhogen
-            int stperSom = administratie.StartPeriode + (aantPeriodes == 4 ? 3 : 1);
+            int stperSom = administratie.StartPeriode + (aantPeriodes == KWARTALEN_PER_JAAR ? 3 : 1);
             // Quarter layouts (4) step the period by 3 within a 12-month year, so pp is wrapped
             // against 12; with more than 12 periods the year has that many periods and wraps
             // against that count instead.
-            int perpj = (aantPeriodes <= 12 ? 12 : aantPeriodes);
+            int perpj = (aantPeriodes <= MAANDEN_PER_JAAR ? MAANDEN_PER_JAAR : aantPeriodes);
 
             // lijst met periodes
             List<PeriodeM> vPeriodes = new List<PeriodeM>();
@@ -451,7 +451,7 @@ namespace ValbeVel
                 int jj = jaarsom;
                 // With four periods pp steps 3, 6, 9 past the start; a single subtraction of perpj
                 // only wraps once, so pp must never pass twice perpj.
-                int pp = (stperSom + i * (aantPeriodes == 4 ? 3 : 1));
+                int pp = (stperSom + i * (aantPeriodes == KWARTALEN_PER_JAAR ? 3 : 1));
                 if (pp > perpj)
                 {
                     jj++;

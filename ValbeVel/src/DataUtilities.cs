@@ -230,7 +230,7 @@ namespace ValbeVel
                 // Twelve or fewer periods are derived from the calendar month rather than the
                 // period file. Example: StartPeriode 3, month 2, correctie 1 gives 2-1+0-3 = -2,
                 // which wraps to 10 of the previous year, and period 11 is returned.
-                if (klantrelatie.AantalPeriodes.Key <= 12)
+                if (klantrelatie.AantalPeriodes.Key <= MAANDEN_PER_JAAR)
                 {
                     jaar = vandaag.Year;
                     periode = vandaag.Month - 1 + correctie;
@@ -238,19 +238,19 @@ namespace ValbeVel
                     while (periode < 0)
                     {
                         jaar -= 1;
-                        periode += 12;
+                        periode += MAANDEN_PER_JAAR;
                     }
-                    while (periode >= 12)
+                    while (periode >= MAANDEN_PER_JAAR)
                     {
                         jaar += 1;
-                        periode -= 12;
+                        periode -= MAANDEN_PER_JAAR;
                     }
                     // The wrap loops above work zero-based. The +1 turns the result back into
                     // periods 1..12.
                     periode += 1; //periode is nul-gebaseerd aan het einde van bovenstaande, vandaar hier het plus-1.
                     // For four periods per year the monthly period is rounded up to the last month
                     // of its quarter. Example: period 5 gives (5-1)/3 = 1, so the result is 6.
-                    if (klantrelatie.AantalPeriodes.Key == 4)
+                    if (klantrelatie.AantalPeriodes.Key == KWARTALEN_PER_JAAR)
                     {
                         int kwartaalperiode = (periode - 1) / 3; //-1 voor kwartaalperiodes voor maanden januari-février-maart, deze moeten worden omgezet naar (0-)kwartaalperiode.
                         periode = (kwartaalperiode + 1) * 3;
