@@ -139,7 +139,7 @@ namespace ValbeVel
                 if (!string.IsNullOrEmpty(id))
                 {
                     // Any id that begins with the text "0.1", such as "0.1" or "0.1.3", is never
-                    // debit. Other ids keep the stored flag, because line 131 ANDs it back in.
+                    // debit. Other ids keep the stored flag, because the AND below keeps it.
                     tmp = id.StartsWith("0.1") ? false : true;
                 }
                 tmp = tmp && _IsDebet;
