@@ -158,9 +158,7 @@ namespace TalleTec {
             // Null when the text is missing. ControlTekst, Tekst, Tooltip, Algemeen and
             // TaalAfhankelijkBestand pass that null on; only Melding and Foutmelding substitute a
             // marker text.
-            string retval = WaardeEnkelXElement(xpathExpressie);
-
-            return retval;
+            return WaardeEnkelXElement(xpathExpressie);
         }
 
         /// <summary>
@@ -175,9 +173,7 @@ namespace TalleTec {
             }
 
             string xpathExpressie = @"/taalmodule/teksten/klasse[@naam='" + objectNaam + "']/" + id;
-            string retval = WaardeEnkelXElement(xpathExpressie);
-
-            return retval;
+            return WaardeEnkelXElement(xpathExpressie);
         }
 
         /// <summary>
@@ -236,9 +232,7 @@ namespace TalleTec {
             }
 
             string xpathExpressie = @"/taalmodule/tooltips/klasse[@naam='" + objectNaam + "']/" + id;
-            string retval = WaardeEnkelXElement(xpathExpressie);
-
-            return retval;
+            return WaardeEnkelXElement(xpathExpressie);
         }
 
         /// <summary>
@@ -253,8 +247,7 @@ namespace TalleTec {
 
             // The algemeen section has no klasse level; id is a path directly under it.
             string xpathExpressie = @"/taalmodule/algemeen/" + id;
-            string retval = WaardeEnkelXElement(xpathExpressie);
-            return retval;
+            return WaardeEnkelXElement(xpathExpressie);
         }
 
         /// <summary>
@@ -270,8 +263,7 @@ namespace TalleTec {
             // Here the match is on the naam attribute of a bestand element, and the element text
             // is the file name.
             string xpathExpressie = @"/taalmodule/bestanden/bestand[@naam='" + bestand + "']";
-            string retval = WaardeEnkelXElement(xpathExpressie);
-            return retval;
+            return WaardeEnkelXElement(xpathExpressie);
         }
 
         /// <summary>

@@ -80,8 +80,7 @@ namespace TalleTec
 
         public void Opslaan()
         {
-            string ret = ObjectSerializer.SerializeObject(_instance);
-            documentInhoud = XDocument.Parse(ret);
+            documentInhoud = XDocument.Parse(ObjectSerializer.SerializeObject(_instance));
 
             try
             {
