@@ -174,7 +174,7 @@ namespace ValbeVel
         /// </summary>
         public static void ExporterenAdministraties(Form form, List<Klantrelatie> vanklantrelaties, string naardatamap)
         {
-            string vulvariabele = "";
+            string bestandspad = "";
             string berichterugmelding = Taalmodule.GetInstance().Melding("FrmKlantrelaties", "VoorgangExportAdministraties");
             string berichterugmeldingitem = Taalmodule.GetInstance().Melding("FrmKlantrelaties", "VoorgangExportPeriodes");
             string berichtkostenplaats = Taalmodule.GetInstance().Melding("FrmKlantrelaties", "VoorgangExportKostenplaatsen");
@@ -209,9 +209,9 @@ namespace ValbeVel
 
                     // An existing MaatwerkRubrieken.xml is overwritten with every category marked
                     // Maatwerk, not only those used by the selected clients.
-                    vulvariabele = System.IO.Path.Combine(naardatamap, "MaatwerkRubrieken.xml");
+                    bestandspad = System.IO.Path.Combine(naardatamap, "MaatwerkRubrieken.xml");
                     var serializer = new XmlSerializer(typeof(List<RubriekM>));
-                    using (StreamWriter writer = new StreamWriter(vulvariabele))
+                    using (StreamWriter writer = new StreamWriter(bestandspad))
                         serializer.Serialize(writer, lijst);
                 }
             }
@@ -219,9 +219,9 @@ namespace ValbeVel
             // An existing Klantrelaties.xml in the target folder is read first, so repeated
             // exports into the same folder add to it or replace entries in it rather than starting
             // empty.
-            vulvariabele = System.IO.Path.Combine(naardatamap, "Klantrelaties.xml");
-            KlantrelatieLijst klantrelatielijst = new KlantrelatieLijst(vulvariabele);
-            if (File.Exists(vulvariabele)) { klantrelatielijst.Inlezen_XML(); }
+            bestandspad = System.IO.Path.Combine(naardatamap, "Klantrelaties.xml");
+            KlantrelatieLijst klantrelatielijst = new KlantrelatieLijst(bestandspad);
+            if (File.Exists(bestandspad)) { klantrelatielijst.Inlezen_XML(); }
 
             double voortgang = 0;
             double totaal = vanklantrelaties.Count();
@@ -249,11 +249,11 @@ namespace ValbeVel
 
                 if (ConfigMgr.LanlerixSQL)
                 {
-                    vulvariabele = DirectoryMgr.VolledigPadRGSCodesBestand(vanklantrelatie);
-                    if (File.Exists(vulvariabele))
+                    bestandspad = DirectoryMgr.VolledigPadRGSCodesBestand(vanklantrelatie);
+                    if (File.Exists(bestandspad))
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(List<RGSCode>));
-                        using (StreamReader reader = new StreamReader(vulvariabele))
+                        using (StreamReader reader = new StreamReader(bestandspad))
                             rgscodes = (List<RGSCode>)serializer.Deserialize(reader);
                     }
                 }
@@ -405,9 +405,9 @@ namespace ValbeVel
         /// </summary>
         public static List<Klantrelatie> TeImporterenAdministraties(string vandatamap)
         {            
-            string vulvariabele = Path.Combine(vandatamap, "Klantrelaties.xml");
-            KlantrelatieLijst klantrelatielijst = new KlantrelatieLijst(vulvariabele);
-            if (File.Exists(vulvariabele)) { klantrelatielijst.Inlezen_XML(); }
+            string bestandspad = Path.Combine(vandatamap, "Klantrelaties.xml");
+            KlantrelatieLijst klantrelatielijst = new KlantrelatieLijst(bestandspad);
+            if (File.Exists(bestandspad)) { klantrelatielijst.Inlezen_XML(); }
 
             return klantrelatielijst.ToList();
         }
