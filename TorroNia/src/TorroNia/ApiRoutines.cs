@@ -227,9 +227,9 @@ namespace TorroNia
 	/// <summary>
 	/// A key and value posted together to an action.
 	/// </summary>
-	public class cw<TKey, TValue>
+	public class KeyValueModel<TKey, TValue>
 	{
-		public cw(TKey key, TValue value)
+		public KeyValueModel(TKey key, TValue value)
 		{
 			Key = key;
 			Value = value;

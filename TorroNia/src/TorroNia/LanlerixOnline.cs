@@ -570,7 +570,7 @@ namespace TorroNia
                                                 ClassNamePostValue = xclass.Description;
                                             }
                                             foutmeldingAPI = "";
-                                            ApiRoutines.API_Update<cw<long,string>>("Administrations", "UpdateClassName", administrationret.Id, new cw<long, string>(xclass.Id, ClassNamePostValue), out foutmeldingAPI);
+                                            ApiRoutines.API_Update<KeyValueModel<long,string>>("Administrations", "UpdateClassName", administrationret.Id, new KeyValueModel<long, string>(xclass.Id, ClassNamePostValue), out foutmeldingAPI);
                                             if (!String.IsNullOrEmpty(foutmeldingAPI))
                                             {
                                                 return foutmeldingAPI;
