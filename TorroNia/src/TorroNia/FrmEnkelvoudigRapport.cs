@@ -137,8 +137,7 @@ namespace TorroNia
 				_Klantrelatie = value;
 				this.LaadBudgetScenarios();
 				this.ToonBeschikbarePeriodes();
-				bool flag = _Klantrelatie == null;
-				if (flag)
+				if (_Klantrelatie == null)
 				{
 					cmbKlantrelaties.SelectedIndex = -1;
 				}
@@ -164,9 +163,8 @@ namespace TorroNia
 					return template.Key.Equals(cmbRapportages.Text);
 				}))
 				select template.Value;
-				bool flag = enumerable == null;
 				string result;
-				if (flag)
+				if (enumerable == null)
 				{
 					result = null;
 				}
@@ -222,8 +220,7 @@ namespace TorroNia
 		{
 			get
 			{
-				bool flag = this._lijstMetMogelijkeRapportages == null;
-				if (flag)
+				if (this._lijstMetMogelijkeRapportages == null)
 				{
 					this._lijstMetMogelijkeRapportages = new Dictionary<string, string>();
 					List<string> list = DirectoryMgr.BepaalLijstMetVolledigePadenRapportagetemplates();
@@ -231,9 +228,7 @@ namespace TorroNia
 					where bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDVERSCHIL) > 0
 					select bestandspad;
 					bool flag2 = false;
-					bool flag3 = source.Any((string x) => x.Contains("@TLEN") || x.Contains("@TLDE"));
-					bool flag4 = flag3;
-					if (flag4)
+					if (source.Any((string x) => x.Contains("@TLEN") || x.Contains("@TLDE")))
 					{
 						flag2 = true;
 					}
@@ -243,32 +238,26 @@ namespace TorroNia
 						"@TLDE"
 					};
 					string taalcode = "";
-					bool flag5 = flag2;
-					if (flag5)
+					if (flag2)
 					{
 						// The application language picks a tag only when some template carries
 						// "@TLEN" or "@TLDE". The client's TaalRubricering below overrides it.
-						bool flag6 = ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.English.ToString();
-						if (flag6)
+						if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.English.ToString())
 						{
 							taalcode = taalcodes[0];
 						}
-						bool flag7 = ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Deutsch.ToString();
-						if (flag7)
+						if (ConfigMgr.GeselecteerdeTaal == ConfigMgr.Taal.Deutsch.ToString())
 						{
 							taalcode = taalcodes[1];
 						}
 					}
-					bool flag8 = this.Klantrelatie != null;
-					if (flag8)
+					if (this.Klantrelatie != null)
 					{
-						bool flag9 = this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.English.ToString();
-						if (flag9)
+						if (this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.English.ToString())
 						{
 							taalcode = taalcodes[0];
 						}
-						bool flag10 = this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deutsch.ToString();
-						if (flag10)
+						if (this.Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deutsch.ToString())
 						{
 							taalcode = taalcodes[1];
 						}
@@ -296,8 +285,7 @@ namespace TorroNia
 		/// </summary>
 		private void SchakelTussenMaandOvzEnMaandVersch()
 		{
-			bool flag = string.IsNullOrEmpty(this.cmbRapportages.Text);
-			if (!flag)
+			if (!string.IsNullOrEmpty(this.cmbRapportages.Text))
 			{
 				using (FileStream fileStream = new FileStream(this.GekozenExcelTemplate, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Open(fileStream, false))
@@ -305,8 +293,7 @@ namespace TorroNia
 					WorkbookPart workbookPart = spreadsheetDocument.WorkbookPart;
 					bool flag2 = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "Bron") == null;
 					bool flag3 = flag2 && workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "JaarBron") != null;
-					bool flag4 = flag3 || this.cmbRapportages.Text.ToUpper().IndexOf("MO_") >= 0;
-					if (flag4)
+					if (flag3 || this.cmbRapportages.Text.ToUpper().IndexOf("MO_") >= 0)
 					{
 						this.ActiveerMaandOvz();
 					}
@@ -364,15 +351,12 @@ namespace TorroNia
 			this.cmbPeriode4.Text = string.Empty;
 			this.cmbPeriode5.Items.Clear();
 			this.cmbPeriode5.Text = string.Empty;
-			bool flag = this.Klantrelatie == null;
-			if (!flag)
+			if (this.Klantrelatie != null)
 			{
 				this.bronbestandPadLijst = new BronbestandPadLijst(this.Klantrelatie.Handelsnaam);
-				bool flag2 = this.BudgetScenario != null && this.pnlBudget.Visible;
-				if (flag2)
+				if (this.BudgetScenario != null && this.pnlBudget.Visible)
 				{
-					bool flag3 = !this.bronbestandPadLijst.Inlezen(true, this.BudgetScenario);
-					if (flag3)
+					if (!this.bronbestandPadLijst.Inlezen(true, this.BudgetScenario))
 					{
 						MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "InlezenBronbestanden"), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
@@ -380,8 +364,7 @@ namespace TorroNia
 				}
 				else
 				{
-					bool flag4 = !((LanlerixBestandPadLijst)this.bronbestandPadLijst).Inlezen();
-					if (flag4)
+					if (!((LanlerixBestandPadLijst)this.bronbestandPadLijst).Inlezen())
 					{
 						MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "InlezenBronbestanden"), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
@@ -438,8 +421,7 @@ namespace TorroNia
 
 		private void ToonBudgetScenarioKeuze(bool tonen)
 		{
-			bool flag = !ConfigMgr.Budget;
-			if (!flag)
+			if (ConfigMgr.Budget)
 			{
 				this.SuspendLayout();
 				this.pnlBudget.Visible = tonen;
@@ -455,14 +437,12 @@ namespace TorroNia
 		private void LaadBudgetScenarios()
 		{
 			this.cmbBudgetScenario.Items.Clear();
-			bool flag = this.Klantrelatie != null;
-			if (flag)
+			if (this.Klantrelatie != null)
 			{
 				List<ScenarioItem> list = (from x in DataUtilities.Opvragen_Scenariogegevens(this.Klantrelatie)
 				where !x.Vervallen
 				select x).ToList<ScenarioItem>();
-				bool flag2 = list.Count == 0;
-				if (!flag2)
+				if (list.Count != 0)
 				{
 					this.cmbBudgetScenario.ValueMember = "Code";
 					this.cmbBudgetScenario.DisplayMember = "Omschrijving";
@@ -524,8 +504,7 @@ namespace TorroNia
 		/// </summary>
 		private void ToonPlaatje(string bestandsnaam)
 		{
-			bool flag = string.IsNullOrEmpty(bestandsnaam);
-			if (!flag)
+			if (!string.IsNullOrEmpty(bestandsnaam))
 			{
 				bool flag2 = false;
 				List<string> list = new List<string>
@@ -538,16 +517,14 @@ namespace TorroNia
 				{
 					string fileName = Path.GetFileNameWithoutExtension(bestandsnaam) + current;
 					string text = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageVoorbeelden(), fileName);
-					bool flag3 = !File.Exists(text);
-					if (!flag3)
+					if (File.Exists(text))
 					{
 						flag2 = true;
 						this.pctVoorbeeld.Image = Image.FromFile(text);
 						break;
 					}
 				}
-				bool flag4 = !flag2;
-				if (flag4)
+				if (!flag2)
 				{
 					this.pctVoorbeeld.Image = null;
 				}
@@ -561,8 +538,7 @@ namespace TorroNia
 		/// </summary>
 		private void btnOpenBestand_Click(object sender, EventArgs e)
 		{
-			bool flag = string.IsNullOrEmpty(ConfigMgr.VolledigPadLaatsteRapportage);
-			if (flag)
+			if (string.IsNullOrEmpty(ConfigMgr.VolledigPadLaatsteRapportage))
 			{
 				this.openFileDialog.InitialDirectory = DirectoryMgr.VolledigPadDirectoryMetAdministratiebestanden();
 			}
@@ -575,17 +551,14 @@ namespace TorroNia
 			this.openFileDialog.FilterIndex = 2;
 			this.openFileDialog.RestoreDirectory = true;
 			this.openFileDialog.CheckFileExists = true;
-			bool flag2 = this.openFileDialog.ShowDialog() == DialogResult.OK;
-			if (flag2)
+			if (this.openFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				FileInfo fileInfo = new FileInfo(this.openFileDialog.FileName);
 				string text = Path.GetFileNameWithoutExtension(fileInfo.FullName);
-				bool flag3 = this.LijstMetMogelijkeRapportages.ContainsKey(text);
-				if (flag3)
+				if (this.LijstMetMogelijkeRapportages.ContainsKey(text))
 				{
 					DialogResult dialogResult = MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "RapportBestaat"), "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-					bool flag4 = dialogResult == DialogResult.OK;
-					if (flag4)
+					if (dialogResult == DialogResult.OK)
 					{
 						this.LijstMetMogelijkeRapportages.Remove(text);
 						this.LijstMetMogelijkeRapportages.Add(text, fileInfo.FullName);
@@ -613,22 +586,19 @@ namespace TorroNia
 			bool visible = this.pnlMaandoverzicht.Visible;
 			if (visible)
 			{
-				bool flag = !string.IsNullOrEmpty(this.cmbJaarPeriode.Text);
-				if (flag)
+				if (!string.IsNullOrEmpty(this.cmbJaarPeriode.Text))
 				{
 					int num = int.Parse(this.cmbJaarPeriode.Text);
 					// Four periods are expanded to twelve monthly keys.
 					int num2 = this.Klantrelatie.AantalPeriodes.Key;
-					bool flag2 = num2 == 4;
-					if (flag2)
+					if (num2 == 4)
 					{
 						num2 = 12;
 					}
 					for (int i = 1; i <= num2; i++)
 					{
 						str = string.Empty;
-						bool flag3 = this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4;
-						if (flag3)
+						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
 							// Months are shifted by StartPeriode and roll into the next year past
 							// 12. For example, with StartPeriode 3 and year 2020, i=1 gives
@@ -636,8 +606,7 @@ namespace TorroNia
 							// counts are not shifted.
 							int num3 = i + this.Klantrelatie.StartPeriode;
 							int num4 = num;
-							bool flag4 = num3 > 12;
-							if (flag4)
+							if (num3 > 12)
 							{
 								num3 -= 12;
 								num4++;
@@ -654,13 +623,11 @@ namespace TorroNia
 					for (int j = 1; j <= num2; j++)
 					{
 						string text2 = string.Empty;
-						bool flag5 = this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4;
-						if (flag5)
+						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
 							int num6 = j + this.Klantrelatie.StartPeriode;
 							int num7 = num5;
-							bool flag6 = num6 > 12;
-							if (flag6)
+							if (num6 > 12)
 							{
 								num6 -= 12;
 								num7++;
@@ -680,8 +647,7 @@ namespace TorroNia
 				bool visible2 = this.pnlMaandverschil.Visible;
 				if (visible2)
 				{
-					bool flag7 = !string.IsNullOrEmpty(this.cmbPeriode1.Text) && !string.IsNullOrEmpty(this.cmbPeriode2.Text);
-					if (flag7)
+					if (!string.IsNullOrEmpty(this.cmbPeriode1.Text) && !string.IsNullOrEmpty(this.cmbPeriode2.Text))
 					{
 						// These combos can be edited, so text that is not a listed period makes
 						// the indexer throw KeyNotFoundException.
@@ -692,22 +658,19 @@ namespace TorroNia
 						item = LanlerixBestandPadLijst.SleutelVoorgaandePeriode(this.cmbPeriode2.Text, this.Klantrelatie.AantalPeriodes.Key);
 						list.Add(item);
 						// Periods 3 to 5 are optional. Each one filled in adds one more pair.
-						bool flag8 = !string.IsNullOrEmpty(this.cmbPeriode3.Text);
-						if (flag8)
+						if (!string.IsNullOrEmpty(this.cmbPeriode3.Text))
 						{
 							list.Add(this.bronbestandPadLijst.LijstMetBeschikbarePeriodes[this.cmbPeriode3.Text]);
 							item = LanlerixBestandPadLijst.SleutelVoorgaandePeriode(this.cmbPeriode3.Text, this.Klantrelatie.AantalPeriodes.Key);
 							list.Add(item);
 						}
-						bool flag9 = !string.IsNullOrEmpty(this.cmbPeriode4.Text);
-						if (flag9)
+						if (!string.IsNullOrEmpty(this.cmbPeriode4.Text))
 						{
 							list.Add(this.bronbestandPadLijst.LijstMetBeschikbarePeriodes[this.cmbPeriode4.Text]);
 							item = LanlerixBestandPadLijst.SleutelVoorgaandePeriode(this.cmbPeriode4.Text, this.Klantrelatie.AantalPeriodes.Key);
 							list.Add(item);
 						}
-						bool flag10 = !string.IsNullOrEmpty(this.cmbPeriode5.Text);
-						if (flag10)
+						if (!string.IsNullOrEmpty(this.cmbPeriode5.Text))
 						{
 							list.Add(this.bronbestandPadLijst.LijstMetBeschikbarePeriodes[this.cmbPeriode5.Text]);
 							item = LanlerixBestandPadLijst.SleutelVoorgaandePeriode(this.cmbPeriode5.Text, this.Klantrelatie.AantalPeriodes.Key);
@@ -740,26 +703,22 @@ namespace TorroNia
 				int num2 = 0;
 				for (num2 = 1; num2 < 12; num2++)
 				{
-					bool flag = this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(num2));
-					if (flag)
+					if (this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(num2)))
 					{
 						break;
 					}
 				}
 				// A month at or before StartPeriode belongs to the financial year that began in
 				// the previous calendar year.
-				bool flag2 = num2 < this.Klantrelatie.StartPeriode + 1;
-				if (flag2)
+				if (num2 < this.Klantrelatie.StartPeriode + 1)
 				{
 					num--;
 				}
 			}
-			bool flag3 = num != 0;
-			if (flag3)
+			if (num != 0)
 			{
 				int num3 = this.Klantrelatie.AantalPeriodes.Key;
-				bool flag4 = num3 == 4;
-				if (flag4)
+				if (num3 == 4)
 				{
 					num3 = 12;
 				}
@@ -768,13 +727,11 @@ namespace TorroNia
 					for (int j = 1; j <= num3; j++)
 					{
 						string text2 = string.Empty;
-						bool flag5 = this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4;
-						if (flag5)
+						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
 							int num4 = j + this.Klantrelatie.StartPeriode;
 							int num5 = i;
-							bool flag6 = num4 > 12;
-							if (flag6)
+							if (num4 > 12)
 							{
 								num4 -= 12;
 								num5++;
@@ -812,37 +769,31 @@ namespace TorroNia
 				int num2 = 0;
 				for (num2 = 1; num2 < 12; num2++)
 				{
-					bool flag = this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(num2));
-					if (flag)
+					if (this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(num2)))
 					{
 						break;
 					}
 				}
-				bool flag2 = num2 < this.Klantrelatie.StartPeriode + 1;
-				if (flag2)
+				if (num2 < this.Klantrelatie.StartPeriode + 1)
 				{
 					num--;
 				}
 			}
-			bool flag3 = num != 0;
-			if (flag3)
+			if (num != 0)
 			{
 				int num3 = this.Klantrelatie.AantalPeriodes.Key;
-				bool flag4 = num3 == 4;
-				if (flag4)
+				if (num3 == 4)
 				{
 					num3 = 12;
 				}
 				for (int i = 1; i <= num3; i++)
 				{
 					string text2 = string.Empty;
-					bool flag5 = this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4;
-					if (flag5)
+					if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 					{
 						int num4 = i + this.Klantrelatie.StartPeriode;
 						int num5 = num;
-						bool flag6 = num4 > 12;
-						if (flag6)
+						if (num4 > 12)
 						{
 							num4 -= 12;
 							num5++;
@@ -863,13 +814,11 @@ namespace TorroNia
 					for (int k = 1; k <= num3; k++)
 					{
 						string text3 = string.Empty;
-						bool flag7 = this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4;
-						if (flag7)
+						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
 							int num7 = k + this.Klantrelatie.StartPeriode;
 							int num8 = num6;
-							bool flag8 = num7 > 12;
-							if (flag8)
+							if (num7 > 12)
 							{
 								num7 -= 12;
 								num8++;
@@ -898,8 +847,7 @@ namespace TorroNia
 			this.cmbRapportages.Items.Clear();
 			this._lijstMetMogelijkeRapportages = null;
 			this.cmbRapportages.Items.AddRange(this.LijstMetMogelijkeRapportages.Keys.ToArray<string>());
-			bool flag = this.Klantrelatie != null;
-			if (flag)
+			if (this.Klantrelatie != null)
 			{
 				this.chkAanmakenPDFDocument.Visible = !ConfigMgr.AlleenAanmakenPDFDocumenten(this.Klantrelatie.Gebruikersrechten);
 			}
@@ -919,8 +867,7 @@ namespace TorroNia
 			frmVoorbeelden.NaamFormulier = this.NaamFormulier;
 			// Only a Yes result takes the chosen report. Because cmbRapportages is a DropDownList,
 			// the text only selects a name that is already in the list.
-			bool flag = frmVoorbeelden.ShowDialog() == DialogResult.Yes;
-			if (flag)
+			if (frmVoorbeelden.ShowDialog() == DialogResult.Yes)
 			{
 				this.cmbRapportages.Text = frmVoorbeelden.GekozenRapport;
 			}
@@ -929,8 +876,7 @@ namespace TorroNia
 		private void btnStandaardAfbeelding_Click(object sender, EventArgs e)
 		{
 			string str = Taalmodule.GetInstance().Melding(this.NaamFormulier, "btnStandaardAfbeelding_Click");
-			bool flag = string.IsNullOrEmpty(str);
-			if (flag)
+			if (string.IsNullOrEmpty(str))
 			{
 				// The fallback filter is used when no translated text exists. FilterIndex 2 then
 				// selects the image entry.
@@ -939,8 +885,7 @@ namespace TorroNia
 			this.openFileDialog.Filter = str;
 			this.openFileDialog.FilterIndex = 2;
 			this.openFileDialog.CheckFileExists = true;
-			bool flag2 = this.openFileDialog.ShowDialog() == DialogResult.OK;
-			if (flag2)
+			if (this.openFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				// The chosen path is kept in a hidden text box and read back through Afbeelding.
 				this.txtAfbeelding.Text = this.openFileDialog.FileName;
@@ -976,8 +921,7 @@ namespace TorroNia
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
