@@ -227,10 +227,10 @@ namespace TorroNia
 					IEnumerable<string> source = from bestandspad in list
 					where bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDVERSCHIL) > 0
 					select bestandspad;
-					bool flag2 = false;
+					bool metTaalcodes = false;
 					if (source.Any((string x) => x.Contains("@TLEN") || x.Contains("@TLDE")))
 					{
-						flag2 = true;
+						metTaalcodes = true;
 					}
 					string[] taalcodes = new string[]
 					{
@@ -238,7 +238,7 @@ namespace TorroNia
 						"@TLDE"
 					};
 					string taalcode = "";
-					if (flag2)
+					if (metTaalcodes)
 					{
 						// The application language picks a tag only when some template carries
 						// "@TLEN" or "@TLDE". The client's TaalRubricering below overrides it.
@@ -291,9 +291,9 @@ namespace TorroNia
 				using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Open(fileStream, false))
 				{
 					WorkbookPart workbookPart = spreadsheetDocument.WorkbookPart;
-					bool flag2 = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "Bron") == null;
-					bool flag3 = flag2 && workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "JaarBron") != null;
-					if (flag3 || this.cmbRapportages.Text.ToUpper().IndexOf("MO_") >= 0)
+					bool zonderBronblad = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "Bron") == null;
+					bool jaaroverzicht = zonderBronblad && workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "JaarBron") != null;
+					if (jaaroverzicht || this.cmbRapportages.Text.ToUpper().IndexOf("MO_") >= 0)
 					{
 						this.ActiveerMaandOvz();
 					}
@@ -301,9 +301,9 @@ namespace TorroNia
 					{
 						this.ActiveerMaandVerschil();
 					}
-					bool flag5 = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "BudgetBron") != null;
+					bool metBudgetBron = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "BudgetBron") != null;
 					// This must run before ToonBeschikbarePeriodes, which reads pnlBudget.Visible.
-					this.ToonBudgetScenarioKeuze(flag5);
+					this.ToonBudgetScenarioKeuze(metBudgetBron);
 				}
 				this.ToonBeschikbarePeriodes();
 			}
@@ -506,7 +506,7 @@ namespace TorroNia
 		{
 			if (!string.IsNullOrEmpty(bestandsnaam))
 			{
-				bool flag2 = false;
+				bool gevonden = false;
 				List<string> list = new List<string>
 				{
 					".jpg",
@@ -519,12 +519,12 @@ namespace TorroNia
 					string text = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageVoorbeelden(), fileName);
 					if (File.Exists(text))
 					{
-						flag2 = true;
+						gevonden = true;
 						this.pctVoorbeeld.Image = Image.FromFile(text);
 						break;
 					}
 				}
-				if (!flag2)
+				if (!gevonden)
 				{
 					this.pctVoorbeeld.Image = null;
 				}
