@@ -583,8 +583,7 @@ namespace TorroNia
 		{
 			string str = string.Empty;
 			List<string> list = new List<string>();
-			bool visible = this.pnlMaandoverzicht.Visible;
-			if (visible)
+			if (this.pnlMaandoverzicht.Visible)
 			{
 				if (!string.IsNullOrEmpty(this.cmbJaarPeriode.Text))
 				{
@@ -644,8 +643,7 @@ namespace TorroNia
 			}
 			else
 			{
-				bool visible2 = this.pnlMaandverschil.Visible;
-				if (visible2)
+				if (this.pnlMaandverschil.Visible)
 				{
 					if (!string.IsNullOrEmpty(this.cmbPeriode1.Text) && !string.IsNullOrEmpty(this.cmbPeriode2.Text))
 					{
@@ -690,13 +688,11 @@ namespace TorroNia
 		{
 			List<string> list = new List<string>();
 			int num = 0;
-			bool visible = this.pnlMaandoverzicht.Visible;
-			if (visible)
+			if (this.pnlMaandoverzicht.Visible)
 			{
 				num = int.Parse(this.cmbJaarPeriode.Text);
 			}
-			bool visible2 = this.pnlMaandverschil.Visible;
-			if (visible2)
+			if (this.pnlMaandverschil.Visible)
 			{
 				// The year is read from the last four characters of the period text.
 				num = int.Parse(this.cmbPeriode1.Text.Substring(this.cmbPeriode1.Text.Length - 4));
@@ -757,13 +753,11 @@ namespace TorroNia
 		{
 			List<string> list = new List<string>();
 			int num = 0;
-			bool visible = this.pnlMaandoverzicht.Visible;
-			if (visible)
+			if (this.pnlMaandoverzicht.Visible)
 			{
 				num = int.Parse(this.cmbJaarPeriode.Text);
 			}
-			bool visible2 = this.pnlMaandverschil.Visible;
-			if (visible2)
+			if (this.pnlMaandverschil.Visible)
 			{
 				num = int.Parse(this.cmbPeriode1.Text.Substring(this.cmbPeriode1.Text.Length - 4));
 				int num2 = 0;
