@@ -372,12 +372,12 @@ namespace TorroNia
 				}
 				string[] jarenMetBeschikbareBronbestanden = this.bronbestandPadLijst.JarenMetBeschikbareBronbestanden;
 				this.cmbJaarPeriode.Items.AddRange(jarenMetBeschikbareBronbestanden);
-				string[] collection = this.bronbestandPadLijst.LijstMetBeschikbarePeriodes.Keys.ToArray<string>();
-				this.cmbPeriode1.Items.AddRange(collection);
-				this.cmbPeriode2.Items.AddRange(collection);
-				this.cmbPeriode3.Items.AddRange(collection);
-				this.cmbPeriode4.Items.AddRange(collection);
-				this.cmbPeriode5.Items.AddRange(collection);
+				string[] periodes = this.bronbestandPadLijst.LijstMetBeschikbarePeriodes.Keys.ToArray<string>();
+				this.cmbPeriode1.Items.AddRange(periodes);
+				this.cmbPeriode2.Items.AddRange(periodes);
+				this.cmbPeriode3.Items.AddRange(periodes);
+				this.cmbPeriode4.Items.AddRange(periodes);
+				this.cmbPeriode5.Items.AddRange(periodes);
 			}
 		}
 
@@ -516,11 +516,11 @@ namespace TorroNia
 				foreach (string current in list)
 				{
 					string fileName = Path.GetFileNameWithoutExtension(bestandsnaam) + current;
-					string text = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageVoorbeelden(), fileName);
-					if (File.Exists(text))
+					string volledigPad = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageVoorbeelden(), fileName);
+					if (File.Exists(volledigPad))
 					{
 						gevonden = true;
-						this.pctVoorbeeld.Image = Image.FromFile(text);
+						this.pctVoorbeeld.Image = Image.FromFile(volledigPad);
 						break;
 					}
 				}
@@ -554,22 +554,22 @@ namespace TorroNia
 			if (this.openFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				FileInfo fileInfo = new FileInfo(this.openFileDialog.FileName);
-				string text = Path.GetFileNameWithoutExtension(fileInfo.FullName);
-				if (this.LijstMetMogelijkeRapportages.ContainsKey(text))
+				string rapportnaam = Path.GetFileNameWithoutExtension(fileInfo.FullName);
+				if (this.LijstMetMogelijkeRapportages.ContainsKey(rapportnaam))
 				{
 					DialogResult dialogResult = MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "RapportBestaat"), "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					if (dialogResult == DialogResult.OK)
 					{
-						this.LijstMetMogelijkeRapportages.Remove(text);
-						this.LijstMetMogelijkeRapportages.Add(text, fileInfo.FullName);
+						this.LijstMetMogelijkeRapportages.Remove(rapportnaam);
+						this.LijstMetMogelijkeRapportages.Add(rapportnaam, fileInfo.FullName);
 					}
 				}
 				else
 				{
-					this.LijstMetMogelijkeRapportages.Add(text, fileInfo.FullName);
-					this.cmbRapportages.Items.Add(text);
+					this.LijstMetMogelijkeRapportages.Add(rapportnaam, fileInfo.FullName);
+					this.cmbRapportages.Items.Add(rapportnaam);
 				}
-				this.cmbRapportages.SelectedItem = text;
+				this.cmbRapportages.SelectedItem = rapportnaam;
 				ConfigMgr.VolledigPadLaatsteRapportage = fileInfo.DirectoryName;
 			}
 		}
@@ -581,63 +581,63 @@ namespace TorroNia
 		/// </summary>
 		public List<string> getPeriodes()
 		{
-			string str = string.Empty;
+			string periode = string.Empty;
 			List<string> list = new List<string>();
 			if (this.pnlMaandoverzicht.Visible)
 			{
 				if (!string.IsNullOrEmpty(this.cmbJaarPeriode.Text))
 				{
-					int num = int.Parse(this.cmbJaarPeriode.Text);
+					int jaar = int.Parse(this.cmbJaarPeriode.Text);
 					// Four periods are expanded to twelve monthly keys.
-					int num2 = this.Klantrelatie.AantalPeriodes.Key;
-					if (num2 == 4)
+					int aantalPeriodes = this.Klantrelatie.AantalPeriodes.Key;
+					if (aantalPeriodes == 4)
 					{
-						num2 = 12;
+						aantalPeriodes = 12;
 					}
-					for (int i = 1; i <= num2; i++)
+					for (int i = 1; i <= aantalPeriodes; i++)
 					{
-						str = string.Empty;
+						periode = string.Empty;
 						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
 							// Months are shifted by StartPeriode and roll into the next year past
 							// 12. For example, with StartPeriode 3 and year 2020, i=1 gives
 							// 2020_04, i=9 gives 2020_12, and i=10 gives 2021_01. Other period
 							// counts are not shifted.
-							int num3 = i + this.Klantrelatie.StartPeriode;
-							int num4 = num;
-							if (num3 > 12)
+							int maand = i + this.Klantrelatie.StartPeriode;
+							int jaarVanMaand = jaar;
+							if (maand > 12)
 							{
-								num3 -= 12;
-								num4++;
+								maand -= 12;
+								jaarVanMaand++;
 							}
-							str = string.Format("{0}_{1:00}", num4, num3);
+							periode = string.Format("{0}_{1:00}", jaarVanMaand, maand);
 						}
 						else
 						{
-							str = num.ToString() + "_" + i.ToString().PadLeft(2, '0');
+							periode = jaar.ToString() + "_" + i.ToString().PadLeft(2, '0');
 						}
-						list.Add(str);
+						list.Add(periode);
 					}
-					int num5 = num - 1;
-					for (int j = 1; j <= num2; j++)
+					int vorigJaar = jaar - 1;
+					for (int j = 1; j <= aantalPeriodes; j++)
 					{
-						string text2 = string.Empty;
+						string periodeVorigJaar = string.Empty;
 						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
-							int num6 = j + this.Klantrelatie.StartPeriode;
-							int num7 = num5;
-							if (num6 > 12)
+							int maand = j + this.Klantrelatie.StartPeriode;
+							int jaarVanMaand = vorigJaar;
+							if (maand > 12)
 							{
-								num6 -= 12;
-								num7++;
+								maand -= 12;
+								jaarVanMaand++;
 							}
-							text2 = string.Format("{0}_{1:00}", num7, num6);
+							periodeVorigJaar = string.Format("{0}_{1:00}", jaarVanMaand, maand);
 						}
 						else
 						{
-							text2 = num5.ToString() + "_" + j.ToString().PadLeft(2, '0');
+							periodeVorigJaar = vorigJaar.ToString() + "_" + j.ToString().PadLeft(2, '0');
 						}
-						list.Add(text2);
+						list.Add(periodeVorigJaar);
 					}
 				}
 			}
@@ -687,58 +687,58 @@ namespace TorroNia
 		public List<string> getBudgetPeriodes()
 		{
 			List<string> list = new List<string>();
-			int num = 0;
+			int jaar = 0;
 			if (this.pnlMaandoverzicht.Visible)
 			{
-				num = int.Parse(this.cmbJaarPeriode.Text);
+				jaar = int.Parse(this.cmbJaarPeriode.Text);
 			}
 			if (this.pnlMaandverschil.Visible)
 			{
 				// The year is read from the last four characters of the period text.
-				num = int.Parse(this.cmbPeriode1.Text.Substring(this.cmbPeriode1.Text.Length - 4));
-				int num2 = 0;
-				for (num2 = 1; num2 < 12; num2++)
+				jaar = int.Parse(this.cmbPeriode1.Text.Substring(this.cmbPeriode1.Text.Length - 4));
+				int gekozenMaand = 0;
+				for (gekozenMaand = 1; gekozenMaand < 12; gekozenMaand++)
 				{
-					if (this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(num2)))
+					if (this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(gekozenMaand)))
 					{
 						break;
 					}
 				}
 				// A month at or before StartPeriode belongs to the financial year that began in
 				// the previous calendar year.
-				if (num2 < this.Klantrelatie.StartPeriode + 1)
+				if (gekozenMaand < this.Klantrelatie.StartPeriode + 1)
 				{
-					num--;
+					jaar--;
 				}
 			}
-			if (num != 0)
+			if (jaar != 0)
 			{
-				int num3 = this.Klantrelatie.AantalPeriodes.Key;
-				if (num3 == 4)
+				int aantalPeriodes = this.Klantrelatie.AantalPeriodes.Key;
+				if (aantalPeriodes == 4)
 				{
-					num3 = 12;
+					aantalPeriodes = 12;
 				}
-				for (int i = num; i < num + 5; i++)
+				for (int i = jaar; i < jaar + 5; i++)
 				{
-					for (int j = 1; j <= num3; j++)
+					for (int j = 1; j <= aantalPeriodes; j++)
 					{
-						string text2 = string.Empty;
+						string periode = string.Empty;
 						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
-							int num4 = j + this.Klantrelatie.StartPeriode;
-							int num5 = i;
-							if (num4 > 12)
+							int maand = j + this.Klantrelatie.StartPeriode;
+							int jaarVanMaand = i;
+							if (maand > 12)
 							{
-								num4 -= 12;
-								num5++;
+								maand -= 12;
+								jaarVanMaand++;
 							}
-							text2 = string.Format("{0}_{1:00}", num5, num4);
+							periode = string.Format("{0}_{1:00}", jaarVanMaand, maand);
 						}
 						else
 						{
-							text2 = i.ToString() + "_" + j.ToString().PadLeft(2, '0');
+							periode = i.ToString() + "_" + j.ToString().PadLeft(2, '0');
 						}
-						list.Add(text2);
+						list.Add(periode);
 					}
 				}
 			}
@@ -752,78 +752,78 @@ namespace TorroNia
 		public List<string> getJaarPeriodes()
 		{
 			List<string> list = new List<string>();
-			int num = 0;
+			int jaar = 0;
 			if (this.pnlMaandoverzicht.Visible)
 			{
-				num = int.Parse(this.cmbJaarPeriode.Text);
+				jaar = int.Parse(this.cmbJaarPeriode.Text);
 			}
 			if (this.pnlMaandverschil.Visible)
 			{
-				num = int.Parse(this.cmbPeriode1.Text.Substring(this.cmbPeriode1.Text.Length - 4));
-				int num2 = 0;
-				for (num2 = 1; num2 < 12; num2++)
+				jaar = int.Parse(this.cmbPeriode1.Text.Substring(this.cmbPeriode1.Text.Length - 4));
+				int gekozenMaand = 0;
+				for (gekozenMaand = 1; gekozenMaand < 12; gekozenMaand++)
 				{
-					if (this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(num2)))
+					if (this.cmbPeriode1.Text.Contains(Taalmodule.GetInstance().NaamMaand(gekozenMaand)))
 					{
 						break;
 					}
 				}
-				if (num2 < this.Klantrelatie.StartPeriode + 1)
+				if (gekozenMaand < this.Klantrelatie.StartPeriode + 1)
 				{
-					num--;
+					jaar--;
 				}
 			}
-			if (num != 0)
+			if (jaar != 0)
 			{
-				int num3 = this.Klantrelatie.AantalPeriodes.Key;
-				if (num3 == 4)
+				int aantalPeriodes = this.Klantrelatie.AantalPeriodes.Key;
+				if (aantalPeriodes == 4)
 				{
-					num3 = 12;
+					aantalPeriodes = 12;
 				}
-				for (int i = 1; i <= num3; i++)
+				for (int i = 1; i <= aantalPeriodes; i++)
 				{
-					string text2 = string.Empty;
+					string periode = string.Empty;
 					if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 					{
-						int num4 = i + this.Klantrelatie.StartPeriode;
-						int num5 = num;
-						if (num4 > 12)
+						int maand = i + this.Klantrelatie.StartPeriode;
+						int jaarVanMaand = jaar;
+						if (maand > 12)
 						{
-							num4 -= 12;
-							num5++;
+							maand -= 12;
+							jaarVanMaand++;
 						}
-						text2 = string.Format("{0}_{1:00}", num5, num4);
+						periode = string.Format("{0}_{1:00}", jaarVanMaand, maand);
 					}
 					else
 					{
-						text2 = num.ToString() + "_" + i.ToString().PadLeft(2, '0');
+						periode = jaar.ToString() + "_" + i.ToString().PadLeft(2, '0');
 					}
-					list.Add(text2);
+					list.Add(periode);
 				}
 				// The years are built with the same StartPeriode shift and rollover as the base
 				// year.
 				for (int j = 1; j <= 4; j++)
 				{
-					int num6 = num - j;
-					for (int k = 1; k <= num3; k++)
+					int eerderJaar = jaar - j;
+					for (int k = 1; k <= aantalPeriodes; k++)
 					{
-						string text3 = string.Empty;
+						string periode = string.Empty;
 						if (this.Klantrelatie.AantalPeriodes.Key == 12 || this.Klantrelatie.AantalPeriodes.Key == 4)
 						{
-							int num7 = k + this.Klantrelatie.StartPeriode;
-							int num8 = num6;
-							if (num7 > 12)
+							int maand = k + this.Klantrelatie.StartPeriode;
+							int jaarVanMaand = eerderJaar;
+							if (maand > 12)
 							{
-								num7 -= 12;
-								num8++;
+								maand -= 12;
+								jaarVanMaand++;
 							}
-							text3 = string.Format("{0}_{1:00}", num8, num7);
+							periode = string.Format("{0}_{1:00}", jaarVanMaand, maand);
 						}
 						else
 						{
-							text3 = num6.ToString() + "_" + k.ToString().PadLeft(2, '0');
+							periode = eerderJaar.ToString() + "_" + k.ToString().PadLeft(2, '0');
 						}
-						list.Add(text3);
+						list.Add(periode);
 					}
 				}
 			}
@@ -895,22 +895,22 @@ namespace TorroNia
 		/// </summary>
 		public void VullenRapportages(string rapportnaam)
 		{
-			string text = this.cmbJaarPeriode.Text;
-			string text2 = this.cmbPeriode1.Text;
-			string text3 = this.cmbPeriode2.Text;
-			string text4 = this.cmbPeriode3.Text;
-			string text5 = this.cmbPeriode4.Text;
-			string text6 = this.cmbPeriode5.Text;
+			string jaarPeriode = this.cmbJaarPeriode.Text;
+			string periode1 = this.cmbPeriode1.Text;
+			string periode2 = this.cmbPeriode2.Text;
+			string periode3 = this.cmbPeriode3.Text;
+			string periode4 = this.cmbPeriode4.Text;
+			string periode5 = this.cmbPeriode5.Text;
 			this.cmbRapportages.Items.Clear();
 			this._lijstMetMogelijkeRapportages = null;
 			this.cmbRapportages.Items.AddRange(this.LijstMetMogelijkeRapportages.Keys.ToArray<string>());
 			this.cmbRapportages.Text = rapportnaam;
-			this.cmbJaarPeriode.Text = text;
-			this.cmbPeriode1.Text = text2;
-			this.cmbPeriode2.Text = text3;
-			this.cmbPeriode3.Text = text4;
-			this.cmbPeriode4.Text = text5;
-			this.cmbPeriode5.Text = text6;
+			this.cmbJaarPeriode.Text = jaarPeriode;
+			this.cmbPeriode1.Text = periode1;
+			this.cmbPeriode2.Text = periode2;
+			this.cmbPeriode3.Text = periode3;
+			this.cmbPeriode4.Text = periode4;
+			this.cmbPeriode5.Text = periode5;
 		}
 
 		protected override void Dispose(bool disposing)
