@@ -157,8 +157,8 @@ namespace TorroNia
                 throw new ExportException(NaamKlasse, "Genereren_GeenRubricering");
             }
 
-            colWidths.Add(bv.Brugstaat.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11, k.GrootboekNr)));
-            colWidths.Add(bv.Brugstaat.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11, k.Omschrijving)));
+            colWidths.Add(bv.Brugstaat.Max(k => ExcelHelper.GetWidth("Calibri", 11, k.GrootboekNr)));
+            colWidths.Add(bv.Brugstaat.Max(k => ExcelHelper.GetWidth("Calibri", 11, k.Omschrijving)));
             // This is a narrow spacer column between the description and the subsidiary amounts.
             // The one at 159 separates the amounts from the DatacontainerId.
             colWidths.Add(5);
@@ -170,12 +170,12 @@ namespace TorroNia
                 i++;
                 // The width depends only on the subsidiary's reporting name, so the Max over the
                 // rows gives the same value for every row.
-                colWidths.Add(bv.Brugstaat.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11, dochter.Handelsnaam_Rapportage)));
+                colWidths.Add(bv.Brugstaat.Max(k => ExcelHelper.GetWidth("Calibri", 11, dochter.Handelsnaam_Rapportage)));
             }
 
             colWidths.Add(5);
 
-            colWidths.Add(bv.Brugstaat.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11, k.DatacontainerId)));
+            colWidths.Add(bv.Brugstaat.Max(k => ExcelHelper.GetWidth("Calibri", 11, k.DatacontainerId)));
 
             // Max throws if the source file has no data containers.
             int maxNiveau = bronbestand.DataContainersAlsPlatteLijst.Values.Max(k => k.Niveau);
@@ -209,7 +209,7 @@ namespace TorroNia
                     // n for level n. With 2 subsidiaries and 3 levels, the inserts happen at index
                     // 7, giving widths for columns 7, 8 and 9.
                     if (res.Count() != 0)
-                        colWidths.Insert(5 + i, res.Max(naam => (double)ExcelHelper.GetWidth("Calibri", 11, "00: " + naam)));
+                        colWidths.Insert(5 + i, res.Max(naam => ExcelHelper.GetWidth("Calibri", 11, "00: " + naam)));
                 }
             }
 

@@ -226,16 +226,16 @@ namespace TorroNia
 
                 // wijdte van de cellen bepalen
                 // nummer grootboekrekening
-                kolombreedtes.Add(koppelingen.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11.0f, k.Key.GrootboekNr.ToString())));
+                kolombreedtes.Add(koppelingen.Max(k => ExcelHelper.GetWidth("Calibri", 11.0f, k.Key.GrootboekNr.ToString())));
                 // omschrijving grootboekrekening
-                kolombreedtes.Add(koppelingen.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11.0f, k.Key.Omschrijving.ToString())));
+                kolombreedtes.Add(koppelingen.Max(k => ExcelHelper.GetWidth("Calibri", 11.0f, k.Key.Omschrijving.ToString())));
                 // bedrag grootboekrekening
-                kolombreedtes.Add(koppelingen.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11.0f, k.Key.Bedrag.ToString())));
+                kolombreedtes.Add(koppelingen.Max(k => ExcelHelper.GetWidth("Calibri", 11.0f, k.Key.Bedrag.ToString())));
                 // typewerkpost
                 kolombreedtes.Add(5.0);
 
                 // Column 4 holds the container Id. Columns 3 and 5 get a fixed width of 5.0.
-                kolombreedtes.Add(koppelingen.Max(k => (double)ExcelHelper.GetWidth("Calibri", 11.0f, k.Value.Id.ToString())));
+                kolombreedtes.Add(koppelingen.Max(k => ExcelHelper.GetWidth("Calibri", 11.0f, k.Value.Id.ToString())));
                 // classificatie incl. nivo
                 kolombreedtes.Add(5.0);
 

@@ -149,7 +149,7 @@ namespace TorroNia
                     if (ex.InnerException != (Exception)null)
                         exception = ex.InnerException;
                     MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamKlasse, "ExporterenMislukt").Replace("@@", exception.Message), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    Logger.Write((object)exception);
+                    Logger.Write(exception);
                     ConfigMgr.StatusExportCyneto = exception.Message;
                 }
             }
