@@ -29,7 +29,7 @@ namespace TorroNia
             }
         }
 
-        private Klantrelatie _Klantrelatie = (Klantrelatie)null;
+        private Klantrelatie _Klantrelatie = null;
         public Klantrelatie Klantrelatie
         {
             get
@@ -45,7 +45,7 @@ namespace TorroNia
                 // FindStringExact matches on the display name and returns the first match. The
                 // index is therefore only set when the selected item is not already this
                 // relation, so of relations with equal names the chosen one stays.
-                if (this._Klantrelatie == (Klantrelatie)null)
+                if (this._Klantrelatie == null)
                     this.cmbKlantrelaties.SelectedIndex = -1;
                 else if (this.cmbKlantrelaties.SelectedItem != this._Klantrelatie)
                     this.cmbKlantrelaties.SelectedIndex = this.cmbKlantrelaties.FindStringExact(this._Klantrelatie.Handelsnaam_Rapportage);
@@ -61,11 +61,11 @@ namespace TorroNia
       {
         {
           this.lblKlantrelatie,
-          (Control) this.cmbKlantrelaties
+          this.cmbKlantrelaties
         },
         {
           this.lblPeriode1,
-          (Control) this.cmbPeriode1
+          this.cmbPeriode1
         }
       };
         }
@@ -78,18 +78,18 @@ namespace TorroNia
         {
             this.cmbPeriode1.Items.Clear();
             this.cmbPeriode1.Text = string.Empty;
-            if (this.Klantrelatie == (Klantrelatie)null)
+            if (this.Klantrelatie == null)
                 return;
             // Kept in a field because getPeriodes looks up the chosen period in it.
             this.bronbestandPadLijst = new BronbestandPadLijst(this.Klantrelatie.Handelsnaam);
             if (!bronbestandPadLijst.Inlezen())
             {
-                int num = (int)MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "InlezenBronbestanden"), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "InlezenBronbestanden"), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
                 var itemsPeriode1 = bronbestandPadLijst.LijstMetBeschikbarePeriodes.Keys.ToArray();
-                this.cmbPeriode1.Items.AddRange((object[])itemsPeriode1);
+                this.cmbPeriode1.Items.AddRange(itemsPeriode1);
             }
         }
 
@@ -130,7 +130,7 @@ namespace TorroNia
             this.SetStyle(ControlStyles.DoubleBuffer, true);
             this.SetStyle(ControlStyles.ResizeRedraw, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            PCSchermLayout.ZetTeksten((Form)this, this.validationProvider, this.KoppelLabelsAanControls());
+            PCSchermLayout.ZetTeksten(this, this.validationProvider, this.KoppelLabelsAanControls());
             // The handler is detached while DataSource is bound, because binding can select the
             // first relation and would then load its periods. It is also attached in
             // InitializeComponent, so removing it first leaves it attached only once.
