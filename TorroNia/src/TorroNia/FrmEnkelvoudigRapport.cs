@@ -364,7 +364,7 @@ namespace TorroNia
 				}
 				else
 				{
-					if (!((LanlerixBestandPadLijst)this.bronbestandPadLijst).Inlezen())
+					if (!this.bronbestandPadLijst.Inlezen())
 					{
 						MessageBox.Show(Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "InlezenBronbestanden"), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
