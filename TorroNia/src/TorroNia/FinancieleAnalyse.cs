@@ -334,19 +334,19 @@ namespace TorroNia
 
                                 if (Klantrelatie.AantalPeriodes.Key > 12)
                                 {
-                                    dateCell = ExcelHelper.CreateCell(sharedStringTablePart, 2, j * 4 + 1, cellvalue);
+                                    dateCell = ExcelHelper.CreateCell(sharedStringTablePart, 2, j * KOLOMMEN_PER_PERIODE + 1, cellvalue);
                                 }
                                 else
                                 {
-                                    dateCell = ExcelHelper.CreateCell(2, j * 4 + 1, new DateTime(Int32.Parse(splittedperiode[0]), Int32.Parse(splittedperiode[1]), 1).AddMonths(1).AddDays(-1), datumHeaderFormatIndex);
+                                    dateCell = ExcelHelper.CreateCell(2, j * KOLOMMEN_PER_PERIODE + 1, new DateTime(Int32.Parse(splittedperiode[0]), Int32.Parse(splittedperiode[1]), 1).AddMonths(1).AddDays(-1), datumHeaderFormatIndex);
                                 }
 
                                 openXmlWriter.WriteElement(dateCell);
                                 // Each period takes four columns starting at j*4+1: date, year,
                                 // month, and a fourth left empty here. This matches the four
                                 // DataTable columns added per period and KOLOMMEN_PER_PERIODE.
-                                openXmlWriter.WriteElement(ExcelHelper.CreateCell(2, j * 4 + 2, Int32.Parse(splittedperiode[0])));
-                                openXmlWriter.WriteElement(ExcelHelper.CreateCell(2, j * 4 + 3, Int32.Parse(splittedperiode[1])));
+                                openXmlWriter.WriteElement(ExcelHelper.CreateCell(2, j * KOLOMMEN_PER_PERIODE + 2, Int32.Parse(splittedperiode[0])));
+                                openXmlWriter.WriteElement(ExcelHelper.CreateCell(2, j * KOLOMMEN_PER_PERIODE + 3, Int32.Parse(splittedperiode[1])));
 
                                 dataTable.Columns.Add("PeriodeVoorJournaalpost" + j.ToString().PadLeft(2, '0'), typeof(decimal));
                                 dataTable.Columns.Add("PeriodeJournaalpost" + j.ToString().PadLeft(2, '0'), typeof(decimal));
