@@ -293,7 +293,7 @@ namespace TorroNia
 					WorkbookPart workbookPart = spreadsheetDocument.WorkbookPart;
 					bool zonderBronblad = workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "Bron") == null;
 					bool jaaroverzicht = zonderBronblad && workbookPart.Workbook.Descendants<Sheet>().FirstOrDefault((Sheet s) => s.Name == "JaarBron") != null;
-					if (jaaroverzicht || this.cmbRapportages.Text.ToUpper().IndexOf("MO_") >= 0)
+					if (jaaroverzicht || this.cmbRapportages.Text.ToUpper().IndexOf(FrmEnkelvoudigRapport.PREFIX_MAANDOVERZICHT) >= 0)
 					{
 						this.ActiveerMaandOvz();
 					}

@@ -61,7 +61,7 @@ namespace TorroNia
                     // Only templates whose path contains a folder separator followed by MO_ or MV_
                     // are listed. This match is case-sensitive, while
                     // SchakelTussenMaandOvzEnMaandVersch compares upper-cased names.
-                    var mogelijkeRapportages = rapportageTemplates.Where(bestandspad => bestandspad.IndexOf(Path.DirectorySeparatorChar + "MO_") > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + "MV_") > 0);
+                    var mogelijkeRapportages = rapportageTemplates.Where(bestandspad => bestandspad.IndexOf(Path.DirectorySeparatorChar + PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + PREFIX_MAANDVERSCHIL) > 0);
                     foreach (var rapportageTemplate in mogelijkeRapportages)
                     {
                         // The key is the file name without extension. Two templates differing only
