@@ -34,9 +34,9 @@ namespace TorroNia
         /// registration writes nothing, and any failure is only logged, so the caller never sees an
         /// error.
         /// </summary>
-        public static void Opslaan_Registratie(bool enkelvoudig, ValbeVel.Klantrelatie klantrelatie, ValbeVel.Consolidatie consolidatie, Registratie berichtgegevens)
+        public static void Opslaan_Registratie(bool enkelvoudig, ValbeVel.Klantrelatie klantrelatie, ValbeVel.Consolidatie consolidatie, Registratie registratie)
         {
-            if (berichtgegevens == null) return;
+            if (registratie == null) return;
 
             try
             {
@@ -44,7 +44,7 @@ namespace TorroNia
                 XmlSerializer writer = new XmlSerializer(typeof(Registratie));
                 using (StreamWriter file = new StreamWriter(bestand))
                 {
-                    writer.Serialize(file, berichtgegevens);
+                    writer.Serialize(file, registratie);
                 }
             }
             catch (Exception ex)
@@ -163,9 +163,9 @@ namespace TorroNia
             }
         }
 
-        public static void Opslaan_Settings(bool enkelvoudig, ValbeVel.Klantrelatie klantrelatie, ValbeVel.Consolidatie consolidatie, SBRSettings berichtgegevens)
+        public static void Opslaan_Settings(bool enkelvoudig, ValbeVel.Klantrelatie klantrelatie, ValbeVel.Consolidatie consolidatie, SBRSettings settings)
         {
-            if (berichtgegevens == null) return;
+            if (settings == null) return;
             // The settings are saved only when the object matching the mode is present: the client
             // for single administrations, the consolidation otherwise.
             if (enkelvoudig && klantrelatie == null) return;
@@ -185,7 +185,7 @@ namespace TorroNia
                 XmlSerializer writer = new XmlSerializer(typeof(SBRSettings));
                 using (StreamWriter file = new StreamWriter(bestand))
                 {
-                    writer.Serialize(file, berichtgegevens);
+                    writer.Serialize(file, settings);
                 }
 	        }
 	        catch (Exception ex)
