@@ -158,19 +158,19 @@ namespace TorroNia
 		{
 			get
 			{
-				IEnumerable<string> enumerable = from template in _lijstMetMogelijkeRapportages.Where<KeyValuePair<string, string>>(new Func<KeyValuePair<string, string>, bool>(delegate(KeyValuePair<string, string> template)
+				IEnumerable<string> templatePaden = from template in _lijstMetMogelijkeRapportages.Where<KeyValuePair<string, string>>(new Func<KeyValuePair<string, string>, bool>(delegate(KeyValuePair<string, string> template)
 				{
 					return template.Key.Equals(cmbRapportages.Text);
 				}))
 				select template.Value;
 				string result;
-				if (enumerable == null)
+				if (templatePaden == null)
 				{
 					result = null;
 				}
 				else
 				{
-					result = enumerable.FirstOrDefault<string>();
+					result = templatePaden.FirstOrDefault<string>();
 				}
 				return result;
 			}
@@ -224,11 +224,11 @@ namespace TorroNia
 				{
 					this._lijstMetMogelijkeRapportages = new Dictionary<string, string>();
 					List<string> list = DirectoryMgr.BepaalLijstMetVolledigePadenRapportagetemplates();
-					IEnumerable<string> source = from bestandspad in list
+					IEnumerable<string> templates = from bestandspad in list
 					where bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDOVERZICHT) > 0 || bestandspad.IndexOf(Path.DirectorySeparatorChar + FrmEnkelvoudigRapport.PREFIX_MAANDVERSCHIL) > 0
 					select bestandspad;
 					bool metTaalcodes = false;
-					if (source.Any((string x) => x.Contains("@TLEN") || x.Contains("@TLDE")))
+					if (templates.Any((string x) => x.Contains("@TLEN") || x.Contains("@TLDE")))
 					{
 						metTaalcodes = true;
 					}
@@ -264,13 +264,13 @@ namespace TorroNia
 					}
 					// With no tag chosen, only untagged templates are listed. With a tag, only
 					// templates containing that tag are listed.
-					foreach (string current in from x in source
+					foreach (string template in from x in templates
 					where ((!string.IsNullOrEmpty(taalcode)) ? new bool?(x.Contains(taalcode)) : new bool?(!taalcodes.Any((string y) => x.Contains(y)))).Value
 					select x)
 					{
 						// The key is the file name without extension. Two templates differing only
 						// in extension share one entry; the last one listed is kept.
-						this._lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(current)] = current;
+						this._lijstMetMogelijkeRapportages[Path.GetFileNameWithoutExtension(template)] = template;
 					}
 				}
 				return this._lijstMetMogelijkeRapportages;
@@ -507,15 +507,15 @@ namespace TorroNia
 			if (!string.IsNullOrEmpty(bestandsnaam))
 			{
 				bool gevonden = false;
-				List<string> list = new List<string>
+				List<string> extensies = new List<string>
 				{
 					".jpg",
 					".jpeg",
 					".png"
 				};
-				foreach (string current in list)
+				foreach (string extensie in extensies)
 				{
-					string fileName = Path.GetFileNameWithoutExtension(bestandsnaam) + current;
+					string fileName = Path.GetFileNameWithoutExtension(bestandsnaam) + extensie;
 					string volledigPad = Path.Combine(DirectoryMgr.VolledigPadDirectoryMetRapportageVoorbeelden(), fileName);
 					if (File.Exists(volledigPad))
 					{
