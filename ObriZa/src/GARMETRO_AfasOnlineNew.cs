@@ -264,7 +264,7 @@ namespace ObriZa {
                     break;
                 a++;
                 f = a/totaalregels;
-                voortgang.ToonProgressie((double) f,"","Mutaties");
+                voortgang.ToonProgressie(f,"","Mutaties");
                 foreach (XmlNode xn in rekeningNodeList) {
                     mutaties.Add(new Mutatie {
                         Administratie = BepaalWaarde(xn, "Administratie", VeldType.Tekst),

@@ -155,7 +155,7 @@ namespace ObriZa
                             // StartPeriode. For months up to StartPeriode, the fiscal year began
                             // in the previous calendar year. Example: StartPeriode 3, year 2020,
                             // month 2 gives 2019-04-01 to 2020-02-29.
-                            int dag = (int)KlantRelatie.StartPeriode + 1;
+                            int dag = KlantRelatie.StartPeriode + 1;
                             if (j <= KlantRelatie.StartPeriode)
                             {
                                 jrMinus--;
@@ -224,7 +224,7 @@ namespace ObriZa
                                     // Turns the calendar month into a fiscal period. Example:
                                     // StartPeriode 3 with 12 periods gives month 4 = period 1, and
                                     // month 2 = period 11 of the previous year.
-                                    int perio = j - (int) KlantRelatie.StartPeriode;
+                                    int perio = j - KlantRelatie.StartPeriode;
                                     if (perio <= 0)
                                     {
                                         jr--;

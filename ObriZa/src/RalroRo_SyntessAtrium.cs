@@ -128,7 +128,7 @@ namespace ObriZa
             string datum_eindperiode = jaar.ToString() + periode.ToString().PadLeft(2, '0');
             // When the requested period equals the number of periods in the year, the end becomes
             // "99", so periods after it in the same year are included too.
-            if ((int)KlantRelatie.AantalPeriodes.Key == periode) datum_eindperiode = jaar.ToString() + "99"; //periode 13  of 14 in Ixmevel als het de laatse verwerkte periode is
+            if (KlantRelatie.AantalPeriodes.Key == periode) datum_eindperiode = jaar.ToString() + "99"; //periode 13  of 14 in Ixmevel als het de laatse verwerkte periode is
 
             string boxnr = "";
 
