@@ -154,7 +154,7 @@ namespace ObriZa
 
                 foreach (var x in qr.ToList()) {
                     // informant gebruikt decimal(18, 15) en wij gebruiken decimal(18, 2)
-                    var kp = new kp {GrootboekNr = x[0].ToString()};
+                    var rekening = new Rekening {GrootboekNr = x[0].ToString()};
                     var omschrijving = x[1].ToString();
                     var kostenplaatscode = x[2].ToString();
                     var kostenplaatsomschrijving = x[3].ToString();
@@ -167,7 +167,7 @@ namespace ObriZa
                     if (string.IsNullOrEmpty(kostenplaatscode)) {
                         //Het bedrag in Lanlerix is exclusief de bedragen per kostenplaats, de bedragen in Informant inclusief.
                         //Daarom moeten we in Informant van het opgehaalde bedrag het bedrag per kostenplaats aftrekken.
-                        decimal bedragPerkostenplaats = qr.Where(r => r.Field<string>(0) == kp.GrootboekNr && !string.IsNullOrEmpty(r.Field<string>(2))).Sum(r =>
+                        decimal bedragPerkostenplaats = qr.Where(r => r.Field<string>(0) == rekening.GrootboekNr && !string.IsNullOrEmpty(r.Field<string>(2))).Sum(r =>
                                                              {
                                                                  decimal bedr = new decimal();
                                                                  decimal.TryParse(r[4].ToString(), out bedr);
@@ -185,7 +185,7 @@ namespace ObriZa
                     // Rows that net to zero, including accounts fully split over cost centres, are
                     // left out.
                     if (bedrag != 0)
-                        dtbl.Rows.Add(kp.GrootboekNr, omschrijving, kostenplaatscode, kostenplaatsomschrijving, debet, credit);
+                        dtbl.Rows.Add(rekening.GrootboekNr, omschrijving, kostenplaatscode, kostenplaatsomschrijving, debet, credit);
                 }
             }
             return dtbl;
@@ -215,7 +215,7 @@ namespace ObriZa
             }
         }
 
-        private sealed class kp
+        private sealed class Rekening
         {
             public string GrootboekNr;
         }
