@@ -170,9 +170,9 @@ namespace ObriZa
             // company in the query.
             if(strArray.Count() == 2)
                 administratiecode1 = strArray[1];
-            int num = periode;
+            int eindPeriode = periode;
             if (periode == KlantRelatie.AantalPeriodes.Key)
-                num = 14;
+                eindPeriode = 14;
             // The union adds each ledger's opening balance (bok_begbal) to the summed mutations up
             // to the period, so the outer SUM gives the closing balance per account; accounts with
             // no mutations still appear through the second branch.
@@ -186,33 +186,33 @@ namespace ObriZa
                 // ignored.
                 odbcCommand.Parameters.AddWithValue("bedrijf1", administratiecode1);
                 odbcCommand.Parameters.AddWithValue("jaar1", jaar);
-                odbcCommand.Parameters.AddWithValue("periode", num);
+                odbcCommand.Parameters.AddWithValue("periode", eindPeriode);
                 odbcCommand.Parameters.AddWithValue("bedrijf2", administratiecode1);
                 odbcCommand.Parameters.AddWithValue("jaar2", jaar);
                 OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();
                 while (odbcDataReader.Read())
                 {
-                    string str1 = odbcDataReader[0].ToString().Trim();
-                    string str2 = odbcDataReader[1].ToString().Trim();
-                    Decimal num1 = new Decimal(0);
-                    string str3 = odbcDataReader[2].ToString().Trim();
-                    // A value that fails to parse leaves num1 at zero, and such rows are dropped
+                    string grootboekNr = odbcDataReader[0].ToString().Trim();
+                    string omschrijving = odbcDataReader[1].ToString().Trim();
+                    Decimal saldo = new Decimal(0);
+                    string saldoTekst = odbcDataReader[2].ToString().Trim();
+                    // A value that fails to parse leaves saldo at zero, and such rows are dropped
                     // below together with true zero balances.
-                    Decimal.TryParse(str3, out num1);
-                    Decimal num2 = Math.Round(num1, 2);
+                    Decimal.TryParse(saldoTekst, out saldo);
+                    Decimal bedrag = Math.Round(saldo, 2);
                     // Positive balances go to Debet and negative ones to Credit as an absolute
                     // value; for example -12.345 rounds to -12.35 and gives Debet "0", Credit
                     // "12.35".
-                    string str4 = num2 > new decimal(0) ? num2.ToString() : "0";
-                    string str5 = num2 > new decimal(0) ? "0" : Math.Abs(num2).ToString();
-                    if (num2 != new decimal(0))
+                    string debet = bedrag > new decimal(0) ? bedrag.ToString() : "0";
+                    string credit = bedrag > new decimal(0) ? "0" : Math.Abs(bedrag).ToString();
+                    if (bedrag != new decimal(0))
                     {
                         result.Rows.Add(new object[4]
                         {
-                            str1,
-                            str2,
-                            str4,
-                            str5
+                            grootboekNr,
+                            omschrijving,
+                            debet,
+                            credit
                         });
                     }
                 }
@@ -259,13 +259,13 @@ namespace ObriZa
                     OdbcDataReader odbcDataReader = odbcCommand.ExecuteReader();
                     while (odbcDataReader.Read())
                     {
-                        string str1 = odbcDataReader[0].ToString().Trim();
-                        string str2 = odbcDataReader[1].ToString().Trim();
+                        string bedrijfscode = odbcDataReader[0].ToString().Trim();
+                        string naam = odbcDataReader[1].ToString().Trim();
 
-                        string administratieCode = string.Format("{0}/{1}", formulier.VakwareDSN, str1);
+                        string administratieCode = string.Format("{0}/{1}", formulier.VakwareDSN, bedrijfscode);
                         // Add throws on a duplicate key, which the empty catch turns into a
                         // silently truncated list.
-                        administraties.Add(administratieCode, string.Format("{0} ({1})", str2, administratieCode));
+                        administraties.Add(administratieCode, string.Format("{0} ({1})", naam, administratieCode));
                     }
                 }
             }
@@ -517,18 +517,18 @@ namespace ObriZa
                 .Select(g => new { g.Key.GrootboekNr, g.Key.Omschrijving, Saldo = g.Sum(x => x.Debet - x.Credit) });
             foreach (var regel in saldi)
             {
-                string str1 = regel.GrootboekNr;
-                string str2 = regel.Omschrijving;
+                string grootboekNr = regel.GrootboekNr;
+                string omschrijving = regel.Omschrijving;
                 // Unlike the database sources, amounts are not rounded and zero balances are still
                 // written, as Debet "0" and Credit "0".
-                string str3 = (regel.Saldo > new decimal(0) ? regel.Saldo.ToString() : "0");
-                string str4 = (regel.Saldo > new decimal(0) ? "0" : Math.Abs(regel.Saldo).ToString());
+                string debet = (regel.Saldo > new decimal(0) ? regel.Saldo.ToString() : "0");
+                string credit = (regel.Saldo > new decimal(0) ? "0" : Math.Abs(regel.Saldo).ToString());
                 table1.Rows.Add(new object[4]
                 {
-                    str1,
-                    str2,
-                    str3,
-                    str4
+                    grootboekNr,
+                    omschrijving,
+                    debet,
+                    credit
                 });
             }
             return table1;
@@ -768,15 +768,15 @@ namespace ObriZa
                 new DataColumn("Debet", typeof (string)),
                 new DataColumn("Credit", typeof (string))
             });
-            int num = periode;
+            int eindPeriode = periode;
             // The last period is mapped to 16 so that any closing periods after the regular ones
             // fall within the upper bound.
             if (KlantRelatie.AantalPeriodes.Key == periode)
-                num = 16;
-            string str1 = jaar.ToString() + "-01";
+                eindPeriode = 16;
+            string vanCode = jaar.ToString() + "-01";
             // Period codes are compared as text "yyyy-mm", so the month is zero padded; for
             // example year 2020 period 3 gives "2020-03", and the last period gives "2020-16".
-            string str2 = jaar.ToString() + '-' + num.ToString().PadLeft(2, '0');
+            string totCode = jaar.ToString() + '-' + eindPeriode.ToString().PadLeft(2, '0');
             // Accounts below '40000' are compared as text and summed over all periods up to @tot
             // as balance accounts; the others only count from the start of the year and only for
             // transtype above zero.
@@ -786,27 +786,27 @@ namespace ObriZa
                 sqlConnection.Open();
                 SqlCommand sqlCommand = new SqlCommand(CommandText, sqlConnection);
                 sqlCommand.CommandTimeout = SQLTimeout;
-                sqlCommand.Parameters.AddWithValue("@van", str1);
-                sqlCommand.Parameters.AddWithValue("@tot", str2);
+                sqlCommand.Parameters.AddWithValue("@van", vanCode);
+                sqlCommand.Parameters.AddWithValue("@tot", totCode);
                 SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                 while (sqlDataReader.Read())
                 {
-                    string str3 = sqlDataReader[0].ToString().Trim();
-                    string str4 = sqlDataReader[1].ToString().Trim();
-                    Decimal num1 = new Decimal(0);
-                    string str5 = sqlDataReader[2].ToString().Trim();
-                    Decimal.TryParse(str5, out num1);
-                    Decimal num2 = Math.Round(num1, 2);
-                    string str6 = num2 > new decimal(0) ? num2.ToString() : "0";
-                    string str7 = num2 > new decimal(0) ? "0" : Math.Abs(num2).ToString();
-                    if (num2 != new decimal(0))
+                    string grootboekNr = sqlDataReader[0].ToString().Trim();
+                    string omschrijving = sqlDataReader[1].ToString().Trim();
+                    Decimal saldo = new Decimal(0);
+                    string saldoTekst = sqlDataReader[2].ToString().Trim();
+                    Decimal.TryParse(saldoTekst, out saldo);
+                    Decimal bedrag = Math.Round(saldo, 2);
+                    string debet = bedrag > new decimal(0) ? bedrag.ToString() : "0";
+                    string credit = bedrag > new decimal(0) ? "0" : Math.Abs(bedrag).ToString();
+                    if (bedrag != new decimal(0))
                     {
                         result.Rows.Add(new object[4]
                         {
-                            str3,
-                            str4,
-                            str6,
-                            str7
+                            grootboekNr,
+                            omschrijving,
+                            debet,
+                            credit
                         });
                     }
                 }
@@ -869,7 +869,7 @@ namespace ObriZa
                         {
                             try
                             {
-                                string str2 = string.Empty;
+                                string bedrijfsnaam = string.Empty;
                                 sqlConnectionStringBuilder2.InitialCatalog = name;
                                 using (SqlConnection sqlConnection = new SqlConnection(sqlConnectionStringBuilder2.ConnectionString))
                                 {
@@ -884,9 +884,9 @@ namespace ObriZa
                                     {
                                         // If oadm has several rows the last company name wins; with
                                         // none the name stays empty.
-                                        str2 = sqlDataReader1[0].ToString().Trim();
+                                        bedrijfsnaam = sqlDataReader1[0].ToString().Trim();
                                     }
-                                    administraties.Add(name, string.Format("{0} ({1})", str2, name));
+                                    administraties.Add(name, string.Format("{0} ({1})", bedrijfsnaam, name));
                                 }
                             }
                             catch (Exception ex)
