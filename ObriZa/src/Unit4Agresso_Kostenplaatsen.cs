@@ -129,15 +129,15 @@ namespace ObriZa
             // The first part sums period balances per account; the two UNION ALL parts add the
             // balance amount as debit when cddebcred is 'D' and as credit when it is 'C'. An
             // account can therefore produce several rows with an empty cost centre.
-            string str = $"SELECT \"ab-165\".grbreknr, \"ab-158\".\"omschr-30\", SUM(\"ab-165\".\"saldo-debet\"), SUM(\"ab-165\".\"saldo-credit\") FROM   DATA.PUB.\"ab-165\" JOIN   DATA.PUB.\"ab-158\" ON \"ab-165\".grbreknr = \"ab-158\".grbreknr AND \"ab-165\".boekjaar = \"ab-158\".boekjaar AND \"ab-165\".cdadmin = \"ab-158\".cdadmin WHERE \t\"ab-165\".periode<={periode} AND \"ab-165\".boekjaar={jaar} AND \"ab-165\".cdadmin = ? GROUP BY \"ab-165\".grbreknr , \"ab-158\".\"omschr-30\" UNION ALL SELECT \"ab-158\".grbreknr, \"ab-158\".\"omschr-30\", \"ab-158\".\"balans-bdrg\", 0 FROM DATA.PUB.\"ab-158\" WHERE \"ab-158\".\"cddebcred\" = 'D' AND \"ab-158\".boekjaar= {jaar} AND \"ab-158\".cdadmin = ? UNION ALL SELECT \"ab-158\".grbreknr, \"ab-158\".\"omschr-30\",0, \"ab-158\".\"balans-bdrg\" FROM DATA.PUB.\"ab-158\" WHERE \"ab-158\".\"cddebcred\" = 'C' AND \"ab-158\".boekjaar= {jaar} AND \"ab-158\".cdadmin = ? ";
-            string str2 = $"SELECT \"ab-162\".grbreknr, \"ab-158\".\"omschr-30\", \"ab-162\".kostenplaats, \"ab-142\".\"omschr-30\", SUM(\"ab-162\".\"saldo-debet\"), SUM(\"ab-162\".\"saldo-credit\") FROM   DATA.PUB.\"ab-162\" JOIN\t  DATA.PUB.\"ab-142\" ON \"ab-162\".kostenplaats = \"ab-142\".kostenplaats AND \"ab-162\".boekjaar = \"ab-142\".boekjaar AND \"ab-162\".cdadmin = \"ab-142\".cdadmin JOIN\t  DATA.PUB.\"ab-158\" ON \"ab-162\".grbreknr = \"ab-158\".grbreknr AND \"ab-162\".boekjaar = \"ab-158\".boekjaar AND \"ab-162\".cdadmin = \"ab-158\".cdadmin WHERE  \"ab-162\".periode <= {periode}  AND \"ab-162\".boekjaar = {jaar}  AND \"ab-162\".cdadmin = ? GROUP BY \"ab-162\".grbreknr, \"ab-158\".\"omschr-30\", \"ab-162\".kostenplaats, \"ab-142\".\"omschr-30\"";
+            string queryGrootboek = $"SELECT \"ab-165\".grbreknr, \"ab-158\".\"omschr-30\", SUM(\"ab-165\".\"saldo-debet\"), SUM(\"ab-165\".\"saldo-credit\") FROM   DATA.PUB.\"ab-165\" JOIN   DATA.PUB.\"ab-158\" ON \"ab-165\".grbreknr = \"ab-158\".grbreknr AND \"ab-165\".boekjaar = \"ab-158\".boekjaar AND \"ab-165\".cdadmin = \"ab-158\".cdadmin WHERE \t\"ab-165\".periode<={periode} AND \"ab-165\".boekjaar={jaar} AND \"ab-165\".cdadmin = ? GROUP BY \"ab-165\".grbreknr , \"ab-158\".\"omschr-30\" UNION ALL SELECT \"ab-158\".grbreknr, \"ab-158\".\"omschr-30\", \"ab-158\".\"balans-bdrg\", 0 FROM DATA.PUB.\"ab-158\" WHERE \"ab-158\".\"cddebcred\" = 'D' AND \"ab-158\".boekjaar= {jaar} AND \"ab-158\".cdadmin = ? UNION ALL SELECT \"ab-158\".grbreknr, \"ab-158\".\"omschr-30\",0, \"ab-158\".\"balans-bdrg\" FROM DATA.PUB.\"ab-158\" WHERE \"ab-158\".\"cddebcred\" = 'C' AND \"ab-158\".boekjaar= {jaar} AND \"ab-158\".cdadmin = ? ";
+            string queryKostenplaatsen = $"SELECT \"ab-162\".grbreknr, \"ab-158\".\"omschr-30\", \"ab-162\".kostenplaats, \"ab-142\".\"omschr-30\", SUM(\"ab-162\".\"saldo-debet\"), SUM(\"ab-162\".\"saldo-credit\") FROM   DATA.PUB.\"ab-162\" JOIN\t  DATA.PUB.\"ab-142\" ON \"ab-162\".kostenplaats = \"ab-142\".kostenplaats AND \"ab-162\".boekjaar = \"ab-142\".boekjaar AND \"ab-162\".cdadmin = \"ab-142\".cdadmin JOIN\t  DATA.PUB.\"ab-158\" ON \"ab-162\".grbreknr = \"ab-158\".grbreknr AND \"ab-162\".boekjaar = \"ab-158\".boekjaar AND \"ab-162\".cdadmin = \"ab-158\".cdadmin WHERE  \"ab-162\".periode <= {periode}  AND \"ab-162\".boekjaar = {jaar}  AND \"ab-162\".cdadmin = ? GROUP BY \"ab-162\".grbreknr, \"ab-158\".\"omschr-30\", \"ab-162\".kostenplaats, \"ab-142\".\"omschr-30\"";
             OdbcConnection connection = new OdbcConnection(ConnectionString);
             try
             {
                 connection.Open();
-                OdbcCommand command = new OdbcCommand(str, connection);
+                OdbcCommand command = new OdbcCommand(queryGrootboek, connection);
                 // ODBC binds "?" markers by position, not by name, so exactly three parameters are
-                // added in the same order as the markers in str.
+                // added in the same order as the markers in queryGrootboek.
                 command.Parameters.AddWithValue("@cdadmin1", administratieID);
                 command.Parameters.AddWithValue("@cdadmin2", administratieID);
                 command.Parameters.AddWithValue("@cdadmin3", administratieID);
@@ -147,17 +147,17 @@ namespace ObriZa
                     table.Rows.Add(new object[] { reader[0].ToString().Trim(), reader[1].ToString().Trim(), string.Empty, string.Empty, reader[2].ToString().Trim(), reader[3].ToString().Trim() });
                 }
                 reader.Close();
-                OdbcCommand command2 = new OdbcCommand(str2, connection);
+                OdbcCommand command2 = new OdbcCommand(queryKostenplaatsen, connection);
                 command2.Parameters.AddWithValue("@cdadmin", administratieID);
                 OdbcDataReader reader2 = command2.ExecuteReader();
                 while (reader2.Read())
                 {
-                    string str3 = reader2[0].ToString().Trim();
-                    decimal num = Convert.ToDecimal(reader2[4]);
-                    decimal num2 = Convert.ToDecimal(reader2[5]);
+                    string grootboekNr = reader2[0].ToString().Trim();
+                    decimal kostenplaatsDebet = Convert.ToDecimal(reader2[4]);
+                    decimal kostenplaatsCredit = Convert.ToDecimal(reader2[5]);
                     // The account number is placed into the filter string as it is; a quote inside
                     // it would break the Select expression.
-                    string expression = $"GrootboekNr = '{str3}' AND Kostenplaatscode = ''";
+                    string expression = $"GrootboekNr = '{grootboekNr}' AND Kostenplaatscode = ''";
                     DataRow[] rowArray = table.Select(expression);
                     // Only the first matching account-level row is reduced. Example: debit 1000
                     // with a cost-centre debit of 300 leaves 700 on the account row, and 300 goes
@@ -170,18 +170,18 @@ namespace ObriZa
                             row.BeginEdit();
                             // Stored values are strings, so they are parsed back; if a value
                             // cannot be parsed, the edit is cancelled and the row stays unchanged.
-                            decimal num3 = decimal.Parse(row["Debet"].ToString());
-                            decimal num4 = decimal.Parse(row["Credit"].ToString());
-                            if (num != 0M)
+                            decimal debet = decimal.Parse(row["Debet"].ToString());
+                            decimal credit = decimal.Parse(row["Credit"].ToString());
+                            if (kostenplaatsDebet != 0M)
                             {
-                                num3 -= num;
+                                debet -= kostenplaatsDebet;
                             }
-                            if (num2 != 0M)
+                            if (kostenplaatsCredit != 0M)
                             {
-                                num4 -= num2;
+                                credit -= kostenplaatsCredit;
                             }
-                            row["Debet"] = num3;
-                            row["Credit"] = num4;
+                            row["Debet"] = debet;
+                            row["Credit"] = credit;
                             row.EndEdit();
                         }
                         catch (Exception)
@@ -191,7 +191,7 @@ namespace ObriZa
                     }
                     // The cost-centre row is added even when no account row matched, so its
                     // amounts are never lost.
-                    table.Rows.Add(new object[] { reader2[0].ToString().Trim(), reader2[1].ToString().Trim(), reader2[2].ToString().Trim(), reader2[3].ToString().Trim(), num.ToString().Trim(), num2.ToString().Trim() });
+                    table.Rows.Add(new object[] { reader2[0].ToString().Trim(), reader2[1].ToString().Trim(), reader2[2].ToString().Trim(), reader2[3].ToString().Trim(), kostenplaatsDebet.ToString().Trim(), kostenplaatsCredit.ToString().Trim() });
                 }
             }
             finally
