@@ -152,7 +152,7 @@ namespace ObriZa
             int periodeNul = periode;
             // The last period of the year is read as period 14, so that closing entries in later
             // periods are included through bbper <= 14.
-            if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key == periode) periodeNul = 14; // laatste periode => 14
+            if (KlantRelatie.AantalPeriodes.Key == periode) periodeNul = 14; // laatste periode => 14
 
             // First throws when the selected text is not in the list, for example after the list
             // was rebuilt without it. The throw happens outside the try block.

@@ -387,7 +387,7 @@ namespace ObriZa
             // When the requested period is the client's last period, period 13 is included as
             // well. Example: with 12 periods, asking for period 12 also sums the balance rows of
             // period 13.
-            if (periode == ((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key)
+            if (periode == KlantRelatie.AantalPeriodes.Key)
                 tmtperiode = 13;
 
             // Per uit de saldibalans opgebouwde rekening het saldo opnemen

@@ -214,7 +214,7 @@ namespace ObriZa
                     // adds 1 month and 13 adds 28 days.
                     if (nummer > 0 && nummer == periode-1)
                     {
-                        switch (((BelvaRix.KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key)
+                        switch (KlantRelatie.AantalPeriodes.Key)
                         {
                             case 4: // kwartaal
                                 eerstePeriode = datum.AddMonths(3);

@@ -154,7 +154,7 @@ namespace ObriZa
                 // For the last period of the year, 16 is used as the end code so that the textual
                 // filter on period codes also takes later closing periods; jaar 2015 with periode
                 // 3 gives "2015-01" to "2015-03".
-                if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key == periode)
+                if (KlantRelatie.AantalPeriodes.Key == periode)
                     imp_fp = 16;
 
                 string startdatum = jaar.ToString() + "-01";

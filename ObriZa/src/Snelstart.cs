@@ -360,7 +360,7 @@ namespace ObriZa
             DateTime grensdatum = datum.AddDays(-1);
             // The period layout comes from KlantRelatie.AantalPeriodes. 13, 4 and 54 pick the
             // four-week, quarter and week layouts; any other key falls back to months.
-            int aantalPeriodes = ((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key;
+            int aantalPeriodes = KlantRelatie.AantalPeriodes.Key;
             switch (aantalPeriodes)
             {
                 case (13): // 4-wekenperiode

@@ -185,7 +185,7 @@ namespace ObriZa
                                 // StartPeriode + 1, the requested year is switched to this fiscal
                                 // year's number. Every later check and request then uses that
                                 // number.
-                                if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key != 13 && datum.Year == jaar && datum.Month == KlantRelatie.StartPeriode + 1)
+                                if (KlantRelatie.AantalPeriodes.Key != 13 && datum.Year == jaar && datum.Month == KlantRelatie.StartPeriode + 1)
                                 {
                                     jaar = year;
                                 }
@@ -225,7 +225,7 @@ namespace ObriZa
 
             // Asking for the client's last period means asking for the highest period found above,
             // or 13 if no fiscal year matched.
-            if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key == periode) periode = perstaat;
+            if (KlantRelatie.AantalPeriodes.Key == periode) periode = perstaat;
 
             ReadAccounts();
 

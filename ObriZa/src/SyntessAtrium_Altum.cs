@@ -547,7 +547,7 @@ namespace ObriZa
             // becomes "202399", so closing periods after the normal last one are included.
             String boekjaarperiodeStart = jaar.ToString() + "00";
             String boekjaarperiodeEnd = jaar.ToString() + periode.ToString().PadLeft(2,'0');
-            if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key == periode)
+            if (KlantRelatie.AantalPeriodes.Key == periode)
                 boekjaarperiodeEnd = jaar.ToString() + "99";
 
             // Te gebruiken query voor het ophalen van Journaalregels

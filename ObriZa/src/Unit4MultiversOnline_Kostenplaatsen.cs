@@ -186,7 +186,7 @@ namespace ObriZa
             // When the requested period equals the configured number of periods, one extra period
             // is included, so entries booked in the period after it count too; with 12 periods,
             // period 12 reads up to period 13.
-            if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key == periode)
+            if (KlantRelatie.AantalPeriodes.Key == periode)
             {
                 periode += 1;
             }

@@ -208,7 +208,7 @@ namespace ObriZa
 
             // Fiscal periods are only imported when the administration has more than 12 periods.
             // Existing year and period pairs are kept unchanged and only missing ones are added.
-            if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key > 12)
+            if (KlantRelatie.AantalPeriodes.Key > 12)
             {
                 List<PeriodeItem> periodes = DataUtilities.Opvragen_Periodes(KlantRelatie);
                 query = "SELECT bkjrcode, per_fin, bgdatum, eddatum FROM perdat";
@@ -264,7 +264,7 @@ namespace ObriZa
                 // Only for administrations with at most 12 periods and a configured start period:
                 // the requested year is then mapped onto the bookkeeping system's own book year
                 // code before any period dates are looked up.
-                if (((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key <= 12 && KlantRelatie.StartPeriode > 0)
+                if (KlantRelatie.AantalPeriodes.Key <= 12 && KlantRelatie.StartPeriode > 0)
                 {
                     int exactBoekjaar = jaar;
                     // A first true means the book year starting in the requested year begins
@@ -299,7 +299,7 @@ namespace ObriZa
                     // For the last period the end date is the latest end date of that period and
                     // any period after it, so periods numbered past the configured count still
                     // fall into the year-end figures.
-                    if (periode == ((KeyValueComb<int, string>)KlantRelatie.AantalPeriodes).Key)
+                    if (periode == KlantRelatie.AantalPeriodes.Key)
                         query = string.Format("SELECT convert(varchar, MAX(Eddatum), 120) FROM Perdat WHERE Bkjrcode = {0} AND Per_fin >= {1}", jaar, periode);
                     SqlCommand sqlExec = new SqlCommand(query, cn);
                     sqlExec.CommandTimeout = this.SQLTimeout;
