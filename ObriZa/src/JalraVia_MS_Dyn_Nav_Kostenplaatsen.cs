@@ -254,13 +254,13 @@ namespace ObriZa
                         // Any other period count gives DateTime.MinValue.
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 startPeriode = prevDate.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 startPeriode = prevDate.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 startPeriode = prevDate.AddDays(28);
                                 break;
                             default:

@@ -215,13 +215,13 @@ namespace ObriZa
 					{
 						switch (KlantRelatie.AantalPeriodes.Key)
 						{
-							case 4:
+							case (int)PeriodeTypes.KWARTAAL:
 								peilDatum = boekjaar.AddMonths(3);
 								break;
-							case 12:
+							case (int)PeriodeTypes.MAND:
 								peilDatum = boekjaar.AddMonths(1);
 								break;
-							case 13:
+							case (int)PeriodeTypes.PER_4WEKEN:
 								peilDatum = boekjaar.AddDays(28);
 								break;
 							default:

@@ -206,15 +206,15 @@ ORDER BY [Starting Date] ",
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 // With 4 periods each period spans three months, e.g. a last start
                                 // of 1 October gives 1 January.
                                 begindatumperiode = dbStartingDate.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 begindatumperiode = dbStartingDate.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 // With 13 periods each period is taken as 28 days long.
                                 begindatumperiode = dbStartingDate.AddDays(28);
                                 break;

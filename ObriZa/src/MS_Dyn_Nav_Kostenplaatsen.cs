@@ -247,15 +247,15 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 begindatum_periode = startingdate.AddMonths(3);
                                 break;
 
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 begindatum_periode = startingdate.AddMonths(1);
                                 break;
 
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 begindatum_periode = startingdate.AddDays(28);
                                 break;
 

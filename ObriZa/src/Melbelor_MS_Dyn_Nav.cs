@@ -216,13 +216,13 @@ namespace ObriZa
 					{
 						switch (KlantRelatie.AantalPeriodes.Key)
 						{
-							case 4:
+							case (int)PeriodeTypes.KWARTAAL:
 								vanaf = laatstedatum.AddMonths(3);
 								break;
-							case 12:
+							case (int)PeriodeTypes.MAND:
 								vanaf = laatstedatum.AddMonths(1);
 								break;
-							case 13:
+							case (int)PeriodeTypes.PER_4WEKEN:
 								vanaf = laatstedatum.AddDays(28);
 								break;
 							default:

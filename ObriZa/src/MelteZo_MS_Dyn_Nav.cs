@@ -171,13 +171,13 @@ namespace ObriZa {
                     if (p > 0 && p == (periode - 1)) {
 
                         switch (KlantRelatie.AantalPeriodes.Key) {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 begindatum = startdatum.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 begindatum = startdatum.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 // With 13 periods each period is taken as four weeks.
                                 begindatum = startdatum.AddDays(28);
                                 break;

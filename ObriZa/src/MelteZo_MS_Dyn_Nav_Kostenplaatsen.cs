@@ -235,9 +235,9 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4: startPeriode = currentDate.AddMonths(3); break;
-                            case 12: startPeriode = currentDate.AddMonths(1); break;
-                            case 13: startPeriode = currentDate.AddDays(28); break;
+                            case (int)PeriodeTypes.KWARTAAL: startPeriode = currentDate.AddMonths(3); break;
+                            case (int)PeriodeTypes.MAND: startPeriode = currentDate.AddMonths(1); break;
+                            case (int)PeriodeTypes.PER_4WEKEN: startPeriode = currentDate.AddDays(28); break;
                             default: startPeriode = DateTime.MinValue; break;
                         }
                     }

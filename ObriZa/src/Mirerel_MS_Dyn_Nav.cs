@@ -240,13 +240,13 @@ namespace ObriZa
                     {
                         switch (this.KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 begin_periode = eindDatum.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 begin_periode = eindDatum.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 begin_periode = eindDatum.AddDays(28);
                                 break;
                             default:

@@ -231,9 +231,9 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4: startDatum = tempDate.AddMonths(3); break;
-                            case 12: startDatum = tempDate.AddMonths(1); break;
-                            case 13: startDatum = tempDate.AddDays(28); break;
+                            case (int)PeriodeTypes.KWARTAAL: startDatum = tempDate.AddMonths(3); break;
+                            case (int)PeriodeTypes.MAND: startDatum = tempDate.AddMonths(1); break;
+                            case (int)PeriodeTypes.PER_4WEKEN: startDatum = tempDate.AddDays(28); break;
                             // An unrecognised period count leaves the start at DateTime.MinValue;
                             // the AddDays(-1) below then throws an ArgumentOutOfRangeException.
                             default: startDatum = DateTime.MinValue; break;

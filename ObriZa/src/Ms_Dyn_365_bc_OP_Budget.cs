@@ -221,13 +221,13 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 periodeDatumPeriode = startingDateDB.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 periodeDatumPeriode = startingDateDB.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 periodeDatumPeriode = startingDateDB.AddDays(28);
                                 break;
                             default:

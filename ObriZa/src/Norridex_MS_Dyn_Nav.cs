@@ -201,9 +201,9 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4: begin = huidigePeriode.AddMonths(3); break;
-                            case 12: begin = huidigePeriode.AddMonths(1); break;
-                            case 13: begin = huidigePeriode.AddDays(28); break;
+                            case (int)PeriodeTypes.KWARTAAL: begin = huidigePeriode.AddMonths(3); break;
+                            case (int)PeriodeTypes.MAND: begin = huidigePeriode.AddMonths(1); break;
+                            case (int)PeriodeTypes.PER_4WEKEN: begin = huidigePeriode.AddDays(28); break;
                             default: begin = DateTime.MinValue; break;
                         }
                     }

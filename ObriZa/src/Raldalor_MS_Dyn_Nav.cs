@@ -201,13 +201,13 @@ ORDER BY [Starting Date] ", AdministratieID.BedrijfsnaamDB, jaar - 1, jaar + 1);
 					{
 						switch (KlantRelatie.AantalPeriodes.Key)
 						{
-							case 4:
+							case (int)PeriodeTypes.KWARTAAL:
 								startDatum = datum.AddMonths(3);
 								break;
-							case 12:
+							case (int)PeriodeTypes.MAND:
 								startDatum = datum.AddMonths(1);
 								break;
-							case 13:
+							case (int)PeriodeTypes.PER_4WEKEN:
 								startDatum = datum.AddDays(28);
 								break;
 							default:

@@ -216,13 +216,13 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4: // kwartaal
+                            case (int)PeriodeTypes.KWARTAAL: // kwartaal
                                 eerstePeriode = datum.AddMonths(3);
                                 break;
-                            case 12: // maand
+                            case (int)PeriodeTypes.MAND: // maand
                                 eerstePeriode = datum.AddMonths(1);
                                 break;
-                            case 13:                                
+                            case (int)PeriodeTypes.PER_4WEKEN:                                
                                 eerstePeriode = datum.AddDays(28);
                                 break;
                             default:

@@ -363,7 +363,7 @@ namespace ObriZa
             int aantalPeriodes = KlantRelatie.AantalPeriodes.Key;
             switch (aantalPeriodes)
             {
-                case (13): // 4-wekenperiode
+                case (int)AantalPeriodes.Periodes13: // 4-wekenperiode
                     datum = begin.Value;
                     // For a Monday start of 2024-01-01 and periode 1, this gives 2024-01-29, so
                     // eind is 2024-01-28.
@@ -388,14 +388,14 @@ namespace ObriZa
                         eind = eind.AddDays(naarVrijdag - (int)datum.DayOfWeek);
                     }
                     break;
-                case (4): // Kwartaal
+                case (int)AantalPeriodes.Kwartalen: // Kwartaal
                     datum = begin.Value;
                     // For a start of 2023-01-01 and periode 2, this is 2023-07-01, so eind is
                     // 2023-06-30.
                     datum = datum.AddMonths(3 * periode);
                     eind = datum.AddDays(-1);
                     break;
-                case (54): // Weken
+                case (int)AantalPeriodes.Weken: // Weken
                     datum = begin.Value;
                     datum = datum.AddDays(7 * periode);
                     eind = datum.AddDays(-1);

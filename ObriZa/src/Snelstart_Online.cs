@@ -308,7 +308,7 @@ namespace ObriZa {
             // The number of periods sets the period length: 13 means four-week periods, 4 means
             // quarters, 54 means weeks, and any other value means months.
             switch (KlantRelatie.AantalPeriodes.Key) {
-                case 13:
+                case (int)AantalPeriodes.Periodes13:
 
                     // For example, a start on Sunday 2023-01-01 with periode 1 gives 2023-01-28.
                     // The Sunday rule below then moves it to 2023-01-29.
@@ -327,11 +327,11 @@ namespace ObriZa {
                         }
                     }
                     break;
-                case 4:
+                case (int)AantalPeriodes.Kwartalen:
                     // For example, a start of 2023-01-01 with periode 2 gives 2023-06-30.
                     einddatumTmp = begin.Value.AddMonths(3 * periode).AddDays(-1);
                     break;
-                case 54:
+                case (int)AantalPeriodes.Weken:
                     // For example, a start on Wednesday 2020-01-01 with periode 1 gives
                     // 2020-01-07, and the shift of 1 - 3 days then gives 2020-01-05.
                     einddatumTmp = begin.Value.AddDays(7 * periode).AddDays(-1);

@@ -289,7 +289,7 @@ namespace ObriZa
             DateTime enddate;
             switch (KlantRelatie.AantalPeriodes.Key)
             {
-                case 13:
+                case (int)AantalPeriodes.Periodes13:
                     // Thirteen periods of four weeks: 28 days per period, then moved by weekday.
                     // For example, a Monday start with periode 1 gives begin + 28 − 1 + 0 = begin +
                     // 27 days, a Sunday.
@@ -303,13 +303,13 @@ namespace ObriZa
                         else
                             enddate = enddate.AddDays(1 - (int)begin.Value.DayOfWeek);
                     break;
-                case 4:
+                case (int)AantalPeriodes.Kwartalen:
                     // Four quarters. For example, a start of 2021-04-01 with periode 2 gives
                     // 2021-09-30.
                     eindjaar = begin.Value.AddMonths(3 * periode);
                     enddate = eindjaar.AddDays(-1);
                     break;
-                case 54:
+                case (int)AantalPeriodes.Weken:
                     // Weekly periods. The end moves back by the start's weekday number, or by 6
                     // for a Sunday start.
                     eindjaar = begin.Value.AddDays(7 * periode);

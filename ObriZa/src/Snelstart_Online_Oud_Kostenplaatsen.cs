@@ -314,7 +314,7 @@ namespace ObriZa
 			{
 				// Thirteen periods of 28 days, then shifted by the start weekday. For example, a
 				// Wednesday start with periode 1 gives begin + 27 - 2 days.
-				case 13:
+				case (int)AantalPeriodes.Periodes13:
 					d = begin.Value;
 					d = d.AddDays(28 * periode);
 					result = d.AddDays(-1);
@@ -329,14 +329,14 @@ namespace ObriZa
 
 					break;
 				// Four quarters, for example periode 2 from 1 January ends on 30 June.
-				case 4:
+				case (int)AantalPeriodes.Kwartalen:
 					d = begin.Value;
 					d = d.AddMonths(3 * periode);
 					result = d.AddDays(-1);
 					break;
 				// 54-week mode: periode weeks, then pulled back by the start weekday, so a Sunday
 				// start moves 6 days earlier.
-				case 54:
+				case (int)AantalPeriodes.Weken:
 					d = begin.Value;
 					d = d.AddDays(7 * periode);
 					result = d.AddDays(-1);

@@ -160,13 +160,13 @@ namespace ObriZa {
                     // so the estimate is taken from the final row of the result set.
                     if (periodeNummer > 0 && periodeNummer == periode - 1) {
                         switch (this.KlantRelatie.AantalPeriodes.Key) {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 start = startVanPeriode.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 start = startVanPeriode.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 start = startVanPeriode.AddDays(28);
                                 break;
                             // An unknown period count gives DateTime.MinValue. The balance query

@@ -240,13 +240,13 @@ namespace ObriZa
                             // makes AddDays(-1) below throw.
                             switch (KlantRelatie.AantalPeriodes.Key)
                             {
-                                case 4:
+                                case (int)PeriodeTypes.KWARTAAL:
                                     startPeriode = datum.AddMonths(3);
                                     break;
-                                case 12:
+                                case (int)PeriodeTypes.MAND:
                                     startPeriode = datum.AddMonths(1);
                                     break;
-                                case 13:
+                                case (int)PeriodeTypes.PER_4WEKEN:
                                     startPeriode = datum.AddDays(28);
                                     break;
                                 default:

@@ -232,9 +232,9 @@ namespace ObriZa
                         // of 1 Nov gives 1 Dec. An unknown count gives MinValue.
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4: periodebegin = fromdate.AddMonths(3); break;
-                            case 12: periodebegin = fromdate.AddMonths(1); break;
-                            case 13: periodebegin = fromdate.AddDays(28); break;
+                            case (int)PeriodeTypes.KWARTAAL: periodebegin = fromdate.AddMonths(3); break;
+                            case (int)PeriodeTypes.MAND: periodebegin = fromdate.AddMonths(1); break;
+                            case (int)PeriodeTypes.PER_4WEKEN: periodebegin = fromdate.AddDays(28); break;
                             default: periodebegin = DateTime.MinValue; break;
 
                         }

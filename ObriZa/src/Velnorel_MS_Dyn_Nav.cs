@@ -240,16 +240,16 @@ namespace ObriZa
                     {
                         switch (KlantRelatie.AantalPeriodes.Key)
                         {
-                            case 4:
+                            case (int)PeriodeTypes.KWARTAAL:
                                 //laatste periode + 3 maanden
                                 startPeriode = date.AddMonths(3);
                                 break;
-                            case 12:
+                            case (int)PeriodeTypes.MAND:
                                 // With 12 periods, a last period starting on 1 November gives a
                                 // derived start of 1 December.
                                 startPeriode = date.AddMonths(1);
                                 break;
-                            case 13:
+                            case (int)PeriodeTypes.PER_4WEKEN:
                                 //laatste periode + 1 periode
                                 startPeriode = date.AddDays(28d);
                                 break;

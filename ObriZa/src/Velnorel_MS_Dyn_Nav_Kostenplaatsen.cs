@@ -241,13 +241,13 @@ namespace ObriZa
                             // month, and for 13 periods it adds 28 days.
                             switch (KlantRelatie.AantalPeriodes.Key)
                             {
-                                case 4:
+                                case (int)PeriodeTypes.KWARTAAL:
                                     periodeStart = lastPeriodeEnd.AddMonths(3);
                                     break;
-                                case 12:
+                                case (int)PeriodeTypes.MAND:
                                     periodeStart = lastPeriodeEnd.AddMonths(1);
                                     break;
-                                case 13:
+                                case (int)PeriodeTypes.PER_4WEKEN:
                                     periodeStart = lastPeriodeEnd.AddDays(28);
                                     break;
                                 default:
