@@ -426,8 +426,7 @@ namespace ObriZa
                                 string strPeriode = reader[1].ToString();
                                 string strBedrijfsgrootboekkoppel = reader[2].ToString();
                                 string strOmschrijving = reader[3].ToString();
-                                string hvar = reader[4].ToString();
-                                string strBedragDebet = hvar.Trim(new char[4]
+                                string strBedragDebet = reader[4].ToString().Trim(new char[4]
                                 {
                                     '"',
                                     '$',
@@ -437,8 +436,7 @@ namespace ObriZa
                                 string hvar1;
                                 if (reader.FieldCount > 5)
                                 {
-                                    string hb = reader[5].ToString();
-                                    hvar1 = hb.Trim(new char[4]
+                                    hvar1 = reader[5].ToString().Trim(new char[4]
                                     {
                                         '"',
                                         '$',
@@ -455,8 +453,7 @@ namespace ObriZa
                                 if (reader[4].ToString().Contains('-'))
                                 {
                                     strBedragDebet = "0";
-                                    string hvar2 = reader[4].ToString();
-                                    strBedragCredit = hvar2.Trim(new char[4]
+                                    strBedragCredit = reader[4].ToString().Trim(new char[4]
                                     {
                                         '"',
                                         '$',
