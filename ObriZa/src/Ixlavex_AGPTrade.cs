@@ -215,15 +215,15 @@ namespace ObriZa
             // Voor elke kostenplaats de waarden ophalen
             FrmProgress pgs = new FrmProgress();
             pgs.Initialiseer(formulier, "Afdelingen", false, false, false);
-            double i1 = 0;
-            double i2 = kostenplaatsen.Count();
+            double teller = 0;
+            double aantal = kostenplaatsen.Count();
             double p;
             foreach (Kostenplaats item in kostenplaatsen)
             {
-                i1++;
-                // A count of zero departments means the loop never runs, so the division by i2
+                teller++;
+                // A count of zero departments means the loop never runs, so the division by aantal
                 // never sees zero.
-                p = i1 / i2;
+                p = teller / aantal;
                 pgs.ToonProgressie(p, string.Format("{0}%", (int)(p * 100)), item.Omschrijving);
                 selectstatement = String.Format(@"SELECT boekjaar, periode-nr, grootboek-nr, bedrag-db, bedrag-cr FROM _gm_grootboek_mutatie WHERE subsystem = ? AND afdeling = ? AND boekjaar >= {0} AND boekjaar <= {1} ", jaarstart, jaartm);
                 // The extra account numbers are split again on every pass of the loop; an empty
