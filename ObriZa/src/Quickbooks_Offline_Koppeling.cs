@@ -108,17 +108,17 @@ namespace ObriZa
         {
             // The account codes are kept in this file per client so that each description keeps
             // the same account number on every run.
-            string b10 = "QuickbooksOfflineCodes";
+            string bestandsnaam = "QuickbooksOfflineCodes";
             XmlSerializer xml1 = new XmlSerializer(typeof(List<QuickbooksOfflineItem>));
             List<QuickbooksOfflineItem> qboi = new List<QuickbooksOfflineItem>();
 
             // If the file is missing or cannot be read, the list starts empty and codes are handed
             // out again from 1.
-            if (System.IO.File.Exists(ValbeVel.DirectoryMgr.VolledigPadAdministratietabelKlantrelatie(b10, KlantRelatie)))
+            if (System.IO.File.Exists(ValbeVel.DirectoryMgr.VolledigPadAdministratietabelKlantrelatie(bestandsnaam, KlantRelatie)))
             {
                 try
                 {
-                    using (StreamReader sr = new StreamReader(ValbeVel.DirectoryMgr.VolledigPadAdministratietabelKlantrelatie(b10, KlantRelatie)))
+                    using (StreamReader sr = new StreamReader(ValbeVel.DirectoryMgr.VolledigPadAdministratietabelKlantrelatie(bestandsnaam, KlantRelatie)))
                     {
                         qboi = (List<QuickbooksOfflineItem>) xml1.Deserialize(sr);
                     }
@@ -256,7 +256,7 @@ namespace ObriZa
             if (!System.IO.Directory.Exists(System.IO.Path.Combine(ValbeVel.DirectoryMgr.VolledigPadDirectoryMetAdministratiebestanden(), KlantRelatie.Handelsnaam)))
                 System.IO.Directory.CreateDirectory(System.IO.Path.Combine(ValbeVel.DirectoryMgr.VolledigPadDirectoryMetAdministratiebestanden(), KlantRelatie.Handelsnaam));
 
-            using (StreamWriter sw = new StreamWriter(ValbeVel.DirectoryMgr.VolledigPadAdministratietabelKlantrelatie(b10, KlantRelatie)))
+            using (StreamWriter sw = new StreamWriter(ValbeVel.DirectoryMgr.VolledigPadAdministratietabelKlantrelatie(bestandsnaam, KlantRelatie)))
             {
                 xml1.Serialize(sw, qboi);
             }
