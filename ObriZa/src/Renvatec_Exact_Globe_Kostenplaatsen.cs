@@ -392,14 +392,14 @@ namespace ObriZa
                         // from the six text columns (account, description, cost centre, its
                         // description, cost unit, its description). The cost unit columns
                         // therefore reach the output only through these formats.
-                        string result = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningnummer, col1, col2, col3, col4, col5, col6);
-                        string result1 = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningomschrijving, col1, col2, col3, col4, col5, col6);
-                        string result2 = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakKostenplaatscode, col1, col2, col3, col4, col5, col6);
-                        string result3 = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakKostenplaatsomschrijving, col1, col2, col3, col4, col5, col6);
+                        string rekeningnummer = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningnummer, col1, col2, col3, col4, col5, col6);
+                        string rekeningomschrijving = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningomschrijving, col1, col2, col3, col4, col5, col6);
+                        string kostenplaatscode = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakKostenplaatscode, col1, col2, col3, col4, col5, col6);
+                        string kostenplaatsomschrijving = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakKostenplaatsomschrijving, col1, col2, col3, col4, col5, col6);
 
                         // Columns 6 and 7 of the query are Debet and Credit, already formatted as
                         // text by SQL.
-                        outTable.Rows.Add(new object[] { result, result1, result2, result3, rBalans[6].ToString().Trim(), rBalans[7].ToString().Trim() });
+                        outTable.Rows.Add(new object[] { rekeningnummer, rekeningomschrijving, kostenplaatscode, kostenplaatsomschrijving, rBalans[6].ToString().Trim(), rBalans[7].ToString().Trim() });
                     }
                 }
             }
