@@ -31,10 +31,10 @@ namespace ObriZa
                         // Administratie has the display form "name (DSN/company)" built by
                         // GetAdministraties, so the DSN sits between the last '(' and the last
                         // '/'. For example, "Bedrijf (DSN1/00100)" gives "DSN1".
-                        int i1 = Administratie.LastIndexOf('(');
-                        int i2 = Administratie.LastIndexOf('/');
-                        if (i1 != 0 && i2 > i1)
-                            formulier.JDEdwardsDSN = Administratie.Substring(i1 + 1, i2 - i1 - 1);
+                        int startPos = Administratie.LastIndexOf('(');
+                        int endPos = Administratie.LastIndexOf('/');
+                        if (startPos != 0 && endPos > startPos)
+                            formulier.JDEdwardsDSN = Administratie.Substring(startPos + 1, endPos - startPos - 1);
                     }
                 }
 
