@@ -239,22 +239,22 @@ namespace ObriZa
                 orderby g.Key.n
                 select new
                 {
-                    grootboekrekeningsaldo = g.Key.n,
+                    grootboekNr = g.Key.n,
                     saldo = g.Sum(x => x.Saldo)
                 };
 
             foreach (var saldiregel in saldi)
             {
-                String grootboeknr = saldiregel.grootboekrekeningsaldo;
+                String grootboeknr = saldiregel.grootboekNr;
                 // Description is looked up by ledger number; an account missing from the chart
                 // gets an empty description.
-                Rekening conversieitem = this.rekeningschema.Where(x => x.GrootboekNr == saldiregel.grootboekrekeningsaldo).FirstOrDefault();
+                Rekening conversieitem = this.rekeningschema.Where(x => x.GrootboekNr == saldiregel.grootboekNr).FirstOrDefault();
                 String omschrijving = conversieitem == null ? "" : conversieitem.Omschrijving;
                 // A positive balance goes to Debet; zero or negative goes to Credit as its
                 // absolute value, e.g. -150.25 gives Debet "0" and Credit "150.25".
-                String balanspost = saldiregel.saldo > 0 ? Convert.ToString(saldiregel.saldo) : "0";
-                String verliespost = saldiregel.saldo > 0 ? "0" : Convert.ToString(Math.Abs(saldiregel.saldo));
-                result.Rows.Add(new object[] { grootboeknr, omschrijving, balanspost, verliespost });
+                String debet = saldiregel.saldo > 0 ? Convert.ToString(saldiregel.saldo) : "0";
+                String credit = saldiregel.saldo > 0 ? "0" : Convert.ToString(Math.Abs(saldiregel.saldo));
+                result.Rows.Add(new object[] { grootboeknr, omschrijving, debet, credit });
             }
             return result;
         }
