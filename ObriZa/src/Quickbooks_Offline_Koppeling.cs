@@ -151,20 +151,20 @@ namespace ObriZa
                             if (i == jaartm && j > maandtm) break;
                             int jrMinus = i;
 
-                            // The second field of b1 is a month number: the month after
+                            // The second field of vanDatum is a month number: the month after
                             // StartPeriode. For months up to StartPeriode, the fiscal year began
                             // in the previous calendar year. Example: StartPeriode 3, year 2020,
                             // month 2 gives 2019-04-01 to 2020-02-29.
-                            int dag = KlantRelatie.StartPeriode + 1;
+                            int startMaand = KlantRelatie.StartPeriode + 1;
                             if (j <= KlantRelatie.StartPeriode)
                             {
                                 jrMinus--;
                             }
 
-                            var b1 = string.Format("{0}-{1:00}-{2:00}", jrMinus, dag, 1);
+                            var vanDatum = string.Format("{0}-{1:00}-{2:00}", jrMinus, startMaand, 1);
                             // DaysInMonth accepts only months 1 to 12, so j must stay in that
                             // range.
-                            var b2 = string.Format("{0}-{1:00}-{2:00}", i, j, DateTime.DaysInMonth(i, j));
+                            var totDatum = string.Format("{0}-{1:00}-{2:00}", i, j, DateTime.DaysInMonth(i, j));
 
                             string qbxmlEncoding = @"<?xml version=""1.0"" encoding=""utf-8""?>";
                             string qbxmlVersion = @"<?qbxml version=""13.0""?>";
@@ -185,7 +185,7 @@ namespace ObriZa
 
                             // The request template contains only the {0} and {1} placeholders, so
                             // string.Format fills in just the two dates.
-                            string request = string.Format(collectie, b1, b2);
+                            string request = string.Format(collectie, vanDatum, totDatum);
                             string response = oConn.ProcessRequest(sessie, request);
 
                             XmlSerializer xmlQuick = new XmlSerializer(typeof(QBXML));
