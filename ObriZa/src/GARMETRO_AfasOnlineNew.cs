@@ -233,11 +233,11 @@ namespace ObriZa {
                 periodefilter2 += string.Format("<Filter FilterId=\"Filter{0}\"><Field FieldId=\"Administratie\" OperatorType=\"1\">{1}</Field><Field FieldId=\"Rekeningnummer\" OperatorType=\"1\">{2}</Field><Field FieldId=\"Jaar\" OperatorType=\"2\">{3}</Field><Field FieldId=\"Jaar\" OperatorType=\"3\">{4}</Field></Filter>", ix, eersteadministratie, rekeningnummer.Trim(), jaartm - 2, jaartm);
             }
             periodefilter2 += "</Filters>";
-            double a = 0;
+            double aantalPaginas = 0;
             // Progress assumes 20 pages. With 1000 rows per page, more than 20000 transactions
             // push the fraction past 1.
             double totaalregels = 20;
-            double f = 0;
+            double fractie = 0;
             FrmProgress voortgang = new FrmProgress();
             voortgang.Initialiseer(this.formulier, "Voortgang", false, false, false);
             int skip = 0;
@@ -262,9 +262,9 @@ namespace ObriZa {
                 }
                 if (rekeningNodeList == null || rekeningNodeList.Count == 0)
                     break;
-                a++;
-                f = a/totaalregels;
-                voortgang.ToonProgressie(f,"","Mutaties");
+                aantalPaginas++;
+                fractie = aantalPaginas/totaalregels;
+                voortgang.ToonProgressie(fractie,"","Mutaties");
                 foreach (XmlNode xn in rekeningNodeList) {
                     mutaties.Add(new Mutatie {
                         Administratie = BepaalWaarde(xn, "Administratie", VeldType.Tekst),
