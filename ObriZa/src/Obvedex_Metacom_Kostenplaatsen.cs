@@ -240,11 +240,11 @@ namespace ObriZa
 
             try
             {
-                double x = 0;
-                double d = 3;
+                double stap = 0;
+                double aantalStappen = 3;
                 double procent = 0;
 
-                procent = x / d;
+                procent = stap / aantalStappen;
                 frm.ToonProgressie(procent, "", "Kostenplaatsen");
 
                 System.Xml.XmlElement antwoord = null;
@@ -288,8 +288,8 @@ namespace ObriZa
 
                     }
 
-                    x++;
-                    procent = x / d;
+                    stap++;
+                    procent = stap / aantalStappen;
                     frm.ToonProgressie(procent, "", "Saldi balans");
 
 
@@ -305,8 +305,8 @@ namespace ObriZa
                     }
 
 
-                    x++;
-                    procent = x / d;
+                    stap++;
+                    procent = stap / aantalStappen;
                     frm.ToonProgressie(procent, "", "Saldi kostenplaatsen");
 
                     filter = "kode = '" + AdministratieID + "' and jaar >= " + jaarstart + " and jaar <= " + jaartm + " and zknaam <> '' and rubriek <> '' and subniveau = '' and srt-zknaam <> ''";
