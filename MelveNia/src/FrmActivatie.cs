@@ -151,8 +151,8 @@ namespace MelveNia
             koppelLabelsAanPictureBoxes.Add(lblAnnuleren, pctbAnnuleren);
 
             PCSchermLayout.SchermInitialisatie(this, koppelLabelsAanPictureBoxes, true);
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbActiveren, MelveVik.Plaatjes.knopspaarsgroot.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAnnuleren, MelveVik.Plaatjes.knopspaarsgroot.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbActiveren, MelveVik.Plaatjes.knopspaarsgroot.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAnnuleren, MelveVik.Plaatjes.knopspaarsgroot.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             PCSchermLayout.TekenVelden(this);
             PCSchermLayout.TekenVelden(grpbProxy);

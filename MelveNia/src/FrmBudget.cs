@@ -69,9 +69,9 @@ namespace MelveNia
             knoppen.Add(lblBerekening, pctbBerekening);
             knoppen.Add(lblOpslaan, pctbOpslaan);
             PCSchermLayout.SchermInitialisatie(this, knoppen, true);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbScenarios, Plaatjes.UniversalButton.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbBerekening, Plaatjes.UniversalButton.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.UniversalButton.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbScenarios, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbBerekening, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
         }
 
         #region IFrmLanlerix

@@ -41,8 +41,8 @@ namespace MelveNia
             knoplabelpictures.Add(lblAnnuleren, pctbAnnuleren);
             PCSchermLayout.SchermInitialisatie(this, knoplabelpictures, true);
 
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbOpslaan, Plaatjes.BIconClick.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAnnuleren, Plaatjes.BIconClick.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbOpslaan, Plaatjes.BIconClick.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAnnuleren, Plaatjes.BIconClick.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             PCSchermLayout.TekenVelden(this);
             PCSchermLayout.TekenVelden(pnlPercentage);

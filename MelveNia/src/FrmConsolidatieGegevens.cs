@@ -425,9 +425,9 @@ namespace MelveNia
             PCSchermLayout.SchermInitialisatie(this, Knoppen, true);
 
             //Laad de images in de picturebox.
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbKopieMaken, Plaatjes.basic_mockup.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOvernemen, Plaatjes.basic_mockup.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbNieuw, Plaatjes.basic_mockup.ToString(),false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbKopieMaken, Plaatjes.basic_mockup.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOvernemen, Plaatjes.basic_mockup.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbNieuw, Plaatjes.basic_mockup.ToString(),false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             Dictionary<String, String> Images = new Dictionary<String, String>();
             Images.Add("Wijzigen", Plaatjes.wijzigen_op_ronde_bol.ToString());

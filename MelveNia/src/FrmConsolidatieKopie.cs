@@ -75,8 +75,8 @@ namespace MelveNia
 
             PCSchermLayout.SchermInitialisatie(this, buttons, true);
 
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAkkoord, Plaatjes.UniversalButton.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAnnuleren, Plaatjes.UniversalButton.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAkkoord, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAnnuleren, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             InitialiseerScherm();
         }

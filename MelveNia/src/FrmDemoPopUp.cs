@@ -165,7 +165,7 @@ namespace MelveNia
       lblPctb.Add(this.lblOK, this.pctbOK);
       PCSchermLayout.SchermInitialisatie(this, lblPctb, true);
       var assembly = GetType().Assembly;
-      PCSchermLayout.ToonPlaatjeInPicturebox(assembly, this.pctbOK, Plaatjes.pctbOKTekst.ToString(), false, -1);
+      PCSchermLayout.ToonPlaatjeInPicturebox(assembly, this.pctbOK, Plaatjes.pctbOKTekst.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
       InitialiseerScherm();
     }
 

@@ -146,9 +146,9 @@ namespace MelveNia
 
             PCSchermLayout.SchermInitialisatie(this, labelstoButtons, true);
 
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbReset, Plaatjes.knopannuleer.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.knopopslaan.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbAnnuleren, Plaatjes.knopopslaan.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbReset, Plaatjes.knopannuleer.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.knopopslaan.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbAnnuleren, Plaatjes.knopopslaan.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             // Must run before InitialiseerScherm, which dereferences the view model.
             if (datacontainerviewmodel == null)

@@ -44,8 +44,8 @@ namespace MelveNia {
 
             MelveVik.PCSchermLayout.SchermInitialisatie(this, dictLabelsPlaatjes, true);
 
-            MelveVik.PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbKeuzesOvernemen, MelveVik.Plaatjes.Knop_L_Roze.ToString(), false, -1);
-            MelveVik.PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbKopieerJournaalposten, MelveVik.Plaatjes.Knop_L_Roze.ToString(), false, -1);
+            MelveVik.PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbKeuzesOvernemen, MelveVik.Plaatjes.Knop_L_Roze.ToString(), false, MelveVik.PCSchermLayout.GEEN_SCHALINGWAARDE);
+            MelveVik.PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbKopieerJournaalposten, MelveVik.Plaatjes.Knop_L_Roze.ToString(), false, MelveVik.PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             pnlKader.BorderRadius = MelveVik.PCSchermLayout.CornerRadiusPanel;
 

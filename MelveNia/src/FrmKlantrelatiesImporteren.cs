@@ -93,7 +93,7 @@ namespace MelveNia
 
             PCSchermLayout.SchermInitialisatie(this, buttons, true);
 
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbImporteren, Plaatjes.UniversalButton.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbImporteren, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             InitialiseerScherm();
         }

@@ -704,9 +704,9 @@ namespace MelveNia {
 		/// </summary>
         private void ToonStatusRubricering() {
 			if (lsvRubricering.Items.Count == 0)
-				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRubricering, Plaatjes.Opgeslagen.ToString(), true, -1);
+				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRubricering, Plaatjes.Opgeslagen.ToString(), true, PCSchermLayout.GEEN_SCHALINGWAARDE);
 			else
-				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRubricering, Plaatjes.NietOpgeslagen.ToString(), true, -1);
+				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRubricering, Plaatjes.NietOpgeslagen.ToString(), true, PCSchermLayout.GEEN_SCHALINGWAARDE);
 		}
 
         /// <summary>
@@ -716,9 +716,9 @@ namespace MelveNia {
 			// Green only when the file holds rubricering and the difference is exactly 0. The -1
 			// from VerschilHoofdDataContainers counts as unbalanced.
 			if (Hoofdscherm.Bronbestand.BevatRubricering() && this.VerschilHoofdDataContainers == 0) {
-				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbBalansevenwicht, Plaatjes.Opgeslagen.ToString(), true, -1);
+				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbBalansevenwicht, Plaatjes.Opgeslagen.ToString(), true, PCSchermLayout.GEEN_SCHALINGWAARDE);
 			} else {
-				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbBalansevenwicht, Plaatjes.NietOpgeslagen.ToString(), true, -1);
+				PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbBalansevenwicht, Plaatjes.NietOpgeslagen.ToString(), true, PCSchermLayout.GEEN_SCHALINGWAARDE);
 			}
 		}
         #region Private Methods
@@ -952,12 +952,12 @@ namespace MelveNia {
 			labelPbox.Add(lblOpslaan, pctbOpslaan);
 
 			PCSchermLayout.SchermInitialisatie(this, labelPbox, true);
-			PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbKoppelingen, Plaatjes.Koppelen.ToString(), false, -1);
-			PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.Koppelen.ToString(), false, -1);
+			PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbKoppelingen, Plaatjes.Koppelen.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+			PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.Koppelen.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
 			PCSchermLayout.TekenVelden(spcMiddenTextbox.Panel1);
 			ZetStatusOpgeslagen(false);
-			PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpgeslagen, Plaatjes.Opgeslagen.ToString(), true, -1);
+			PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpgeslagen, Plaatjes.Opgeslagen.ToString(), true, PCSchermLayout.GEEN_SCHALINGWAARDE);
 			pnlKader.BorderRadius = PCSchermLayout.CornerRadiusPanel;
 			PCSchermLayout.TekenVelden(uctrlPeriodeSelectie);
 			PCSchermLayout.TekenVelden(pnlRubricering);

@@ -89,7 +89,7 @@ namespace MelveNia
             dicpb.Add(lblOpslaan, pctbOpslaan);
 
             PCSchermLayout.SchermInitialisatie(this, dicpb, true);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.afsluiten.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbOpslaan, Plaatjes.afsluiten.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             InitialiseerScherm();
 

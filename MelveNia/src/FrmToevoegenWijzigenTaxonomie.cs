@@ -46,10 +46,10 @@ namespace MelveNia {
             PCSchermLayout.SchermInitialisatie(this, dctLbltoPic, true);
             // Toon de deze plaatje in de picturebox bij het instellen.
 
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbInstellen, Plaatjes.tandwielen.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbExporteren, Plaatjes.tandwielen.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbOpslaan, Plaatjes.tandwielen.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbBijwerken, Plaatjes.tandwielen.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbInstellen, Plaatjes.tandwielen.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbExporteren, Plaatjes.tandwielen.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbOpslaan, Plaatjes.tandwielen.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, this.pctbBijwerken, Plaatjes.tandwielen.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             PCSchermLayout.TekenVelden(this);
 

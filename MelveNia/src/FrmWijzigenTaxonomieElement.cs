@@ -35,8 +35,8 @@ namespace MelveNia
             knoppen.Add(lblAkkoord, pctbAkkoord);
             knoppen.Add(lblAnnuleren, pctbAnnuleren);
             PCSchermLayout.SchermInitialisatie(this, knoppen, true);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbAkkoord, Plaatjes.UniversalButton.ToString(), false, -1);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbAnnuleren, Plaatjes.UniversalButton.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbAkkoord, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbAnnuleren, Plaatjes.UniversalButton.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
             pnlElement.Visible = !instellen;
         }
 

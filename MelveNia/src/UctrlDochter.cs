@@ -137,7 +137,7 @@ namespace MelveNia
             dicKnoppen.Add(lblToevoegen, pctbToevoegen);
             PCSchermLayout.SchermInitialisatie(null, dicKnoppen, true);
 
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbToevoegen, Plaatjes.OverLijn.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbToevoegen, Plaatjes.OverLijn.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             RegelNr = regelNr;
             UctrlType = uctrlType;

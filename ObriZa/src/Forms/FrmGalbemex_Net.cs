@@ -77,7 +77,7 @@ namespace ObriZa.Forms
             this.SetStyle(ControlStyles.ResizeRedraw, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             // Voor de picturebox met de refresh.
-            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, PCSchermLayout.GEEN_SCHALINGWAARDE);
 
             // Dit formulier heeft meteen na openen aandacht.
             // Aangezien dit het eerste is, kunnen we dit meteen doen.

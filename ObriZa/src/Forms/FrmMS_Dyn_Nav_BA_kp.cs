@@ -26,7 +26,7 @@ namespace ObriZa.Forms
             this.SetStyle(ControlStyles.DoubleBuffer, true);
             this.SetStyle(ControlStyles.ResizeRedraw, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, PCSchermLayout.GEEN_SCHALINGWAARDE);
             // Only the server URL label is linked to a control for text setup.
             PCSchermLayout.ZetTeksten(this, (ValidationProvider)null, KoppelLabelsAanControls());
             VulVeldenVoor();

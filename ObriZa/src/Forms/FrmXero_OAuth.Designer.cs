@@ -75,7 +75,7 @@ namespace ObriZa.Forms
             SetStyle(ControlStyles.ResizeRedraw, true);
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 
-            MelveVik.PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, -1);
+            MelveVik.PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbRefreshConnection, "Symbol_Refresh", true, MelveVik.PCSchermLayout.GEEN_SCHALINGWAARDE);
             MelveVik.PCSchermLayout.ZetTeksten(this, (Noogen.Validation.ValidationProvider)null, KoppelLabelsAanControls());
 
             butInloggen.Visible = true;

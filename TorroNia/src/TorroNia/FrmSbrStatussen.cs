@@ -258,7 +258,7 @@ namespace TorroNia
 
             PCSchermLayout.SchermInitialisatie(this, labelPicturebox, true);
             // --- de knoppen en labels op het scherm opmaak geven
-            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbVerversen, Plaatjes.verversen.ToString(), false, -1);
+            PCSchermLayout.ToonPlaatjeInPicturebox(GetType().Assembly, pctbVerversen, Plaatjes.verversen.ToString(), false, PCSchermLayout.GEEN_SCHALINGWAARDE);
             PCSchermLayout.TekenVelden(this);
 
             // Only clients that are not deleted, not part of a consolidation and marked for SBR

@@ -451,12 +451,12 @@ namespace TorroNia
             // accepted.
             if (frmSBRInvoer.ShowDialog() == DialogResult.OK)
             {
-                PCSchermLayout.ToonPlaatjeInPicturebox(null, pic, Plaatjes.Akkoord.ToString(), true, -1);
+                PCSchermLayout.ToonPlaatjeInPicturebox(null, pic, Plaatjes.Akkoord.ToString(), true, PCSchermLayout.GEEN_SCHALINGWAARDE);
                 Taxonomie.Controle["pctb" + ts.Id].Akkoord = true;
             }
             else
             {
-                PCSchermLayout.ToonPlaatjeInPicturebox(null, pic, Plaatjes.NietAkkoord.ToString(), true, -1);
+                PCSchermLayout.ToonPlaatjeInPicturebox(null, pic, Plaatjes.NietAkkoord.ToString(), true, PCSchermLayout.GEEN_SCHALINGWAARDE);
                 Taxonomie.Controle["pctb" + ts.Id].Akkoord = false;
             }
         }
