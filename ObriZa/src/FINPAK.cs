@@ -164,8 +164,7 @@ namespace ObriZa
         public override string Validate()
         {
             // No connection check is done for this package; success is always reported.
-            string result = null;
-            return result;
+            return null;
         }
 
         private void GetAdministraties()

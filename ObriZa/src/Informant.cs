@@ -154,8 +154,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string result = null;
-            return result;
+            return null;
         }
 
         private void GetAdministraties()

@@ -192,9 +192,7 @@ namespace ObriZa
         }
 
         public override string Validate() {
-            string result = null;
-
-            return result;
+            return null;
         }
 
         /// <summary>

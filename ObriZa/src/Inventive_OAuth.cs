@@ -194,8 +194,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string errKey = null;
-            return errKey;
+            return null;
         }
 
 

@@ -498,9 +498,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string retval = null;
-
-            return retval;
+            return null;
         }
 
         /// <summary>

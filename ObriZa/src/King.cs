@@ -196,8 +196,7 @@ namespace ObriZa
 		/// <returns>Mogelijke melding</returns>
 		public override string Validate()
 		{
-			string melding = null;
-			return melding;
+			return null;
 		}
 		
 		#region ODBC

@@ -190,8 +190,7 @@ namespace ObriZa
 
       public override string Validate()
       {
-         string error = null;
-         return error;
+         return null;
       }
       #endregion
 

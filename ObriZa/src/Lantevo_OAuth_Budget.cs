@@ -326,8 +326,7 @@ namespace ObriZa {
     /// </summary>
     /// <returns>Lege string: de data is valide</returns>
     public override string Validate() {
-      string result = null;
-      return result;
+      return null;
     }
     #endregion ---- Public methods ----
 

@@ -375,8 +375,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            String melding = null;
-            return melding;
+            return null;
         }
 
         /// <summary>

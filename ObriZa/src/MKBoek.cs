@@ -151,9 +151,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string result = null;
-
-            return result;
+            return null;
         }
 
 

@@ -542,8 +542,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string fout = null;
-            return fout;
+            return null;
         }
 
         private void GetAdministraties()

@@ -335,9 +335,7 @@ namespace ObriZa
         /// <returns></returns>
         public override string Validate()
         {
-            string foutmelding = null;
-
-            return foutmelding;
+            return null;
         }
 
         /// <summary>

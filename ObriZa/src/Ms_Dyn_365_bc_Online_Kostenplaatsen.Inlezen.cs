@@ -300,8 +300,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string result = null;
-            return result;
+            return null;
         }
         #region Private functies
         private void GetAdministraties()

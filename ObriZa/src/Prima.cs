@@ -190,8 +190,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string validateText = null;
-            return validateText;
+            return null;
         }
 
         /// <summary>

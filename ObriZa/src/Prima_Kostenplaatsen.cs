@@ -198,9 +198,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string retval = null;
-
-            return retval;
+            return null;
         }
 
 

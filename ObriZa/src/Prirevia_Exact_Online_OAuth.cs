@@ -600,8 +600,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string result = null;
-            return result;
+            return null;
         }
 
         #region Private functions

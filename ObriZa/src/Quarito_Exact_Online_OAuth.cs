@@ -1316,9 +1316,7 @@ namespace ObriZa
 
         public override String Validate()
         {
-            string melding = null;
-
-            return melding;
+            return null;
         }
 
         private void GetAdministraties()

@@ -291,9 +291,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string msg = null;
-
-            return msg;
+            return null;
         }
 
         private void GetAdministraties()

@@ -153,8 +153,7 @@ namespace ObriZa
 
 		public override string Validate()
 		{
-			string acc = null;
-			return acc;
+			return null;
 		}
 
 		private void GetAdministraties()

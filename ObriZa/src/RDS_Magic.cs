@@ -192,8 +192,7 @@ namespace ObriZa
         /// <returns>Een foutmelding indien er problemen zijn</returns>
         public override string Validate()
         {
-            string throwErrorMessage = null;
-            return throwErrorMessage;
+            return null;
         }
 
         /// <summary>

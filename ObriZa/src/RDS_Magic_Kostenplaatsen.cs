@@ -257,9 +257,7 @@ namespace ObriZa
         /// </summary>
         public override string Validate()
         {
-            string error = null;
-
-            return error;
+            return null;
         }
 
         /// <summary>

@@ -151,8 +151,7 @@ namespace ObriZa {
         }
 
         public override String Validate() {
-            String sMelding = null;
-            return sMelding;
+            return null;
         }
 
         /// <summary>

@@ -130,8 +130,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string validatieFout = null;
-            return validatieFout;
+            return null;
         }
 
         private void GetAdministraties()

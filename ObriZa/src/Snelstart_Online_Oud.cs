@@ -136,8 +136,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string melding = null;
-            return melding;
+            return null;
         }
 
         private void GetAdministraties()

@@ -401,8 +401,7 @@ namespace ObriZa
         public override string Validate()
         {
             // 18jul2014: initieel retourneren we geen waarschuwing meer omdat dit resulteerde in verwijderen batch ondanks andere melding
-            string msg = null;
-            return msg;
+            return null;
         }
         #region Private Methods
 

@@ -169,8 +169,7 @@ namespace ObriZa {
     /// Validatie is nog niet geimplementeerd
     /// </summary>
     public override string Validate() {
-      string errorKey = null;
-      return errorKey;
+      return null;
     }
 
     /// <summary>

@@ -267,9 +267,7 @@ namespace ObriZa
         public override string Validate()
         {
 
-            string oFout = null;
-
-            return oFout;
+            return null;
         }
 
         private void GetAdministraties()

@@ -263,9 +263,7 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string message = null;
-
-            return message;
+            return null;
         }
 
         #region API-related

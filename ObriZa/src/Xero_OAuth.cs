@@ -192,8 +192,7 @@ namespace ObriZa
         /// </summary>
         public override string Validate()
         {
-            string errMsg = null;
-            return errMsg;
+            return null;
         }
 
         private void GetAdministraties()

@@ -435,9 +435,7 @@ namespace ObriZa
         /// </summary>
         public override string Validate()
         {
-            string tekst = null;
-
-            return tekst;
+            return null;
         }
 
         private void GetAdministraties()

@@ -131,9 +131,7 @@ namespace ObriZa.Pakketkoppeling
 
         public override string Validate()
         {
-            string sValidation = null;
-
-            return sValidation;
+            return null;
         }
 
         private void GetAdministraties()

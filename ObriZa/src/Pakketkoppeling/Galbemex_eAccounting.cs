@@ -237,8 +237,7 @@ namespace ObriZa.Pakketkoppeling
         /// <returns></returns>
         public override string Validate()
         {
-            string resultaat = null;
-            return resultaat;
+            return null;
         }
 
         /// <summary>

@@ -144,9 +144,7 @@ namespace ObriZa.Pakketkoppeling
 
         public override string Validate()
         {
-            string fout = null;
-
-            return fout;
+            return null;
         }
 
         private void GetAdministraties()

@@ -257,9 +257,7 @@ namespace ObriZa.Pakketkoppeling
 
         public override string Validate()
         {
-            string msg = null;
-
-            return msg;
+            return null;
         }
 
         #endregion
