@@ -104,7 +104,7 @@ namespace ObriZa
         public override string FinancieelPakket { get { return "Unit4 Multivers Online (Nieuw)"; } }
 
         /// <summary>
-        /// ID to get the data in the correct emneklang
+        /// ID to get the data in the correct language
         /// </summary>
         public override string PakketID { get { return "Unit4_Multivers_Api"; } }
 
