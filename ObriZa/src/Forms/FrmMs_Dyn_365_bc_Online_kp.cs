@@ -40,10 +40,10 @@ namespace ObriZa.Forms
 
         private Dictionary<Label, Control> KoppelLabelsAanControls()
         {
-            Dictionary<Label, Control> K_dict_LabelControl = new Dictionary<Label, Control>();
+            Dictionary<Label, Control> dictLabelControl = new Dictionary<Label, Control>();
 
 
-            return K_dict_LabelControl;
+            return dictLabelControl;
         }
 
         private string Dynamics365LoginUrl = "https://login.microsoftonline.com";
@@ -172,7 +172,7 @@ namespace ObriZa.Forms
         /// </summary>
         public bool ControleerAccessToken()
         {
-            var K_isOk = false;
+            var isOk = false;
 
             // The client is only created here, so Bepaal_AccessToken must call this method before
             // it uses Client.
@@ -187,23 +187,23 @@ namespace ObriZa.Forms
                 return false;
 
             // Controle of de access token nog geldig is, gebruik UTCNow omdat de AccessTokenExpirationUtc ook UTC is
-            K_isOk = true;
+            isOk = true;
             // Refreshes once less than one minute of validity is left, so a token is never handed
             // out just before it lapses. Example: expiry 10:00:30 UTC and now 10:00:00 UTC gives
             // 0.5, which is below 1. An already expired token gives a negative value.
             if (Authorizationstate.AccessTokenExpirationUtc.Value.Subtract(DateTime.UtcNow).TotalMinutes < 1)
             {
-                K_isOk = false;
+                isOk = false;
                 try
                 {
                     // Any failure, thrown or returned, counts as not valid, and the boxes below
                     // are then cleared.
-                    K_isOk = Client.RefreshAuthorization(Authorizationstate);
+                    isOk = Client.RefreshAuthorization(Authorizationstate);
                 }
                 catch { }
             }
 
-            if (K_isOk)
+            if (isOk)
             {
                 txtAccessToken.Text = Authorizationstate.AccessToken;
                 txtRefreshToken.Text = Authorizationstate.RefreshToken;
@@ -216,7 +216,7 @@ namespace ObriZa.Forms
                 txtAccessTokenExpire.Text = "";
             }
 
-            return K_isOk;
+            return isOk;
         }
 
         private void pctbRefreshConnection_Click(object sender, EventArgs e)
@@ -277,13 +277,13 @@ namespace ObriZa.Forms
 
             if (!string.IsNullOrEmpty(txtAccessTokenExpire.Text))
             {
-                DateTime K_dte;
+                DateTime dte;
                 // The text comes from AccessTokenExpirationUtc.ToString(), and both directions use
                 // the current culture. Text that cannot be parsed leaves the expiry null, which
                 // forces a new login.
-                if (DateTime.TryParse(txtAccessTokenExpire.Text, out K_dte))
+                if (DateTime.TryParse(txtAccessTokenExpire.Text, out dte))
                 {
-                    Authorizationstate.AccessTokenExpirationUtc = K_dte;
+                    Authorizationstate.AccessTokenExpirationUtc = dte;
                 }
             }
         }
