@@ -175,8 +175,8 @@ namespace ObriZa.Pakketkoppeling
 
         public override DataTable Inlezen(int periode, int jaar)
         {
-            DataTable ETi = new DataTable();
-            ETi.Columns.AddRange(new DataColumn[]
+            DataTable resultaat = new DataTable();
+            resultaat.Columns.AddRange(new DataColumn[]
             {
                 new DataColumn("GrootboekNr", typeof(string)),
                 new DataColumn("Omschrijving", typeof(string)),
@@ -249,10 +249,10 @@ namespace ObriZa.Pakketkoppeling
                 string debet = saldo > 0 ? saldo.ToString() : "0";
                 string credit = saldo > 0 ? "0" : Math.Abs(saldo).ToString();
 
-                ETi.Rows.Add(new object[] { rekeningnummerRWA, rekeningomschrijvingRWA, kostenplaatscodeRWA, kostenplaatsomschrijvingRWA, debet, credit, rgscode });
+                resultaat.Rows.Add(new object[] { rekeningnummerRWA, rekeningomschrijvingRWA, kostenplaatscodeRWA, kostenplaatsomschrijvingRWA, debet, credit, rgscode });
             }
 
-            return ETi;
+            return resultaat;
         }
 
         public override string Validate()
