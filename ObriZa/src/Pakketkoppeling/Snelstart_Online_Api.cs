@@ -104,17 +104,17 @@ namespace ObriZa.Pakketkoppeling
 
             // The server groups mutations per account and sums Saldo, so each row is one account's
             // total from the fiscal-year start through the period end.
-            List<GrootboekSaldo> mutatiesOpTemp = formulier.ReadData<GrootboekSaldo>("grootboekmutaties", false, filter, groupby);
-            if (mutatiesOpTemp != null)
+            List<GrootboekSaldo> grootboekSaldi = formulier.ReadData<GrootboekSaldo>("grootboekmutaties", false, filter, groupby);
+            if (grootboekSaldi != null)
             {
-                foreach (var mutatieOpTemp in mutatiesOpTemp)
+                foreach (var grootboekSaldo in grootboekSaldi)
                 {
                     string nr = "";
                     string omschrijving = "";
                     string cf_rgs_32 = "";
-                    if (Grootboeken != null && mutatieOpTemp.key.grootboek != null)
+                    if (Grootboeken != null && grootboekSaldo.key.grootboek != null)
                     {
-                        Grootboek grootboek = Grootboeken.FirstOrDefault(x => x.id == mutatieOpTemp.key.grootboek.id);
+                        Grootboek grootboek = Grootboeken.FirstOrDefault(x => x.id == grootboekSaldo.key.grootboek.id);
                         if (grootboek != null)
                         {
                             nr = grootboek.nummer;
@@ -131,10 +131,10 @@ namespace ObriZa.Pakketkoppeling
                     // Totals for accounts missing from the loaded list are dropped, as are all
                     // rows when the list is null.
                     if (string.IsNullOrEmpty(nr)) continue;
-                    string debet = mutatieOpTemp.saldo > 0 ? mutatieOpTemp.saldo.ToString() : "0";
+                    string debet = grootboekSaldo.saldo > 0 ? grootboekSaldo.saldo.ToString() : "0";
                     // Zero and negative balances go to Credit as an absolute value, so a zero
                     // balance gives "0" in both columns.
-                    string credit = mutatieOpTemp.saldo > 0 ? "0" : Math.Abs(mutatieOpTemp.saldo).ToString();
+                    string credit = grootboekSaldo.saldo > 0 ? "0" : Math.Abs(grootboekSaldo.saldo).ToString();
                     resultaat.Rows.Add(nr, omschrijving, debet, credit, cf_rgs_32);
                 }
             }
