@@ -317,7 +317,7 @@ namespace ObriZa.Forms
                 string authorizationRequest = String.Format(@"{0}?client_id={1}&redirect_uri={2}&scope={3}&response_type=code", AuthorizationUrl, ClientId, Redirect, Scope);
 
                 string redirectURI = "";
-                using (var helloProcess = new Process()
+                using (var loginProcess = new Process()
                 {
                     StartInfo =
                     {
@@ -328,13 +328,13 @@ namespace ObriZa.Forms
                     }
                 })
                 {
-                    helloProcess.Start();
+                    loginProcess.Start();
 
-                    using (StreamReader processStandardOutput = helloProcess.StandardOutput)
+                    using (StreamReader processStandardOutput = loginProcess.StandardOutput)
                     {
                         redirectURI = processStandardOutput.ReadLine();
                     }
-                    helloProcess.WaitForExit();
+                    loginProcess.WaitForExit();
                 }
 
                 if (!string.IsNullOrEmpty(redirectURI))
