@@ -116,7 +116,7 @@ namespace ObriZa.Forms
                     Redirect,
                     Scope,
                     "nvt");
-                string strAntwoordAssoUrl = "";
+                string strAntwoordUrl = "";
 
                 using (var proc = new Process())
                 {
@@ -133,7 +133,7 @@ namespace ObriZa.Forms
                     // output, and the check below covers that.
                     using (var reader = proc.StandardOutput)
                     {
-                        strAntwoordAssoUrl = reader.ReadLine();
+                        strAntwoordUrl = reader.ReadLine();
                     }
                     proc.WaitForExit();
                 }
@@ -145,11 +145,11 @@ namespace ObriZa.Forms
                     Callback = new Uri(Redirect)
                 };
 
-                if (!String.IsNullOrEmpty(strAntwoordAssoUrl))
+                if (!String.IsNullOrEmpty(strAntwoordUrl))
                 {
                     try
                     {
-                        Client.ProcessUserAuthorization(new Uri(strAntwoordAssoUrl), Authorizationstate);
+                        Client.ProcessUserAuthorization(new Uri(strAntwoordUrl), Authorizationstate);
                     }
                     catch (Exception oException)
                     {
