@@ -317,14 +317,14 @@ namespace ObriZa.Pakketkoppeling
                     // to cost centres for that account this year up to the period, so the general
                     // row plus its cost-centre rows add up to the balance; e.g. balance 1000 with
                     // 300 and 200 on cost centres gives a general row of 500 debit.
-                    decimal kostenplaatspost = accountbalance.Balance  - SaldiPerGrootboekKostenplaats.Where(x => x.GrootboekNr == accountbalance.AccountNumber).Sum(x => x.Saldo);
+                    decimal algemeenSaldo = accountbalance.Balance  - SaldiPerGrootboekKostenplaats.Where(x => x.GrootboekNr == accountbalance.AccountNumber).Sum(x => x.Saldo);
                         //Toevoegen aan resultaatset
                         table.Rows.Add(accountbalance.AccountNumber, //GrootboekNr]
                             accountbalance.AccountName, //Omschrijving]
                             "", //Kostenplaatscode]
                             "", //Kostenplaatsomschrijving]
-                            kostenplaatspost > 0 ? kostenplaatspost.ToString() : "0.00", //Debet]
-                            kostenplaatspost < 0 ? (kostenplaatspost * -1).ToString() : "0.00", //Credit]
+                            algemeenSaldo > 0 ? algemeenSaldo.ToString() : "0.00", //Debet]
+                            algemeenSaldo < 0 ? (algemeenSaldo * -1).ToString() : "0.00", //Credit]
                             rgscode); //RGSCode]
                 }
                 
