@@ -151,13 +151,13 @@ namespace MireRen
 
             #region Tijdelijk bestand inlezen en omzetten in dt
 
-            String boekstuknummerWaarde = string.Empty;
+            String grootboekNrWaarde = string.Empty;
             String omschrijvingWaarde = string.Empty;
-            String relatienummerWaarde = string.Empty;
-            String volgnummerWaarde = string.Empty;
+            String kostenplaatscodeWaarde = string.Empty;
+            String kostenplaatsomschrijvingWaarde = string.Empty;
             // Integer-numbered lines alternate. The first of each pair sets the ledger number and
             // description, the second sets the cost-centre code and its description.
-            bool reg2 = true;
+            bool isEersteRegel = true;
 
             using (StreamReader sr = new StreamReader(bestandsnaam, System.Text.Encoding.GetEncoding(1252)))
             {
@@ -203,17 +203,17 @@ namespace MireRen
                     //controle voor kostenplaats (1..n)
                     if (nummer.Length > 0 && Int32.TryParse(nummer, out nummerWaarde))
                     {
-                        if (reg2)
+                        if (isEersteRegel)
                         {
-                            boekstuknummerWaarde = nummer;
+                            grootboekNrWaarde = nummer;
                             omschrijvingWaarde = omschrijving;
-                            reg2 = false;
+                            isEersteRegel = false;
                         }
                         else
                         {
-                            relatienummerWaarde = nummer;
-                            volgnummerWaarde = omschrijving;
-                            reg2 = true;
+                            kostenplaatscodeWaarde = nummer;
+                            kostenplaatsomschrijvingWaarde = omschrijving;
+                            isEersteRegel = true;
                         }
                     }
 
@@ -225,10 +225,10 @@ namespace MireRen
                         if (periodeSaldo.Contains("-"))
                         {
                             dt.Rows.Add(new object[]{
-                                boekstuknummerWaarde,
+                                grootboekNrWaarde,
                                 omschrijvingWaarde,
-                                relatienummerWaarde,
-                                volgnummerWaarde,
+                                kostenplaatscodeWaarde,
+                                kostenplaatsomschrijvingWaarde,
                                 "0",
                                 periodeSaldo.Replace("-", "").Trim()
                             });
@@ -236,10 +236,10 @@ namespace MireRen
                         else
                         {
                             dt.Rows.Add(new object[]{
-                                boekstuknummerWaarde,
+                                grootboekNrWaarde,
                                 omschrijvingWaarde,
-                                relatienummerWaarde,
-                                volgnummerWaarde,
+                                kostenplaatscodeWaarde,
+                                kostenplaatsomschrijvingWaarde,
                                 periodeSaldo,
                                 "0"
                             });
