@@ -122,13 +122,13 @@ namespace MireRen
 
 
 			StringBuilder sb = new StringBuilder();
-			string noggetjeTotHetEnd = string.Empty;
+			string nieuweRegel = string.Empty;
 			
 			string[] rijen = File.ReadAllLines( volledigPadTijdelijkBestand, Encoding.GetEncoding( 1252 ) );
 			foreach (string s in rijen)
 			{
 				int j = 0;
-				noggetjeTotHetEnd = string.Empty;
+				nieuweRegel = string.Empty;
 				System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
 				// Tabs inside quoted cells would shift the columns. Splitting on the quote
 				// character puts quoted text at the odd positions, and only there are tabs
@@ -152,14 +152,14 @@ namespace MireRen
 					// export layout.
 					string kolomDebet = xlsSplitted[13];
 					string kolomCredit = xlsSplitted[14];
-					noggetjeTotHetEnd = string.Format("{1}{0}{2}{0}{3}{0}{4}", 
+					nieuweRegel = string.Format("{1}{0}{2}{0}{3}{0}{4}", 
 					                                  KOLOM_SCHEIDER, 
 					                                  kolomRek, 
 					                                  kolomOmschr, 
 					                                  kolomDebet, 
 					                                  kolomCredit );
 				}	
-				sb.AppendLine( noggetjeTotHetEnd.Trim() );
+				sb.AppendLine( nieuweRegel.Trim() );
 			}
 			File.WriteAllText( volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding( 1252 ) );
 		}
