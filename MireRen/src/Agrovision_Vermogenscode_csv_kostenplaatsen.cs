@@ -59,8 +59,8 @@ namespace MireRen
             {
                 // Splits only on ,", so quoted fields become separate entries while unquoted
                 // numbers stay joined to their neighbours; the field indexes below depend on this.
-                String[] splitStingo = Regex.Split(regels[i], Regex.Escape(",\""));
-                string[] velden = CleanUp(splitStingo);
+                String[] ruweVelden = Regex.Split(regels[i], Regex.Escape(",\""));
+                string[] velden = CleanUp(ruweVelden);
 
                 int dummy;
 
