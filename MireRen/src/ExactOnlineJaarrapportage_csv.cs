@@ -74,12 +74,12 @@ namespace MireRen
             string[] geconverteerdeRegels = File.ReadAllLines(volledigpadTeConvBestand);
 
             string[] kolom;
-            string gereageerdeRegel;
+            string nieuweRegel;
             StringBuilder sb = new StringBuilder();
             foreach (string actueleRegel in geconverteerdeRegels)
             {
 
-                gereageerdeRegel = string.Empty;
+                nieuweRegel = string.Empty;
 
                 // The split is on a closing quote followed by a comma, so a comma inside a quoted
                 // field does not separate it. For example "1000","Kas, klein",5 splits into "1000
@@ -99,14 +99,14 @@ namespace MireRen
                         // A quoted value holding a semicolon keeps its quotes so it stays one column.
                         if (waarde.Contains(KOLOM_SCHEIDER))
                             waarde = "\"" + waarde.Replace("\"", "\"\"") + "\"";
-                        gereageerdeRegel += kolomTrim.Substring(0, quotePositie).Replace(",", KOLOM_SCHEIDER) + waarde + KOLOM_SCHEIDER;
+                        nieuweRegel += kolomTrim.Substring(0, quotePositie).Replace(",", KOLOM_SCHEIDER) + waarde + KOLOM_SCHEIDER;
                     }
                     else
                     {
-                        gereageerdeRegel += kolomTrim.Replace(",", KOLOM_SCHEIDER);
+                        nieuweRegel += kolomTrim.Replace(",", KOLOM_SCHEIDER);
                     }
                 }
-                sb.AppendLine(gereageerdeRegel);
+                sb.AppendLine(nieuweRegel);
 
             }
             File.WriteAllText(volledigPadTijdelijkBestand, sb.ToString(), Encoding.GetEncoding(1252));
