@@ -82,12 +82,12 @@ namespace MireRen {
         private void Converteer ( string volledigpadTeConvBestand,
           string volledigPadTijdelijkBestand) {
 
-            string arrailenTeConv = File.ReadAllText( volledigpadTeConvBestand, Encoding.GetEncoding( 1252 ) );
+            string inhoud = File.ReadAllText( volledigpadTeConvBestand, Encoding.GetEncoding( 1252 ) );
             // Each CR is replaced with CRLF so the text driver sees separate lines. A file already
             // using CRLF ends up with CR CR LF.
-            arrailenTeConv = arrailenTeConv.Replace( "\r", "\r\n" );
+            inhoud = inhoud.Replace( "\r", "\r\n" );
 
-            File.WriteAllText( volledigPadTijdelijkBestand, arrailenTeConv, Encoding.GetEncoding( 1252 ) );
+            File.WriteAllText( volledigPadTijdelijkBestand, inhoud, Encoding.GetEncoding( 1252 ) );
         }
 
         public override void ConverteerExportBestand ( string volledigPadExportbestand,
