@@ -166,17 +166,17 @@ namespace MireRen
                         // Quotes and currency signs are trimmed from both ends; a minus sign is
                         // kept, so a negative amount keeps its sign.
                         var debetDezeReeks = reader.FieldCount > 5 ? reader[5].ToString().Trim('\"', '$', '€').Trim() : "";
-                        var debetEindeReeks = reader.FieldCount > 6 ? reader[6].ToString().Trim('\"', '$', '€').Trim() : "";
-                        var creditDezeReeks = reader.FieldCount > 7 ? reader[7].ToString().Trim('\"', '$', '€').Trim() : "";
+                        var creditDezeReeks = reader.FieldCount > 6 ? reader[6].ToString().Trim('\"', '$', '€').Trim() : "";
+                        var debetEindeReeks = reader.FieldCount > 7 ? reader[7].ToString().Trim('\"', '$', '€').Trim() : "";
                         var creditEindeReeks = reader.FieldCount > 8 ? reader[8].ToString().Trim('\"', '$', '€').Trim() : "";
                         // By default columns 7 and 8 are used; the columns 5 and 6 pair is used
                         // instead as soon as either of them is non-empty.
-                        var debet = creditDezeReeks;
+                        var debet = debetEindeReeks;
                         var credit = creditEindeReeks;
-                        if ((!String.IsNullOrEmpty(debetDezeReeks)) || (!String.IsNullOrEmpty(debetEindeReeks)))
+                        if ((!String.IsNullOrEmpty(debetDezeReeks)) || (!String.IsNullOrEmpty(creditDezeReeks)))
                         {
                             debet = debetDezeReeks;
-                            credit = debetEindeReeks;
+                            credit = creditDezeReeks;
                         }
 
                         int test = 0;
