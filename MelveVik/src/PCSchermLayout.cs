@@ -730,24 +730,24 @@ namespace MelveVik
 			}
 
 			Color tekstkleur = Color.Black;
-			Color achtergrondbrush = Color.WhiteSmoke;
+			Color achtergrondkleur = Color.WhiteSmoke;
 
 			if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 			{
 				tekstkleur = Color.White;
-				achtergrondbrush = ColorTranslator.FromHtml("#26A8E1");
+				achtergrondkleur = ColorTranslator.FromHtml("#26A8E1");
 			}
 			// The edit part always uses the unselected colours, even when it has focus.
 			if ((e.State & DrawItemState.ComboBoxEdit) == DrawItemState.ComboBoxEdit)
 			{
 				tekstkleur = Color.Black;
-				achtergrondbrush = Color.WhiteSmoke;
+				achtergrondkleur = Color.WhiteSmoke;
 			}
 
 			if (!cmb.Enabled)
-				achtergrondbrush = Color.Gainsboro;
+				achtergrondkleur = Color.Gainsboro;
 
-			e.Graphics.FillRectangle(new SolidBrush(achtergrondbrush), e.Bounds);
+			e.Graphics.FillRectangle(new SolidBrush(achtergrondkleur), e.Bounds);
 			TextRenderer.DrawText(e.Graphics, tekst, cmb.Font, e.Bounds.Location, tekstkleur, TextFormatFlags.NoPrefix);
 		}
 		/// <summary>
@@ -1331,11 +1331,11 @@ namespace MelveVik
 
 				//Bepaal nieuwe grootte
 
-				Size grbestand = BerekenNieuweAfmetingenPlaatje(bestaand.Width, bestaand.Height, pb.Width, pb.Height, verhoudingBewaren, eigenSchaling);
+				Size nieuweGrootte = BerekenNieuweAfmetingenPlaatje(bestaand.Width, bestaand.Height, pb.Width, pb.Height, verhoudingBewaren, eigenSchaling);
 
 				//Bepaal nieuwe afbeelding
 
-				Bitmap nieuweafbeelding = new Bitmap(bestaand, grbestand.Width, grbestand.Height);
+				Bitmap nieuweafbeelding = new Bitmap(bestaand, nieuweGrootte.Width, nieuweGrootte.Height);
 
 				//Apply the change
 
