@@ -92,25 +92,25 @@ namespace MireRen
 
                 // Each line is split on ,", then CleanUp strips the remaining quotes and trims
                 // every part.
-                string[] foutZin = CleanUp(System.Text.RegularExpressions.Regex.Split(lines[i], System.Text.RegularExpressions.Regex.Escape(",\"")));
+                string[] velden = CleanUp(System.Text.RegularExpressions.Regex.Split(lines[i], System.Text.RegularExpressions.Regex.Escape(",\"")));
                 int controlVar = 0;
                 // Wanneer de eerste kolom overeenkomt met een aantal velden dan ken ik de posities van debet en credit in.
-                if (IsAmountPositionColumn(foutZin))
+                if (IsAmountPositionColumn(velden))
                 {
-                    amountCountPositieDebet = GetAmountPosition(foutZin, AmountType.Debet);
-                    amountCountPositieCredit = GetAmountPosition(foutZin, AmountType.Credit);
+                    amountCountPositieDebet = GetAmountPosition(velden, AmountType.Debet);
+                    amountCountPositieCredit = GetAmountPosition(velden, AmountType.Credit);
                 }
                 //Parse nu de juiste velden met de positie van de amounts.
-                else if (foutZin.Length > 2 && Int32.TryParse(foutZin[2], out controlVar) && !IsAmountPositionColumn(foutZin))
+                else if (velden.Length > 2 && Int32.TryParse(velden[2], out controlVar) && !IsAmountPositionColumn(velden))
                 {
                     //        0      1       2       3       4                 5                 6                   7
                     //Number,Description,Debit,Credit,"Begin Adjustments",EndingBalance "Year-End W/P Ref (specific to adjustments)"
                     //Number,Description,Debit,Credit,Begin,Adjustments,EndingBalance,"Year-End W/P Ref (specific to adjustments)"
 
-                    if (foutZin.Length > amountCountPositieCredit + 1)
+                    if (velden.Length > amountCountPositieCredit + 1)
                     {
-                        nr = foutZin[2];
-                        omsch = foutZin[3];
+                        nr = velden[2];
+                        omsch = velden[3];
 
                         // Without a title line both positions are 0, and rows are written with
                         // empty debit and credit.
@@ -121,9 +121,9 @@ namespace MireRen
                             // credit position only.
                             for (int j = amountCountPositieDebet; j < amountCountPositieCredit; j++)
                             {
-                                debet += foutZin[j];
+                                debet += velden[j];
                             }
-                            credit = foutZin[amountCountPositieCredit];
+                            credit = velden[amountCountPositieCredit];
                         }
                         // The description is quoted, so a ';' in it does not start a new column.
                         sb.AppendLine(nr + ";\"" + omsch + "\";" + debet + ";" + credit + ";");
