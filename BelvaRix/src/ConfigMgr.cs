@@ -409,12 +409,12 @@ namespace BelvaRix
             {
                 Pen result = null;
                 string rgb = ConfigurationManager.AppSettings["RgbKleurOmrandingTekstbox"];
-                string diktegeel = ConfigurationManager.AppSettings["PendikteOmrandingTekstbox"];
+                string pendikte = ConfigurationManager.AppSettings["PendikteOmrandingTekstbox"];
                 // There are no fallbacks here. A missing setting, fewer than three comma parts, or
                 // a missing pen width throws. The background and foreground colours below instead
                 // return an empty Color.
                 string[] splitted = rgb.Split(new char[] { ',' });
-                result = new Pen(Color.FromArgb(splitted[0].ParseTo<int>(), splitted[1].ParseTo<int>(), splitted[2].ParseTo<int>()), diktegeel.ParseTo<int>());
+                result = new Pen(Color.FromArgb(splitted[0].ParseTo<int>(), splitted[1].ParseTo<int>(), splitted[2].ParseTo<int>()), pendikte.ParseTo<int>());
                 return result;
             }
         }
