@@ -1325,9 +1325,9 @@ namespace ValbeVel
             // this client. Otherwise it returns the result of the copy.
             if (!string.IsNullOrEmpty(volledigPadAnderBestand) && DataUtilities.BestaatBronbestand(this.Klantrelatie, volledigPadAnderBestand))
             {
-                Bronbestand brbnnn = new Bronbestand(volledigPadAnderBestand);
-                brbnnn.Inlezen();
-                return JournaalpostenOvernemen(brbnnn);
+                Bronbestand anderBestand = new Bronbestand(volledigPadAnderBestand);
+                anderBestand.Inlezen();
+                return JournaalpostenOvernemen(anderBestand);
             }
             else
             {
@@ -1339,14 +1339,14 @@ namespace ValbeVel
         {
             if (!string.IsNullOrEmpty(volledigPadAnderBestand) && DataUtilities.BestaatBronbestand(this.Klantrelatie, volledigPadAnderBestand))
             {
-                Bronbestand brbnnn = new Bronbestand(volledigPadAnderBestand);
-                brbnnn.Inlezen();
-                Dictionary<string, DataContainer> jpvnader = new Dictionary<string, DataContainer>();
-                List<Journaalpostgegeven> jouwjpg = new List<Journaalpostgegeven>();
+                Bronbestand anderBestand = new Bronbestand(volledigPadAnderBestand);
+                anderBestand.Inlezen();
+                Dictionary<string, DataContainer> andereJournaalposten = new Dictionary<string, DataContainer>();
+                List<Journaalpostgegeven> andereJournaalpostgegevens = new List<Journaalpostgegeven>();
                 // The other file's sort orders and remarks are copied onto this file's year and
                 // month, matched by container Id.
-                brbnnn.VulLijstMetDataContainersMetJournalisering(jpvnader, jouwjpg);
-                foreach (Journaalpostgegeven item in jouwjpg)
+                anderBestand.VulLijstMetDataContainersMetJournalisering(andereJournaalposten, andereJournaalpostgegevens);
+                foreach (Journaalpostgegeven item in andereJournaalpostgegevens)
                 {
                     journaalpostgevens.Add(new Journaalpostgegeven()
                     {
