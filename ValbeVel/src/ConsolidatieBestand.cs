@@ -979,7 +979,7 @@ namespace ValbeVel
             string query = "DELETE consolidatieeliminaties WHERE consolidatie_consolidatieid = {0} AND scenario = {1} AND periode_periodeid = {2}";
             SbContext.Database.ExecuteSqlCommand(query, this.ConsolidatieSql.ConsolidatieId, (int)engeScenario, periodesql.PeriodeId);
 
-            var mapje = this.EliminatieContainersAlsPlatteLijst.Where(x => x.Value.VolledigeEliminatie.Any(y => y.Value)).ToDictionary(x => x.Key, y => y.Value);
+            var volledigeEliminaties = this.EliminatieContainersAlsPlatteLijst.Where(x => x.Value.VolledigeEliminatie.Any(y => y.Value)).ToDictionary(x => x.Key, y => y.Value);
             foreach (var dochtersql in this.SbContext.Db_Dochters.Where(x => x.Consolidatie.ConsolidatieId == this.ConsolidatieSql.ConsolidatieId).Include("Administratie").Include("Administratie.Moederbedrijf").ToList())
             {
                 Administratie adminsql = dochtersql.Administratie;
@@ -1000,7 +1000,7 @@ namespace ValbeVel
                 }
                 // Ids stored earlier but no longer fully eliminated are kept while this subsidiary
                 // still has a non-zero amount there.
-                List<string> teVerwijderenidlijst = eliminatieidlijst.Except(mapje.Keys).ToList();
+                List<string> teVerwijderenidlijst = eliminatieidlijst.Except(volledigeEliminaties.Keys).ToList();
 
                 foreach (var teBehoudenId in teVerwijderenidlijst)
                 {
@@ -1010,17 +1010,17 @@ namespace ValbeVel
                         eliminatieidlijst.Remove(teBehoudenId);
                     }
                 }
-                foreach (var pepe in mapje.Where(x => x.Value.DochterBedrag.ContainsKey(dochtersql.Administratie.Handelsnaam)).ToList())
+                foreach (var eliminatie in volledigeEliminaties.Where(x => x.Value.DochterBedrag.ContainsKey(dochtersql.Administratie.Handelsnaam)).ToList())
                 {
                     // A container with an amount for this subsidiary that is not flagged for it is
                     // removed from the list. A flagged one is added.
-                    if (pepe.Value.DochterBedrag.ContainsKey(dochtersql.Administratie.Handelsnaam) && !pepe.Value.VolledigeEliminatie.ContainsKey(dochtersql.Administratie.Handelsnaam) && pepe.Value.DochterBedrag[dochtersql.Administratie.Handelsnaam] != 0)
+                    if (eliminatie.Value.DochterBedrag.ContainsKey(dochtersql.Administratie.Handelsnaam) && !eliminatie.Value.VolledigeEliminatie.ContainsKey(dochtersql.Administratie.Handelsnaam) && eliminatie.Value.DochterBedrag[dochtersql.Administratie.Handelsnaam] != 0)
                     {
-                        eliminatieidlijst.Remove(pepe.Value.Id);
+                        eliminatieidlijst.Remove(eliminatie.Value.Id);
                     }
-                    if (pepe.Value.VolledigeEliminatie.ContainsKey(dochtersql.Administratie.Handelsnaam) && !eliminatieidlijst.Contains(pepe.Value.Id))
+                    if (eliminatie.Value.VolledigeEliminatie.ContainsKey(dochtersql.Administratie.Handelsnaam) && !eliminatieidlijst.Contains(eliminatie.Value.Id))
                     {
-                        eliminatieidlijst.Add(pepe.Key);
+                        eliminatieidlijst.Add(eliminatie.Key);
                     }
                 }
 
