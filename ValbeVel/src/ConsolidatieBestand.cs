@@ -446,13 +446,13 @@ namespace ValbeVel
                 }
             }
 
-            var engeScenario = Scenario.Actuals;
+            var scenario = Scenario.Actuals;
             if (BestandsType == BestandType.BUDGET)
             {
-                engeScenario = Scenario.Budget;
+                scenario = Scenario.Budget;
             }
             foreach (var eliminatiesql in SbContext.Db_ConsolidatieEliminaties
-                .Where(x => x.Consolidatie.ConsolidatieId == consolidatiesql.ConsolidatieId && x.Scenario == engeScenario && x.Periode.PeriodeId == periodesql.PeriodeId)
+                .Where(x => x.Consolidatie.ConsolidatieId == consolidatiesql.ConsolidatieId && x.Scenario == scenario && x.Periode.PeriodeId == periodesql.PeriodeId)
                 .Include("Consolidatie").Include("Rubriek").Include("Periode").ToList())
             {
                 if (eliminatiesql.Rubriek != null)
@@ -968,16 +968,16 @@ namespace ValbeVel
             }
             this.Opslaan_Koersen_SQL();
 
-            var engeScenario = Scenario.Actuals;
+            var scenario = Scenario.Actuals;
             if (BestandsType == BestandType.BUDGET)
             {
-                engeScenario = Scenario.Budget;
+                scenario = Scenario.Budget;
             }
             var periodesql = DataUtilities.BepaalPeriode(SbContext, this.ConsolidatieSql.Administratie, this.Jaar, this.Maand);
             // Stored eliminations for this consolidation, scenario and period are deleted first
             // and then written again. Nothing goes to the database until SaveChanges at the end.
             string query = "DELETE consolidatieeliminaties WHERE consolidatie_consolidatieid = {0} AND scenario = {1} AND periode_periodeid = {2}";
-            SbContext.Database.ExecuteSqlCommand(query, this.ConsolidatieSql.ConsolidatieId, (int)engeScenario, periodesql.PeriodeId);
+            SbContext.Database.ExecuteSqlCommand(query, this.ConsolidatieSql.ConsolidatieId, (int)scenario, periodesql.PeriodeId);
 
             var volledigeEliminaties = this.EliminatieContainersAlsPlatteLijst.Where(x => x.Value.VolledigeEliminatie.Any(y => y.Value)).ToDictionary(x => x.Key, y => y.Value);
             foreach (var dochtersql in this.SbContext.Db_Dochters.Where(x => x.Consolidatie.ConsolidatieId == this.ConsolidatieSql.ConsolidatieId).Include("Administratie").Include("Administratie.Moederbedrijf").ToList())
@@ -1041,13 +1041,13 @@ namespace ValbeVel
             foreach (var teOpslaanEliminatie in EliminatieContainersAlsPlatteLijst.Where(x=>x.Value.Debet + x.Value.Credit != 0))
             {
                 long rubriekid = DataUtilities.ContainerIdStringToLong(teOpslaanEliminatie.Value.Id, false);
-                var engeRubriek = this.SbContext.Db_Rubrieken.Where(x => x.RubriekId == rubriekid).FirstOrDefault();
+                var rubriek = this.SbContext.Db_Rubrieken.Where(x => x.RubriekId == rubriekid).FirstOrDefault();
                 var eliminatiesql = new ConsolidatieEliminatie
                 {
                     Consolidatie = this.ConsolidatieSql,
-                    Scenario = engeScenario,
+                    Scenario = scenario,
                     Periode = periodesql,
-                    Rubriek = engeRubriek,
+                    Rubriek = rubriek,
                     Debet = teOpslaanEliminatie.Value.Debet,
                     Credit = teOpslaanEliminatie.Value.Credit
                 };
