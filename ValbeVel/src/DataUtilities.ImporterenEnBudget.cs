@@ -74,13 +74,13 @@ namespace ValbeVel
             //Klantrelaties uit temp map naar programmamap kopieren 
             var vanklantrelatielijsttotaal = vanklantrelatielijst.Where(x => x.Verwijderd == false && string.IsNullOrEmpty(x.Moederbedrijf_ID) && string.IsNullOrEmpty(x.Consolidatie_ID)).ToList();
             var totaalteller = 0d;
-            var totaalx = vanklantrelatielijsttotaal.Count();
+            var totaal = vanklantrelatielijsttotaal.Count();
             foreach (var vanklantrelatie in vanklantrelatielijsttotaal)
             {
                 totaalteller = totaalteller + 1;
                 // Progress is counter / total; with 4 administrations the third shows 0.75, shown
                 // as 75%.
-                var totaallopend = totaalteller / totaalx;
+                var totaallopend = totaalteller / totaal;
                 frmProgress.ToonProgressie(totaallopend, string.Format("{0}%", (int)(totaallopend * 100)), string.Format(inittekst_I, vanklantrelatie.Handelsnaam_Rapportage));
 
                 if (Klantrelatielijst.Any(x => x.Handelsnaam == vanklantrelatie.Handelsnaam))
