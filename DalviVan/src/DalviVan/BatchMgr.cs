@@ -39,7 +39,7 @@ namespace DalviVan
             string taak = "";
             string admin = "", engexp = "", exptype = "";
             int r01per01 = 0, r01jaar01 = 0, r01per02 = 0, r01jaar02 = 0;
-            string autop = "";
+            string autoPeriode = "";
             int r02per01 = 0, r02per02 = 0;
             bool nulbp = false;
             bool afronden = false;
@@ -88,7 +88,7 @@ namespace DalviVan
                         break;
                     case "AUTO":
                         if (param.Length != 2) continue;
-                        autop = param[1];
+                        autoPeriode = param[1];
                         break;
                     case "CORR1":
                         if (param.Length != 2) continue;
@@ -168,7 +168,7 @@ namespace DalviVan
                         // shifted by CORR1 and CORR2. The values are overwritten through ref for
                         // every relation, so they can differ from one relation to the next. A
                         // non-empty status is added to the log line.
-                        if (autop.ToUpper() == "J")
+                        if (autoPeriode.ToUpper() == "J")
                         {
                             status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantrelatie, r02per01, ref r01per01, ref r01jaar01);
                             logbestand(taak, "Selectie vanaf periode: " + r01jaar01.ToString() + "/" + r01per01.ToString() + (!string.IsNullOrEmpty(status) ? " - Foutmelding: " + status : ""));
@@ -220,16 +220,16 @@ namespace DalviVan
 
                                 // A null result means reading in failed, and status holds the
                                 // reason.
-                                Bronbestand bronbestandGecorreegN = BC.BronbestandFactory.GetInstance().AanmakenPeriodes(engexp, exptype, null, klantrelatielijst, klantrelatie, null, r01per01, r01jaar01, r01per02, r01jaar02, nulbp, afronden, taaknaam, out status, true, false);
+                                Bronbestand ingelezenBronbestand = BC.BronbestandFactory.GetInstance().AanmakenPeriodes(engexp, exptype, null, klantrelatielijst, klantrelatie, null, r01per01, r01jaar01, r01per02, r01jaar02, nulbp, afronden, taaknaam, out status, true, false);
 
-                                if (bronbestandGecorreegN == null)
+                                if (ingelezenBronbestand == null)
                                 {
                                     logbestand(taak, string.Format("Foutmelding inlezen bronbestand: {0}", status));
                                     paramfout = true;
                                     mislukt = true;
                                 }
 
-                                if (bronbestandGecorreegN == null)
+                                if (ingelezenBronbestand == null)
                                 {
                                     logbestand(taak, "Geen gegevens ingelezen");
                                     paramfout = true;
@@ -277,7 +277,7 @@ namespace DalviVan
             string taak = "";
             string admin = "";
             int r01per01 = 0, r01jaar01 = 0, r01per02 = 0, r01jaar02 = 0;
-            string autop = "";
+            string autoPeriode = "";
             int corr1 = 0, corr2 = 0;
 
             bool budget = false;
@@ -315,7 +315,7 @@ namespace DalviVan
                         break;
                     case "AUTO":
                         if (param.Length != 2) continue;
-                        autop = param[1];
+                        autoPeriode = param[1];
                         break;
                     case "CORR1":
                         if (param.Length != 2) continue;
@@ -391,7 +391,7 @@ namespace DalviVan
 
                         // For a consolidation, the periods are worked out from its first
                         // subsidiary.
-                        if (autop.ToUpper() == "J")
+                        if (autoPeriode.ToUpper() == "J")
                         {
                             status = DataUt.BepaalPeriodeVanuitHuidigeDatum(consolidatie.Dochters.Keys.FirstOrDefault(), corr1, ref r01per01, ref r01jaar01);
                             logbestand(taak, "Selectie vanaf periode eerste dochter: " + r01jaar01.ToString() + "/" + r01per01.ToString() + (!string.IsNullOrEmpty(status) ? (string.IsNullOrEmpty(status) ? "" : " - Foutmelding: " + status) : ""));
@@ -496,7 +496,7 @@ namespace DalviVan
             string taak = "";
             string admin = "", exportprogramma = "", exportklantrelatietype = "", exporttemplate = "", emailtxt = "";
             int r01per01 = 0, r01jaar01 = 0, r01per02 = 0, r01jaar02 = 0, r02per01 = 0, r02jaar01 = 0, r02per02 = 0, r02jaar02 = 0, r03per01 = 0, r03jaar01 = 0;
-            string autop = "";
+            string autoPeriode = "";
             int corr1 = 0, corr2 = 0, corr3 = 0, corr4 = 0, corr5 = 0;
             bool bronperdochter = false;
 
@@ -573,7 +573,7 @@ namespace DalviVan
                         break;
                     case "AUTO":
                         if (param.Length != 2) continue;
-                        autop = param[1];
+                        autoPeriode = param[1];
                         break;
                     case "CORR1":
                         if (param.Length != 2) continue;
@@ -720,7 +720,7 @@ namespace DalviVan
                             // With AUTO=J, all five report periods are worked out from today's
                             // date, each shifted by its own CORR value. Periods whose year comes
                             // out as zero are not logged.
-                            if (autop.ToUpper() == "J")
+                            if (autoPeriode.ToUpper() == "J")
                             {
                                 //Eerste periode bepalen
                                 status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantrelatie, corr1, ref r01per01, ref r01jaar01);
@@ -857,7 +857,7 @@ namespace DalviVan
                         {
                             paramfout = false;
                             logbestand(taak, string.Format("Geconsolideered rapport voor: {0}", consolidatie.ConsolidatieNaam));
-                            if (autop.ToUpper() == "J")
+                            if (autoPeriode.ToUpper() == "J")
                             {
                                 //Eerste periode bepalen
                                 status = DataUt.BepaalPeriodeVanuitHuidigeDatum(consolidatie.Dochters.Keys.FirstOrDefault(), corr1, ref r01per01, ref r01jaar01);
@@ -981,7 +981,7 @@ namespace DalviVan
 
                         // With AUTO=J, only the first two periods are worked out, based on the
                         // relation or the first subsidiary.
-                        if (autop.ToUpper() == "J")
+                        if (autoPeriode.ToUpper() == "J")
                         {
                             if (exportklantrelatietype.ToUpper() == "ENK")
                             {
@@ -1085,7 +1085,7 @@ namespace DalviVan
 
                         logbestand(taak, string.Format("Export Cyneto voor: {0}", selecte));
 
-                        if (autop.ToUpper() == "J")
+                        if (autoPeriode.ToUpper() == "J")
                         {
                             if (exportklantrelatietype.ToUpper() == "ENK")
                             {
@@ -1180,7 +1180,7 @@ namespace DalviVan
 
                     if (klantr != null)
                     {
-                        if (autop.ToUpper() == "J")
+                        if (autoPeriode.ToUpper() == "J")
                         {
                             //Eerste periode bepalen
                             status = DataUt.BepaalPeriodeVanuitHuidigeDatum(klantr, corr1, ref r01per01, ref r01jaar01);
@@ -1341,7 +1341,7 @@ namespace DalviVan
         private static void VullenFormulierveldenEnkelvoudig(BronbestandPadLijst bronbestandpadlijst, Control.ControlCollection controls, int per01, int jaar01, int per02, int jaar02, int per03, int jaar03, int per04, int jaar04, int per05, int jaar05)
         {
             string logbestand = "";
-            ComboBox cecombo = null;
+            ComboBox periodecombo = null;
 
             foreach (Control control in controls)
             {
@@ -1352,7 +1352,7 @@ namespace DalviVan
                         {
                             if (crtl.Name.Contains("cmbPeriode"))
                             {
-                                cecombo = crtl as ComboBox;
+                                periodecombo = crtl as ComboBox;
                                 int getal = 0;
                                 // The character right after "cmbPeriode", at position 10, is read
                                 // as a number.
@@ -1365,19 +1365,19 @@ namespace DalviVan
                                 // year 2024 and period 3 give "2024_03". The matching key is the
                                 // text shown in the combo box.
                                 case "cmbPeriode1":
-                                    (cecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar01.ToString() + "_" + per01.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar01.ToString() + "_" + per01.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode2":
-                                    (cecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar02.ToString() + "_" + per02.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar02.ToString() + "_" + per02.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode3":
-                                    (cecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar03.ToString() + "_" + per03.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar03.ToString() + "_" + per03.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode4":
-                                    (cecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar04.ToString() + "_" + per04.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar04.ToString() + "_" + per04.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode5":
-                                    (cecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar05.ToString() + "_" + per05.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = bronbestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar05.ToString() + "_" + per05.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                             }
                         }
@@ -1426,7 +1426,7 @@ namespace DalviVan
         {
             string logbestand = "";
 
-            ComboBox cecombo = null;
+            ComboBox periodecombo = null;
             foreach (Control control in controls)
             {
                 switch (control.Name)
@@ -1436,26 +1436,26 @@ namespace DalviVan
                         {
                             if (crtl.Name.Contains("cmbPeriode"))
                             {
-                                cecombo = crtl as ComboBox;
+                                periodecombo = crtl as ComboBox;
                                 int getal = 0;
                                 Int32.TryParse(crtl.Name.Substring(10, 1), out getal);
                             }
                             switch (crtl.Name)
                             {
                                 case "cmbPeriode1":
-                                    (cecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar01.ToString() + "_" + per01.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar01.ToString() + "_" + per01.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode2":
-                                    (cecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar02.ToString() + "_" + per02.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar02.ToString() + "_" + per02.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode3":
-                                    (cecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar03.ToString() + "_" + per03.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar03.ToString() + "_" + per03.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode4":
-                                    (cecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar04.ToString() + "_" + per04.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar04.ToString() + "_" + per04.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                                 case "cmbPeriode5":
-                                    (cecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar05.ToString() + "_" + per05.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
+                                    (periodecombo as ComboBox).Text = consolidatiebestandpadlijst.LijstMetBeschikbarePeriodes.Where(x => x.Value == jaar05.ToString() + "_" + per05.ToString().PadLeft(2, '0')).FirstOrDefault().Key;
                                     break;
                             }
                         }
