@@ -501,7 +501,7 @@ namespace DalviVan
             bool bronperdochter = false;
 
             string emailonderwerp = "";
-            bool rng2rij0 = false;
+            bool inclusiefKostenplaatsen = false;
 
             string status = "";
 
@@ -610,7 +610,7 @@ namespace DalviVan
                         break;
                     case "KPL":
                         if (param.Length != 2) continue;
-                        rng2rij0 = (param[1] == "J");
+                        inclusiefKostenplaatsen = (param[1] == "J");
                         break;
                     default:
                         paramfout = true;
@@ -702,7 +702,7 @@ namespace DalviVan
                     }
 
                     klantrelatielijst = DataUtilities.Klantrelatielijst;
-                    if (ZoekKlantrelaties(klantrelatielijst, admin, rng2rij0).Count == 0)
+                    if (ZoekKlantrelaties(klantrelatielijst, admin, inclusiefKostenplaatsen).Count == 0)
                     {
                         logbestand(taak, "Geen administraties gevonden");
                         paramfout = true;
@@ -712,7 +712,7 @@ namespace DalviVan
 
                     if (!paramfout)
                     {
-                        foreach (Klantrelatie klantrelatie in (ZoekKlantrelaties(klantrelatielijst, admin, rng2rij0)))
+                        foreach (Klantrelatie klantrelatie in (ZoekKlantrelaties(klantrelatielijst, admin, inclusiefKostenplaatsen)))
                         {
                             paramfout = false;
                             logbestand(taak, string.Format("Enkelvoudig rapport voor administratie: {0}", klantrelatie.Handelsnaam_Rapportage));
@@ -1148,7 +1148,7 @@ namespace DalviVan
                     // Lanlerix Online uses the same wildcard search, including KPL, and sends all
                     // matched relations in one export.
                     klantrelatielijst = DataUtilities.Klantrelatielijst;
-                    selectie.AddRange(ZoekKlantrelaties(klantrelatielijst, admin, rng2rij0).Select(x => x.Handelsnaam));
+                    selectie.AddRange(ZoekKlantrelaties(klantrelatielijst, admin, inclusiefKostenplaatsen).Select(x => x.Handelsnaam));
 
                     #endregion
 
