@@ -112,12 +112,12 @@ namespace MelveNia
             this.SetStyle(ControlStyles.ResizeRedraw, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             //hiermee lossen we het weghalen van de rand om het scherm heen op voor controls met BackColor = transparent
-            Dictionary<Label, PictureBox> laextePictureBoxes = new Dictionary<Label, PictureBox>();
+            Dictionary<Label, PictureBox> knoppen = new Dictionary<Label, PictureBox>();
             // Each label is paired with the picture box that acts as its button.
-            laextePictureBoxes.Add(lblAnnuleren, pctbAnnuleren);
-            laextePictureBoxes.Add(lblAanmaken, pctbAanmaken);
-            laextePictureBoxes.Add(lblOpslaan, pctbOpslaan);
-            PCSchermLayout.SchermInitialisatie(this, laextePictureBoxes);
+            knoppen.Add(lblAnnuleren, pctbAnnuleren);
+            knoppen.Add(lblAanmaken, pctbAanmaken);
+            knoppen.Add(lblOpslaan, pctbOpslaan);
+            PCSchermLayout.SchermInitialisatie(this, knoppen);
             PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAnnuleren, Plaatjes.Schijfje18x18.ToString());
             PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbAanmaken, Plaatjes.Schijfje18x18.ToString());
             PCSchermLayout.ToonPlaatjeInPicturebox(this.GetType().Assembly, pctbOpslaan, Plaatjes.Schijfje18x18.ToString());
