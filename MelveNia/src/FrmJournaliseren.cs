@@ -119,7 +119,7 @@ namespace MelveNia
             uctrlJournaliseringsTotalen = new UctrlJournalisering(uctrlType.Voet, 0);
             int posYCtrl = 0;
             UctrlJournalisering uctrlRij;
-            DataContainer dataContainerBovenliggendeZegel;
+            DataContainer bovensteDataContainer;
             HashSet<string> toegevoegdeIds = new HashSet<string>();
             // Rows follow the sort key, with Id breaking ties. Details whose Id has no matching
             // entry get no row and do not advance the row position.
@@ -135,15 +135,15 @@ namespace MelveNia
                     }
                     else
                     {
-                        //Zoek het zegelvignet
-                        dataContainerBovenliggendeZegel = dataContainer;
+                        //Zoek de bovenste datacontainer
+                        bovensteDataContainer = dataContainer;
                         // Climbs to the topmost parent so a child row reads as "top name - own
                         // name".
-                        while (dataContainerBovenliggendeZegel.Parent != null)
+                        while (bovensteDataContainer.Parent != null)
                         {
-                            dataContainerBovenliggendeZegel = dataContainerBovenliggendeZegel.Parent;
+                            bovensteDataContainer = bovensteDataContainer.Parent;
                         }
-                        uctrlRij.NaamDatacontainer = dataContainerBovenliggendeZegel.WeergaveNaam + " - " + dataContainer.WeergaveNaam;
+                        uctrlRij.NaamDatacontainer = bovensteDataContainer.WeergaveNaam + " - " + dataContainer.WeergaveNaam;
                     }
                     uctrlRij.DataContainer = dataContainer;
                     uctrlRij.Hoofdscherm = Hoofdscherm;
