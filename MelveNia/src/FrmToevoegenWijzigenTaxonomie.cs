@@ -182,9 +182,9 @@ namespace MelveNia {
             // Nieuwe of bestaande werktaxonomie in lijst zetten of overschrijven.
             WerkTaxonomie taxonomie = null;
             if (WerkTaxonomie == null) {
-                var beskikbaar = SBR_Routines.Opvragen_WerkTaxonomies();
+                var bestaandeTaxonomies = SBR_Routines.Opvragen_WerkTaxonomies();
                 // New names must be unique ignoring case.
-                if (beskikbaar.Any(x => x.Naam.ToLower() == this.txtNaam.Text.ToLower())) {
+                if (bestaandeTaxonomies.Any(x => x.Naam.ToLower() == this.txtNaam.Text.ToLower())) {
                     MessageBox.Show(Taalmodule.GetInstance().Foutmelding("SBR", "WerkTaxonomieNaamBestaatAl"), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -199,8 +199,8 @@ namespace MelveNia {
                 // This comparison is case-sensitive, while the uniqueness check below ignores
                 // case.
                 if (WerkTaxonomie.Naam != this.txtNaam.Text) {
-                    var beskikbaar = SBR_Routines.Opvragen_WerkTaxonomies();
-                    if (beskikbaar.Any(x => x.Naam.ToLower() == this.txtNaam.Text.ToLower())) {
+                    var bestaandeTaxonomies = SBR_Routines.Opvragen_WerkTaxonomies();
+                    if (bestaandeTaxonomies.Any(x => x.Naam.ToLower() == this.txtNaam.Text.ToLower())) {
                         MessageBox.Show(Taalmodule.GetInstance().Foutmelding("SBR", "WerkTaxonomieNaamBestaatAl"), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
