@@ -1035,12 +1035,12 @@ namespace MelveNia
                         // Dit is een kostenplaats, het moederbedrijf zetten we als klantrelatie voor het selecteren van het bronbestand.
                         Hoofdscherm.Klantrelatie = DataUtilities.Klantrelatielijst.FirstOrDefault(x => x.Handelsnaam == Hoofdscherm.Klantrelatie.Moederbedrijf_ID);
                     }
-                    BronbestandPadLijst pakkenbestand = new BronbestandPadLijst(Hoofdscherm.Klantrelatie);
-                    pakkenbestand.Inlezen();
-                    if(((Dictionary<string, string>)pakkenbestand).Count != 0)
+                    BronbestandPadLijst bronbestandPadLijst = new BronbestandPadLijst(Hoofdscherm.Klantrelatie);
+                    bronbestandPadLijst.Inlezen();
+                    if(((Dictionary<string, string>)bronbestandPadLijst).Count != 0)
                     {
                         // The last entry in enumeration order of the path list is opened.
-                        Bronbestand bronbestand = new Bronbestand((pakkenbestand as IEnumerable<KeyValuePair<string,string>>).Last().Value);
+                        Bronbestand bronbestand = new Bronbestand((bronbestandPadLijst as IEnumerable<KeyValuePair<string,string>>).Last().Value);
                         bronbestand.Inlezen();
                         Hoofdscherm.Bronbestand = bronbestand;
 
