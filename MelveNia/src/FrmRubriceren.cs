@@ -300,8 +300,8 @@ namespace MelveNia {
             if (view != null) {
 				// DragEventArgs carries screen coordinates, so they are converted to tree
 				// coordinates first. The result is null over a record node or empty space.
-				Point vloeiendeVormPunt = view.PointToClient(new Point(sleepInformatie.X, sleepInformatie.Y));
-				rNode = view.GetNodeAt(vloeiendeVormPunt) as PCDatacontainerTreeNode;
+				Point puntInTreeView = view.PointToClient(new Point(sleepInformatie.X, sleepInformatie.Y));
+				rNode = view.GetNodeAt(puntInTreeView) as PCDatacontainerTreeNode;
             }
 			return rNode;
 		}
