@@ -286,13 +286,13 @@ namespace MelveNia
                         {
                             useRek = pcBronbestand.DataContainersAlsPlatteLijst[check.Key];
                         }
-                        string nr1 = useRek != null ? useRek.WeergaveNaam : "";
+                        string naamRek = useRek != null ? useRek.WeergaveNaam : "";
                         if (pcBronbestand.DataContainersAlsPlatteLijst.ContainsKey(check.Value))
                         {
                             useTegRek = pcBronbestand.DataContainersAlsPlatteLijst[check.Value];
                         }
-                        string nr2 = useTegRek != null ? useTegRek.WeergaveNaam : "";
-                        string message = String.Format(ValbeVel.Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "RubriekIsAlGekoppeld"), nr1, check.Key, nr2, check.Value);
+                        string naamTegRek = useTegRek != null ? useTegRek.WeergaveNaam : "";
+                        string message = String.Format(ValbeVel.Taalmodule.GetInstance().Foutmelding(this.NaamFormulier, "RubriekIsAlGekoppeld"), naamRek, check.Key, naamTegRek, check.Value);
 
                         System.Windows.Forms.MessageBox.Show(message, string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
