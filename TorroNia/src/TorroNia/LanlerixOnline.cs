@@ -1268,7 +1268,7 @@ namespace TorroNia
         /// </summary>
         private bool BijwerkenLedgerAccount(Administration administration, List<Lanlerix.Model.LedgerAccount> ledgeraccounts, Class xclass, string code, string description)
         {
-            bool phierin = false;
+            bool toegevoegd = false;
             AccountType accountType = AccountType.Balance;
             // The class whose OfflineId is "1" makes profit-and-loss accounts, "2" gives Unknown,
             // and every other class gives Balance.
@@ -1287,7 +1287,7 @@ namespace TorroNia
             {
                 grootboek = new LedgerAccount();
                 ledgeraccounts.Add(grootboek);
-                phierin = true;
+                toegevoegd = true;
             }
             grootboek.AdministrationId = administration.Id;
             grootboek.Code = code;
@@ -1295,7 +1295,7 @@ namespace TorroNia
             grootboek.AccountType = accountType;
             grootboek.SourceType = sourcetype;
             grootboek.ClassId = xclass.Id;
-            return phierin;
+            return toegevoegd;
         }
         /// <summary>
         /// Bedrag Journaalpost betreft het verschil te boeken op de journaalpost-grootboekrekening
