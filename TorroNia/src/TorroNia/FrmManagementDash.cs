@@ -371,8 +371,8 @@ namespace TorroNia
             // Preselects the scenario marked Standaard, or nothing when none is. A selection
             // raises SelectedIndexChanged, which reloads the year lists with that scenario's
             // budget years.
-            ScenarioItem itemGestrikt = scenarios.Where(x => x.Standaard).FirstOrDefault();
-            cmbBudgetScenario.SelectedItem = itemGestrikt;
+            ScenarioItem standaardScenario = scenarios.Where(x => x.Standaard).FirstOrDefault();
+            cmbBudgetScenario.SelectedItem = standaardScenario;
         }
 
         #endregion
