@@ -251,13 +251,13 @@ namespace TorroNia
 
             if(hulpStart != 0)
             {
-                int numerator = this.Consolidatie.AantalPeriodes;
+                int aantalPeriodes = this.Consolidatie.AantalPeriodes;
                 // Quarterly consolidations still get twelve monthly keys.
-                if(numerator == 4)
+                if(aantalPeriodes == 4)
                 {
-                    numerator = 12;
+                    aantalPeriodes = 12;
                 }
-                for (int i = 1; i <= numerator; i++)
+                for (int i = 1; i <= aantalPeriodes; i++)
                 {
                     string r = string.Empty;
 
@@ -303,7 +303,7 @@ namespace TorroNia
                 for (int j = 1; j < aantalVoorgaandeJaren; j++)
                 {
                     int voorgaandeJaar = hulpStart - j;
-                    for (int k = 1; k <= numerator; k++)
+                    for (int k = 1; k <= aantalPeriodes; k++)
                     {
                         string r = string.Empty;
                         if (this.Consolidatie.AantalPeriodes == 12 || this.Consolidatie.AantalPeriodes == 4)
