@@ -399,11 +399,11 @@ namespace TorroNia
 				{
 					string sleutel = v.Omschrijving;
 
-					decimal deler = 1;
+					decimal factor = 1;
 
 					if (sleutel.Substring(0, 1) == "-")
 					{
-						deler = -1;
+						factor = -1;
 						sleutel = sleutel.Substring(1);
 					}
 
@@ -413,18 +413,18 @@ namespace TorroNia
 
 					// omdraaien van waarden als tegenrekening
 					if (!dc.IsDebet || dc.Id.StartsWith("0.1"))
-						deler = deler * (-1);
+						factor = factor * (-1);
 
 
 					// Repeated keys accumulate, which is how child groups are netted against their
 					// parent.
 					if (teExporterenWaarden.ContainsKey(sleutel))
 					{
-						teExporterenWaarden[sleutel] += (dc.BedragNaJournalisering * deler);
+						teExporterenWaarden[sleutel] += (dc.BedragNaJournalisering * factor);
 					}
 					else
 					{
-						teExporterenWaarden.Add(sleutel, dc.BedragNaJournalisering * deler);
+						teExporterenWaarden.Add(sleutel, dc.BedragNaJournalisering * factor);
 					}
 				}
 			}
