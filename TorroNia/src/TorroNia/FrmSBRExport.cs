@@ -954,7 +954,7 @@ namespace TorroNia
             balans.Inlezen();
             taxonomie.Bronbestand = balans;
 
-            Bronbestand balansvaditem = null;
+            Bronbestand dcBronbestand = null;
 
 
             // For a consolidation, DCBronbestand is the first source file of the first non-deleted
@@ -968,13 +968,13 @@ namespace TorroNia
                     bppl.Inlezen();
                     if(bppl.Count != 0)
                     {
-                        balansvaditem = new Bronbestand(bppl.First().Value);
-                        balansvaditem.Inlezen();
+                        dcBronbestand = new Bronbestand(bppl.First().Value);
+                        dcBronbestand.Inlezen();
                         break;
                     }
                 }
             }
-            SBR_Routines.Taxonomie.DCBronbestand = balansvaditem;
+            SBR_Routines.Taxonomie.DCBronbestand = dcBronbestand;
 
             if (anderePeriode)
             {
