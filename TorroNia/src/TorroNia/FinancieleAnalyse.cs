@@ -485,7 +485,7 @@ namespace TorroNia
 
                                 openXmlWriter.WriteElement(ExcelHelper.CreateCell(sharedStringTablePart, Convert.ToUInt32(i + 3), 0, dataTable.Rows[i][1].ToString(), cellStyle));
 
-                                var hasChildned = 0;
+                                var heeftBedrag = 0;
                                 for (int j = 2; j < dataTable.Columns.Count; j++)
                                 {
                                     if (dataTable.Rows[i][j] != null && dataTable.Rows[i][j] != DBNull.Value)
@@ -499,10 +499,10 @@ namespace TorroNia
                                         // The last column is 1 when any amount in the row is
                                         // non-zero and 0 otherwise; the autofilter on that column
                                         // hides all-zero rows.
-                                        if (bedrag != 0) hasChildned = 1;
+                                        if (bedrag != 0) heeftBedrag = 1;
                                     }
                                 }
-                                openXmlWriter.WriteElement(ExcelHelper.CreateCell(Convert.ToUInt32(i + 3), dataTable.Columns.Count, hasChildned, bedragegCellStyle));
+                                openXmlWriter.WriteElement(ExcelHelper.CreateCell(Convert.ToUInt32(i + 3), dataTable.Columns.Count, heeftBedrag, bedragegCellStyle));
 
                                 openXmlWriter.WriteEndElement();
 
@@ -512,7 +512,7 @@ namespace TorroNia
 
                             openXmlWriter.WriteEndElement();
 
-                            // Filters only the last column, the one holding the hasChildned flag;
+                            // Filters only the last column, the one holding the heeftBedrag flag;
                             // rows start at 3 because rows 1 and 2 are header and date. With 9
                             // columns and 40 rows this gives "J3:J42".
                             openXmlWriter.WriteStartElement(new AutoFilter { Reference = string.Format("{0}3:{0}{1}", OXMLHelper.GetExcelKolomLetter(dataTable.Columns.Count), dataTable.Rows.Count + 2) });
