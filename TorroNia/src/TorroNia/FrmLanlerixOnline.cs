@@ -209,14 +209,14 @@ namespace TorroNia
             // The radio button starts unchecked, so this fires rdbEnkelvoudig_CheckedChanged,
             // which fills the grid and period lists while the form is still being built.
             rdbEnkelvoudig.Checked = true;
-            var lokalisatie = butAanmelden.Text;
+            var knoptekst = butAanmelden.Text;
             // Keeps only the text before the first '(', e.g. "Aanmelden (Dashboard)" becomes
             // "Aanmelden".
-            if (lokalisatie.Contains('('))
+            if (knoptekst.Contains('('))
             {
-                lokalisatie = lokalisatie.Split('(').First().Trim();
+                knoptekst = knoptekst.Split('(').First().Trim();
             }
-            butAanmelden.Text = lokalisatie;
+            butAanmelden.Text = knoptekst;
         }
         #endregion
 
