@@ -131,17 +131,17 @@ namespace TorroNia
                 {
                     foreach (var dtsdimensiemember in node.Concept.DimensionalMembersSet)
                     {
-                        string dimensiechar;
+                        string dimensieomschrijving;
                         Dimensie dimensie = elementsubexport.Dimensies.Where(x => x.Id == dtsdimensiemember.DimensionId).FirstOrDefault();
                         if (dimensie == null)
                         {
                             // Only a new dimension takes its label. Later entries with the same
                             // DimensionId add members to the first one.
-                            dimensiechar = dtsdimensiemember.DimensionLabel.Replace("[as]", "").Trim();
+                            dimensieomschrijving = dtsdimensiemember.DimensionLabel.Replace("[as]", "").Trim();
                             dimensie = new Dimensie()
                             {
                                 Id = dtsdimensiemember.DimensionId,
-                                Omschrijving = dimensiechar,
+                                Omschrijving = dimensieomschrijving,
                                 Typed = dtsdimensiemember.IsTypedDimension
                             };
                             elementsubexport.Dimensies.Add(dimensie);
