@@ -171,15 +171,15 @@ namespace TorroNia
                     cb = new ConsolidatieBestand(l.First());
                     cb.Inlezen();
 
-                    var treedata = cb.EliminatieContainersAlsPlatteLijst;
+                    var eliminatieContainers = cb.EliminatieContainersAlsPlatteLijst;
 
                     string msgPeriode = Taalmodule.GetInstance().Melding(NaamKlasse, "PeriodeTabel");
                     if (string.IsNullOrEmpty(msgPeriode))
                         msgPeriode = "Verzamelen Gegevens";
 
-                    for (int i = 0; i < treedata.Count; i++)
+                    for (int i = 0; i < eliminatieContainers.Count; i++)
                     {
-                        var eliminatieContainer = treedata.ElementAt(i).Value;
+                        var eliminatieContainer = eliminatieContainers.ElementAt(i).Value;
 
                         // Only leaf entries become rows, and only when they have a nonzero debit
                         // or credit. Parents appear solely as hierarchy cells to the right of each
@@ -190,9 +190,9 @@ namespace TorroNia
                                 eliminaties.Add(eliminatieContainer);
 
                             if (updateProgressStatus != null)
-                                updateProgressStatus(this, new ProgressArgs(0.33 * i / treedata.Count, msg));
+                                updateProgressStatus(this, new ProgressArgs(0.33 * i / eliminatieContainers.Count, msg));
                             if (updateItemProgressStatus != null)
-                                updateItemProgressStatus(this, new ProgressArgs((double)i / (double)treedata.Count, msgPeriode));
+                                updateItemProgressStatus(this, new ProgressArgs((double)i / (double)eliminatieContainers.Count, msgPeriode));
                         }
                     }
 
