@@ -240,13 +240,13 @@ namespace TorroNia
                 }
             }
 
-            string sb = "Year;Entity;Accountnumber;Account description";
+            string kopregel = "Year;Entity;Accountnumber;Account description";
             foreach (var pk in reks)
             {
-                sb = sb + ";" + pk;
+                kopregel = kopregel + ";" + pk;
             }
             var sbfile = new System.Text.StringBuilder();
-            sbfile.AppendLine(sb); 
+            sbfile.AppendLine(kopregel); 
 
             // Rows are sorted by year, then administration number, then account number. The last
             // two are sorted as strings.
