@@ -137,41 +137,41 @@ namespace ObriZa
                     if (kolommen.Count() < 5)
                     { continue; }
 
-                    var spalen = kolommen[0];
-                    var spaleperiode = kolommen[1];
-                    var spaleGL = kolommen[2];
-                    var spaleOmschrijving = kolommen[3];
+                    var jaartekst = kolommen[0];
+                    var periodetekst = kolommen[1];
+                    var grootboeknummer = kolommen[2];
+                    var omschrijving = kolommen[3];
 
-                    int spalenr = 0;
+                    int jaar = 0;
                     // Unparsable year or period values become 0, so such rows fall into every
                     // cumulative selection.
-                    int.TryParse(spalen, out spalenr);
+                    int.TryParse(jaartekst, out jaar);
 
-                    int spaleperiodenr = 0;
-                    int.TryParse(spaleperiode, out spaleperiodenr);
+                    int periode = 0;
+                    int.TryParse(periodetekst, out periode);
 
-                    decimal spaleDebetnr = 0;
-                    var spaleDebet = kolommen[4];
+                    decimal bedrag = 0;
+                    var bedragtekst = kolommen[4];
                     // Parsed with the current culture, so a decimal separator that differs from
                     // the machine setting can misread or zero the amount.
-                    decimal.TryParse(spaleDebet, out spaleDebetnr);
-                    spaleDebetnr = Math.Round(spaleDebetnr, 2);
+                    decimal.TryParse(bedragtekst, out bedrag);
+                    bedrag = Math.Round(bedrag, 2);
 
-                    int spaleNriet = 0;
-                    int.TryParse(spaleGL, out spaleNriet);
+                    int grootboekgetal = 0;
+                    int.TryParse(grootboeknummer, out grootboekgetal);
                     // Rows whose account number is not a non-zero integer are dropped, which
                     // filters out header lines; the stored number keeps its original text.
-                    if (spaleNriet == 0)
+                    if (grootboekgetal == 0)
                     {
                         continue;
                     }
 
                     Conversierecord record = new Conversierecord();
-                    record.Jaar = spalenr;
-                    record.Periode = spaleperiodenr;
-                    record.GrootboekNr = spaleGL;
-                    record.Omschrijving = spaleOmschrijving;
-                    record.Debet = spaleDebetnr;
+                    record.Jaar = jaar;
+                    record.Periode = periode;
+                    record.GrootboekNr = grootboeknummer;
+                    record.Omschrijving = omschrijving;
+                    record.Debet = bedrag;
                     Conversietabel.Add(record);
                 }
             }
