@@ -376,11 +376,11 @@ namespace ObriZa
                                             // Every path is walked again from the root. Existing nodes
                                             // are reused, so paths that share a prefix share those
                                             // nodes.
-                                            var rootie = root;
+                                            var consolidatie = root;
                                             // The walk stops at the first level with an empty name, so
                                             // shallower paths end early.
-                                            for (var i = 0; i < 8 && rootie != null; i++)
-                                                rootie = BijwerkenConsolidatie(li, i, rootie);
+                                            for (var i = 0; i < 8 && consolidatie != null; i++)
+                                                consolidatie = BijwerkenConsolidatie(li, i, consolidatie);
                                         }
                                         AanmakenAdministraties(root, _scenarios);
                                     }
