@@ -164,7 +164,7 @@ namespace ObriZa
                                      ,jaarstart, maandstart, jaartm, maandtm);
 
 
-                List<Renvatec> mivars = new List<Renvatec>();
+                List<Renvatec> faktuurhistorie = new List<Renvatec>();
                 using (SqlConnection verbinding = new SqlConnection(ConnectionString))
                 {
                     verbinding.Open();
@@ -212,7 +212,7 @@ namespace ObriZa
                         renvatec.Voertuigcode = reader[27].ToString().Trim();
                         renvatec.Voertuigomschrijving = reader[28].ToString().Trim();
 
-                        mivars.Add(renvatec);
+                        faktuurhistorie.Add(renvatec);
                     }
                 }
                 // The whole list is serialized at once and overwrites the earlier file for this
@@ -220,7 +220,7 @@ namespace ObriZa
                 XmlSerializer serializer = new XmlSerializer(typeof(List<Renvatec>));
                 using (StreamWriter writer = new StreamWriter(ValbeVel.DirectoryMgr.VolledigPadAdministratietabelKlantrelatie("Faktuurhistorie", KlantRelatie)))
                 {
-                    serializer.Serialize(writer, mivars);
+                    serializer.Serialize(writer, faktuurhistorie);
                 }
                 
                 
