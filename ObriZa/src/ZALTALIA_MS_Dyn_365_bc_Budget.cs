@@ -334,11 +334,11 @@ ORDER BY [stagingG_L Account{"$d809cdc6-44fd-485c-b9ed-2841276bbf32"}].[No_], [s
             {
                 if (!string.IsNullOrEmpty(Server))
                 {
-                    using (SqlConnection took = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
+                    using (SqlConnection con = new SqlConnection(GetConnectionString(Server, "master", Username, Password)))
                     {
-                        took.Open();
+                        con.Open();
 
-                        SqlCommand cmd = new SqlCommand("sp_databases", took);
+                        SqlCommand cmd = new SqlCommand("sp_databases", con);
                         cmd.CommandTimeout = SQLTimeout;
                         cmd.CommandType = CommandType.StoredProcedure;
                         SqlDataReader reader = cmd.ExecuteReader();
