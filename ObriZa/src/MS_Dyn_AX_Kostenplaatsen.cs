@@ -205,7 +205,7 @@ ORDER BY T1.STARTDATE ", jaar - 1, jaar + 1);
             startdatum = null;
             einddatum = null;
             // deze twee variabelen worden gebruikt om te bepalen of de laatste periode is bereikt en voor het detecteren van de verandering van jaar:
-            int gekzsteller = 0;
+            int periodeteller = 0;
             bool isgeslotenperiode = false;
             DateTime startperiode = DateTime.MinValue;
             DateTime eindperiode = DateTime.MinValue;
@@ -227,13 +227,13 @@ ORDER BY T1.STARTDATE ", jaar - 1, jaar + 1);
                             // Counting starts on the row after a closed period (PERIODCODE or TYPE
                             // 0) that ends in jaar, and then continues on every later row whatever
                             // its type.
-                            if (gekzsteller > 0 || (isgeslotenperiode && eindperiode.Year == jaar))
+                            if (periodeteller > 0 || (isgeslotenperiode && eindperiode.Year == jaar))
                             {
-                                gekzsteller++;
+                                periodeteller++;
                             }
                             // The end of the period with number periode becomes the end date;
                             // since counting never stops, a later row cannot match again.
-                            if (gekzsteller == periode)
+                            if (periodeteller == periode)
                             {
                                 einddatum = eindperiode;
                             }
@@ -242,7 +242,7 @@ ORDER BY T1.STARTDATE ", jaar - 1, jaar + 1);
                             // The flag has already been updated to the current row here, so every
                             // closed period met before counting starts moves the start date
                             // forward; the last one before the year becomes the start.
-                            if (isgeslotenperiode && gekzsteller == 0)
+                            if (isgeslotenperiode && periodeteller == 0)
                             {
                                 startdatum = startperiode;
                             }
