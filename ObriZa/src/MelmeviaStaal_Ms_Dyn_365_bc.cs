@@ -167,10 +167,10 @@ namespace ObriZa
             var progress = new FrmProgress();
             progress.Initialiseer(formulier, "Voortgang", false, false, false);
 
-            double scorePercentage = 0;
+            double stap = 0;
             // Three steps are reported: links, item postings and custom rows. The percentage is
             // shown before each step, so it reads 0%, 33% and 66%.
-            double totalpercentage = 3;
+            double aantalStappen = 3;
             // The start date runs from 1 January of the start year; maandstart is not used.
             // Neither date is sent with the requests, so every link and item posting of the
             // company is downloaded.
@@ -183,8 +183,8 @@ namespace ObriZa
             {
                 if (progress != null)
                 {
-                    progress.ToonProgressie(scorePercentage / totalpercentage, string.Format("{0}%", (int)(scorePercentage / totalpercentage * 100)), "Koppelingen");
-                    scorePercentage++;
+                    progress.ToonProgressie(stap / aantalStappen, string.Format("{0}%", (int)(stap / aantalStappen * 100)), "Koppelingen");
+                    stap++;
                 }
                 #region Download ledger entries
                 string requestUri = string.Format("{0}/ODataV4/Company('{1}')/LanlerixKoppeling", formulier.ServerUrl, AdministratieID.CompanyName);
@@ -229,8 +229,8 @@ namespace ObriZa
                 #region Artikelposten
                 if (progress != null)
                 {
-                    progress.ToonProgressie(scorePercentage / totalpercentage, string.Format("{0}%", (int)(scorePercentage / totalpercentage * 100)), "Artikelposten");
-                    scorePercentage++;
+                    progress.ToonProgressie(stap / aantalStappen, string.Format("{0}%", (int)(stap / aantalStappen * 100)), "Artikelposten");
+                    stap++;
                 }
 
                 requestUri = string.Format("{0}/ODataV4/Company('{1}')/LanlerixArtikelpost", formulier.ServerUrl, AdministratieID.CompanyName);
@@ -265,8 +265,8 @@ namespace ObriZa
                 #region opbouw tabel 
                 if (progress != null)
                 {
-                    progress.ToonProgressie(scorePercentage / totalpercentage, string.Format("{0}%", (int)(scorePercentage / totalpercentage * 100)), "Maatwerk");
-                    scorePercentage++;
+                    progress.ToonProgressie(stap / aantalStappen, string.Format("{0}%", (int)(stap / aantalStappen * 100)), "Maatwerk");
+                    stap++;
                 }
 
                 maatwerkRegels = new List<MaatwerkRegel>();
