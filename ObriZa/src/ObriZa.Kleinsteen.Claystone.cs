@@ -157,14 +157,14 @@ namespace ObriZa
 
         public override string Validate()
         {
-            string validatieMeldpunt = null;
+            string validatieFout = null;
 
             if (string.IsNullOrEmpty(((FrmKleisteen)Formulier).Gebruikersnaam) || string.IsNullOrEmpty(((FrmKleisteen)Formulier).Wachtwoord))
             {
-                validatieMeldpunt = "AccountRequiered";
+                validatieFout = "AccountRequiered";
             }
 
-            return validatieMeldpunt;
+            return validatieFout;
         }
 
         private string GetRelIDFromAdministratieNaam(string adminNaam)
