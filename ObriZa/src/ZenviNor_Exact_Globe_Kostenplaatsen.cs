@@ -610,9 +610,9 @@ namespace ObriZa
           dbConnectionString.PersistSecurityInfo = true;
 
           //Ook voor de database-kiezen-actie
-          System.Data.SqlClient.SqlConnectionStringBuilder loPervStrBldr = new SqlConnectionStringBuilder();
-          loPervStrBldr.DataSource = DBServer;
-          loPervStrBldr.PersistSecurityInfo = true;
+          System.Data.SqlClient.SqlConnectionStringBuilder databaseConnectionString = new SqlConnectionStringBuilder();
+          databaseConnectionString.DataSource = DBServer;
+          databaseConnectionString.PersistSecurityInfo = true;
 
           //Gebruik zonodig een gebruikersnaam en wachtwoord, anders wordt gebruik gemaakt van de huidige windows login
           if (!string.IsNullOrEmpty(Username) && !string.IsNullOrEmpty(Password))
@@ -620,18 +620,18 @@ namespace ObriZa
             dbConnectionString.UserID = Username;
             dbConnectionString.Password = Password;
 
-            loPervStrBldr.UserID = Username;
-            loPervStrBldr.Password = Password;
+            databaseConnectionString.UserID = Username;
+            databaseConnectionString.Password = Password;
           }
           else
           {
             dbConnectionString.IntegratedSecurity = true;
-            loPervStrBldr.IntegratedSecurity = true;
+            databaseConnectionString.IntegratedSecurity = true;
           }
 
           //Gebruik de gekozen timeout
           dbConnectionString.ConnectTimeout = SQLTimeout;
-          loPervStrBldr.ConnectTimeout = SQLTimeout;
+          databaseConnectionString.ConnectTimeout = SQLTimeout;
 
           //Haal op de master-sql al databases
           using (var loMasterConnection = new SqlConnection(dbConnectionString.ConnectionString))
@@ -660,8 +660,8 @@ namespace ObriZa
                 try
                 {
                   string sAdministratieNaam = string.Empty;
-                  loPervStrBldr.InitialCatalog = databasenaam;
-                  var databaseconnectie = new SqlConnection(loPervStrBldr.ConnectionString);
+                  databaseConnectionString.InitialCatalog = databasenaam;
+                  var databaseconnectie = new SqlConnection(databaseConnectionString.ConnectionString);
                   if (databaseconnectie.State == System.Data.ConnectionState.Closed)
                   {
                     databaseconnectie.Open();
