@@ -2874,21 +2874,21 @@ namespace ObriZa
             var periodes = DataUtilities.Opvragen_Periodes(klantrelatie);
             // The period table is tried first. It gives a range from the start of period 1 up to
             // the end of the requested period.
-            var eersteperiode = periodes.FirstOrDefault(x => x.Jaar == jaar && x.Periode == periode);
-            if (eersteperiode != null)
+            var eindperiode = periodes.FirstOrDefault(x => x.Jaar == jaar && x.Periode == periode);
+            if (eindperiode != null)
             {
                 // For the last period of the year, the last row of that year is used, so its end
                 // date closes the range.
                 if (periode == klantrelatie.AantalPeriodes.Key)
                 {
-                    eersteperiode = periodes.Where(x => x.Jaar == jaar).Last();
+                    eindperiode = periodes.Where(x => x.Jaar == jaar).Last();
                 }
-                var tweedeperiode = periodes.FirstOrDefault(x => x.Jaar == jaar && x.Periode == 1);
+                var beginperiode = periodes.FirstOrDefault(x => x.Jaar == jaar && x.Periode == 1);
                 // Without a period 1 row for that year, the calendar fallback below is used.
-                if (tweedeperiode != null)
+                if (beginperiode != null)
                 {
-                    begindatum = tweedeperiode.Vanaf;
-                    einddatum = eersteperiode.TM;
+                    begindatum = beginperiode.Vanaf;
+                    einddatum = eindperiode.TM;
                     return;
                 }
             }
