@@ -2893,14 +2893,14 @@ namespace ObriZa
                 }
             }
 
-            var amderj = DataUtilities.Opvragen_Periodegegevens(klantrelatie);
+            var kalenderjaren = DataUtilities.Opvragen_Periodegegevens(klantrelatie);
             KalenderItem amperiode = null;
             // Falls back to the calendar data. An exact year is preferred, otherwise the latest
             // earlier year is used.
-            amperiode = amderj.Where(x => x.Kalenderjaar == jaar).FirstOrDefault();
+            amperiode = kalenderjaren.Where(x => x.Kalenderjaar == jaar).FirstOrDefault();
             if (amperiode == null)
             {
-                amperiode = amderj.OrderByDescending(x => x.Kalenderjaar).Where(x => x.Kalenderjaar < jaar).FirstOrDefault();
+                amperiode = kalenderjaren.OrderByDescending(x => x.Kalenderjaar).Where(x => x.Kalenderjaar < jaar).FirstOrDefault();
                 if (amperiode == null)
                 {
                     // Neither the year nor any earlier year is known, so the dates stay as they
@@ -3093,11 +3093,11 @@ namespace ObriZa
             if (!Enum.TryParse(land, out landdef)) landdef = FrmExactOnline_OAuth.Land.Nederland;
             // A fresh OAuth form is filled with the tokens only so that the remote user id can be
             // looked up.
-            var exactlogday = new FrmExactOnline_OAuth(landdef);
-            exactlogday.Controls["txtAccessToken"].Text = accesstoken;
-            exactlogday.Controls["txtRefreshToken"].Text = refreshtoken;
-            exactlogday.Controls["txtAccessTokenExpire"].Text = accesstokenexpire;
-            var remoteUserId = exactlogday.GetRemoteUserId();
+            var oauthForm = new FrmExactOnline_OAuth(landdef);
+            oauthForm.Controls["txtAccessToken"].Text = accesstoken;
+            oauthForm.Controls["txtRefreshToken"].Text = refreshtoken;
+            oauthForm.Controls["txtAccessTokenExpire"].Text = accesstokenexpire;
+            var remoteUserId = oauthForm.GetRemoteUserId();
             // The package name combines "ExactOnline" with the country text, for example
             // "ExactOnlineNederland". Credentials and OAuth settings are matched on it.
             var pakket = "ExactOnline" + land;
