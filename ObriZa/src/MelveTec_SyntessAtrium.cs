@@ -305,7 +305,7 @@ namespace ObriZa
             // Offertes is only filled by VoorbereidenInlezen, so that must run first or this query
             // throws on null. Only quotes booked on or before the last day of the period count;
             // e.g. jaar 2023, periode 2 gives 28-02-2023.
-            var grouptings = Offertes
+            var groeperingen = Offertes
                             .Where(x => x.Boekingsdatum <= tmdatum)
                             .GroupBy(x => new { Medewerkercode = x.Medewerkercode, Medewerkernaam = x.Medewerkernaam })
                             .Select(g => new
@@ -316,7 +316,7 @@ namespace ObriZa
                                 Totaal = g.Sum(x => x.Aantal * x.Bedrag)
                             });
             decimal totaal = 0;
-            foreach(var dr in grouptings)
+            foreach(var dr in groeperingen)
             {
                 // Each employee gets two rows, their code plus "0" for the total and their code
                 // plus "1" for the weighted value.
