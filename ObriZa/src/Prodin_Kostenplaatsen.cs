@@ -223,7 +223,7 @@ namespace ObriZa
                 foreach (var li in query.ToList())
                 {
                     var GrootboekNr = li[0].ToString();
-                    var rintLijninformatie = li[1].ToString();
+                    var omschrijving = li[1].ToString();
                     var kostenplaatscode = li[2].ToString();
                     var kosenplaatsnaam = li[3].ToString();
                     var rbedagsaldo = new decimal(0);
@@ -257,7 +257,7 @@ namespace ObriZa
                     // Substring(1) always drops the first character of the ledger number, and it
                     // throws on an empty number.
                     dtDataTable.Rows.Add(new object[] { GrootboekNr.Substring(1),
-                                                        rintLijninformatie,
+                                                        omschrijving,
                                                         kostenplaatscode,
                                                         kosenplaatsnaam,
                                                         debet,
