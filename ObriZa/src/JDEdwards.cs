@@ -197,19 +197,19 @@ namespace ObriZa
                     decimal.TryParse(saldoRead, out rekSaldo);
                     rekSaldo = Math.Round((rekSaldo / 100), 2);
 
-                    decimal moetiegemuteerdworden = rekSaldo;
+                    decimal saldo = rekSaldo;
 
                     // staat de rekening voor of na de resultaat rekening
                     if (String.Compare(reknr, resAccount) < 0)
                     {
                         //rekening staat eerder dan resultaat rekening, vorig jaar er bij
-                        moetiegemuteerdworden = moetiegemuteerdworden + jrSaldo;
+                        saldo = saldo + jrSaldo;
                     }
 
-                    string debSaldo = moetiegemuteerdworden > 0 ? moetiegemuteerdworden.ToString() : "0";
-                    string credSaldo = moetiegemuteerdworden > 0 ? "0" : Math.Abs(moetiegemuteerdworden).ToString();
+                    string debSaldo = saldo > 0 ? saldo.ToString() : "0";
+                    string credSaldo = saldo > 0 ? "0" : Math.Abs(saldo).ToString();
 
-                    if (moetiegemuteerdworden != 0)
+                    if (saldo != 0)
                     {
                         tbl.Rows.Add(reknr, rekomschr, debSaldo, credSaldo);
                     }
