@@ -433,10 +433,10 @@ namespace ObriZa
                                     '€',
                                     '-'
                                 }).Trim();
-                                string hvar1;
+                                string strBedragCredit;
                                 if (reader.FieldCount > 5)
                                 {
-                                    hvar1 = reader[5].ToString().Trim(new char[4]
+                                    strBedragCredit = reader[5].ToString().Trim(new char[4]
                                     {
                                         '"',
                                         '$',
@@ -445,8 +445,7 @@ namespace ObriZa
                                     }).Trim();
                                 }
                                 else
-                                    hvar1 = "";
-                                string strBedragCredit = hvar1;
+                                    strBedragCredit = "";
                                 // A minus sign anywhere in the debit column moves that amount to
                                 // credit; for example "-250" gives debit 0 and credit 250,
                                 // overriding column 5.
