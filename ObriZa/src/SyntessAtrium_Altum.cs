@@ -583,8 +583,8 @@ namespace ObriZa
             String saldo;
             Int32 intergrootboek;
             Decimal decimalSaldo;
-            Decimal creditBedrag;
             Decimal debetBedrag;
+            Decimal creditBedrag;
 
             while (reader.Read())
             {
@@ -597,15 +597,14 @@ namespace ObriZa
                 decimalSaldo = 0;
                 Decimal.TryParse(saldo, out decimalSaldo);
                 decimalSaldo = Math.Round((decimal)decimalSaldo, 2);
-                // A positive (debit) balance is placed in the variable named creditBedrag, and
-                // rows are added as (credit, debit) into the Debet and Credit columns, so debit
-                // balances end up under Debet. Rows that round to zero are left out.
-                creditBedrag = decimalSaldo > 0 ? decimalSaldo : 0;
-                debetBedrag = decimalSaldo > 0 ? 0 : Math.Abs(decimalSaldo);
+                // A positive balance goes to Debet and a negative one to Credit as its absolute
+                // value. Rows that round to zero are left out.
+                debetBedrag = decimalSaldo > 0 ? decimalSaldo : 0;
+                creditBedrag = decimalSaldo > 0 ? 0 : Math.Abs(decimalSaldo);
 
-                if (creditBedrag + debetBedrag != 0) 
+                if (debetBedrag + creditBedrag != 0) 
                 {
-                    data.Rows.Add(grootboeknummer, omschrijving, creditBedrag.ToString(), debetBedrag.ToString());
+                    data.Rows.Add(grootboeknummer, omschrijving, debetBedrag.ToString(), creditBedrag.ToString());
                 }
             }
 
