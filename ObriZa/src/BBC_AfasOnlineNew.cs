@@ -372,7 +372,7 @@ namespace ObriZa
         var qomschrijving = rekeningschema
           .Where(x => x.GrootboekNr == saldiregel.GrootboekNr)
           .FirstOrDefault();
-        string qska = qomschrijving != null ? qomschrijving.Omschrijving : "";
+        string qgrootboekOmschrijving = qomschrijving != null ? qomschrijving.Omschrijving : "";
         string qdebet = saldiregel.Saldo > 0 ? saldiregel.Saldo.ToString() : "0";
         // A negative sum goes to credit as a positive amount. The amounts are written with the
         // current culture, unlike the en-US parsing above.
@@ -383,7 +383,7 @@ namespace ObriZa
         {
           qresult.Rows.Add(new object[]{
             qgrootboekNr,
-            qska,
+            qgrootboekOmschrijving,
             qdebet,
             qcredit,
           });
