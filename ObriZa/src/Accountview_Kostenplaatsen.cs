@@ -501,11 +501,11 @@ namespace ObriZa
             {
                 administraties.Clear();
 
-                var idSpoofFile = formulier.DataDir + "\\sys_vfp\\adm_list.dbf";
+                var filename = formulier.DataDir + "\\sys_vfp\\adm_list.dbf";
 
                 var fieldResults = new StringBuilder();
 
-                using (var reader = new BinaryReader(File.Open(idSpoofFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                using (var reader = new BinaryReader(File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     //Read Header
                     var buffer = reader.ReadBytes(Marshal.SizeOf(typeof(DBFHeader)));
