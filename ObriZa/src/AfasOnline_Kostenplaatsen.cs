@@ -251,8 +251,8 @@ namespace ObriZa
                     // account's whole balance, so the balances already booked on cost centres are
                     // taken off. Example: account total 1000, cost centres A 300 and B 200, so the
                     // empty cost centre keeps 500.
-                    decimal niplusbet = saldiregels.Where(x => x.GrootboekNr == saldiregel.GrootboekNr && !String.IsNullOrEmpty(x.Kostenplaatscode)).Sum(x => x.Saldo);
-                    saldo -= niplusbet;
+                    decimal saldoKostenplaatsen = saldiregels.Where(x => x.GrootboekNr == saldiregel.GrootboekNr && !String.IsNullOrEmpty(x.Kostenplaatscode)).Sum(x => x.Saldo);
+                    saldo -= saldoKostenplaatsen;
                 }
 
                 // Codes a to d are the placeholders the client's formatting templates can use.
