@@ -305,15 +305,15 @@ namespace ObriZa
                 //van XML-string met witruimte een XML maken met XMLdocument en selecteren wat we nodig hebben:
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.LoadXml(listadmssoap);
-                XmlNodeList admeenrecs = xdoc.SelectNodes("/Dirs/Dir/Adms/Adm");
+                XmlNodeList admnodes = xdoc.SelectNodes("/Dirs/Dir/Adms/Adm");
 
-                foreach (XmlNode admocs in admeenrecs)
+                foreach (XmlNode admnode in admnodes)
                 {
-                    string admcode = admocs["Code"].InnerText.Trim();
-                    string admnaam = admocs["Name"].InnerText.Trim();
+                    string admcode = admnode["Code"].InnerText.Trim();
+                    string admnaam = admnode["Name"].InnerText.Trim();
                     // The drive name comes from the Dir element two levels above each Adm,
                     // matching the /Dirs/Dir/Adms/Adm path.
-                    string drive = admocs.ParentNode.ParentNode["Name"].InnerText;
+                    string drive = admnode.ParentNode.ParentNode["Name"].InnerText;
 
                     //Key combinatie tot Drive en administratiecode gemaakt
                     string key = string.Format("{0}/{1}", drive, admcode);
@@ -355,9 +355,9 @@ namespace ObriZa
             };
 
             // rekeningschema ophalen
-            string satbal = "";
+            string uitvoerRekeningschema = "";
             // A failed call leaves the schema empty, like the other exports.
-            ar = csw.Export(token, "I201", adm, out satbal);
+            ar = csw.Export(token, "I201", adm, out uitvoerRekeningschema);
             if (ar.code != 1)
             {
                 Logger.Write(ar.message);
@@ -366,8 +366,8 @@ namespace ObriZa
 
             //van XML-string met witruimte een XML maken met XMLdocument en selecteren wat we nodig hebben:
             XmlDocument xdoc = new XmlDocument();
-            satbal = satbal.Substring(satbal.IndexOf("<cash>"));
-            xdoc.LoadXml(satbal);
+            uitvoerRekeningschema = uitvoerRekeningschema.Substring(uitvoerRekeningschema.IndexOf("<cash>"));
+            xdoc.LoadXml(uitvoerRekeningschema);
 
             //Kijken of deze actie wel kon.
             XmlNodeList foutnodes = xdoc.SelectNodes("/cash/errors");
