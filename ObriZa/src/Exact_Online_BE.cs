@@ -379,8 +379,8 @@ namespace ObriZa
                             string datumPeriode1 = nperiodes.Current.Evaluate("string(FinPeriod[@number=\"1\"]/DateStart)").ToString();     //haal voor boekjaar x, de startdatum van periode 1 op
                             string datumPeriode13 = nperiodes.Current.Evaluate("string(FinPeriod[@number=\"13\"]/DateStart)").ToString();   //haal voor boekjaar x, de startdatum van periode 13 op
                             DateTime Startdatum = DateTime.MinValue;
-                            int Lanlerixnaar = 0;
-                            if ((DateTime.TryParse(datumPeriode1, out Startdatum)) && (Int32.TryParse(attnummer, out Lanlerixnaar)))
+                            int boekjaar = 0;
+                            if ((DateTime.TryParse(datumPeriode1, out Startdatum)) && (Int32.TryParse(attnummer, out boekjaar)))
                             {
                                 // With a non-13-period setup, a year whose first period starts in
                                 // the requested year at the configured start month is taken as the
@@ -388,9 +388,9 @@ namespace ObriZa
                                 // starting April 2023.
                                 if (KlantRelatie.AantalPeriodes.Key != 13 && Startdatum.Year == jaar && Startdatum.Month == KlantRelatie.StartPeriode + 1)	// bij een afwijkend boekjaar kan in exact 1 januari plaatsvinden binnenen het boekjaar dat loopt van bv. 1 april t/m 31 maart 
                                 {	// gevonden jaar geeft aan dat Lanlerixboekjaar is gewijzigd
-                                    jaar = Lanlerixnaar;
+                                    jaar = boekjaar;
                                 } // if
-                                if (jaar == Lanlerixnaar)  // het boekjaar is gevonden 
+                                if (jaar == boekjaar)  // het boekjaar is gevonden 
                                 {
                                     // selectie periodes
                                     // FinPeriod nummers niet per definitie in volgorde, het hoogste nummer wint dus...
@@ -445,7 +445,7 @@ namespace ObriZa
               formulier.UrlExact, AdministratieID, jaar, 0, periode);
 
             string TSPaging = string.Empty;
-            string tspa = string.Empty;
+            string vorigeTSPaging = string.Empty;
 
             int resultCount = 0;
             int pageSize = 1000;
@@ -464,11 +464,11 @@ namespace ObriZa
                 TSPaging = GetTimeStamp(new MemoryStream(response));
                 // A repeated timestamp means the same page came back, so the loop stops to avoid
                 // duplicating rows.
-                if (!String.IsNullOrEmpty(TSPaging) && TSPaging == tspa)
+                if (!String.IsNullOrEmpty(TSPaging) && TSPaging == vorigeTSPaging)
                     break;
 
                 // Niet nog een keer ophalen als er niets is gewijzigd...
-                tspa = TSPaging;
+                vorigeTSPaging = TSPaging;
 
                 resultCount = GetResultCount(new MemoryStream(response));
                 pageSize = GetPageSize(new MemoryStream(response));
@@ -553,7 +553,7 @@ namespace ObriZa
 
             ExactAccounts = new List<ExactAccount>();
             string TSPaging = string.Empty;
-            string tspa = string.Empty;
+            string vorigeTSPaging = string.Empty;
 
             int resultCount = 0;
             int pageSize = 1000;
@@ -571,11 +571,11 @@ namespace ObriZa
 
                 TSPaging = GetTimeStamp(new MemoryStream(response));
                 // Same repeat guard as for balances: an unchanged timestamp ends the loop.
-                if (!String.IsNullOrEmpty(TSPaging) && TSPaging == tspa)
+                if (!String.IsNullOrEmpty(TSPaging) && TSPaging == vorigeTSPaging)
                     break;
 
                 // Niet nog een keer ophalen als er niets is gewijzigd...
-                tspa = TSPaging;
+                vorigeTSPaging = TSPaging;
 
                 resultCount = GetResultCount(new MemoryStream(response));
                 pageSize = GetPageSize(new MemoryStream(response));
