@@ -328,12 +328,12 @@ Boekjaar: {3}
                                     {
                                         navigator = balances.Current;
 
-                                        string neefCode = navigator.GetAttribute("code", string.Empty);
+                                        string grootboekNr = navigator.GetAttribute("code", string.Empty);
 
                                         // See remarks section: http://msdn.microsoft.com/en-us/library/system.string.replace.aspx
-                                        neefCode = neefCode.Replace(".", "");
+                                        grootboekNr = grootboekNr.Replace(".", "");
 
-                                        string neefOms = navigator.Evaluate("string(Description)").ToString();
+                                        string omschrijving = navigator.Evaluate("string(Description)").ToString();
 
                                         // Sluitsaldo van opgegeven jaar
                                         string saldoBedrag = navigator.Evaluate("string(Years/Year[@ReportingYear=\"" + jaar + "\"]/Close)").ToString();
@@ -371,7 +371,7 @@ Boekjaar: {3}
                                             // skipped above, so the table can be empty.
                                             if (saldo != 0)
                                             {
-                                                dt.Rows.Add(neefCode, neefOms, debet, credit);
+                                                dt.Rows.Add(grootboekNr, omschrijving, debet, credit);
                                             }
                                         }
                                     }
