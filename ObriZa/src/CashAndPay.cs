@@ -240,12 +240,12 @@ namespace ObriZa
                     string database = jetsession.Databases[i].Name;
                     // If opening one database fails, the whole loop stops and the error is shown
                     // and logged.
-                    PsqlConnection cmdtestadministratie = new PsqlConnection(string.Format("Server Name={0}; Database Name={1}", jetserver, database));
-                    cmdtestadministratie.Open();
+                    PsqlConnection conn = new PsqlConnection(string.Format("Server Name={0}; Database Name={1}", jetserver, database));
+                    conn.Open();
                     string AdministratieNaam = "";
                     try
                     {
-                        PsqlCommand cmd = new PsqlCommand("SELECT naam_deel_1 FROM Systeemgegevens", cmdtestadministratie);
+                        PsqlCommand cmd = new PsqlCommand("SELECT naam_deel_1 FROM Systeemgegevens", conn);
                         PsqlDataReader rdr = cmd.ExecuteReader();
                         if (rdr.Read()) AdministratieNaam = rdr[0].ToString().Trim();
                     }
@@ -257,7 +257,7 @@ namespace ObriZa
                         // backquotes zijn alternatief voor double quotes
                         try
                         {
-                            PsqlCommand cmd = new PsqlCommand("SELECT \"naam deel 1[s]\" FROM Systeemgegevens", cmdtestadministratie);
+                            PsqlCommand cmd = new PsqlCommand("SELECT \"naam deel 1[s]\" FROM Systeemgegevens", conn);
                             PsqlDataReader rdr = cmd.ExecuteReader();
                             if (rdr.Read()) AdministratieNaam = rdr[0].ToString().Trim();
                         }
@@ -267,7 +267,7 @@ namespace ObriZa
                     // display value unique, so the reverse lookup in ConnectionString finds one
                     // key.
                     if (!String.IsNullOrEmpty(AdministratieNaam)) administraties.Add(database, string.Format("{0} ({1})", AdministratieNaam, database));
-                    cmdtestadministratie.Close();
+                    conn.Close();
                 }
                 jetsession.Disconnect();
             }
