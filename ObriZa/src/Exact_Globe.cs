@@ -468,32 +468,32 @@ namespace ObriZa
                 if (!string.IsNullOrEmpty(DBServer))
                 {
                     SqlConnectionStringBuilder sqlConnectionCTB = new SqlConnectionStringBuilder();
-                    SqlConnectionStringBuilder sqlAdmonitaties = new SqlConnectionStringBuilder();
+                    SqlConnectionStringBuilder sqlAdministraties = new SqlConnectionStringBuilder();
 
 
                     sqlConnectionCTB.DataSource = DBServer;
                     sqlConnectionCTB.InitialCatalog = "master";
                     sqlConnectionCTB.PersistSecurityInfo = true;
 
-                    sqlAdmonitaties.DataSource = DBServer;
-                    sqlAdmonitaties.PersistSecurityInfo = true;
+                    sqlAdministraties.DataSource = DBServer;
+                    sqlAdministraties.PersistSecurityInfo = true;
 
                     if (!string.IsNullOrEmpty(Username) && !string.IsNullOrEmpty(Password))
                     {
                         sqlConnectionCTB.UserID = Username;
                         sqlConnectionCTB.Password = Password;
 
-                        sqlAdmonitaties.UserID = Username;
-                        sqlAdmonitaties.Password = Password;
+                        sqlAdministraties.UserID = Username;
+                        sqlAdministraties.Password = Password;
                     }
                     else
                     {
                         sqlConnectionCTB.IntegratedSecurity = true;
-                        sqlAdmonitaties.IntegratedSecurity = true;
+                        sqlAdministraties.IntegratedSecurity = true;
                     }
 
                     sqlConnectionCTB.ConnectTimeout = SQLTimeout;
-                    sqlAdmonitaties.ConnectTimeout = SQLTimeout;
+                    sqlAdministraties.ConnectTimeout = SQLTimeout;
 
                     using (SqlConnection conn = new SqlConnection(sqlConnectionCTB.ConnectionString))
                     {
@@ -522,8 +522,8 @@ namespace ObriZa
                             {
                                 string bedrijfNaam = string.Empty;
 
-                                sqlAdmonitaties.InitialCatalog = databaseNaam;
-                                using (SqlConnection conn2 = new SqlConnection(sqlAdmonitaties.ConnectionString))
+                                sqlAdministraties.InitialCatalog = databaseNaam;
+                                using (SqlConnection conn2 = new SqlConnection(sqlAdministraties.ConnectionString))
                                 {
                                     if (conn2.State == ConnectionState.Closed)
                                     {
