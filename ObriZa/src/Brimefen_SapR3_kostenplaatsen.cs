@@ -502,30 +502,30 @@ namespace ObriZa
                                 // the prefix for all SAP tables, and without a match the prefix
                                 // stays empty so default name resolution applies.
                                 sapschema = "";
-                                var scheRes = new SqlCommand("SELECT TABLE_SCHEMA from INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='T001'", sapConn) { CommandTimeout = SQLTimeout };
-                                var scheRes2 = scheRes.ExecuteReader();
-                                if (scheRes2.Read())
-                                    sapschema = scheRes2[0].ToString().Trim() + ".";
-                                scheRes2.Close();
+                                var schemaCommand = new SqlCommand("SELECT TABLE_SCHEMA from INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='T001'", sapConn) { CommandTimeout = SQLTimeout };
+                                var schemaReader = schemaCommand.ExecuteReader();
+                                if (schemaReader.Read())
+                                    sapschema = schemaReader[0].ToString().Trim() + ".";
+                                schemaReader.Close();
                                 sapschemas[db] = sapschema;
 
 
-                                var sapRes = new SqlCommand(String.Format("SELECT MANDT, BUKRS, BUTXT FROM {0}T001", sapschema), sapConn) { CommandTimeout = SQLTimeout };
-                                var sapRes2 = sapRes.ExecuteReader();
-                                while (sapRes2.Read())
+                                var sapCommand = new SqlCommand(String.Format("SELECT MANDT, BUKRS, BUTXT FROM {0}T001", sapschema), sapConn) { CommandTimeout = SQLTimeout };
+                                var sapReader = sapCommand.ExecuteReader();
+                                while (sapReader.Read())
                                 {
-                                    string mandt = sapRes2[0].ToString().Trim();
-                                    string bukrs = sapRes2[1].ToString().Trim();
+                                    string mandt = sapReader[0].ToString().Trim();
+                                    string bukrs = sapReader[1].ToString().Trim();
 
                                     key = String.Format("{0}/{1}/{2}", db, mandt, bukrs);
 
-                                    value = sapRes2[2].ToString().Trim();
+                                    value = sapReader[2].ToString().Trim();
                                     // Dictionary.Add throws on a duplicate key. The inner catch
                                     // then logs it, and the rest of that database's T001 rows are
                                     // not read.
                                     administraties.Add(key, String.Format("{0} ({1})", value, key));
                                 }
-                                sapRes2.Close();
+                                sapReader.Close();
                                 }
                             }
                             catch (Exception exc)
