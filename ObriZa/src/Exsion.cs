@@ -386,13 +386,10 @@ namespace ObriZa
 
                     // Only accounts flagged "J" are exported, meaning rekalt was empty in the
                     // query. Every account is crossed with every flow code seen in the period.
-                    foreach (RekeningItem reki in Rekeningen.Where(x => !string.IsNullOrEmpty(x.Nummer) && x.Saldibalans == "J"))
+                    foreach (RekeningItem rek in Rekeningen.Where(x => !string.IsNullOrEmpty(x.Nummer) && x.Saldibalans == "J"))
                     {
-                        RekeningItem rek = reki;
-                        foreach (VerloopItem verlo in Verlopen)
+                        foreach (VerloopItem verl in Verlopen)
                         {
-                            VerloopItem verl = verlo;
-
                             List<ValbeVel.Opmaakgegeven> opmaakgegevens = new List<ValbeVel.Opmaakgegeven>();
                             // Layout code "a" is the plain account followed by the digits of the
                             // flow code, and "b" is the flow code followed by the description.
