@@ -424,10 +424,8 @@ namespace ObriZa
                 xser.Serialize(w, codetabel);
 
             // Tabel met saldi opbouwen
-            foreach(CodeItem recc in codetabel)
+            foreach(CodeItem item in codetabel)
             {
-                CodeItem item = recc;
-
                 string debet = "0";
                 string credit = "0";
                 if (item.Saldo < 0)
