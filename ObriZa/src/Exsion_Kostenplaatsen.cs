@@ -302,18 +302,18 @@ namespace ObriZa
                 if (!Administratie.Contains("(|")) throw new Exception("Er is geen Sql-server opgegeven");
                 // Administratie carries the selection as "name
                 // (|database/consolidation/organisation|)". The text after the last "(|" and
-                // before the next "|)" is split on '/', so fewer than three parts makes dbc[1] or
-                // dbc[2] throw IndexOutOfRange.
-                string tcs = Administratie.Split(new string[] { "(|" }, StringSplitOptions.None).Last().Split(new string[] { "|)" }, StringSplitOptions.None).First();
-                string[] dbc = tcs.Split('/');
-                string ecr = dbc[0];
-                string s2e = dbc[1];
-                string orsnr = dbc[2];
+                // before the next "|)" is split on '/', so fewer than three parts makes
+                // administratiedetails[1] or administratiedetails[2] throw IndexOutOfRange.
+                string administratie = Administratie.Split(new string[] { "(|" }, StringSplitOptions.None).Last().Split(new string[] { "|)" }, StringSplitOptions.None).First();
+                string[] administratiedetails = administratie.Split('/');
+                string database = administratiedetails[0];
+                string consolidatie = administratiedetails[1];
+                string organisatie = administratiedetails[2];
 
                 // Only the first part, the database name, goes into the connection. The
                 // consolidation and organisation parts are read again from the administraties key
                 // in Inlezen.
-                sqlc.InitialCatalog = ecr;
+                sqlc.InitialCatalog = database;
                 sqlc.PersistSecurityInfo = true;
 
                 // SQL authentication is used only when both name and password are filled in. If
@@ -786,16 +786,16 @@ namespace ObriZa
                     // Without a stored "(|...|)" selection, the combo boxes are left at their
                     // defaults.
                     if (!Administratie.Contains("(|")) return;
-                    string tcs = Administratie.Split(new string[] { "(|" }, StringSplitOptions.None).Last().Split(new string[] { "|)" }, StringSplitOptions.None).First();
-                    string[] dbc = tcs.Split('/');
-                    string ecr = dbc[0];
-                    string s2e = dbc[1];
-                    string orsnrsel = dbc[2];
+                    string administratie = Administratie.Split(new string[] { "(|" }, StringSplitOptions.None).Last().Split(new string[] { "|)" }, StringSplitOptions.None).First();
+                    string[] administratiedetails = administratie.Split('/');
+                    string databasesel = administratiedetails[0];
+                    string consolidatiesel = administratiedetails[1];
+                    string organisatiesel = administratiedetails[2];
                     // Setting the values in this order lets each SelectedIndexChanged handler fill
                     // the next combo box before its value is set.
-                    formulier.cmbExsionDatabase.SelectedValue = ecr;
-                    formulier.cmbExsionConsolidatie.SelectedValue = s2e;
-                    formulier.cmbExsionOrganisatie.SelectedValue = orsnrsel;
+                    formulier.cmbExsionDatabase.SelectedValue = databasesel;
+                    formulier.cmbExsionConsolidatie.SelectedValue = consolidatiesel;
+                    formulier.cmbExsionOrganisatie.SelectedValue = organisatiesel;
                     }
                 }
             }
