@@ -410,15 +410,15 @@ namespace ObriZa
             string[] pathorg = new string[100];
             // Period key as two-digit year plus two-digit period. For example, jaar 2023 and
             // periode 4 give "2304".
-            string nlr = (jaar % 100).ToString("00") + periode.ToString("00");
+            string speriode = (jaar % 100).ToString("00") + periode.ToString("00");
             try
             {
             // The key has the form "database/consolidation/organisation". First throws if the
             // current Administratie is not in the dictionary, and that exception ends up in the
             // catch below.
-            string s2e = administraties.First(a => a.Value.Equals(this.Administratie)).Key;
-            string selorganisatie = s2e.Split('/').ToArray()[1];
-            string selsuborganisatie = s2e.Split('/').ToArray()[2];
+            string administratiefulldetails = administraties.First(a => a.Value.Equals(this.Administratie)).Key;
+            string selorganisatie = administratiefulldetails.Split('/').ToArray()[1];
+            string selsuborganisatie = administratiefulldetails.Split('/').ToArray()[2];
             // The rows come back in orsvlg order, so each parent is read before its children. The
             // LEFT JOIN on jnlm gives an organisation with no journal lines a single row whose
             // account fields are empty.
@@ -427,11 +427,11 @@ namespace ObriZa
                 using (SqlConnection connec = new SqlConnection(ConnectionString))
                 {
                     connec.Open();
-                    using (var crn = new SqlCommand(query, connec) { CommandTimeout = SQLTimeout })
+                    using (var cmd = new SqlCommand(query, connec) { CommandTimeout = SQLTimeout })
                     {
-                        crn.Parameters.AddWithValue("@orsnr", selorganisatie);
-                        crn.Parameters.AddWithValue("@pernr", nlr);
-                        SqlDataReader readec = crn.ExecuteReader();
+                        cmd.Parameters.AddWithValue("@orsnr", selorganisatie);
+                        cmd.Parameters.AddWithValue("@pernr", speriode);
+                        SqlDataReader readec = cmd.ExecuteReader();
                         while (readec.Read())
                         {
                             int editlevel = readec.IsDBNull(0) ? 0 : readec.GetInt32(0);
