@@ -563,14 +563,14 @@ namespace ObriZa
                             opmaakgegevens.Add(new Opmaakgegeven() { Code = "d", Waarde = hoofdrekeningitem.Orgoms });
 
                             var reknr = DataUtilities.BepaalWaardeViaOpmaakExtra(KlantRelatie.OpmaakRekeningnummer, opmaakgegevens);
-                            var rekomse = DataUtilities.BepaalWaardeViaOpmaakExtra(KlantRelatie.OpmaakRekeningomschrijving, opmaakgegevens);
-                            var grootboeknr = DataUtilities.BepaalWaardeViaOpmaakExtra(KlantRelatie.OpmaakKostenplaatscode, opmaakgegevens);
-                            var grootboekomschrijving = DataUtilities.BepaalWaardeViaOpmaakExtra(KlantRelatie.OpmaakKostenplaatsomschrijving, opmaakgegevens);
+                            var omschrijving = DataUtilities.BepaalWaardeViaOpmaakExtra(KlantRelatie.OpmaakRekeningomschrijving, opmaakgegevens);
+                            var kostenplaatscode = DataUtilities.BepaalWaardeViaOpmaakExtra(KlantRelatie.OpmaakKostenplaatscode, opmaakgegevens);
+                            var kostenplaatsomschrijving = DataUtilities.BepaalWaardeViaOpmaakExtra(KlantRelatie.OpmaakKostenplaatsomschrijving, opmaakgegevens);
 
                             decimal bedrag = TotaalOrganisatie(organisatiesaldo, hoofdrekeningitem.Nummer, hoofdverloopitem.Code);
                             // A positive amount goes to Debet and a negative one to Credit as an
                             // absolute value. The other column gets "0".
-                            if (bedrag != 0) tabel.Rows.Add(reknr, rekomse, grootboeknr, grootboekomschrijving, bedrag > 0 ? bedrag.ToString() : "0", bedrag > 0 ? "0" : Math.Abs(bedrag).ToString());
+                            if (bedrag != 0) tabel.Rows.Add(reknr, omschrijving, kostenplaatscode, kostenplaatsomschrijving, bedrag > 0 ? bedrag.ToString() : "0", bedrag > 0 ? "0" : Math.Abs(bedrag).ToString());
                         }
                     }
                 }
