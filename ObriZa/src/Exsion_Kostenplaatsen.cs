@@ -733,10 +733,10 @@ namespace ObriZa
                                 {
                                     ec.Open();
                                 }
-                                SqlCommand cmande = new SqlCommand(queryec, ec) { CommandTimeout = SQLTimeout };
+                                SqlCommand cmd = new SqlCommand(queryec, ec) { CommandTimeout = SQLTimeout };
 
                                 string orsnrtemp = "";
-                                SqlDataReader mre = cmande.ExecuteReader();
+                                SqlDataReader mre = cmd.ExecuteReader();
                                 while (mre.Read())
                                 {
                                     string orsnr = mre[0].ToString().Trim();
