@@ -578,12 +578,12 @@ namespace ObriZa
                     var read = cmd.ExecuteReader();
 
                     int cnt = 0;
-                    string acs = "gevonden databases: ";
+                    string gevondendatabases = "gevonden databases: ";
                     while (read.Read())
                     {
                         cnt++;
                         string databasenaam = read[0].ToString();
-                        acs = acs + databasenaam + ", ";
+                        gevondendatabases = gevondendatabases + databasenaam + ", ";
                         if (!databasenaam.Equals("master", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("model", StringComparison.InvariantCultureIgnoreCase)
                             && !databasenaam.Equals("msdb", StringComparison.InvariantCultureIgnoreCase) && !databasenaam.Equals("tempdb", StringComparison.InvariantCultureIgnoreCase))
                         {
