@@ -848,12 +848,12 @@ namespace ObriZa
             ExsionConsolidatie exsionconsolidatie = formulier.cmbExsionConsolidatie.SelectedItem as ExsionConsolidatie;
 
             if (exsiondatabase == null || exsionconsolidatie == null || exsionorganisatie == null) return;
-            string tca = exsiondatabase.Database + "/" + exsionconsolidatie.Nummer + "/" + exsionorganisatie.Nummer;
-            string tcb = string.Format("{0} ({1})", exsionorganisatie.Omschrijving, tca);
+            string sleutel = exsiondatabase.Database + "/" + exsionconsolidatie.Nummer + "/" + exsionorganisatie.Nummer;
+            string omschrijving = string.Format("{0} ({1})", exsionorganisatie.Omschrijving, sleutel);
 
             // The key is "database/consolidation/organisation", and the display text wraps that
             // key in "(|...|)" so ConnectionString can parse it back out.
-            administraties.Add(tca, string.Format("{0} (|{1}|)", exsionorganisatie.Omschrijving, tca));
+            administraties.Add(sleutel, string.Format("{0} (|{1}|)", exsionorganisatie.Omschrijving, sleutel));
             AdministratiesChanged();
         }
 
