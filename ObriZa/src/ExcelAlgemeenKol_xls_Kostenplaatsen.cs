@@ -313,10 +313,11 @@ namespace ObriZa
                 string GrootboekOmschrijving = g.Omschrijving.Trim();
                 string Kostenplaatscode = g.Kostenplaatscode.Trim();
                 string Kostenplaatsomschrijving = g.Kostenplaatsomschrijving.Trim();
-                string appGrootboekNr = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningnummer, GrootboekNr, GrootboekOmschrijving, Kostenplaatscode, Kostenplaatsomschrijving, string.Empty, string.Empty);
-                string appGrootboekOmschrijving = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningomschrijving, GrootboekNr, GrootboekOmschrijving, Kostenplaatscode, Kostenplaatsomschrijving, string.Empty, string.Empty);
-                // The cost center columns use fixed formats instead of the client's formats,
-                // because the format results were already resolved when the file was read.
+                string appGrootboekNr = DataUtilities.BepaalWaardeViaOpmaak("[A]", GrootboekNr, GrootboekOmschrijving, Kostenplaatscode, Kostenplaatsomschrijving, string.Empty, string.Empty);
+                string appGrootboekOmschrijving = DataUtilities.BepaalWaardeViaOpmaak("[B]", GrootboekNr, GrootboekOmschrijving, Kostenplaatscode, Kostenplaatsomschrijving, string.Empty, string.Empty);
+                // The cost center columns, like the account columns above, use fixed formats instead
+                // of the client's formats, because the format results were already resolved when the
+                // file was read.
                 string appKostenplaatscode = DataUtilities.BepaalWaardeViaOpmaak("[C]", GrootboekNr, GrootboekOmschrijving, Kostenplaatscode, Kostenplaatsomschrijving, string.Empty, string.Empty);
                 string appKostenplaatsomschrijving = DataUtilities.BepaalWaardeViaOpmaak("[D]", GrootboekNr, GrootboekOmschrijving, Kostenplaatscode, Kostenplaatsomschrijving, string.Empty, string.Empty);
                 // A positive balance goes to debit and anything else to credit, so zero becomes

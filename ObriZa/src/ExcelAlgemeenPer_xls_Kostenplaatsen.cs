@@ -244,10 +244,10 @@ namespace ObriZa
                 var kostenplaatscode = q.Kostenplaatscode.Trim();
                 var kostenplaatsomschrijving = q.Kostenplaatsomschrijving.Trim();
 
-                // The keys have already been formatted once on import, so the customer's format is
-                // applied a second time here, now with the keys as its inputs.
-                string rekeningnummer = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningnummer, grootboekNr, grootboekOmschrijving, kostenplaatscode, kostenplaatsomschrijving,string.Empty, string.Empty);
-                string rekeningomschrijving = DataUtilities.BepaalWaardeViaOpmaak(KlantRelatie.OpmaakRekeningomschrijving, grootboekNr, grootboekOmschrijving, kostenplaatscode, kostenplaatsomschrijving, string.Empty, string.Empty);
+                // The keys have already been formatted once on import, so fixed formats take them
+                // over as they are.
+                string rekeningnummer = DataUtilities.BepaalWaardeViaOpmaak("[A]", grootboekNr, grootboekOmschrijving, kostenplaatscode, kostenplaatsomschrijving,string.Empty, string.Empty);
+                string rekeningomschrijving = DataUtilities.BepaalWaardeViaOpmaak("[B]", grootboekNr, grootboekOmschrijving, kostenplaatscode, kostenplaatsomschrijving, string.Empty, string.Empty);
                 string kostenplaatscodeTemp = DataUtilities.BepaalWaardeViaOpmaak("[C]", grootboekNr, grootboekOmschrijving, kostenplaatscode, kostenplaatsomschrijving, string.Empty, string.Empty);
                 string kostenplaatsomschrijvingTemp = DataUtilities.BepaalWaardeViaOpmaak("[D]", grootboekNr, grootboekOmschrijving, kostenplaatscode, kostenplaatsomschrijving, string.Empty, string.Empty);
 

@@ -144,6 +144,23 @@ namespace Lanlerix.Tests
             }
         }
 
+        /// <summary>Excel per cost centre (per period and per column) with an account format that joins two columns: the
+        /// account read is the format applied once, as on import.</summary>
+        [Fact]
+        public void ExcelKostenplaatsen_RekeningopmaakVanTweeKolommen_WordtEenmaalToegepast()
+        {
+            Klantrelatie klant = Testhulp.Klant("Excel kp " + Guid.NewGuid().ToString("N"), k => k.OpmaakRekeningnummer = "[a]-[b]");
+            var perPeriode = new ExcelAlgemeenPer_xls_Kostenplaatsen { Administratie = Werkmap("Saldi", new object[] { 2024, 1, 4000, "Lonen", "K1", "Kantoor", 100 }), KlantRelatie = klant };
+            var perKolom = new ExcelAlgemeenKol_xls_Kostenplaatsen { Administratie = Werkmap("Saldi", new object[] { 4000, "Lonen", "K1", "Kantoor", 100 }), KlantRelatie = klant };
+            foreach (PakketKoppelingMainBase koppeling in new PakketKoppelingMainBase[] { perPeriode, perKolom })
+            {
+                Assert.NotNull(koppeling.Formulier);
+                koppeling.VoorbereidenInlezen();
+
+                Assert.Equal(new object[] { "4000-Lonen" }, koppeling.Inlezen(1, 2024).Rows.Cast<DataRow>().Select(r => r["GrootboekNr"]));
+            }
+        }
+
         /// <summary>QuickBooks Offline without the QuickBooks COM server: its "not registered" ends in the connector's catch, which logs it.</summary>
         [Fact]
         public void QuickbooksOffline_ZonderQuickbooks_EindigtInDeMeldingVanHetProgramma()
