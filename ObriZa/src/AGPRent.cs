@@ -29,8 +29,8 @@ namespace ObriZa
                     formulier = new Forms.FrmAGPRent();
                     formulier.Disposed += new EventHandler(formulier_Disposed);
                     formulier.OnSettingsChanged += new EventHandler(formulier_OnSettingsChanged);
-                    // Fills the DSN with the stored administration. In this class the
-                    // administration setting and the DSN are set from the same value.
+                    // The stored administration is a display name such as "Verhuur (01)", not a
+                    // DSN; the DSN list takes only a name it holds, so it keeps its own value.
                     if (!string.IsNullOrEmpty(Administratie))
                     {
                         formulier.AGPRentDSN = Administratie;
