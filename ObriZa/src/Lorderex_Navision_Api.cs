@@ -120,7 +120,7 @@ namespace ObriZa
                 var arrResult = new LordenoServices.Root();
                 ws_Lordeno.SpeedBookExport(ref startboekingsdatum, ref eindboekingsdatum, ref arrResult);
                 var debug = Newtonsoft.Json.JsonConvert.SerializeObject(arrResult.Data);
-                foreach (Data balans in arrResult.Data)
+                foreach (Data balans in arrResult.Data ?? new Data[0])
                 {
                     var GrootboekNr = balans.GrootboekNr;
                     var Omschrijving = balans.Omschrijving;
@@ -145,9 +145,8 @@ namespace ObriZa
             }
             catch
             {
+                throw;
             }
-            // All errors are swallowed, so a failure looks the same as a period with no balances,
-            // or a partial table if it failed midway.
             return table;
         }
 

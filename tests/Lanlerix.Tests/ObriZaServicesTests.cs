@@ -127,5 +127,26 @@ namespace Lanlerix.Tests
                 scherm.Dispose();
             }
         }
+
+        // The Lordeno connectors fail the read when the balance service answers with a fault, instead of handing
+        // back an empty table that looks like a period without balances.
+        [Fact]
+        public void Lordeno_ServiceFaultFailsTheReadInsteadOfGivingAnEmptyTable()
+        {
+            using (Server(out string basis, (verzoek, body) => Tuple.Create(500, "text/xml; charset=utf-8",
+                "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><s:Fault><faultcode>s:Client</faultcode>"
+                + "<faultstring>Geen toegang</faultstring></s:Fault></s:Body></s:Envelope>")))
+            {
+                foreach (ObriZa.PakketKoppelingMainBase koppeling in new ObriZa.PakketKoppelingMainBase[] { new ObriZa.Lorderex_Navision_Api() })
+                {
+                    koppeling.Formulier.Controls["txtURL"].Text = basis + "WS";
+                    koppeling.Administratie = "CRONUS";
+
+                    var fout = Assert.ThrowsAny<Exception>(() => koppeling.Inlezen(3, 2024));
+                    Assert.Equal("Geen toegang", fout.Message);
+                    koppeling.Formulier.Dispose();
+                }
+            }
+        }
     }
 }
