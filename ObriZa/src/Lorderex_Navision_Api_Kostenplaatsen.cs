@@ -91,10 +91,6 @@ namespace ObriZa
         {
             get { return true; }
         }
-        /// <summary>
-        /// Every failure inside the service call is swallowed, so an empty table can mean either no
-        /// balances or an error.
-        /// </summary>
         public override DataTable Inlezen(int periode, int jaar)
         {
             DataTable dt = new DataTable();
@@ -134,7 +130,7 @@ namespace ObriZa
 
                 string json = Newtonsoft.Json.JsonConvert.SerializeObject(response.Data);
 
-                foreach (var item in response.Data)
+                foreach (var item in response.Data ?? new Data[0])
                 {
 
                     // Codes a to f are the placeholders a customer's formatting string can refer
@@ -175,7 +171,7 @@ namespace ObriZa
             }
             catch 
             {
-                
+                throw;
             }
 
 

@@ -128,7 +128,7 @@ namespace Lanlerix.Tests
             }
         }
 
-        // The Lordeno connectors fail the read when the balance service answers with a fault, instead of handing
+        // Both Lordeno connectors fail the read when the balance service answers with a fault, instead of handing
         // back an empty table that looks like a period without balances.
         [Fact]
         public void Lordeno_ServiceFaultFailsTheReadInsteadOfGivingAnEmptyTable()
@@ -137,7 +137,7 @@ namespace Lanlerix.Tests
                 "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><s:Fault><faultcode>s:Client</faultcode>"
                 + "<faultstring>Geen toegang</faultstring></s:Fault></s:Body></s:Envelope>")))
             {
-                foreach (ObriZa.PakketKoppelingMainBase koppeling in new ObriZa.PakketKoppelingMainBase[] { new ObriZa.Lorderex_Navision_Api() })
+                foreach (ObriZa.PakketKoppelingMainBase koppeling in new ObriZa.PakketKoppelingMainBase[] { new ObriZa.Lorderex_Navision_Api(), new ObriZa.Lorderex_Navision_Api_Kostenplaatsen() })
                 {
                     koppeling.Formulier.Controls["txtURL"].Text = basis + "WS";
                     koppeling.Administratie = "CRONUS";
