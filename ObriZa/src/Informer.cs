@@ -60,7 +60,15 @@ namespace ObriZa
             }
             else
             {
-                GetAdministraties();
+                try
+                {
+                    GetAdministraties();
+                }
+                catch (WebException ex)
+                {
+                    // A refused key or code, or no network, leaves the list empty; the error is logged.
+                    Logger.Write(ex);
+                }
             }
             AdministratiesChanged();
         }

@@ -148,5 +148,36 @@ namespace Lanlerix.Tests
                 }
             }
         }
+
+        // Informer with a key and code while the service cannot be reached: refreshing the screen leaves an empty list
+        // and still tells the listeners.
+        [Fact]
+        public void Informer_ServiceOutOfReach_EmptyListAndTheReadFails()
+        {
+            var vrij = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            vrij.Start();
+            var proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + ((System.Net.IPEndPoint)vrij.LocalEndpoint).Port);
+            vrij.Stop();
+            try
+            {
+                var koppeling = new ObriZa.Informer();
+                var scherm = (BaseFormDatabase)koppeling.Formulier;
+                scherm.Controls["txtAPISleutel"].Text = "sleutel";
+                scherm.Controls["txtBeveiligingscode"].Text = "code";
+                int gemeld = 0;
+                koppeling.OnAdministratiesChange += (s, e) => gemeld++;
+
+                scherm.SettingChanged();
+
+                Assert.Equal(1, gemeld);
+                Assert.Empty(koppeling.Administraties);
+                scherm.Dispose();
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+            }
+        }
     }
 }
