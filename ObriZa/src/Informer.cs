@@ -174,6 +174,7 @@ namespace ObriZa
             }
             catch
             {
+                throw;
             }
             return dtSource;
         }

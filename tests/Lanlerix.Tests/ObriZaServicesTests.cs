@@ -150,7 +150,7 @@ namespace Lanlerix.Tests
         }
 
         // Informer with a key and code while the service cannot be reached: refreshing the screen leaves an empty list
-        // and still tells the listeners.
+        // and still tells the listeners, and reading fails instead of giving an empty table.
         [Fact]
         public void Informer_ServiceOutOfReach_EmptyListAndTheReadFails()
         {
@@ -172,6 +172,7 @@ namespace Lanlerix.Tests
 
                 Assert.Equal(1, gemeld);
                 Assert.Empty(koppeling.Administraties);
+                Assert.ThrowsAny<System.Net.WebException>(() => koppeling.Inlezen(3, 2024));
                 scherm.Dispose();
             }
             finally
