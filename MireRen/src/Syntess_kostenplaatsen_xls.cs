@@ -111,10 +111,10 @@ namespace MireRen
         public override string Sql
         {
             // Reads the sheet renamed to LANLERIX in Converteer; F1..F5 are the default column
-            // names because the connection string sets hdr=No, so F4 and F5 are the fourth and
-            // fifth columns.
+            // names because the connection string sets hdr=No. F4 holds the signed balance, which
+            // a minus sign makes a credit; F5 is the cost centre, already added to the account number.
             get { return "SELECT " +
-                        "Trim( B.F1 ) AS GrootboekNr , Trim( B.F2 ) As Omschrijving , Trim( B.F4 ) AS Debet , Trim( B.F5 ) AS Credit " +
+                        "Trim( B.F1 ) AS GrootboekNr , Trim( B.F2 ) As Omschrijving , IIF( Instr( B.F4, '-' ) > 0, 0, Trim( B.F4 ) ) AS Debet , IIF( Instr( B.F4, '-' ) > 0, Trim( MID( B.F4, INSTR( B.F4, '-' ) + 1 ) ), 0 ) AS Credit " +
                         "FROM [LANLERIX$] B " +
                         "WHERE B.F1 IS NOT NULL " +
                         "ORDER BY B.F1"; }

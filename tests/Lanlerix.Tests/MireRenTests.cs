@@ -92,6 +92,18 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void SyntessKostenplaatsen_NegatiefSaldoIsCreditEnKostenplaatsGeenBedrag()
+        {
+            string werkmap = Werkmap("Export", new object[] { 4000, "Lonen", null, "830.25", "12" }, new object[] { 8000, "Omzet", null, "-1250.50", "12" });
+            string pad = System.IO.Path.ChangeExtension(werkmap, ".xls");
+            System.IO.File.Move(werkmap, pad);
+            string fout;
+            var bron = Inlezen("Syntess kostenplaatsen (.xls)", pad, Klant("Syntess Kostenplaatsen"), 2024, out fout);
+            Assert.True(bron != null, fout);
+            Assert.Equal(new[] { "40001|Lonen|830.25|0", "80001|Omzet|0|1250.50" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
+
+        [Fact]
         public void ExactOnline_OmschrijvingMetAccentBlijftHeel()
         {
             string pad = Werkmap("Proefbalans", new object[] { "1000 - Café", 125, null }, new object[] { "8000 - Omzet", null, 1250 });
