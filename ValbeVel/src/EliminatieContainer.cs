@@ -431,7 +431,9 @@ namespace ValbeVel
 
                     // For a zero leaf, search upward for the nearest ancestor with a nonzero
                     // amount. When that ancestor's amount differs from the sum of its children,
-                    // the leaf takes over the ancestor's whole amount.
+                    // the leaf takes over the ancestor's whole amount. Only the leaf reached
+                    // through the first zero child at each level takes it, so the amount is
+                    // exported once and read anew each time; the leaf's own amounts stay as they are.
                     if (!ConfigMgr.LanlerixSQL && bedrag == 0)
                     {
                         EliminatieContainer ouder = Parent;
@@ -442,13 +444,15 @@ namespace ValbeVel
 
                         if (ouder != null)
                         {
-                            if (ouder.BedragNaEliminatie != ouder.ChildEliminaties.Sum(x => x.Value.BedragNaEliminatie))
+                            EliminatieContainer tak = this;
+                            while (tak != ouder && tak.Parent.ChildEliminaties.Values.First(x => x.BedragNaEliminatie == 0) == tak)
+                            {
+                                tak = tak.Parent;
+                            }
+
+                            if (tak == ouder && ouder.BedragNaEliminatie != ouder.ChildEliminaties.Sum(x => x.Value.BedragNaEliminatie))
                             {
                                 bedrag = ouder.BedragNaEliminatie;
-                                // This changes the leaf's own state, and Add throws on a second
-                                // read once the "Interface" key exists. The recorded amount also
-                                // raises BedragNaEliminatie from then on.
-                                DochterBedrag.Add("Interface", bedrag);
                             }
                         }
                     }

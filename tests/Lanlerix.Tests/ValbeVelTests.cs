@@ -271,6 +271,22 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void Eliminatie_NulbladOnderRubriekMetEigenBedrag_NeemtHetHuidigeBedragEenmaalOverZonderZelfTeWijzigen()
+        {
+            // A rubric whose amount was booked on itself, with two leaves of 0 beneath it, as the consolidation builds it.
+            var rubriek = new EliminatieContainer { Id = "0", Naam = "Vaste activa" };
+            rubriek.DochterBedrag.Add("Dochter A", 100m);
+            foreach (string naam in new[] { "Gebouwen", "Inventaris" })
+                rubriek.ChildEliminaties.Add(naam, new EliminatieContainer { Parent = rubriek, Naam = naam });
+            Func<decimal[]> bedragen = () => rubriek.ChildEliminaties.Values.Select(x => ((IDataContainer)x).Rubricering.Values.Sum(r => r.Debet)).ToArray();
+
+            Assert.Equal(new[] { 100m, 0m }, bedragen());
+            rubriek.DochterBedrag["Dochter A"] = 150m;
+            Assert.Equal(new[] { 150m, 0m }, bedragen());
+            Assert.Empty(rubriek.ChildEliminaties.Values.SelectMany(x => x.DochterBedrag));
+        }
+
+        [Fact]
         public void BepaalPeriodeVanuitHuidigeDatum_VolgtPeriodetabelEnTeltTerugOverHetJaar()
         {
             Klantrelatie klant = Klant("Dertien Perioden");
