@@ -239,10 +239,9 @@ namespace MireRen
                         if (OverrideTekst == true)
                         {
                             // Removes the previous header line written just before this row. Its
-                            // length is that line plus the two-character line break AppendLine
-                            // adds on Windows. This relies on laatsteRegel holding exactly that last
-                            // line.
-                            sb.Remove(sb.Length - laatsteRegel.Length - 2, laatsteRegel.Length + 2);
+                            // length is that line plus the line break AppendLine adds. This relies
+                            // on laatsteRegel holding exactly that last line.
+                            sb.Remove(sb.Length - laatsteRegel.Length - Environment.NewLine.Length, laatsteRegel.Length + Environment.NewLine.Length);
                             OverrideTekst = false;
                         }
                     }

@@ -104,6 +104,17 @@ namespace Lanlerix.Tests
         }
 
         [Fact]
+        public void MetacomSubcategorie_KopregelWordtDoorDeKostenplaatsregelsVervangen()
+        {
+            string pad = Werkmap("Export", new object[] { null, "4000", null, "Lonen", null, null, "830,25" }, new object[] { null, null, "12", "Lonen afdeling 12", null, null, "500,25" },
+                new object[] { null, null, "13", "Lonen afdeling 13", null, null, "330" }, new object[] { null, "8000", null, "Omzet", null, null, "-1250,50" });
+            string fout;
+            var bron = Inlezen("Metacom subcategorie (.xlsx)", pad, Klant("Metacom Subcategorie"), 2024, out fout);
+            Assert.True(bron != null, fout);
+            Assert.Equal(new[] { "400012|500.25|0", "400013|330|0", "8000|0|1250.50" }, bron.ImportRecords.Values.OrderBy(r => r.GrootboekNr).Select(r => string.Join("|", r.GrootboekNr, r.Debet, r.Credit)));
+        }
+
+        [Fact]
         public void ExactOnline_OmschrijvingMetAccentBlijftHeel()
         {
             string pad = Werkmap("Proefbalans", new object[] { "1000 - Café", 125, null }, new object[] { "8000 - Omzet", null, 1250 });
