@@ -207,9 +207,9 @@ namespace ObriZa
                 if (periodeAanpassen > 12)
                 {
                     periodeAanpassen = periodeAanpassen - 12;
-                    // Only jaar is incremented here, so the file path and Jaar use the unshifted
-                    // year while the ledger period lookup below uses the shifted one.
-                    jaar++;
+                    // The file path and Jaar take the calendar year of the shifted month; the
+                    // ledger period lookup below keeps the fiscal year and period.
+                    jaarAanpassen++;
                 }
             }
 
@@ -304,7 +304,7 @@ namespace ObriZa
             errMsg = "";
             List<LedgerPeriod> ledgerperiods = new List<LedgerPeriod>();
             TorroNia.ApiRoutines.API_Get<LedgerPeriod>("LedgerPeriods", "", filter, ledgerperiods, out errMsg);
-            // Matched with the possibly year-incremented jaar but the original, unshifted periode.
+            // Matched with the fiscal year and period, as the export stores the ledger periods.
             var ledgerperiod = ledgerperiods.FirstOrDefault(x => x.Year == jaar && x.Period == periode);
 
             // With no matching ledger period the table is returned empty, though the source file

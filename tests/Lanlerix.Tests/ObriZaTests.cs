@@ -605,5 +605,45 @@ namespace Lanlerix.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", oud);
             }
         }
+
+        /// <summary>Lanlerix Online with a fiscal year from October: its fourth month is January of the next calendar year,
+        /// read from the fiscal year's ledger period 4 into the source file of January.</summary>
+        [Fact]
+        public void LanlerixOnline_BoekjaarVanafOktober_LeestDePeriodeNaDeJaarwisseling()
+        {
+            using (Server(out string basis, (verzoek, body) => Tuple.Create(200, "application/json",
+                verzoek.Url.AbsolutePath == "/token" ? "{\"access_token\":\"T1\"}"
+                : verzoek.Url.AbsolutePath.EndsWith("/Administrations") ? "{\"value\":[{\"Id\":5,\"Name\":\"Bakker\",\"StartDate\":\"2023-10-01T00:00:00\",\"PeriodType\":\"Months\",\"CustomClasses\":[]}]}"
+                : verzoek.Url.AbsolutePath.EndsWith("/LedgerAccounts") ? "{\"value\":[{\"Id\":1,\"Code\":\"1000\",\"Description\":\"Kas\",\"SourceType\":\"Financial\"}]}"
+                : verzoek.Url.AbsolutePath.EndsWith("/LedgerPeriods") ? "{\"value\":[{\"Id\":44,\"Year\":2023,\"Period\":4}]}"
+                : verzoek.Url.AbsolutePath.EndsWith("/LedgerBalances") ? "{\"value\":[{\"LedgerPeriodId\":44,\"LedgerAccountId\":1,\"Debit\":250.5,\"Credit\":0}]}"
+                : "{\"value\":[]}")))
+            {
+                BelvaRix.ConfigMgr.SlaAppsettingOp("LanlerixOnlineODataURL", basis + "odata/");
+                try
+                {
+                    var koppeling = new Lanlerix_Online();
+                    var scherm = (ObriZa.Forms.FrmLanlerixOnline)koppeling.Formulier;
+                    scherm.Gebruikersnaam = "gebruiker";
+                    scherm.Wachtwoord = "wachtwoord";
+                    scherm.SettingChanged();
+                    Assert.Equal(new[] { "Bakker" }, koppeling.Administraties);
+                    koppeling.Administratie = "Bakker";
+                    koppeling.KlantRelatie = Testhulp.Klant("Online " + Guid.NewGuid().ToString("N"), k => k.StartPeriode = 9);
+                    koppeling.VoorbereidenInlezen();
+
+                    Assert.Equal("Kas;250.5;0", Rij(koppeling.Inlezen(4, 2023), "1000").Replace(',', '.'));
+                    Assert.True(File.Exists(DirectoryMgr.VolledigPadVanBronbestand(koppeling.KlantRelatie.Handelsnaam, 1, 2024)));
+                    scherm.Dispose();
+                }
+                finally
+                {
+                    var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+                    config.AppSettings.Settings.Remove("LanlerixOnlineODataURL");
+                    config.Save();
+                    BelvaRix.ConfigMgr.HerlaadAppsettings();
+                }
+            }
+        }
     }
 }
