@@ -109,7 +109,7 @@ namespace ObriZa
             if (!DoGetRekeningschema(ref ws, ref Rekeningschema, ref foutmelding))
             {
                 Logger.Write(new Exception("ProcessXmlDocumentFailed" + '\n' + foutmelding));
-                foutmelding = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, "ProcessXmlDocumentFailed");
+                foutmelding = Taalmodule.GetInstance().Melding(nameof(FrmMuis), "ProcessXmlDocumentFailed");
                 MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
@@ -130,7 +130,7 @@ namespace ObriZa
             if (!DoGetKostenplaatsen(ref ws, ref Kostenplaatsen, ref foutmelding))
             {
                 Logger.Write(new Exception("ProcessXmlDocumentFailed" + '\n' + foutmelding));
-                foutmelding = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, "ProcessXmlDocumentFailed");
+                foutmelding = Taalmodule.GetInstance().Melding(nameof(FrmMuis), "ProcessXmlDocumentFailed");
                 MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
@@ -156,7 +156,7 @@ namespace ObriZa
                     if (!DoGetKostenplaatsSaldi(ref ws, ref Kostenplaatssaldi, ref foutmelding, jaar, kostenplaats.Code))
                     {
                         Logger.Write(new Exception("ProcessXmlDocumentFailed" + '\n' + foutmelding));
-                        foutmelding = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, "ProcessXmlDocumentFailed");
+                        foutmelding = Taalmodule.GetInstance().Melding(nameof(FrmMuis), "ProcessXmlDocumentFailed");
                         MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
@@ -288,7 +288,7 @@ namespace ObriZa
             if (!DoGetPeriodeSaldi(ref ws, qperiode, jaar, ref DeSet, ref foutmelding))
             {
                 Logger.Write(new Exception("ProcessXmlDocumentFailed" + '\n' + foutmelding));
-                foutmelding = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, "ProcessXmlDocumentFailed");
+                foutmelding = Taalmodule.GetInstance().Melding(nameof(FrmMuis), "ProcessXmlDocumentFailed");
                 MessageBox.Show(foutmelding, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return dt;
             }
@@ -433,7 +433,7 @@ namespace ObriZa
 
 
             // Stuur opdracht naar webservice
-            if (!ws.GetStamtabelRecords(partnerKey, formulier.OmgevingsCode, formulier.SessionId, DatasetOpdracht, ref Rekeningschema, ref foutmelding))
+            if (!ws.GetStamtabelRecords(partnerKey, OmgevingsCode, SessionKey, DatasetOpdracht, ref Rekeningschema, ref foutmelding))
             {
                 return false;
             }
@@ -494,7 +494,7 @@ namespace ObriZa
 
 
             // Stuur opdracht naar webservice
-            if (!ws.GetStamtabelRecords(partnerKey, formulier.OmgevingsCode, formulier.SessionId, DatasetOpdracht, ref Kostenplaatsen, ref foutmelding))
+            if (!ws.GetStamtabelRecords(partnerKey, OmgevingsCode, SessionKey, DatasetOpdracht, ref Kostenplaatsen, ref foutmelding))
             {
                 return false;
             }
@@ -537,7 +537,7 @@ namespace ObriZa
             }
 
             // Stuur opdracht naar webservice
-            if (!ws.GetAdmInfo(partnerKey, formulier.OmgevingsCode, formulier.SessionId, DatasetOpdracht, ref ds_records, ref foutmelding))
+            if (!ws.GetAdmInfo(partnerKey, OmgevingsCode, SessionKey, DatasetOpdracht, ref ds_records, ref foutmelding))
             {
                 return false;
             }
@@ -601,7 +601,7 @@ namespace ObriZa
 
 
             // Stuur opdracht naar webservice
-            if (!ws.GetStamtabelRecords(partnerKey, formulier.OmgevingsCode, formulier.SessionId, DatasetOpdracht, ref Kostenplaatssaldi, ref foutmelding))
+            if (!ws.GetStamtabelRecords(partnerKey, OmgevingsCode, SessionKey, DatasetOpdracht, ref Kostenplaatssaldi, ref foutmelding))
             {
                 return false;
             }
@@ -681,8 +681,8 @@ namespace ObriZa
 
             if (ws.Login(partnerKey, formulier.OmgevingsCode, ref sessionkey, ref foutmelding))
             {
-                // The session key is stored both on the connection and on the form, because the
-                // requests read it from the form.
+                // The session key is stored both on the connection, where the requests read it,
+                // and on the form.
                 SessionKey = formulier.SessionId = sessionkey;
                 return true;
             }

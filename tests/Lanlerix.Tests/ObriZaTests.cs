@@ -645,5 +645,76 @@ namespace Lanlerix.Tests
                 }
             }
         }
+
+        /// <summary>A table of an iMUIS data set; a column takes the type of its first value.</summary>
+        private static DataTable Muistabel(string naam, string[] kolommen, params object[][] rijen)
+        {
+            var tabel = new DataTable(naam);
+            for (int i = 0; i < kolommen.Length; i++)
+                tabel.Columns.Add(kolommen[i], rijen.Select(r => r[i]).FirstOrDefault(w => w != null)?.GetType() ?? typeof(string));
+            foreach (object[] rij in rijen)
+                tabel.Rows.Add(rij.Select(w => w ?? DBNull.Value).ToArray());
+            return tabel;
+        }
+
+        /// <summary>
+        /// The iMUIS service on this machine for <paramref name="koppeling"/>: a login gives session S1, any other call the
+        /// table that <paramref name="antwoord"/> gives for the table the request names; each call's environment code and
+        /// session go into <paramref name="sessies"/>.
+        /// </summary>
+        private static HttpListener Muisdienst(PakketKoppelingMainBase koppeling, System.Collections.Generic.List<string> sessies, Func<string, DataTable> antwoord)
+        {
+            HttpListener server = Server(out string basis, (verzoek, body) =>
+            {
+                Func<string, string> veld = naam => System.Xml.Linq.XDocument.Parse(body).Descendants().FirstOrDefault(e => e.Name.LocalName == naam)?.Value;
+                string actie = verzoek.Headers["SOAPAction"].Trim('"').Split('/').Last(), uit = "<m:SessionId>S1</m:SessionId>";
+                if (actie != "Login")
+                {
+                    lock (sessies) sessies.Add(veld("Omgevingscode") + "/" + veld("SessionId"));
+                    var set = new DataSet();
+                    set.Tables.Add(antwoord(veld("TABLE")));
+                    Func<Action<System.Xml.XmlWriter>, string> xml = schrijf =>
+                    {
+                        var tekst = new StringWriter();
+                        using (var schrijver = System.Xml.XmlWriter.Create(tekst, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
+                            schrijf(schrijver);
+                        return tekst.ToString();
+                    };
+                    uit = "<m:Records>" + xml(schrijver => set.WriteXmlSchema(schrijver)) + xml(schrijver => set.WriteXml(schrijver, XmlWriteMode.DiffGram)) + "</m:Records>";
+                }
+                return Tuple.Create(200, "text/xml; charset=utf-8", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><m:" + actie + "Response xmlns:m=\"https://cloudswitch.imuisonline.com/\">"
+                    + "<m:" + actie + "Result>true</m:" + actie + "Result>" + uit + "</m:" + actie + "Response></s:Body></s:Envelope>");
+            });
+            koppeling.GetType().GetField("processXmlServiceUrl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(koppeling, basis + "ws1.asmx");
+            return server;
+        }
+
+        /// <summary>iMUIS per cost centre, its screen logged in and then closed: the preparation and the read use that login's
+        /// environment code and session.</summary>
+        [Fact]
+        public void MuisKostenplaatsen_SchermGesloten_LeestMetDeSessieVanDeLogin()
+        {
+            var sessies = new System.Collections.Generic.List<string>();
+            var koppeling = new Muis_Kostenplaatsen();
+            using (Muisdienst(koppeling, sessies, tabel =>
+                tabel == "GRB" ? Muistabel("DATA", new[] { "NR", "OMSCHR", "APBL", "RGS" }, new object[] { "4000", "Kosten", "L", "WBedKos" })
+                : tabel == "KPL" ? Muistabel("DATA", new[] { "NR", "OMSCHR" }, new object[] { "K1", "Kantoor" })
+                : tabel == "BOE" ? Muistabel("DATA", new[] { "JR", "PN", "GRB", "TEGREK", "KPL", "BEDR", "DEB", "CRE" }, new object[] { "2024", "2", "4000", "1000", "K1", "600", "", "" })
+                : tabel == "PERIODESALDI" ? Muistabel("PERIODESALDI", new[] { "NR", "NIVO", "SALDO" }, new object[] { "4000", "0", "1000" })
+                : Muistabel("BASALG", new[] { "NAAM" })))
+            {
+                var scherm = (ObriZa.Forms.FrmMuis)koppeling.Formulier;
+                scherm.OmgevingsCode = "OMG1";
+                scherm.SettingChanged();
+                scherm.Dispose();
+                koppeling.KlantRelatie = Klant("Muis " + Guid.NewGuid().ToString("N"));
+
+                koppeling.VoorbereidenInlezen(1, 2024, 3, 2024);
+                DataTable tabel = koppeling.Inlezen(3, 2024);
+
+                Assert.Equal(new[] { "4000||400|0", "4000|K1|600|0" }, tabel.Rows.Cast<DataRow>().Select(r => r["GrootboekNr"] + "|" + r["Kostenplaatscode"] + "|" + r["Debet"] + "|" + r["Credit"]));
+                Assert.Equal(Enumerable.Repeat("OMG1/S1", 5), sessies);
+            }
+        }
     }
 }
