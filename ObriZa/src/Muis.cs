@@ -159,7 +159,7 @@ namespace ObriZa
         if (!DoGetStamtabelRecordsRequest(ref processXml, ref ds_records, ref err))
         {
             Logger.Write(new Exception("ProcessXmlDocumentFailed" + '\n' + err));
-            err = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, "ProcessXmlDocumentFailed");
+            err = Taalmodule.GetInstance().Melding(nameof(FrmMuis), "ProcessXmlDocumentFailed");
             MessageBox.Show(err, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return dtBoekingen;
         }
@@ -179,7 +179,7 @@ namespace ObriZa
         if (!DoGetPeriodeSaldi(ref processXml, periodesaldo, jaar, ref ds_periodesaldis, ref err))
         {
             Logger.Write(new Exception("ProcessXmlDocumentFailed" + '\n' + err));
-            err = Taalmodule.GetInstance().Melding(formulier.NaamFormulier, "ProcessXmlDocumentFailed");
+            err = Taalmodule.GetInstance().Melding(nameof(FrmMuis), "ProcessXmlDocumentFailed");
             MessageBox.Show(err, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return dtBoekingen;
         }
@@ -218,7 +218,7 @@ namespace ObriZa
                                      Omschrijving = d.t2.Field<string>("OMSCHR"),
                                      Debet = (d.t1.Field<double>(indexOfValutaColumn) >=0) ? d.t1.Field<double>(indexOfValutaColumn) : 0,
                                      Credit = (d.t1.Field<double>(indexOfValutaColumn) <0) ? d.t1.Field<double>(indexOfValutaColumn) * -1 : 0,
-                                     RGSCode = d.t1.Field<string>("RGS").ToString(),
+                                     RGSCode = d.t2["RGS"].ToString(),
                                  }).ToList();
 
 
@@ -265,7 +265,7 @@ namespace ObriZa
         // actual request.
         DataRow newRequestRow = request.NewRow();
         request.Rows.Add(newRequestRow);
-        if (!ws.GetStamtabelRecords(partnerKey, formulier.OmgevingsCode, formulier.SessionId, xmlRequest, ref stamTabelRecords, ref foutmelding))
+        if (!ws.GetStamtabelRecords(partnerKey, OmgevingsCode, SessionKey, xmlRequest, ref stamTabelRecords, ref foutmelding))
         {
             return false;
         }
@@ -297,7 +297,7 @@ namespace ObriZa
         request.Columns.Add("VALUTA", typeof(string)).DefaultValue = "EUR";
         DataRow newRequestRow = request.NewRow();
         request.Rows.Add(newRequestRow);
-        if (!ws.GetAdmInfo(partnerKey, formulier.OmgevingsCode, formulier.SessionId, xmlRequest, ref ds_records, ref foutmelding))
+        if (!ws.GetAdmInfo(partnerKey, OmgevingsCode, SessionKey, xmlRequest, ref ds_records, ref foutmelding))
         {
             return false;
         }
@@ -395,8 +395,8 @@ namespace ObriZa
         string sessionId = string.Empty;
         string err = string.Empty;
 
-        // On success the new session id is stored on both this object and the form, because the
-        // data requests read the session from the form.
+        // On success the new session id is stored on both this object, where the data requests
+        // read it, and the form.
         if (processXml.Login(partnerKey, formulier.OmgevingsCode, ref sessionId, ref err))
         {
             // The chained assignment sets formulier.SessionId first and then SessionKey, so both

@@ -689,6 +689,31 @@ namespace Lanlerix.Tests
             return server;
         }
 
+        /// <summary>iMUIS, its screen logged in and then closed: the balances are read with that login's environment code and
+        /// session, and each account's RGS code comes from the chart of accounts (the balances carry none).</summary>
+        [Fact]
+        public void Muis_SchermGesloten_LeestMetDeSessieEnRgsUitHetRekeningschema()
+        {
+            var sessies = new System.Collections.Generic.List<string>();
+            var koppeling = new Muis();
+            using (Muisdienst(koppeling, sessies, tabel =>
+                tabel == "GRB" ? Muistabel("DATA", new[] { "NR", "OMSCHR", "RGS" }, new object[] { 1000, "Kas", "BLimKas" }, new object[] { 8000, "Omzet", null })
+                : tabel == "PERIODESALDI" ? Muistabel("PERIODESALDI", new[] { "NR", "NIVO", "SALDO" }, new object[] { 1000, 0, 250.5 }, new object[] { 8000, 0, -250.5 })
+                : Muistabel("BASALG", new[] { "NAAM" })))
+            {
+                var scherm = (ObriZa.Forms.FrmMuis)koppeling.Formulier;
+                scherm.OmgevingsCode = "OMG1";
+                scherm.SettingChanged();
+                scherm.Dispose();
+                koppeling.KlantRelatie = Klant("Muis " + Guid.NewGuid().ToString("N"));
+
+                DataTable tabel = koppeling.Inlezen(3, 2024);
+
+                Assert.Equal(new[] { "1000|BLimKas", "8000|" }, tabel.Rows.Cast<DataRow>().Select(r => r["GrootboekNr"] + "|" + r["RGSCode"]));
+                Assert.Equal(new[] { "OMG1/S1", "OMG1/S1", "OMG1/S1" }, sessies);
+            }
+        }
+
         /// <summary>iMUIS per cost centre, its screen logged in and then closed: the preparation and the read use that login's
         /// environment code and session.</summary>
         [Fact]
