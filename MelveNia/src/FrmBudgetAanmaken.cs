@@ -234,10 +234,10 @@ namespace MelveNia
                     scenarioopbouwitem.BronBudget = scenarioopbouwitemvanvorigjaar.BronBudget;
                     scenarioopbouwitem.BronScenarioCode = scenarioopbouwitemvanvorigjaar.BronScenarioCode;
                     scenarioopbouwitem.BronJaar = scenarioopbouwitemvanvorigjaar.BronJaar;
-                    // The new list holds the same entries as last year's, so later edits by Id go
-                    // into those entries. Kostenplaatsen is not carried over and stays at its
+                    // The entries are copies of last year's, so later edits by Id leave last year's
+                    // percentages as saved. Kostenplaatsen is not carried over and stays at its
                     // default.
-                    scenarioopbouwitem.MutatiePercentages = new List<BudgetPercentage>(scenarioopbouwitemvanvorigjaar.MutatiePercentages);
+                    scenarioopbouwitem.MutatiePercentages = scenarioopbouwitemvanvorigjaar.MutatiePercentages.Select(x => new BudgetPercentage { Id = x.Id, Percentage = x.Percentage }).ToList();
                     // Adding the item to scenarioopbouw makes Opslaan_ScenarioOpbouw save it with
                     // the rest. Because the item is now set, the else branch below restores the
                     // combo boxes from it.

@@ -405,6 +405,29 @@ namespace Lanlerix.Tests
         }
 
         /// <summary>
+        /// Budget year 2025 without a setup of its own takes the percentages of 2024; a percentage changed and saved
+        /// there leaves the one saved for 2024.
+        /// </summary>
+        [Fact]
+        public void BudgetAanmaken_PercentagesVanVorigJaarGewijzigd_VorigJaarBehoudtZijnPercentage()
+        {
+            var klant = Klant("Budget Vorig Jaar");
+            var scenario = new ScenarioItem { Code = "PLAN", Omschrijving = "Plan", Standaard = true };
+            DataUtilities.Opslaan_Scenariogegevens(klant, new List<ScenarioItem> { scenario });
+            DataUtilities.Opslaan_ScenarioOpbouw(klant, new List<ScenarioOpbouwItem> { new ScenarioOpbouwItem { BudgetScenarioCode = "PLAN", BudgetJaar = 2024, BronAdministratie = klant.Handelsnaam, BronScenarioCode = "", MutatiePercentages = new List<BudgetPercentage> { new BudgetPercentage { Id = "1.0.0", Percentage = 5 } } } });
+            var scherm = new FrmBudgetAanmaken { Hoofdscherm = Hoofdscherm(klant), BudgetScenario = scenario, BudgetJaar = 2025 };
+            scherm.Show();
+            var rij = Veld<DataGridView>(scherm, "grdvwMutatiePercentages").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Id"].Value.ToString() == "1.0.0");
+            Assert.Equal(5m, rij.Cells["Percentage"].Value);
+
+            rij.Cells["Percentage"].Value = "8,00";
+            Assert.Equal(0, Klik(scherm, "pctbOpslaan_Click"));
+            Func<int, decimal> percentage = jaar => DataUtilities.Opvragen_ScenarioOpbouw(klant).Single(x => x.BudgetJaar == jaar).MutatiePercentages.Single(x => x.Id == "1.0.0").Percentage;
+            Assert.Equal(5m, percentage(2024));
+            Assert.Equal(8m, percentage(2025));
+        }
+
+        /// <summary>
         /// A scenario typed in lower case in FrmBudgetScenarios, then Aanmaken and, in FrmBudgetAanmaken, Aanmaken from
         /// the actuals of 2023: the budget of each month with a source file lies in the scenario's folder.
         /// </summary>
