@@ -771,8 +771,9 @@ namespace MelveNia
 
 
             // Non-administrators keep the system tab only when the cost-centre module is on and
-            // this is a main administration. The edition flag below removes it in every case.
-            if (!ConfigMgr.Administrator)
+            // this is a main administration. The edition flag below removes it in every case, so
+            // it is not removed here too (a second removal would shift the later tabs again).
+            if (!ConfigMgr.Administrator && !ConfigMgr.MelsalixVersie)
             {
                 if (ConfigMgr.KostenplaatsenModule == false || !string.IsNullOrEmpty(klantrelatie.Moederbedrijf_ID))
                 {

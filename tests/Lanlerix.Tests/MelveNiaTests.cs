@@ -146,6 +146,28 @@ namespace Lanlerix.Tests
             Assert.Equal("Deventer", lijst.ZoekKlantrelatieOpNaam("Drukkerij Pers").Woonplaats);
         }
 
+        /// <summary>
+        /// A user who is no administrator, in the Melsalix edition (in this process only), without the cost-centre
+        /// module: the Systeem and Kostenplaatsen tabs are gone and Periodes takes the place after Extra.
+        /// </summary>
+        [Fact]
+        public void Klantrelatie_GeenBeheerderInDeMelsalixVersie_PeriodesDirectNaExtra()
+        {
+            var hoofdscherm = Hoofdscherm();
+            BelvaRix.ConfigMgr.SlaAppsettingOp("Administrators", "|beheerder|");
+            BelvaRix.ConfigMgr.Types.Add(BelvaRix.ConfigMgr.LicentieType.MELSALIX);
+            try
+            {
+                var scherm = (Form)hoofdscherm.OpenSubscherm(MelveNia.Lanlerix.MdiSubSchermen.FrmToevoegenWijzigenKlantrelatie, true);
+                Assert.Equal(Veld<Panel>(scherm, "tabExtra").Right + 1, Veld<Panel>(scherm, "tabPeriodes").Left);
+            }
+            finally
+            {
+                BelvaRix.ConfigMgr.Types.Remove(BelvaRix.ConfigMgr.LicentieType.MELSALIX);
+                BelvaRix.ConfigMgr.SlaAppsettingOp("Administrators", "");
+            }
+        }
+
         [Fact]
         public void Klantrelaties_GeexporteerdEnAangevinktGeimporteerdInEenNieuweMap()
         {
