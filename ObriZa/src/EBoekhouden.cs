@@ -355,8 +355,8 @@ namespace ObriZa
         {
             Uri uri = new Uri(urlApi);
             // Existing pooled connections to the service are released before each new client is
-            // created, using a non-public ServicePoint method through reflection; Invoke throws if
-            // that method is not present in the running framework.
+            // created, using a non-public ServicePoint method through reflection; where the running
+            // framework lacks that method (Mono) nothing is released.
             ReleaseConnections(uri);
             return new EndpointAddress(uri);
         }
@@ -369,7 +369,7 @@ namespace ObriZa
         {
             ServicePoint origPoint = ServicePointManager.FindServicePoint(uri);
             MethodInfo mi = origPoint.GetType().GetMethod("ReleaseAllConnectionGroups", BindingFlags.Instance | BindingFlags.NonPublic);
-            mi.Invoke(origPoint, null);
+            mi?.Invoke(origPoint, null);
         }
 
         /// <summary>

@@ -741,5 +741,32 @@ namespace Lanlerix.Tests
                 Assert.Equal(Enumerable.Repeat("OMG1/S1", 5), sessies);
             }
         }
+
+        /// <summary>e-Boekhouden whose service closes the connection at once: refreshing the screen asks the service for a
+        /// session.</summary>
+        [Fact]
+        public void EBoekhouden_DienstVerbreektDeVerbinding_MeldtDatBijHetOphalen()
+        {
+            var dienst = new TcpListener(IPAddress.Loopback, 0);
+            dienst.Start();
+            Task<bool> gevraagd = dienst.AcceptTcpClientAsync().ContinueWith(t => { t.Result.Close(); return true; });
+            var koppeling = new EBoekhouden();
+            typeof(EBoekhouden).GetField("urlApi", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(koppeling, "https://127.0.0.1:" + ((IPEndPoint)dienst.LocalEndpoint).Port + "/soap.asmx");
+            var scherm = (ObriZa.Forms.BaseFormDatabase)koppeling.Formulier;
+            foreach (string veld in new[] { "txtGebruikersnaam", "txtBeveiligingscode1", "txtBeveiligingscode2" })
+                scherm.Controls.Find(veld, true).Single().Text = "x";
+            try
+            {
+                Wegklikken(() => scherm.SettingChanged());
+
+                Assert.True(gevraagd.Wait(10000));
+                Assert.Empty(koppeling.Administraties);
+            }
+            finally
+            {
+                dienst.Stop();
+                scherm.Dispose();
+            }
+        }
     }
 }
