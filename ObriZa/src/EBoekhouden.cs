@@ -421,9 +421,9 @@ namespace ObriZa
                     }
                 }
             }
-            catch { }
-            // Any exception, including a null result or ErrorMsg, ends up here as false with an
-            // empty session id.
+            catch { throw; }
+            // Only a session the service refuses ends up here as false with an empty session id;
+            // an exception, including a null result or ErrorMsg, reaches the caller.
             return false;
         }
     }

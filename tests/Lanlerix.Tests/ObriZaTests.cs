@@ -743,7 +743,7 @@ namespace Lanlerix.Tests
         }
 
         /// <summary>e-Boekhouden whose service closes the connection at once: refreshing the screen asks the service for a
-        /// session.</summary>
+        /// session and tells that the administrations could not be fetched, instead of an empty list as if there were none.</summary>
         [Fact]
         public void EBoekhouden_DienstVerbreektDeVerbinding_MeldtDatBijHetOphalen()
         {
@@ -757,9 +757,10 @@ namespace Lanlerix.Tests
                 scherm.Controls.Find(veld, true).Single().Text = "x";
             try
             {
-                Wegklikken(() => scherm.SettingChanged());
+                var meldingen = Wegklikken(() => scherm.SettingChanged());
 
                 Assert.True(gevraagd.Wait(10000));
+                Assert.Single(meldingen);
                 Assert.Empty(koppeling.Administraties);
             }
             finally
