@@ -180,5 +180,31 @@ namespace Lanlerix.Tests
                 System.Net.WebRequest.DefaultWebProxy = proxy;
             }
         }
+
+        // Galbemex.Net signed in, whose balance request fails: the administrations are read from the API on this machine,
+        // and reading a period fails with the error instead of giving an empty table as if it had no balances.
+        [Fact]
+        public void GalbemexNet_FailedBalanceRequestFailsTheRead()
+        {
+            using (Server(out string basis, (verzoek, body) =>
+                verzoek.Url.AbsolutePath.EndsWith("/usercontexts") ? Tuple.Create(200, "application/json", "[{\"Id\":\"C1\",\"Name\":\"Bakker\"}]")
+                : verzoek.Url.AbsolutePath.EndsWith("/v1/branch") ? Tuple.Create(200, "application/json", "[{\"Number\":\"1\",\"Name\":\"Hoofd\"}]")
+                : Tuple.Create(500, "application/json", "")))
+            {
+                var koppeling = new ObriZa.Pakketkoppeling.Galbemex_Net();
+                var scherm = (FrmGalbemex_Net)koppeling.Formulier;
+                scherm.CONTEXTURI = basis + "security";
+                typeof(FrmGalbemex_Net).GetField("APIHOST", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(scherm, basis + "api");
+                scherm.Controls["txtTokenType"].Text = "Bearer";
+                scherm.Controls["txtAccessToken"].Text = "A1";
+                scherm.Controls["txtAccessTokenExpire"].Text = DateTime.UtcNow.AddHours(1).ToString();
+                scherm.SettingChanged();
+                Assert.Equal(new[] { "Bakker - Hoofd (C1/1)" }, koppeling.Administraties);
+
+                koppeling.Administratie = "Bakker - Hoofd (C1/1)";
+                Assert.ThrowsAny<System.Net.WebException>(() => koppeling.Inlezen(3, 2024));
+                scherm.Dispose();
+            }
+        }
     }
 }

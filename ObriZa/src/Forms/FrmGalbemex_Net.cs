@@ -264,8 +264,8 @@ namespace ObriZa.Forms
                 request.Headers.Add("ipp-application-type", "Galbemex.net Financials");
             }
 
-            // Any exception from the request or from deserialising leaves the result as the empty
-            // list, so a failure and an empty answer look the same to the caller.
+            // Any exception from the request or from deserialising reaches the caller, so a failure
+            // is not taken for an empty answer.
             try
             {
                 string inhoud;
@@ -282,6 +282,7 @@ namespace ObriZa.Forms
             catch (Exception ex)
             {
                 var x = ex.Message;
+                throw;
             }
 
             return result;
