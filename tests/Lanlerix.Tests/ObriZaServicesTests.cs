@@ -181,10 +181,11 @@ namespace Lanlerix.Tests
             }
         }
 
-        // Galbemex.Net signed in, whose balance request fails: the administrations are read from the API on this machine,
-        // and reading a period fails with the error instead of giving an empty table as if it had no balances.
+        // Galbemex.Net signed in, whose balance request fails: clicking the refresh icon reads the administrations from the
+        // API on this machine, and reading a period fails with the error instead of giving an empty table as if it had no
+        // balances.
         [Fact]
-        public void GalbemexNet_FailedBalanceRequestFailsTheRead()
+        public void GalbemexNet_RefreshIconListsTheAdministrationsAndAFailedBalanceRequestFailsTheRead()
         {
             using (Server(out string basis, (verzoek, body) =>
                 verzoek.Url.AbsolutePath.EndsWith("/usercontexts") ? Tuple.Create(200, "application/json", "[{\"Id\":\"C1\",\"Name\":\"Bakker\"}]")
@@ -198,7 +199,7 @@ namespace Lanlerix.Tests
                 scherm.Controls["txtTokenType"].Text = "Bearer";
                 scherm.Controls["txtAccessToken"].Text = "A1";
                 scherm.Controls["txtAccessTokenExpire"].Text = DateTime.UtcNow.AddHours(1).ToString();
-                scherm.SettingChanged();
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(scherm.Controls["pctbRefreshConnection"], new object[] { EventArgs.Empty });
                 Assert.Equal(new[] { "Bakker - Hoofd (C1/1)" }, koppeling.Administraties);
 
                 koppeling.Administratie = "Bakker - Hoofd (C1/1)";

@@ -97,6 +97,7 @@ namespace ObriZa.Forms
             this.pctbRefreshConnection.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pctbRefreshConnection.TabIndex = 184;
             this.pctbRefreshConnection.TabStop = false;
+            this.pctbRefreshConnection.Click += new System.EventHandler(this.pctbRefreshConnection_Click);
             // 
             // txtTokenType
             // 
