@@ -208,5 +208,19 @@ namespace Lanlerix.Tests
             Assert.NotEqual("", fout);
             Assert.False(File.Exists(DirectoryMgr.VolledigPadVanBronbestand("Verkeerd Type", 3, 2024)));
         }
+
+        /// <summary>Brackets, dots and plus signs in a batch name (ADMIN=, CONS=) match themselves; only * and ? are wildcards.</summary>
+        [Fact]
+        public void BatchWildcards_HaakjesPuntenEnPlusInDeNaam_VindenDieNaam()
+        {
+            Klant("Vos (Holding) B.V.");
+            Klant("Vos Holding BAVA");
+            var lijst = new ConsolidatieLijst(DirectoryMgr.VolledigPadVanBestandMetConsolidaties());
+            lijst.Add(new Consolidatie("Groep+Noord", new LDictionary<Klantrelatie, decimal>()));
+            lijst.Add(new Consolidatie("GroepNoord", new LDictionary<Klantrelatie, decimal>()));
+
+            Assert.Equal(new[] { "Vos (Holding) B.V." }, BatchMgr.ZoekKlantrelaties(DataUtilities.Klantrelatielijst, "vos (holding) b.v.").Select(k => k.Handelsnaam));
+            Assert.Equal(new[] { "Groep+Noord" }, BatchMgr.ZoekConsolidaties(lijst, "Groep+N*").Select(c => c.ConsolidatieNaam));
+        }
     }
 }

@@ -1238,8 +1238,8 @@ namespace DalviVan
             // gone, so at most one branch takes effect. For example, "Bakker" becomes "^Bakker$"
             // (exact name), "Bakker*" becomes "^Bakker" (starts with), "*Bakker" becomes "Bakker$"
             // (ends with), and "*Bakker*" becomes "Bakker" (contains). Stars in the middle of a
-            // name are dropped, and every other character goes into the pattern as it is.
-            string regex = zoeknaam.Replace("?", ".");
+            // name are dropped, and every other character is escaped, so it matches only itself.
+            string regex = Regex.Escape(zoeknaam).Replace(@"\*", "*").Replace(@"\?", ".");
 
             if (!regex.StartsWith("*") && !regex.EndsWith("*"))
             {
@@ -1285,7 +1285,7 @@ namespace DalviVan
             // This uses the same wildcard conversion as ZoekKlantrelaties. For example, "Groep*"
             // becomes "^Groep" and matches every consolidation whose name starts with "Groep",
             // ignoring case.
-            string regex = zoeknaam.Replace("?", ".");
+            string regex = Regex.Escape(zoeknaam).Replace(@"\*", "*").Replace(@"\?", ".");
 
             if (!regex.StartsWith("*") && !regex.EndsWith("*"))
             {
