@@ -6,6 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using BelvaRix;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace MireRen
@@ -80,9 +82,11 @@ namespace MireRen
                 {
                     rekeningCon.Open();
 
-                    DataTable sheets = rekeningCon.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-                    // Only the first sheet returned by the schema table is read.
-                    String sheetName = (String)sheets.Rows[0]["TABLE_NAME"];
+                    // Only the leftmost sheet of the workbook is read (the schema table lists
+                    // sheets alphabetically); a "." in its name is "#" as a table name.
+                    String sheetName;
+                    using (var document = SpreadsheetDocument.Open(volledigpadTeConvBestand, false))
+                        sheetName = document.WorkbookPart.Workbook.Descendants<Sheet>().First().Name.Value.Replace('.', '#') + "$";
 
                     OleDbCommand accountCommand = new OleDbCommand(
                                 String.Format("SELECT * FROM [{0}]", sheetName),

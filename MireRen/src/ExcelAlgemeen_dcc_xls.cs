@@ -6,6 +6,8 @@ using System.Data;
 using JetOleDb;
 using System.Collections.Generic;
 using BelvaRix;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 namespace MireRen
 {
     /// <summary>
@@ -123,12 +125,12 @@ namespace MireRen
                 {
                     conn.Open();
 
-                    DataTable sheets = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables,
-                            new Object[] { null, null, null, null });
-
-                    // Rows[0] is the first table the schema returns, which need not be the
-                    // leftmost sheet; a workbook with no tables throws here.
-                    var firstSheet = (String)sheets.Rows[0]["TABLE_NAME"];
+                    // The leftmost sheet, from the workbook itself: the provider's schema table
+                    // lists sheets and named ranges alphabetically. A "." in its name is "#" as a
+                    // table name.
+                    string firstSheet;
+                    using (var document = SpreadsheetDocument.Open(volledigpadTeConvBestand, false))
+                        firstSheet = document.WorkbookPart.Workbook.Descendants<Sheet>().First().Name.Value.Replace('.', '#') + "$";
 
                     var cmd = new OleDbCommand(string.Format("SELECT * FROM [{0}]", firstSheet), conn);
 

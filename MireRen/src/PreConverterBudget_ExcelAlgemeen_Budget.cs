@@ -3,6 +3,8 @@ using System.Linq;
 using System.Data;
 using JetOleDb;
 using BelvaRix;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace MireRen
 {
@@ -45,9 +47,12 @@ namespace MireRen
                 conn.Open();
 
                 DataTable shemaTable = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-                // Takes whichever table the provider lists first; an empty workbook makes Rows[0]
-                // throw.
+                // An old binary workbook takes the table the provider lists first; an XML workbook
+                // takes its leftmost sheet, not the first in the alphabet ("." is "#" as a table name).
                 var tabelnaam = (string)shemaTable.Rows[0]["TABLE_NAME"];
+                if (!volledigpadTeConvBestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase))
+                    using (var document = SpreadsheetDocument.Open(volledigpadTeConvBestand, false))
+                        tabelnaam = document.WorkbookPart.Workbook.Descendants<Sheet>().First().Name.Value.Replace('.', '#') + "$";
 
                 OleDbCommand cmd = new OleDbCommand(string.Format("SELECT * FROM [{0}]", tabelnaam), conn);
                 var drdr = cmd.ExecuteReader();

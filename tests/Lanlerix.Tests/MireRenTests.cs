@@ -4,6 +4,7 @@ using System.Linq;
 using MireRen;
 using Xunit;
 using static Lanlerix.Tests.Testhulp;
+using S = DocumentFormat.OpenXml.Spreadsheet;
 
 namespace Lanlerix.Tests
 {
@@ -206,6 +207,27 @@ namespace Lanlerix.Tests
             var bron = Inlezen("Kleisteen (.xml)", pad, Klant("Kleisteen Xml"), 2024, out fout);
             Assert.True(bron != null, fout);
             Assert.Equal(new[] { "1000|Kas|125.50|0", "8000|Omzet|0|1250.00" }, bron.ImportRecords.Values.Select(r => string.Join("|", r.GrootboekNr, r.Omschrijving, r.Debet, r.Credit)));
+        }
+
+        /// <summary>Excel Algemeen dcc (balance, cost centres, budget) reads the workbook's first sheet, also when the second comes first in the alphabet.</summary>
+        [Fact]
+        public void ExcelAlgemeenDcc_LeestHetEersteWerkbladNietHetEersteInHetAlfabet()
+        {
+            string pad = Werkmap("Saldi", new object[] { 1000, "Kas", 125.5, 0, 125.5, 0 });
+            using (var document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(pad, true))
+            {
+                var werkmap = document.WorkbookPart;
+                var blad = werkmap.AddNewPart<DocumentFormat.OpenXml.Packaging.WorksheetPart>();
+                blad.Worksheet = new S.Worksheet(new S.SheetData(new S.Row(new[] { "9999", "1", "1", "1", "1" }.Select(v => new S.Cell { CellValue = new S.CellValue(v) }))));
+                werkmap.Workbook.Sheets.Append(new S.Sheet { Id = werkmap.GetIdOfPart(blad), SheetId = 2, Name = "Archief" });
+            }
+            string fout;
+            var bron = Inlezen("Excel Algemeen dcc (.xlsx)", pad, Klant("Excel Dcc"), 2024, out fout);
+
+            Assert.True(bron != null, fout);
+            Assert.Equal(new[] { "1000" }, bron.ImportRecords.Values.Select(r => r.GrootboekNr));
+            Assert.Equal(new[] { "1000" }, new ExcelAlgemeenKostenplaats_dcc_xls_Kostenplaatsen().ConverteerExportBestand(pad).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(new[] { "1000" }, new ExcelAlgemeen_dcc_xls_Budget().ConverteerExportBestand(pad).Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
     }
 }
