@@ -128,13 +128,13 @@ namespace ObriZa
             var administratiecode = administraties.First(a => a.Value.Equals(Administratie)).Key;
 
             // Year and period are formatted into the SQL, while the administration code goes in as
-            // the positional ODBC parameter "?". The opening balance is joined from period 0 of
-            // the same year and ledger. Because it is joined per mutation row, its amount is
-            // summed once per matching row.
-            var query = string.Format("SELECT t1.grootboekcode + t1.afdelingcode, t2.omschrijving, SUM(t1.bedragdebet) - SUM(t1.bedragcredit) + COALESCE(SUM(t3.bedragdebet) - SUM(t3.bedragcredit), 0) as Saldo " +
-                                      "FROM zmutatie  t1 " +
+            // the positional ODBC parameter "?". The opening balance rows (period 0 of the same
+            // year and ledger) are taken in beside the mutation rows, without a department code,
+            // so each is summed once, on the ledger code itself.
+            var query = string.Format("SELECT t1.grootboekcode + t1.afdelingcode, t2.omschrijving, SUM(t1.bedragdebet) - SUM(t1.bedragcredit) as Saldo " +
+                                      "FROM (SELECT administratiecode, grootboekcode, afdelingcode, boekjaar, boekingsperiode, bedragdebet, bedragcredit FROM zmutatie " +
+                                      "UNION ALL SELECT administratiecode, grootboekcode, '', boekjaar, boekingsperiode, bedragdebet, bedragcredit FROM zgrootboeksaldo WHERE boekingsperiode = 0) t1 " +
                                       "JOIN zgrootboek t2 ON t2.administratiecode = t1.administratiecode AND t2.code = t1.grootboekcode " +
-                                      "LEFT JOIN zgrootboeksaldo t3 ON t3.administratiecode = t1.administratiecode AND t3.grootboekcode = t1.grootboekcode AND t3.boekjaar = t1.boekjaar AND t3.boekingsperiode = 0 " +
                                       "WHERE t1.administratiecode = ? AND t1.boekjaar = {0} AND t1.boekingsperiode >= 0 AND t1.boekingsperiode <= {1} " +
                                       "GROUP BY t1.grootboekcode + t1.afdelingcode, t2.omschrijving " +
                                       "ORDER BY t1.grootboekcode + t1.afdelingcode, t2.omschrijving ", jaar, periode);
