@@ -137,15 +137,14 @@ namespace ObriZa
                 while (reader.Read())
                 {
                     string actid = reader[0].ToString().Trim();
-                    // Substring assumes actid is at least 17 characters. A shorter value throws
-                    // and stops the whole read.
-                    string code = actid.Substring(0, 9);
+                    // A shorter actid gives the parts it has; a part past its end stays empty.
+                    string code = string.Concat(actid.Take(9));
                     string acctName = reader[1].ToString().Trim();
                     // Characters 0-8 become the code, 12-13 the level and 14-16 the paragraph.
                     // These parts feed the formatting templates.
-                    string niveau = actid.Substring(12, 2);
+                    string niveau = string.Concat(actid.Skip(12).Take(2));
                     string formulierRegelNiveau = "";
-                    string paragraaf = actid.Substring(14, 3);
+                    string paragraaf = string.Concat(actid.Skip(14).Take(3));
                     string formulierRegelParagraaf = "";
                     decimal saldo = 0;
                     string sSaldo = reader[2].ToString().Trim();
