@@ -254,7 +254,7 @@ namespace ObriZa
                 }
 
                 //zet, bij de 10181, midofi op MTS
-                dt.Rows.Add("10181", "Voorschot resultaat", "MTS", "Maatschap", 2035, 0);
+                dt.Rows.Add("10181", "Voorschot resultaat", "MTS", "Maatschap", 0, 0);
             }
 
             return dt;
