@@ -179,7 +179,8 @@ namespace ObriZa
                     }
 
                 // The end date is the end of the chosen period. For example, jaar 2023 with
-                // periode 3 gives the validuntil of period 3 in that year.
+                // periode 3 gives the validuntil of period 3 in that year. A period not defined for
+                // that year gives a NULL MAX, and the end date of the financial year is then used.
                 qry = string.Format("SELECT CONVERT(nvarchar, MAX(t1.validuntil), 105) FROM varial.financialperiodb_v t1 JOIN varial.financialyearb_v t2 ON t1.validfrom >= t2.validfrom AND t1.validuntil <= t2.validuntil WHERE t2.code ='{0}' AND t1.code = '{1}'", jaar, periode);
 
                 // einde administratie ophalen
@@ -188,8 +189,15 @@ namespace ObriZa
                 using (SqlDataReader rdr = cmd.ExecuteReader())
                     if (rdr.Read())
                     {
-                        string datum = rdr[0].ToString().Trim().Replace("\0", "").Substring(0, 10);
-                        einde = DateTime.ParseExact(datum, "dd-MM-yyyy", new System.Globalization.CultureInfo("nl-NL"));
+                        string datum = rdr[0].ToString().Trim().Replace("\0", "");
+                        if (datum.Length == 0)
+                        {
+                            rdr.Close();
+                            SqlCommand jaarCmd = new SqlCommand("SELECT CONVERT(nvarchar, MAX(validuntil), 105) FROM varial.financialyearb_v WHERE code = @jaar", conn) { CommandTimeout = SQLTimeout };
+                            jaarCmd.Parameters.AddWithValue("@jaar", jaar.ToString());
+                            datum = Convert.ToString(jaarCmd.ExecuteScalar()).Trim().Replace("\0", "");
+                        }
+                        einde = DateTime.ParseExact(datum.Substring(0, 10), "dd-MM-yyyy", new System.Globalization.CultureInfo("nl-NL"));
                     }
 
                 // resultaatrekening ophalen
