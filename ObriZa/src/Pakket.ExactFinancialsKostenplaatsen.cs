@@ -135,8 +135,8 @@ namespace ObriZa
                         new DataColumn("Credit", typeof(string))
                     }
             );
-            // tweejaar and periodeString (set to 14 for the last period) are not passed to any
-            // query. The queries use jaar and periode as given.
+            // tweejaar is not passed to any query. For the last period periodeString is 14, so the
+            // queries take in the closing periods as well.
             int tweejaar = jaar % 100;
             int periodeString = periode;
             if (KlantRelatie.AantalPeriodes.Key == periode)
@@ -154,16 +154,16 @@ namespace ObriZa
             switch (ExactFinancialsVersie)
             {
                 case 1:
-                    sql = string.Format("SELECT t1.\"acc-nr\", t2.\"description\", t1.\"cost-center\", t3.\"descr\", '', '', SUM(t1.\"amt-def-cur\") FROM exactcs.pub.ledtrs t1 JOIN exactcs.pub.ledger t2 ON t1.\"adm-nr\" = t2.\"adm-nr\" AND t1.\"acc-nr\" = t2.\"acc-nr\" LEFT JOIN exactcs.pub.ccent t3 ON t1.\"adm-nr\" = t3.\"adm-nr\" AND t1.\"cost-center\" = t3.\"cost-center\" WHERE t1.\"adm-nr\" = {0} AND t1.\"fin-yr\" = {1} AND t1.\"period\" <= {2} GROUP BY t1.\"acc-nr\", t2.\"description\", t1.\"cost-center\", t3.\"descr\" ORDER BY t1.\"acc-nr\", t1.\"cost-center\"", org, jaar, periode);
+                    sql = string.Format("SELECT t1.\"acc-nr\", t2.\"description\", t1.\"cost-center\", t3.\"descr\", '', '', SUM(t1.\"amt-def-cur\") FROM exactcs.pub.ledtrs t1 JOIN exactcs.pub.ledger t2 ON t1.\"adm-nr\" = t2.\"adm-nr\" AND t1.\"acc-nr\" = t2.\"acc-nr\" LEFT JOIN exactcs.pub.ccent t3 ON t1.\"adm-nr\" = t3.\"adm-nr\" AND t1.\"cost-center\" = t3.\"cost-center\" WHERE t1.\"adm-nr\" = {0} AND t1.\"fin-yr\" = {1} AND t1.\"period\" <= {2} GROUP BY t1.\"acc-nr\", t2.\"description\", t1.\"cost-center\", t3.\"descr\" ORDER BY t1.\"acc-nr\", t1.\"cost-center\"", org, jaar, periodeString);
                     break;
                 case 2:
-                    sql = string.Format("SELECT t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr, SUM(t1.amt_def_cur) FROM ledtrs t1 JOIN ledger t2 ON t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr LEFT JOIN ccent t3 ON t1.adm_nr = t3.adm_nr AND t1.cost_center = t3.cost_center LEFT JOIN cunit t4 ON t1.adm_nr = t4.adm_nr AND t1.cost_unit = t4.cost_unit WHERE t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr ORDER BY t1.acc_nr, t3.cost_center, t4.cost_unit", org, jaar, periode);
+                    sql = string.Format("SELECT t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr, SUM(t1.amt_def_cur) FROM ledtrs t1 JOIN ledger t2 ON t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr LEFT JOIN ccent t3 ON t1.adm_nr = t3.adm_nr AND t1.cost_center = t3.cost_center LEFT JOIN cunit t4 ON t1.adm_nr = t4.adm_nr AND t1.cost_unit = t4.cost_unit WHERE t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr ORDER BY t1.acc_nr, t3.cost_center, t4.cost_unit", org, jaar, periodeString);
                     break;
                 case 3:
-                    sql = string.Format("SELECT t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr, SUM(t1.amt_def_cur) FROM exactcs.pub.ledtrs t1 JOIN exactcs.pub.ledger t2 ON t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr LEFT JOIN exactcs.pub.ccent t3 ON t1.adm_nr = t3.adm_nr AND t1.cost_center = t3.cost_center LEFT JOIN exactcs.pub.cunit t4 ON t1.adm_nr = t4.adm_nr AND t1.cost_unit = t4.cost_unit WHERE t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr ORDER BY t1.acc_nr, t3.cost_center, t4.cost_unit", org, jaar, periode);
+                    sql = string.Format("SELECT t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr, SUM(t1.amt_def_cur) FROM exactcs.pub.ledtrs t1 JOIN exactcs.pub.ledger t2 ON t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr LEFT JOIN exactcs.pub.ccent t3 ON t1.adm_nr = t3.adm_nr AND t1.cost_center = t3.cost_center LEFT JOIN exactcs.pub.cunit t4 ON t1.adm_nr = t4.adm_nr AND t1.cost_unit = t4.cost_unit WHERE t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr ORDER BY t1.acc_nr, t3.cost_center, t4.cost_unit", org, jaar, periodeString);
                     break;
                 case 4:
-                    sql = string.Format("SELECT t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr, SUM(t1.amt_def_cur) FROM finance.pub.ledtrs t1 JOIN finance.pub.ledger t2 ON t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr LEFT JOIN finance.pub.ccent t3 ON t1.adm_nr = t3.adm_nr AND t1.cost_center = t3.cost_center LEFT JOIN finance.pub.cunit t4 ON t1.adm_nr = t4.adm_nr AND t1.cost_unit = t4.cost_unit WHERE t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr ORDER BY t1.acc_nr, t3.cost_center, t4.cost_unit", org, jaar, periode);
+                    sql = string.Format("SELECT t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr, SUM(t1.amt_def_cur) FROM finance.pub.ledtrs t1 JOIN finance.pub.ledger t2 ON t1.adm_nr = t2.adm_nr AND t1.acc_nr = t2.acc_nr LEFT JOIN finance.pub.ccent t3 ON t1.adm_nr = t3.adm_nr AND t1.cost_center = t3.cost_center LEFT JOIN finance.pub.cunit t4 ON t1.adm_nr = t4.adm_nr AND t1.cost_unit = t4.cost_unit WHERE t1.adm_nr = {0} AND t1.fin_yr = {1} AND t1.period <= {2} GROUP BY t1.acc_nr, t2.description, t3.cost_center, t3.descr, t4.cost_unit, t4.descr ORDER BY t1.acc_nr, t3.cost_center, t4.cost_unit", org, jaar, periodeString);
                     break;
             }
 

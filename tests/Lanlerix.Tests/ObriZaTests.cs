@@ -769,5 +769,31 @@ namespace Lanlerix.Tests
                 scherm.Dispose();
             }
         }
+
+        /// <summary>Exact Financials per cost centre on the 560 layout: the last period of the year takes in the closing period 13.</summary>
+        [Fact]
+        public void ExactFinancialsKostenplaatsen_LaatstePeriode_TeltDeAfsluitperiodeMee()
+        {
+            string oud = Dsn("Exact kp proef", "exactkp.db", "CREATE TABLE admdat (adm_nr INTEGER, adm_name TEXT)", "CREATE TABLE ledger (adm_nr INTEGER, acc_nr TEXT, description TEXT)",
+                "CREATE TABLE ccent (adm_nr INTEGER, cost_center TEXT, descr TEXT)", "CREATE TABLE cunit (adm_nr INTEGER, cost_unit TEXT, descr TEXT)",
+                "CREATE TABLE ledtrs (adm_nr INTEGER, acc_nr TEXT, cost_center TEXT, cost_unit TEXT, fin_yr INTEGER, period INTEGER, amt_def_cur REAL)",
+                "INSERT INTO admdat VALUES (2, 'Bakker')", "INSERT INTO ledger VALUES (2, '4000', 'Kosten')", "INSERT INTO ccent VALUES (2, 'K1', 'Kantoor')",
+                "INSERT INTO ledtrs VALUES (2, '4000', 'K1', NULL, 2024, 1, 100), (2, '4000', 'K1', NULL, 2024, 13, 50)");
+            try
+            {
+                var koppeling = new Exact_Financials_Kostenplaatsen();
+                var scherm = (ObriZa.Forms.FrmExactFinancials)koppeling.Formulier;
+                scherm.ExactFinancialsDSN = "Exact kp proef";
+                scherm.SettingChanged();
+
+                DataTable tabel = Inlezen(koppeling, "Bakker (Exact kp proef/2)", 12, 2024);
+
+                Assert.Equal("Kosten;150;0", Rij(tabel, "4000"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", oud);
+            }
+        }
     }
 }
