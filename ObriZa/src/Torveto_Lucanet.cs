@@ -466,6 +466,10 @@ namespace ObriZa
             // consolidated unit at any level can be chosen.
             foreach (MWConsolidatie row in consolidatie.Consolidaties)
             {
+                // A unit with the name of an earlier sibling but another code gets its code after
+                // the name, so the list tells them apart and the chosen one is read.
+                if (consolidatie.Consolidaties.TakeWhile(x => x != row).Any(x => x.Naam == row.Naam))
+                    row.Naam += " (" + row.Index + ")";
                 string IndexOmgekeerd = row.Index;
                 string NaamOmgekeerd = row.Naam;
                 MWConsolidatie OuderElement = row.Parent;

@@ -486,6 +486,10 @@ namespace ObriZa
         {
             foreach (var consolidati in consolidatie.Consolidaties)
             {
+                // A unit with the name of an earlier sibling but another code gets its code after
+                // the name, so the list tells them apart and the chosen one is read.
+                if (consolidatie.Consolidaties.TakeWhile(x => x != consolidati).Any(x => x.Naam == consolidati.Naam))
+                    consolidati.Naam += " (" + consolidati.Index + ")";
                 var hetId = consolidati.Index;
                 var hetNaam = consolidati.Naam;
                 // This builds the full path up to the root. The root's Naam and Index (both the
