@@ -477,6 +477,11 @@ namespace ObriZa
                             }
                         }
                     }
+                    else
+                    {
+                        Logger.Write(message);
+                        throw new DBException(new Exception(message), "ExactOnlineMessage");
+                    }
                 }
             }
             while (!string.IsNullOrEmpty(timestamp) && resultCount > 0 && resultCount >= pageSize);

@@ -495,6 +495,11 @@ namespace ObriZa
                         } //GBItems
                     } //ResultCount
                 }
+                else
+                {
+                    Logger.Write(getMessages);
+                    throw new DBException(new Exception(getMessages), "ExactOnlineMessage");
+                }
             }
             while (!String.IsNullOrEmpty(currentTimeStamp) && resultCount >= pageSize);
             

@@ -667,6 +667,11 @@ namespace ObriZa
                         }
                     }
                 }
+                else
+                {
+                    Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(messages);
+                    throw new DBException(new System.Exception(messages), "ExactOnlineMessage");
+                }
             } while (!string.IsNullOrEmpty(timestamp) && count >= pagesize);
             return rekening;
         }

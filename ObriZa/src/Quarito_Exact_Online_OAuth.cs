@@ -1235,6 +1235,11 @@ namespace ObriZa
                             }
                         }
                     }
+                    else
+                    {
+                        Logger.Write(error);
+                        throw new DBException(new Exception(error), "ExactOnlineMessage");
+                    }
                 }
             } while (!String.IsNullOrEmpty(currentts) && (resultcount >= pagesize));
 

@@ -207,5 +207,31 @@ namespace Lanlerix.Tests
                 scherm.Dispose();
             }
         }
+
+        // Exact Online per cost centre, its XML API pointed at this machine: a balances page that carries a message of
+        // the service fails the read, as the fiscal-year answer does, instead of being passed over for an empty table.
+        [Fact]
+        public void ExactOnlineKostenplaatsen_BalansenMetEenMelding_FalenHetInlezen()
+        {
+            using (Server(out string basis, (verzoek, body) => Tuple.Create(200, "text/xml",
+                verzoek.Url.AbsolutePath == "/Docs/XMLDivisions.aspx" ? "<Administrations><Administration Code=\"7\" HID=\"42\" Current=\"True\"><Description>Bakker</Description></Administration></Administrations>"
+                : verzoek.QueryString["Topic"] == "Balances" ? "<eExact><Messages><Message type=\"0\"><Description>Geen rechten</Description></Message></Messages>"
+                    + "<Topics><Topic count=\"1\" pagesize=\"1000\"/></Topics><Balances><Balance code=\"4000\"><Description>Kosten</Description></Balance></Balances></eExact>"
+                : "<eExact/>")))
+            {
+                var koppeling = new ObriZa.Exact_Online_Kostenplaatsen();
+                koppeling.GetType().GetField("urlExact", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(koppeling, basis.TrimEnd('/'));
+                var scherm = (FrmExactOnline)koppeling.Formulier;
+                scherm.Gebruikersnaam = "gebruiker";
+                scherm.Wachtwoord = "geheim";
+                scherm.SettingChanged();
+                Assert.Equal("000042 - Bakker", koppeling.Administratie);
+                koppeling.KlantRelatie = Klant("Exact " + Guid.NewGuid().ToString("N"));
+
+                var fout = Assert.Throws<ObriZa.DBException>(() => koppeling.Inlezen(3, 2024));
+                Assert.Equal("Error: Geen rechten", fout.InnerException.Message.Trim());
+                scherm.Dispose();
+            }
+        }
     }
 }
