@@ -481,5 +481,43 @@ namespace Lanlerix.Tests
                 Assert.Equal("Lonen", ObriZa.ExcelHelpers.ExcelHelper.GetCelString(rij, 2));
             }
         }
+
+        /// <summary>
+        /// A client whose classification language is Dutch ("Nederlands", as the classification screen stores it) is offered
+        /// the templates without a language code, also under the tests' English interface.
+        /// </summary>
+        [Theory]
+        [InlineData(nameof(KostenplaatsRapport))]
+        [InlineData(nameof(EnkelvoudigRapport))]
+        [InlineData(nameof(ProjectRapport))]
+        [InlineData(nameof(ConsolidatieRapport))]
+        public void Rapportkeuze_NederlandstaligeKlantBijEngelseInterface_ToontDeTemplatesZonderTaalcode(string soort)
+        {
+            Assert.Equal("English", ConfigMgr.GeselecteerdeTaal);
+            Klantrelatie klant = Testhulp.Klant("Taal " + soort + " B.V.", k => k.TaalRubricering = "Nederlands");
+            var dochters = new LDictionary<Klantrelatie, decimal>();
+            dochters.Add(klant, 100m);
+            var rapporten = new Dictionary<string, (ExportBase Rapport, string Map)>
+            {
+                [nameof(KostenplaatsRapport)] = (new KostenplaatsRapport { Klantrelatie = klant }, DirectoryMgr.VolledigPadDirectoryMetKostenplaatsRapportageTemplates()),
+                [nameof(EnkelvoudigRapport)] = (new EnkelvoudigRapport { Klantrelatie = klant }, DirectoryMgr.VolledigPadDirectoryMetRapportageTemplates()),
+                [nameof(ProjectRapport)] = (new ProjectRapport { Klantrelatie = klant }, DirectoryMgr.VolledigPadDirectoryMetProjectRapportageTemplates()),
+                [nameof(ConsolidatieRapport)] = (new ConsolidatieRapport { Consolidatie = new Consolidatie("Taalgroep", dochters) }, DirectoryMgr.VolledigPadDirectoryMetConsolidatieRapportageTemplates()),
+            };
+            string[] templates = { Path.Combine(rapporten[soort].Map, "MO_Taal.xlsx"), Path.Combine(rapporten[soort].Map, "MO_Taal@TLEN.xlsx") };
+            Array.ForEach(templates, Template);
+            try
+            {
+                Form formulier = rapporten[soort].Rapport.Formulier;
+                // As a report run leaves the form: the list built again for its client.
+                formulier.GetType().GetMethod("VullenRapportages").Invoke(formulier, new object[] { "" });
+
+                Assert.Equal(new[] { "MO_Taal" }, Veld<ComboBox>(formulier, "cmbRapportages").Items.Cast<string>().Where(t => t.StartsWith("MO_Taal")));
+            }
+            finally
+            {
+                Array.ForEach(templates, File.Delete);
+            }
+        }
     }
 }

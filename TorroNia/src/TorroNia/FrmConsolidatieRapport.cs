@@ -177,6 +177,9 @@ namespace TorroNia
 
                             if (hoofdonderneming.TaalRubricering == BelvaRix.ConfigMgr.Taal.Deutsch.ToString())
                                 taalcode = taalcodes[1];
+
+                            if (hoofdonderneming.TaalRubricering == "Nederlands")
+                                taalcode = "";
                         }
                     }
 

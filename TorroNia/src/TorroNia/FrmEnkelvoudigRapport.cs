@@ -261,6 +261,10 @@ namespace TorroNia
 						{
 							taalcode = taalcodes[1];
 						}
+						if (this.Klantrelatie.TaalRubricering == "Nederlands")
+						{
+							taalcode = "";
+						}
 					}
 					// With no tag chosen, only untagged templates are listed. With a tag, only
 					// templates containing that tag are listed.

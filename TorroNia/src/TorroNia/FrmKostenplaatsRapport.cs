@@ -207,6 +207,8 @@ namespace TorroNia
                             taalcode = taalcodes[0];
                         if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deutsch.ToString())
                             taalcode = taalcodes[1];
+                        if (Klantrelatie.TaalRubricering == "Nederlands")
+                            taalcode = "";
                     }
 
                     // With a language code, only templates containing it are kept. Without one,

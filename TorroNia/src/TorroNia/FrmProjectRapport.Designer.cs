@@ -115,6 +115,8 @@ namespace TorroNia
                             taalcode = taalcodes[0];
                         if (Klantrelatie.TaalRubricering == ConfigMgr.Taal.Deutsch.ToString())
                             taalcode = taalcodes[1];
+                        if (Klantrelatie.TaalRubricering == "Nederlands")
+                            taalcode = "";
                     }
 
                     bool filter(string x)
