@@ -519,5 +519,18 @@ namespace Lanlerix.Tests
                 Array.ForEach(templates, File.Delete);
             }
         }
+
+        [Fact]
+        public void SbrTaxonomie_OpslaanOpEenBestandDatEldersOpenStaat_GeeftDeFoutDoor()
+        {
+            var wt = new WerkTaxonomie { Code = "SBROPEN", Naam = "Sbr Open", DataMap = "SBROPEN", TaxonomieURL = "http://sbr/jaarrekening.xsd" };
+            SBR_Routines.Taxonomie = new Taxonomie { URL = wt.TaxonomieURL };
+            string bestand = DirectoryMgr.VolledigPadTaxonomieBestand(wt.Naam);
+            Directory.CreateDirectory(Path.GetDirectoryName(bestand));
+
+            // The file held open without sharing, as by another program.
+            using (new FileStream(bestand, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                Assert.ThrowsAny<IOException>(() => SBR_Routines.Opslaan_Taxonomie(wt));
+        }
     }
 }

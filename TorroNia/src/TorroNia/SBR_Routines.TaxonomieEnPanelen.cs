@@ -352,7 +352,8 @@ namespace TorroNia
         }
 
         /// <summary>
-        /// Write errors are only logged. The caller does not find out the file was not saved.
+        /// Write errors are logged and thrown again, so the caller finds out the file was not
+        /// saved.
         /// </summary>
         public static void Opslaan_Taxonomie(WerkTaxonomie werktaxonomie)
         {
@@ -370,6 +371,7 @@ namespace TorroNia
             catch(Exception ex)
             {
                 Logger.Write(ex);
+                throw;
             }
         }
 
