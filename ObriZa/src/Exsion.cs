@@ -190,8 +190,7 @@ namespace ObriZa
 
         /// <summary>
         /// Builds one Debet/Credit row per account and flow code for the selected organisation,
-        /// with subsidiaries rolled in. Any exception is logged and the table built so far is
-        /// returned, so callers may get a partial or empty table rather than an error.
+        /// with subsidiaries rolled in. Any exception is logged and passed on to the caller.
         /// </summary>
         public override System.Data.DataTable Inlezen(int periode, int jaar)
         {
@@ -424,6 +423,7 @@ namespace ObriZa
             catch (Exception ex)
             {
                 Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(ex);
+                throw;
             }
 
             return dataTable;

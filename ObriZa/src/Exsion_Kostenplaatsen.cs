@@ -395,8 +395,7 @@ namespace ObriZa
 
         /// <summary>
         /// Returns one row per booked account, verloop code and amount that is not zero, rolled up
-        /// to the selected organisation. Any exception is logged and ends the read early, so the
-        /// caller may get an empty or partial table.
+        /// to the selected organisation. Any exception is logged and passed on to the caller.
         /// </summary>
         public override DataTable Inlezen(int periode, int jaar)
         {
@@ -578,6 +577,7 @@ namespace ObriZa
             catch (Exception dbex)
             {
                 Logger.Write(dbex);
+                throw;
             }
             return tabel;
         }

@@ -795,5 +795,40 @@ namespace Lanlerix.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", oud);
             }
         }
+
+        /// <summary>Exsion, as a whole and per cost centre, with a database, consolidation and organisation chosen on its screen
+        /// while the SQL Server cannot be reached: the read fails instead of giving an empty table.</summary>
+        [Fact]
+        public void Exsion_ServerBuitenBereik_InlezenMislukt()
+        {
+            string oud = SettingsDBKoppeling.ExsionSQLServer, oudeTimeout = System.Configuration.ConfigurationManager.AppSettings["SQLTimeout"] ?? "";
+            var vrij = new TcpListener(IPAddress.Loopback, 0);
+            vrij.Start();
+            int poort = ((IPEndPoint)vrij.LocalEndpoint).Port;
+            vrij.Stop();
+            try
+            {
+                SettingsDBKoppeling.ExsionSQLServer = "127.0.0.1," + poort;
+                SettingsDBKoppeling.SlaAppsettingOp("SQLTimeout", "1");
+                foreach (PakketKoppelingMainBase koppeling in new PakketKoppelingMainBase[] { new Exsion(), new Exsion_Kostenplaatsen() })
+                {
+                    var scherm = (ObriZa.Forms.FrmExsion)koppeling.Formulier;
+                    var consolidatie = new ExsionConsolidatie { Nummer = "10", Omschrijving = "Groep" };
+                    consolidatie.Organisaties.Add(new ExsionOrganisatie { Nummer = "200", Omschrijving = "Holding" });
+                    var database = new ExsionDatabase { Database = "FinDb" };
+                    database.Consolidaties.Add(consolidatie);
+                    scherm.cmbExsionDatabase.DataSource = new System.Collections.Generic.List<ExsionDatabase> { database };
+                    koppeling.Administratie = koppeling.Administraties.Single();
+
+                    Assert.ThrowsAny<System.Data.Common.DbException>(() => koppeling.Inlezen(3, 2024));
+                    scherm.Dispose();
+                }
+            }
+            finally
+            {
+                SettingsDBKoppeling.ExsionSQLServer = oud;
+                SettingsDBKoppeling.SlaAppsettingOp("SQLTimeout", oudeTimeout);
+            }
+        }
     }
 }
