@@ -214,8 +214,8 @@ namespace ObriZa
                                 Conversietabel.Add(convrec);
                             }
 
-                            // Parse throws on a non-integer value. The outer catch logs it, and
-                            // the rows collected so far are still returned.
+                            // Parse throws on a non-integer value. The outer catch logs it and
+                            // passes it on.
                             convrec.Saldo += Int32.Parse(loglineRecord.minutes);
                         }
 
@@ -235,9 +235,9 @@ namespace ObriZa
             }
             catch (Exception ex)
             {
-                // Any failure while paging is only logged. The table is still built from what was
-                // collected.
+                // Any failure while paging is logged and passed on, so no partial table is returned.
                 Logger.Write(ex);
+                throw;
             }
 
             foreach (var cr in Conversietabel)

@@ -233,5 +233,25 @@ namespace Lanlerix.Tests
                 scherm.Dispose();
             }
         }
+
+        // Legalsense reads the logged minutes page by page; a page that fails (an expired token) fails the read instead
+        // of handing back the minutes of the pages before it as if they were all.
+        [Fact]
+        public void Legalsense_FailingPageFailsTheReadInsteadOfGivingAPartialTable()
+        {
+            using (Server(out string basis, (verzoek, body) => verzoek.QueryString["page"] == "2"
+                ? Tuple.Create(401, "application/json", "{\"detail\":\"Invalid token.\"}")
+                : Tuple.Create(200, "application/json", "{\"next\":\"" + verzoek.Url.GetLeftPart(UriPartial.Path) + "?page=2\",\"results\":[{\"minutes\":\"90\","
+                    + "\"activity\":{\"id\":\"1\",\"number\":\"100\",\"name\":\"Advies\"},\"user\":{\"id\":\"7\",\"name\":\"Jansen\"}}]}")))
+            {
+                var koppeling = new ObriZa.DeSelmerel_Legalsense();
+                var scherm = (FrmLegalsense)koppeling.Formulier;
+                scherm.Domein = basis.TrimEnd('/');
+                scherm.Token = "T1";
+
+                Assert.ThrowsAny<System.Net.WebException>(() => koppeling.Inlezen(3, 2024));
+                scherm.Dispose();
+            }
+        }
     }
 }
