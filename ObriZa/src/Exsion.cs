@@ -446,10 +446,10 @@ namespace ObriZa
         }
 
         /// <summary>
-        /// Recursive roll-up. Each child without children of its own contributes its amount times
-        /// its percentage, or in full when the method is integral. For example a proportional child
-        /// with 40 and 1000 adds 400. A child with its own children adds its recursive total times
-        /// its stored Percentage. The node's own amount is then added unscaled.
+        /// Recursive roll-up. Each child contributes its amount, or with children of its own its
+        /// recursive total, times its percentage, or in full when the method is integral. For
+        /// example a proportional child with 40 and 1000 adds 400. The node's own amount is then
+        /// added unscaled.
         /// </summary>
         private decimal TotaalOrganisatie(OrganisatieSaldo organisatiesaldo, string rekeningnummer, string verloopcode)
         {
@@ -468,7 +468,7 @@ namespace ObriZa
 
                 if (os.Organisatiesaldi.Count > 0)
                 {
-                    uitkomst += TotaalOrganisatie(os, rekeningnummer, verloopcode) * (os.Percentage / 100);
+                    uitkomst += TotaalOrganisatie(os, rekeningnummer, verloopcode) * (percentage / 100);
                 }
                 else
                 {

@@ -609,15 +609,15 @@ namespace ObriZa
             foreach (OrganisatieSaldo suborganisatiesaldo in organisatiesaldo.Organisatiesaldi)
             {
                 decimal percentage = suborganisatiesaldo.Percentage;
-                // For a leaf, Integral overrides the stored percentage with 100. Branches with
-                // their own children use the stored Percentage in the recursive call instead.
+                // Integral overrides the stored percentage with 100, for a leaf and for a branch
+                // with children of its own alike.
                 if (suborganisatiesaldo.ConsType == ConsType.Integral) percentage = 100;
 
                 if (suborganisatiesaldo.Organisatiesaldi.Count != 0)
                 {
-                    // The subtree total is scaled by the child's own stored percentage. It is
-                    // worked out before any of that child's own balances are counted.
-                    returnwaarde += TotaalOrganisatie(suborganisatiesaldo, rekeningnummer, verloopcode) * (suborganisatiesaldo.Percentage / 100);
+                    // The subtree total is scaled by the child's percentage. It is worked out
+                    // before any of that child's own balances are counted.
+                    returnwaarde += TotaalOrganisatie(suborganisatiesaldo, rekeningnummer, verloopcode) * (percentage / 100);
                 }
                 else
                 {
