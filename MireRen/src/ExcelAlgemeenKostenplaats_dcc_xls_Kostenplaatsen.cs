@@ -6,8 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using BelvaRix;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace MireRen
@@ -82,11 +80,8 @@ namespace MireRen
                 {
                     rekeningCon.Open();
 
-                    // Only the leftmost sheet of the workbook is read (the schema table lists
-                    // sheets alphabetically); a "." in its name is "#" as a table name.
-                    String sheetName;
-                    using (var document = SpreadsheetDocument.Open(volledigpadTeConvBestand, false))
-                        sheetName = document.WorkbookPart.Workbook.Descendants<Sheet>().First().Name.Value.Replace('.', '#') + "$";
+                    // Only the leftmost sheet of the workbook is read.
+                    String sheetName = ExcelAlgemeen_dcc_xls.EersteWerkblad(volledigpadTeConvBestand);
 
                     OleDbCommand accountCommand = new OleDbCommand(
                                 String.Format("SELECT * FROM [{0}]", sheetName),

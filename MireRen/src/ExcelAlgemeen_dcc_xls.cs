@@ -125,12 +125,7 @@ namespace MireRen
                 {
                     conn.Open();
 
-                    // The leftmost sheet, from the workbook itself: the provider's schema table
-                    // lists sheets and named ranges alphabetically. A "." in its name is "#" as a
-                    // table name.
-                    string firstSheet;
-                    using (var document = SpreadsheetDocument.Open(volledigpadTeConvBestand, false))
-                        firstSheet = document.WorkbookPart.Workbook.Descendants<Sheet>().First().Name.Value.Replace('.', '#') + "$";
+                    var firstSheet = EersteWerkblad(volledigpadTeConvBestand);
 
                     var cmd = new OleDbCommand(string.Format("SELECT * FROM [{0}]", firstSheet), conn);
 
@@ -193,6 +188,17 @@ namespace MireRen
 
             // Schrijf tijdelijk schema.
             File.WriteAllText(Path.Combine(tijdelijkeDirectory, "schema.ini"), Schema);
+        }
+
+        /// <summary>
+        /// The table name of the workbook's leftmost sheet, taken from the workbook itself: the
+        /// provider's schema table lists sheets and named ranges alphabetically. A "." in the
+        /// sheet name is "#" as a table name.
+        /// </summary>
+        internal static string EersteWerkblad(string volledigpadTeConvBestand)
+        {
+            using (var document = SpreadsheetDocument.Open(volledigpadTeConvBestand, false))
+                return document.WorkbookPart.Workbook.Descendants<Sheet>().First().Name.Value.Replace('.', '#') + "$";
         }
 
         #endregion

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Data;
 using JetOleDb;
 using BelvaRix;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace MireRen
 {
@@ -48,11 +46,10 @@ namespace MireRen
 
                 DataTable shemaTable = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
                 // An old binary workbook takes the table the provider lists first; an XML workbook
-                // takes its leftmost sheet, not the first in the alphabet ("." is "#" as a table name).
+                // takes its leftmost sheet, not the first in the alphabet.
                 var tabelnaam = (string)shemaTable.Rows[0]["TABLE_NAME"];
                 if (!volledigpadTeConvBestand.EndsWith(".xls", StringComparison.OrdinalIgnoreCase))
-                    using (var document = SpreadsheetDocument.Open(volledigpadTeConvBestand, false))
-                        tabelnaam = document.WorkbookPart.Workbook.Descendants<Sheet>().First().Name.Value.Replace('.', '#') + "$";
+                    tabelnaam = ExcelAlgemeen_dcc_xls.EersteWerkblad(volledigpadTeConvBestand);
 
                 OleDbCommand cmd = new OleDbCommand(string.Format("SELECT * FROM [{0}]", tabelnaam), conn);
                 var drdr = cmd.ExecuteReader();
